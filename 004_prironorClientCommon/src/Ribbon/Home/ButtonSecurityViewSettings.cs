@@ -1,0 +1,44 @@
+using System;
+using prironor.Shared.Base;
+
+namespace prironor.Client.Common.Ribbon.Home
+{
+    /// <summary>
+    /// Ribbon button that shows the security settings view, in the Main workspace. It is gated by
+    /// the HelpAbout key, as the exit and information buttons are. It points at
+    /// SecurityGroupAssignmentView, the same view as the security groups button, and the click
+    /// message is sent without a token.
+    /// </summary>
+    public class ButtonSecurityViewSettings : MtRibbonMenuSettingsBase
+    {
+        /// <summary>
+        /// Constructor requires init security svc for menu call settings
+        /// </summary>
+        /// <param name="securitySvc"></param>
+        public ButtonSecurityViewSettings(Shared.Interfaces.Services.ISecurityService securitySvc, Telerik.WinControls.RadItem item) : base(securitySvc, item)
+        {
+            // init settings ***************************************************************
+            var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
+            {
+                WorkspaceType = Enum.WorkspaceTypeEnum.Main,
+                ViewExportKey = nameof(Windows.Workspace.List.SecurityGroupAssignmentView),
+                // *
+                MenuText = Enum.MenuTextEnum.SecurityView,
+                // *
+                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                // *
+                ItemImage = Resources.Images.MenuSecurityGroups32,
+                SmallImage = Resources.Images.MenuSecurityGroups20,
+                // *
+                ClickAction = new Action(() =>
+                {
+                    // =====>
+                    // Send VIEW SECURITY SETTINGS Request
+                    Mvvm.Messenging.Messenger.Default.Send(new Shared.Messages.Menu.ActionViewSecuritySettingsMessage());
+                })
+            };
+            // =====>
+            Initialize(settings);
+        }
+    }
+}

@@ -1,0 +1,167 @@
+using prironor.Client.Common.ViewModels.Files;
+using prironor.Enum;
+using prironor.Mef;
+using prironor.Shared.Base;
+using prironor.Shared.DTOs.General;
+using prironor.Shared.DTOs.Settings;
+using prironor.Shared.Interfaces.Controls;
+using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Interfaces.ViewModels;
+using prironor.Shared.Results;
+using prironor.Shared.Services;
+using System.ComponentModel.Composition;
+
+namespace prironor.Client.Common.UserControls.Files
+{
+    [Export]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    public partial class FilesParentUserControl : MtListMaintParentUserControl
+    {
+
+        #region Fields
+
+        private WorkspaceTypeEnum _workspaceType;
+
+        #endregion
+
+        #region Constructors
+
+        public FilesParentUserControl()
+        {
+            InitializeComponent();
+            
+            SetTransparentBackground();
+        }
+
+        #endregion
+
+        #region Properties
+
+        private IListMaintParentViewModel<FileRelDto> SourceVm { get; set; }
+
+        #endregion
+
+        #region Methods Overridden
+
+        /// <summary>
+        /// The only argument accepted is the workspace data container. Only Freight, Fund and
+        /// Credit workspaces are accepted, because SetupButtons has security keys for just these
+        /// three.
+        /// </summary>
+        protected override IResult InitializeStart(object[] args)
+        {
+            if (!CheckArgs(args, typeof(IWorkspaceDataContainer)))
+                return new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
+
+            var dataContainer = (IWorkspaceDataContainer)args[0];
+            var blobService = MefService.GetExportedValue<IBlobService>();
+            
+            _workspaceType = dataContainer.WorkspaceType;
+
+            // This check has to stay in step with the switch in SetupButtons. A workspace let
+            // through here without a case there would keep SecurityKey.Zero for add, edit and
+            // delete.
+            if ((_workspaceType != WorkspaceTypeEnum.Freight)
+                && (_workspaceType != WorkspaceTypeEnum.Fund)
+                && (_workspaceType != WorkspaceTypeEnum.Credit))
+            {
+                return new AppErrorInvalidArg(this.GetType().Name, "Unsupported workspace.");
+            }
+
+            SourceVm = new FilesParentViewModel(this.VmSvcPkg, dataContainer, blobService);
+            var result = SourceVm.Initialize(this);
+
+            if (result.IsError)
+            {
+                return result;
+            }
+
+            // The view model is registered with the base list control only after Initialize
+            // succeeds, so a failed start leaves no view model attached.
+            SetSourceViewModel(SourceVm);
+            WindowTitle = MenuTextEnum.Files.Text;
+
+            SetupButtons();
+
+            gvList.SetSort<FileRelDto>();
+            return result;
+        }
+
+        protected override IResult InitializeDataBindings()
+        {
+            // The Open File binding exists only when SourceVm is the concrete
+            // FilesParentViewModel, because IsOpenFileEnabled is not on the interface.
+            if (SourceVm is FilesParentViewModel vm)
+            {
+                BindingService.Set(btnOpenFile, "Enabled",
+                    vm, () => vm.IsOpenFileEnabled);
+            }
+            return new Ok();
+        }
+
+        #endregion
+
+        #region Methods Private
+
+        private void SetupButtons()
+        {
+
+            // Zero is the fallback for any workspace the switch does not cover. InitializeStart
+            // returns before this point for every workspace other than the three cases.
+            SecurityKey addSecurityKey = SecurityKey.Zero;
+            SecurityKey editSecurityKey = SecurityKey.Zero;
+            SecurityKey deleteSecurityKey = SecurityKey.Zero;
+            switch (_workspaceType)
+            {
+                case WorkspaceTypeEnum.Freight:
+                {
+                    addSecurityKey = SecurityKey.AllowAddTabFilesFreightInquire;
+                    editSecurityKey = SecurityKey.AllowEditTabFilesFreightInquire;
+                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFreightInquire;
+                    break;
+                }
+                case WorkspaceTypeEnum.Fund:
+                {
+                    addSecurityKey = SecurityKey.AllowAddTabFilesFundInquire;
+                    editSecurityKey = SecurityKey.AllowEditTabFilesFundInquire;
+                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFundInquire;
+                    break;
+                }
+                case WorkspaceTypeEnum.Credit:
+                {
+                    addSecurityKey = SecurityKey.AllowAddTabFilesCreditInquire;
+                    editSecurityKey = SecurityKey.AllowEditTabFilesCreditInquire;
+                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesCreditInquire;
+                    break;
+                }
+            }
+
+            // All three buttons are always shown. What each user can actually do is left to the
+            // per-workspace security keyword.
+            var buttonBarSettings = new ListMaintButtonBarSettingsDto()
+            {
+                AllowAdd = true,
+                AllowEdit = true,
+                AllowDelete = true,
+                AddSecurityKeyword = addSecurityKey,
+                EditSecurityKeyword = editSecurityKey,
+                DeleteSecurityKeyword = deleteSecurityKey,
+            };
+
+            this.SetVisibleButtons(buttonBarSettings);
+            // The type test is repeated because OpenSelectedFile is only on the concrete view
+            // model. With any other view model the click does nothing.
+            btnOpenFile.ClickSecure += (b, e) =>
+            {
+                if (SourceVm is FilesParentViewModel vm)
+                {
+                    vm.OpenSelectedFile();
+                }
+            };
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,108 @@
+using Telerik.WinControls.UI;
+using prironor.Client.Common.ViewModels.SystemLists;
+using prironor.Shared.Base;
+using prironor.Shared.Extensions;
+using prironor.Shared.Helpers;
+using prironor.Shared.DTOs.Settings;
+using prironor.Shared.Interfaces.Args;
+using prironor.Shared.ImportExport.Interfaces;
+using prironor.Shared.Results;
+using prironor.DataAccess.DatabaseTables.SecurityDb;
+using prironor.Enum;
+using prironor.Shared.Services;
+using System.ComponentModel;
+using System.ComponentModel.Composition;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+using prironor.DataAccess.DatabaseTables;
+using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Interfaces.ViewModels;
+
+namespace prironor.Client.Common.UserControls.SystemLists
+{
+    [Export]
+    [PartCreationPolicy(CreationPolicy.NonShared)]
+    public class ItemParentUserControl : MtListMaintParentUserControl
+    {
+        #region Constructor
+
+        public ItemParentUserControl()
+        {
+            InitializeComponent();
+
+            SetTransparentBackground();
+        }
+
+        #endregion
+
+
+        #region Properties
+
+        private IListMaintParentViewModel<ItemListDto> SourceVm { get; set; }
+        #endregion
+
+
+        #region Initializations
+        protected override IResult InitializeStart(object[] args)
+        {
+            SourceVm = new ItemParentViewModel(VmSvcPkg);
+            var result = SourceVm.Initialize(this);
+            if (result.IsError)
+                return result;
+
+            base.SetSourceViewModel(SourceVm);
+
+            SetupButtons();
+
+            gvList.SetSort<ItemListDto>();
+
+            return result;
+        }
+        #endregion
+
+
+        #region Support Routines
+
+        private void SetupButtons()
+        {
+            var buttonBarSettings = new ListMaintButtonBarSettingsDto
+            {
+                AllowAdd = true,
+                AllowEdit = true,
+                AllowDelete = true,
+                AllowCopy = true,
+                AddSecurityKeyword = SecurityKey.PicklistNew,
+                EditSecurityKeyword = SecurityKey.PicklistModify,
+                DeleteSecurityKeyword = SecurityKey.PicklistDelete,
+                CopySecurityKeyword = SecurityKey.PicklistNew
+            };
+
+            base.SetVisibleButtons(buttonBarSettings);
+        }
+
+        #endregion
+
+
+        #region Component Designer generated code
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+        }
+
+        #endregion
+    }
+}

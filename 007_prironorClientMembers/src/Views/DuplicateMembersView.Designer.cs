@@ -1,0 +1,51 @@
+namespace prironor.Client.Members.Views
+{
+    partial class DuplicateMembersView
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.ucMain = new prironor.Client.Members.UserControls.DuplicateMembersUserControl();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // MainButtonBar
+            // 
+            this.MainButtonBar.Location = new System.Drawing.Point(150, 203);
+            // 
+            // ucMain
+            // 
+            this.ucMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucMain.Location = new System.Drawing.Point(4, 3);
+            this.ucMain.Name = "ucMain";
+            this.ucMain.Size = new System.Drawing.Size(384, 191);
+            this.ucMain.TabIndex = 1;
+            // 
+            // DuplicateMembersView
+            // 
+            this.ClientSize = new System.Drawing.Size(392, 241);
+            this.Controls.Add(this.ucMain);
+            this.MinimumSize = new System.Drawing.Size(302, 226);
+            this.Name = "DuplicateMembersView";
+            this.Text = "DuplicateMemberView";
+            this.Controls.SetChildIndex(this.MainButtonBar, 0);
+            this.Controls.SetChildIndex(this.ucMain, 0);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private prironor.Client.Members.UserControls.DuplicateMembersUserControl ucMain;
+    }
+}

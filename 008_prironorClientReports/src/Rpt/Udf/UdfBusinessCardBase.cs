@@ -1,0 +1,72 @@
+using System.ComponentModel;
+using System.ComponentModel.Composition;
+using System.Drawing;
+using Telerik.Reporting;
+using Telerik.Reporting.Drawing;
+using DataObj = System.Collections.Generic.IDictionary<string, object>;
+
+namespace prironor.Client.Reports.Rpt.Udf
+{
+	/// <summary>
+	/// NonShared gives each import its own report instance.
+	/// </summary>
+	[Export("UdfBusinessCardBase", typeof(Telerik.Reporting.Report))]
+	
+	[PartCreationPolicy(CreationPolicy.NonShared)]
+	public class UdfBusinessCardBase : Telerik.Reporting.Report, IUdfReport
+	{
+		private SqlDataSource PrimaryDataSource;
+		private DetailSection detail;
+		public UdfBusinessCardBase()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Two 3.5 in columns with no spacing, plus two 0.75 in side margins, total exactly the 8.5
+		/// in letter width.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			StyleRule styleRule1 = new StyleRule();
+			this.PrimaryDataSource = new SqlDataSource();
+			this.detail = new DetailSection();
+			((ISupportInitialize)(this)).BeginInit();
+			// 
+			// PrimaryDataSource
+			// 
+			this.PrimaryDataSource.ConnectionString = "mt.Client.Reports.Properties.Settings.ReportDefault";
+			this.PrimaryDataSource.Name = "PrimaryDataSource";
+			this.PrimaryDataSource.SelectCommand = "select 1\r\nfrom dual\r\n";
+			// 
+			// detail
+			// 
+			this.detail.Height = Unit.Inch(2D);
+			this.detail.Name = "detail";
+			// 
+			// UdfBusinessCardBase
+			// 
+			this.DataSource = this.PrimaryDataSource;
+			this.Items.AddRange(new ReportItemBase[] {
+				this.detail});
+			this.Name = "UdfBusinessCardBase";
+			this.PageSettings.ColumnCount = 2;
+			this.PageSettings.ColumnSpacing = Unit.Inch(0D);
+			this.PageSettings.ContinuousPaper = false;
+			this.PageSettings.Landscape = false;
+			this.PageSettings.Margins = new MarginsU(Unit.Inch(0.75D), Unit.Inch(0.75D), Unit.Inch(0.5D), Unit.Inch(0.5D));
+			this.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.Letter;
+			styleRule1.Selectors.AddRange(new ISelector[] {
+				new TypeSelector(typeof(TextItemBase)),
+				new TypeSelector(typeof(HtmlTextBox))});
+			styleRule1.Style.Font.Size = Unit.Point(9D);
+			styleRule1.Style.Padding.Left = Unit.Point(2D);
+			styleRule1.Style.Padding.Right = Unit.Point(2D);
+			this.StyleSheet.AddRange(new StyleRule[] {
+				styleRule1});
+			this.UnitOfMeasure = UnitType.Inch;
+			this.Width = Unit.Inch(3.5D);
+			((ISupportInitialize)(this)).EndInit();
+		}
+	}
+}

@@ -1,0 +1,69 @@
+namespace prironor.Client.Reports.Views
+{
+    partial class DepositDetailSearchView
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.ucMain = new UserControls.Settings.DepositDetailSearchUserControl();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // MainButtonBar
+            // 
+            this.MainButtonBar.Location = new System.Drawing.Point(289, 276);
+            // 
+            // ucMain
+            // 
+            this.ucMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucMain.Location = new System.Drawing.Point(3, 12);
+            this.ucMain.Name = "ucMain";
+            this.ucMain.Size = new System.Drawing.Size(516, 258);
+            this.ucMain.TabIndex = 2;
+            // 
+            // DepositDetailSearchView
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(525, 308);
+            this.Controls.Add(this.ucMain);
+            this.MinimumSize = new System.Drawing.Size(533, 338);
+            this.Name = "DepositDetailSearchView";
+            this.Text = "";
+            this.Controls.SetChildIndex(this.MainButtonBar, 0);
+            this.Controls.SetChildIndex(this.ucMain, 0);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private UserControls.Settings.DepositDetailSearchUserControl ucMain;
+    }
+}

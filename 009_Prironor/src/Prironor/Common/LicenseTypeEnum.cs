@@ -1,0 +1,9 @@
+namespace prironor.Common
+{
+    public enum LicenseTypeEnum
+    {
+        Professional,
+        Standard,
+        Unknown
+    }
+}

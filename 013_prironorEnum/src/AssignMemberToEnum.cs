@@ -1,0 +1,11 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Target type when a member is assigned.
+    /// </summary>
+    public enum AssignMemberToEnum
+    {
+        Group = 0,
+        Activity = 1
+    }
+}

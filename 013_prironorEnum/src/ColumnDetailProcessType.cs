@@ -1,0 +1,13 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Feature that a column detail list serves.
+    /// </summary>
+    public enum ColumnDetailProcessType
+    {
+        Import = 1,
+        Email = 2,
+        Reports = 3,
+        Query = 4
+    }
+}

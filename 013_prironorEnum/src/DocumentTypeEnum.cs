@@ -1,0 +1,11 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Owner type of a document.
+    /// </summary>
+    public enum DocumentTypeEnum
+    {
+        Member = 0,
+        Group = 1
+    }
+}

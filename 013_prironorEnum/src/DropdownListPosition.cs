@@ -1,0 +1,11 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Where an added dropdown item goes.
+    /// </summary>
+    public enum DropdownListPosition
+    {
+        First = 0,
+        Last = 1
+    }
+}

@@ -1,0 +1,13 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// File format for grid exports.
+    /// </summary>
+    public enum GridExportFormat
+    {
+        PDF = 0,
+        XLSX = 1,
+        TXT = 2,
+        CSV = 3
+    }
+}

@@ -1,0 +1,15 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Types of printing labels supported by the print labels utilities
+    /// </summary>
+    public enum LabelTypeEnum
+    {
+        /// <summary>
+        /// Label layout that gets printed.
+        /// </summary>
+        MailingLabel = 10,
+        BusinessCard = 11,
+        PostCard = 12
+    }
+}

@@ -1,0 +1,12 @@
+namespace prironor.Enum
+{
+    public enum MergeTypeEnum
+    {
+        /// <summary>
+        /// Kind of merge fields that get replaced.
+        /// </summary>
+        NoMerge = 0,
+        EmbeddedEmailFields = 1,
+        EmbeddedDocumentFields = 2
+    }
+}

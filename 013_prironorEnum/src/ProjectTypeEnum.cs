@@ -1,0 +1,10 @@
+namespace prironor.Enum
+{
+	// should match the MySQL CodeSys table, and the 'project' config value
+	public enum ProjectTypeEnum
+	{
+		MemberTies = 0,
+		ToolKit = 1,
+		ServerUtility = 2,
+	}
+}

@@ -1,0 +1,16 @@
+namespace prironor.Enum
+{
+	/// <summary>
+	/// No values are given, so these count up from zero in the order listed and reordering changes
+	/// them.
+	/// </summary>
+	public enum SchemaObjectTypeEnum
+	{
+		Table,
+		DefaultData,
+		Function,
+		StoredProcedure,
+		View,
+		MiscScript
+	}
+}

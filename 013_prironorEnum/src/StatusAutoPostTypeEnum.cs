@@ -1,0 +1,13 @@
+namespace prironor.Enum
+{
+	public enum StatusAutoPostTypeEnum
+	{
+		/// <summary>
+		/// Starts at 1, so a zero value matches no posting rule.
+		/// </summary>
+		SpecificDate = 1,
+		StartDate = 2,
+		EndDate = 3,
+		NewRecordSave = 4,
+	}
+}

@@ -1,0 +1,20 @@
+namespace prironor.Enum
+{
+	/// <summary>
+	/// Ready is 8, after the tools 1 to 7, so it is not one of them.
+	/// </summary>
+	public enum ToolkitToolType
+	{
+		None = 0,
+
+		BackupDatabase = 1,
+		CreateDatabase = 2,
+		RestoreDatabase = 3,
+		DeleteDatabase = 4,
+		MaintainTables = 5,
+		ReloadSystemTables = 6,
+		MaintainProfiles = 7,
+
+		Ready = 8,
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace prironor.Enum
+{
+	public enum TranslationKeyword
+	{		
+		// there is a reference to this table and proc in MemberDto, don't change below, or change that also
+		Check = 1,
+		State = 2,
+		ZipCode = 3,
+	}
+}

@@ -1,0 +1,15 @@
+using prironor.Enum;
+
+namespace prironor.Shared.Attributes
+{
+    /// <summary>
+    /// Declares the procedure of type GetSingle, with its parameter names.
+    /// </summary>
+    public class StoredProcedureGetSingleAttribute : StoredProcedureAttribute
+    {
+        public StoredProcedureGetSingleAttribute(string storedProcedureName, params string[] parameterNames)
+            : base(StoredProcedureTypeEnum.GetSingle, storedProcedureName, parameterNames)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using prironor.Shared.Interfaces.Exceptions;
+
+namespace prironor.Shared.Interfaces.Services
+{
+    public interface IAutoDeleteService
+    {
+        IResult DeleteRecordsInDeleteStatus();
+    }
+}

@@ -1,0 +1,7 @@
+namespace prironor.Shared.Interfaces.Services
+{
+    public interface IClauseService
+    {
+        bool CheckList();
+    }
+}

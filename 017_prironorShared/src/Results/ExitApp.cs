@@ -1,0 +1,17 @@
+using prironor.Shared.Base;
+
+
+namespace prironor.Shared.Results
+{
+    /// <summary>
+    /// Requests that the application exit, reported at the Info level.
+    /// </summary>
+    public class ExitApp : ResultBase
+    {
+        public ExitApp(string message)
+            : base(prironor.Enum.ErrorLevel.Info, message, null)
+        {
+        }
+
+    }
+}

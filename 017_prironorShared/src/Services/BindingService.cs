@@ -1,0 +1,172 @@
+namespace prironor.Shared.Services
+{
+    #region [ Using ]
+
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using System.Linq.Expressions;
+    using System.Reflection;
+    using CustomControls;
+    using Exceptions;
+    using Telerik.WinControls.UI;
+
+    #endregion
+
+    /// <summary>
+    /// Binds a control property to a data-source property named by a lambda such as () =&gt;
+    /// vm.Name, so renames are checked at compile time.
+    /// </summary>
+    public static class BindingService
+    {
+        private const DataSourceUpdateMode DefaultMode = DataSourceUpdateMode.OnPropertyChanged;
+
+        public static void Set<T>(Control control, string controlProperty, object classDataSource,
+            Expression<Func<T>> classProperty, DataSourceUpdateMode updateMode = DefaultMode, bool allowFormatting = true)
+        {
+
+            var propertyInfo = GetPropertyInfo(classProperty);
+
+            try
+            {
+                // Only the property name is taken from the lambda. The binding itself is made
+                // against classDataSource, not against the object the lambda captures.
+                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode);
+            }
+            catch (Exception ex)
+            {
+                var msg = $"Unable to bind property {propertyInfo.Name}\n\n" + ex.Message;
+                // Any binding failure is rethrown as BindingServiceException with the property
+                // name added; the original exception is kept only as message text.
+                throw new BindingServiceException(msg);
+            }
+
+            SetAttributes(control, propertyInfo);
+        }
+
+        /// <summary>
+        /// Same as above, except nullValue is what the control shows when the source value is null
+        /// or DBNull.
+        /// </summary>
+        public static void Set<T>(Control control, string controlProperty, object classDataSource,
+            Expression<Func<T>> classProperty, object nullValue, DataSourceUpdateMode updateMode = DefaultMode, bool allowFormatting = true)
+        {
+            var propertyInfo = GetPropertyInfo(classProperty);
+
+            try
+            {
+                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode, nullValue);
+            }
+            catch (Exception ex)
+            {
+                var msg = $"Unable to bind property {propertyInfo.Name}\n\n" + ex.Message;
+                throw new BindingServiceException(msg);
+            }
+
+            SetAttributes(control, propertyInfo);
+        }
+
+        public static void SetOneWay<T>(Control control, string controlProperty, object classDataSource, Expression<Func<T>> classProperty)
+        {
+            var propertyInfo = GetPropertyInfo(classProperty);
+
+            try
+            {
+                // Formatting is off and the source is never updated, so edits in the control do
+                // not flow back to the data.
+                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, false, DataSourceUpdateMode.Never);
+            }
+            catch (Exception ex)
+            {
+                var msg = $"Unable to bind one-way property {propertyInfo.Name}\n\n" + ex.Message;
+                throw new BindingServiceException(msg);
+            }
+
+            SetAttributes(control, propertyInfo);
+        }
+
+        public static void Remove(Control control)
+        {
+            control.DataBindings.Clear();
+        }
+
+        /// <summary>
+        /// Children are cleared before the parent, covering the whole control tree.
+        /// </summary>
+        public static void RemoveCascade(Control control)
+        {
+            foreach (Control display in control.Controls)
+            {
+                RemoveCascade(display);
+            }
+
+            Remove(control);
+        }
+
+        private static void SetAttributes(IDisposable control, MemberInfo propertyInfo)
+        {
+            // Only these two control types have MaxLength copied from the property's MaxLength
+            // attribute; the Rad cases in SetMaxLength are not reached from here.
+            if (control is MtTextBoxControl || control is MtComboBoxEdit)
+            {
+                var attribute = propertyInfo.GetCustomAttribute<MaxLengthAttribute>();
+
+                if (attribute != null)
+                    SetMaxLength(control, attribute);
+            }
+        }
+
+        #region ------------- Private Methods -------------------------------
+
+        private static PropertyInfo GetPropertyInfo<T>(Expression<Func<T>> propertyExpression)
+        {
+            if (propertyExpression == null)
+                throw new ArgumentNullException("propertyExpression");
+
+            // Only a plain member access such as () => obj.Prop is accepted. Method calls,
+            // conversions or fields throw ArgumentException.
+            var memberExpression = propertyExpression.Body as MemberExpression;
+
+            if (memberExpression == null)
+                throw new ArgumentException("Invalid argument", "propertyExpression");
+
+            var property = memberExpression.Member as PropertyInfo;
+
+            if (property == null)
+                throw new ArgumentException("Argument is not a property", "propertyExpression");
+
+            return property;
+        }
+
+        private static void SetMaxLength(IDisposable control, MaxLengthAttribute attribute)
+        {
+            if (attribute == null)
+                return;
+
+            switch (control)
+            {
+                case MtTextBoxControl boxControl:
+                    boxControl.MaxLength = attribute.Length;
+                    break;
+
+                case MtComboBoxEdit comboBoxEdit:
+                    comboBoxEdit.MaxLength = attribute.Length;
+                    break;
+
+                case RadTextBox textBox:
+                    textBox.MaxLength = attribute.Length;
+                    textBox.BackColor = Color.Yellow;
+                    break;
+
+                case RadTextBoxControl rtbControl:
+                    rtbControl.MaxLength = attribute.Length;
+                    rtbControl.BackColor = Color.Yellow;
+                    break;
+
+            }
+        }
+
+        #endregion
+    }
+}
