@@ -134,7 +134,7 @@ namespace prironor.Upgrade
             var psiSetup = new ProcessStartInfo
             {
                 FileName = _installFile,
-                WorkingDirectory = Path.GetFullPath(_installFile),
+                WorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(_installFile)),
                 Arguments = "/SP- /SILENT /CLOSEAPPLICATIONS",
                 ErrorDialog = true,
                 WindowStyle = ProcessWindowStyle.Hidden,

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the whole suite and runs every test under Mono; ends with one line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build prironor.sln -nologo -v q || exit 1
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+mono "$runner" bin/prironor.Tests.dll -noappdomain -parallel none -xml bin/test-results.xml
+rc=$?
+total=$(grep -o 'total="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
+failed=$(grep -o 'failed="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
+skipped=$(grep -o 'skipped="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
+echo "$(( ${total:-0} - ${failed:-0} - ${skipped:-0} )) passed, ${failed:-0} failed"
+exit $rc
