@@ -31,7 +31,7 @@ namespace prironor.Resources
         /// </summary>
         private static Assembly ImageAssembly
         {
-            get { return Assembly.LoadFrom("mt.Resources.dll"); }
+            get { return Assembly.LoadFrom("prironor.Resources.dll"); }
         }
 
         #region Icons
@@ -1132,6 +1132,11 @@ namespace prironor.Resources
         public static Image TelvatoLogo
         {
             get { return GetImage("TelvatoLogo.png"); }
+        }
+
+        public static Image MyrroLogo
+        {
+            get { return GetImage("MyrroLogo_170x170.png"); }
         }
 
         #endregion

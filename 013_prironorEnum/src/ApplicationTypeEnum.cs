@@ -10,6 +10,12 @@ namespace prironor.Enum
         Professional = 2,
         Both = 3,
         DatabaseToolkit = 4,
-        ServerUtility = 5
+        ServerUtility = 5,
+
+        // Other names the callers use for the members above.
+        None = Unknown,
+
+        Enterprise = 6,
+        Mobile = 7,
     }
 }

@@ -6,6 +6,10 @@ namespace prironor.Enum
     public enum AssignMemberToEnum
     {
         Group = 0,
-        Activity = 1
+        Activity = 1,
+
+        // Other names the callers use for the members above.
+        UdfGroup = Group,
+        UdfActivity = Activity,
     }
 }

@@ -6,6 +6,9 @@ namespace prironor.Enum
     public enum AttendeeTypeEnum
     {
         Member = 0,
-        Person = 1
+        Person = 1,
+
+        // Other names the callers use for the members above.
+        Guest = Person,
     }
 }

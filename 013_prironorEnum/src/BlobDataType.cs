@@ -18,6 +18,17 @@ namespace prironor.Enum
         EmailHtmlSignature = 9,
         GlobalEmailTextSignature = 10,
         GlobalEmailHtmlSignature = 11,
-        UdfLogoCardLogo = 12
+        UdfLogoCardLogo = 12,
+
+        // Other names the callers use for the members above.
+        MemberFile = MemberRelatedFile,
+        FamilyPhoto = PersonPhoto,
+        IndMemberPhoto = MemberPhoto,
+        None = Undefined,
+        Member = MemberPhoto,
+
+        GeneralFile = 13,
+        AgendaFile = 14,
+        UserImage = 15,
     }
 }

@@ -6,6 +6,16 @@ namespace prironor.Enum
     public enum ChangePasswordMode
     {
         New = 0,
-        Change = 1
+        Change = 1,
+
+        // Other names the callers use for the members above.
+        NewPasswordOnly = New,
+        Full = Change,
+        UserSelfChange = Change,
+        Setup = New,
+        UserDriven = Change,
+        Normal = Change,
+        Update = Change,
+        UserMaintenance = New,
     }
 }

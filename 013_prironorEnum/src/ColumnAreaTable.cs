@@ -22,6 +22,21 @@ namespace prironor.Enum
         MemberCustomFields = 37,
         MemberAddress = 38,
         MemberFriendsFamily = 50,
-        Postings = 60
+        Postings = 60,
+
+        // Other names the callers use for the members above.
+        Address = MemberAddress,
+        Custom = MemberCustomFields,
+        CustomField = GroupCustomFields,
+        MemberRel = MemberRelatedMembers,
+        MemberItem = MemberItemUsage,
+        MemberPerson = MemberFriendsFamily,
+        Private = MemberPrivateFields,
+        GROUPMEMBER = GroupMembers,
+        GroupItem = GroupItemUsage,
+        Group = Groups,
+        ACTIVITY = Activity,
+        ACTIVITYATTENDANCE = ActivityAttendance,
+        ACTIVITYPOSTING = Postings,
     }
 }

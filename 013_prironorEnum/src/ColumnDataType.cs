@@ -13,6 +13,15 @@ namespace prironor.Enum
         Decimal = 5,
         Time = 6,
         Currency = 7,
-        DateRange = 8
+        DateRange = 8,
+
+        // Other names the callers use for the members above.
+        String = Text,
+        Numeric = Number,
+        Money = Currency,
+
+        Percent = 9,
+        WholeNumber = 10,
+        Monetary = 11,
     }
 }

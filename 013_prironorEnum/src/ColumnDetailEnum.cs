@@ -36,6 +36,32 @@ namespace prironor.Enum
         PersonId = 245,
         MemberIncludeOnReports = 102,
         MemberIncludeInMailings = 44,
-        GroupIncludeInMailings = 72
+        GroupIncludeInMailings = 72,
+
+        // Other names the callers use for the members above.
+        trp_Posting_Type = PostingTypeId,
+        MemberName = SplitFirstLastName,
+        MemberNameLastFirst = SplitLastFirstName,
+        FirstName = MemberFirstName,
+        LastName = MemberLastName,
+        MEMBERID = MemberDisplayId,
+        AddressType = MemberAddressType,
+        GROUPNAME = GroupName,
+        NoColumn = IgnoreField,
+        ACTIVITYNAME = ActivityName,
+        ent_addr_Type_Code = MemberAddressType,
+        ProdName = MemberAssignedItemId,
+        ProdCode = MemberAssignedCategoryId,
+        GroupProdName = GroupAssignedItemId,
+        GroupProdCode = GroupAssignedCategoryId,
+        Activity = ActivityName,
+
+        xlfk_Additional_ID = 1031,
+        ccd_Code = 1032,
+        JointName = 1033,
+        JointLastName = 1034,
+        JointFirstName = 1035,
+        POSTAMT = 1036,
+        kln_Kalendar_ID = 1037,
     }
 }

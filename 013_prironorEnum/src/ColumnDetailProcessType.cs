@@ -8,6 +8,11 @@ namespace prironor.Enum
         Import = 1,
         Email = 2,
         Reports = 3,
-        Query = 4
+        Query = 4,
+
+        // Other names the callers use for the members above.
+        ViewField = Query,
+
+        AddAreaDataToColumn = 5,
     }
 }

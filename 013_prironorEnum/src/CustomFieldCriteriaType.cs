@@ -12,6 +12,12 @@ namespace prironor.Enum
         Number = 7,
         Decimal = 9,
         List = 1000,
-        ListEditable = 1001
+        ListEditable = 1001,
+
+        // Other names the callers use for the members above.
+        SingleCheckBox = Checkbox,
+
+        IsTrue = 1002,
+        EqualTo = 1003,
     }
 }

@@ -6,6 +6,8 @@ namespace prironor.Enum
     public enum CustomFieldEntryTypeEnum
     {
         DataEntry = 0,
-        QueryEntry = 1
+        QueryEntry = 1,
+
+        Any = 2,
     }
 }

@@ -6,6 +6,12 @@ namespace prironor.Enum
     public enum DocumentFieldTypeEnum
     {
         Document = 1,
-        Email = 2
+        Email = 2,
+
+        // Other names the callers use for the members above.
+        EmailSubject = Email,
+
+        Inserted = 3,
+        Public = 4,
     }
 }

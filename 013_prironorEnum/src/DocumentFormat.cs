@@ -7,6 +7,13 @@ namespace prironor.Enum
     {
         Text = 1,
         Html = 2,
-        Unknown = 3
+        Unknown = 3,
+
+        // Other names the callers use for the members above.
+        HtmlFomatted = Html,
+        PlainText = Text,
+
+        Word_2007 = 4,
+        Rtf = 5,
     }
 }

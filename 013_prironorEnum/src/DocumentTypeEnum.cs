@@ -6,6 +6,11 @@ namespace prironor.Enum
     public enum DocumentTypeEnum
     {
         Member = 0,
-        Group = 1
+        Group = 1,
+
+        Word = 2,
+        HTML = 3,
+        StandardMergeDocuments = 4,
+        ListMergeDocuments = 5,
     }
 }

@@ -14,6 +14,15 @@ namespace prironor.Enum
         County = -150,
         ActivityType = -151,
         ActivityLocation = -152,
-        GroupType = -153
+        GroupType = -153,
+
+        // Other names the callers use for the members above.
+        NewAddressType = AddressType,
+        NewCity = City,
+        NewCounty = County,
+        MemberGroupType = GroupType,
+        Referral = Reference,
+
+        LocationType = -154,
     }
 }

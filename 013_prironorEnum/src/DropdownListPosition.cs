@@ -6,6 +6,12 @@ namespace prironor.Enum
     public enum DropdownListPosition
     {
         First = 0,
-        Last = 1
+        Last = 1,
+
+        // Other names the callers use for the members above.
+        Top = First,
+        AsFirst = First,
+        End = Last,
+        Paramount = First,
     }
 }

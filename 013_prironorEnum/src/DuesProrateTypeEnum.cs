@@ -7,6 +7,12 @@ namespace prironor.Enum
     {
         DoNotProrate = 0,
         ByDay = 1,
-        ByMonth = 2
+        ByMonth = 2,
+
+        // Other names the callers use for the members above.
+        DailyCustom = ByDay,
+        MonthlyCustom = ByMonth,
+
+        Standard = 3,
     }
 }

@@ -8,6 +8,11 @@ namespace prironor.Enum
         To = 0,
         Cc = 1,
         Bcc = 2,
-        Master = 3
+        Master = 3,
+
+        All = 4,
+
+        // Other names the callers use for the members above.
+        Recipient = All,
     }
 }

@@ -12,6 +12,13 @@ namespace prironor.Enum
         Canceled = 4,
         PartiallySent = 5,
         Sent = 6,
-        Failed = 7
+        Failed = 7,
+
+        // Other names the callers use for the members above.
+        Stopping = CancelPending,
+        Sending = InProgress,
+        Stopped = Canceled,
+
+        Deferred = 8,
     }
 }

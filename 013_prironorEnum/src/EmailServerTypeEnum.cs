@@ -8,6 +8,9 @@ namespace prironor.Enum
         None = 0,
         Smtp = 1,
         Pop3 = 2,
-        Imap = 3
+        Imap = 3,
+
+        // Other names the callers use for the members above.
+        Remote = Smtp,
     }
 }

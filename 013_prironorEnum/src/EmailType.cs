@@ -6,6 +6,12 @@ namespace prironor.Enum
     public enum EmailType
     {
         Personalized = 1,
-        Generic = 2
+        Generic = 2,
+
+        // Other names the callers use for the members above.
+        Mailmerge = Personalized,
+        Identical = Generic,
+        SendIndividually = Personalized,
+        GenericAddress = Generic,
     }
 }

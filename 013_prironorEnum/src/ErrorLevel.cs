@@ -11,6 +11,21 @@ namespace prironor.Enum
         Warning = 3,
         Cancel = 4,
         None = 5,
-        Unknown = 6
+        Unknown = 6,
+
+        // Other names the callers use for the members above.
+        AppFailure = AppError,
+        Ok = None,
+        Exception = AppError,
+        Database = DbError,
+        Info = ExitApp,
+        Warn = Warning,
+        DbFailure = DbError,
+        UserCancel = Cancel,
+
+        /// <summary>
+        /// Set only while an exception is handled, for a failure that must close the program.
+        /// </summary>
+        Fatal = 7,
     }
 }

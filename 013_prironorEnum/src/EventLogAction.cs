@@ -15,6 +15,10 @@ namespace prironor.Enum
         Closed = 7,
         Merged = 9,
         Exported = 10,
-        Automatic = 99
+        Automatic = 99,
+
+        // Other names the callers use for the members above.
+        OpenForm = Opened,
+        CloseForm = Closed,
     }
 }

@@ -8,6 +8,15 @@ namespace prironor.Enum
         PDF = 0,
         XLSX = 1,
         TXT = 2,
-        CSV = 3
+        CSV = 3,
+
+        // Other names the callers use for the members above.
+        ExcelML = XLSX,
+        Pdf = PDF,
+        Excel = XLSX,
+        Text = TXT,
+        Csv = CSV,
+
+        HTML = 4,
     }
 }

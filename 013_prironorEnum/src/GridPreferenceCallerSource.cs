@@ -6,6 +6,12 @@ namespace prironor.Enum
     public enum GridPreferenceCallerSource
     {
         MemberRecord = 0,
-        ActivityRecord = 1
+        ActivityRecord = 1,
+
+        // Other names the callers use for the members above.
+        ActivityAttendanceMaint = ActivityRecord,
+
+        GridSettingsPrefs = 2,
+        TeamAdmin = 3,
     }
 }

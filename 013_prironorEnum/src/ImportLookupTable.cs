@@ -35,5 +35,22 @@ namespace prironor.Enum
         Group = 26,
         Member = 27,
         Activity = 28,
+
+        ActivityLoc = 29,
+        HomePhone = 30,
+        WorkPhone = 31,
+        OtherPhone = 32,
+        ActivityLocType = 33,
+        PaymentType = 34,
+        BiologicalGender = 35,
+        PhoneType = 36,
+        GroupName = 37,
+        ParticipantCategory = 38,
+        ParticipantItem = 39,
+        LegacyGroup = 40,
+        MemberStatus = 41,
+        DefColl = 42,
+        None = 43,
+        EASYPAYTYPE = 44,
     }
 }

@@ -18,6 +18,22 @@ namespace prironor.Enum
         GroupAssignedItems = 10,
         Activities = 11,
         ActivityAttendance = 12,
-        GroupDues = 13
+        GroupDues = 13,
+
+        // Other names the callers use for the members above.
+        MemberAdditionalAddress = MemberAdditionalAddresses,
+        Activity = Activities,
+        Group = Groups,
+        GroupItems = GroupAssignedItems,
+        GroupRel = GroupAssociatedMembers,
+        Member = Members,
+        MemberFriendsFamily = MemberFriendFamily,
+        MemberAddress = MemberAdditionalAddresses,
+        MemberItems = MemberAssignedItems,
+        MemberRel = MemberAssociatedMembers,
+        MemberDonation = MemberDonations,
+
+        MemberPrimaryDemographics = 14,
+        GroupPrimaryDemographics = 15,
     }
 }

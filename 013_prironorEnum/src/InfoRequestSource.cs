@@ -6,6 +6,9 @@ namespace prironor.Enum
     public enum InfoRequestSource
     {
         DatabaseToolkit = 0,
-        ServerUtility = 1
+        ServerUtility = 1,
+
+        UsingInformation = 2,
+        StandAlone = 3,
     }
 }

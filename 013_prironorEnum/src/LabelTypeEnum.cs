@@ -10,6 +10,10 @@ namespace prironor.Enum
         /// </summary>
         MailingLabel = 10,
         BusinessCard = 11,
-        PostCard = 12
+        PostCard = 12,
+
+        // Other names the callers use for the members above.
+        AddressGeneral = PostCard,
+        FormattedLabel = MailingLabel,
     }
 }

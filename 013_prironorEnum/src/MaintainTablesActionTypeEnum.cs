@@ -10,6 +10,14 @@ namespace prironor.Enum
         CheckAndRepair = 2,
         Optimize = 3,
         RunScript = 4,
-        SendErrorLogs = 5
+        SendErrorLogs = 5,
+
+        // Other names the callers use for the members above.
+        Repair = CheckAndRepair,
+        ActionRunSupportScript = RunScript,
+        ActionSendLogs = SendErrorLogs,
+        ActionCheck = Check,
+        ActionCheckRepair = CheckAndRepair,
+        ActionOptimize = Optimize,
     }
 }

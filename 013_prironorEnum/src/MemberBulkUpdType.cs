@@ -11,6 +11,9 @@ namespace prironor.Enum
         Undefined = 0,
         General = 1,
         Address = 2,
-        CustomFields = 3
+        CustomFields = 3,
+
+        // Other names the callers use for the members above.
+        Custom = CustomFields,
     }
 }

@@ -8,6 +8,24 @@ namespace prironor.Enum
         Always = 0,
         WhenExactlyOneRowSelected = 1,
         WhenAtLeastOneRowSelected = 2,
-        WhenNoRowsSelected = 3
+        WhenNoRowsSelected = 3,
+
+        // Other names the callers use for the members above.
+        Any = Always,
+        Selection1Made = WhenExactlyOneRowSelected,
+        SelectionMade = WhenAtLeastOneRowSelected,
+        AlwaysWithWorkspace = Always,
+        RecordSelected = WhenExactlyOneRowSelected,
+        AtLeastOneRecordSelected = WhenAtLeastOneRowSelected,
+        Selection = WhenAtLeastOneRowSelected,
+        AllSelected = WhenAtLeastOneRowSelected,
+        OneSelected = WhenExactlyOneRowSelected,
+        None = WhenNoRowsSelected,
+
+        Cond01_WhenRecordIsCurrent = 4,
+        StandardOrProfessional = 5,
+        ProfessionalOnly = 6,
+        StandardOnly = 7,
+        Cond02_WhenNoDialogOpen = 8,
     }
 }

@@ -7,6 +7,11 @@ namespace prironor.Enum
         /// </summary>
         NoMerge = 0,
         EmbeddedEmailFields = 1,
-        EmbeddedDocumentFields = 2
+        EmbeddedDocumentFields = 2,
+
+        // Other names the callers use for the members above.
+        Document = EmbeddedDocumentFields,
+
+        MergeRecordsAndCombine = 3,
     }
 }

@@ -7,6 +7,16 @@ namespace prironor.Enum
         /// </summary>
         Top = 0,
         Bottom = 1,
-        Current = 2
+        Current = 2,
+
+        // Other names the callers use for the members above.
+        Below = Current,
+        AtTopOfGrid = Top,
+        AtBottomOfGrid = Bottom,
+        InFirstPosition = Top,
+        InLastPosition = Bottom,
+        InNextPosition = Current,
+
+        AboveSelectedRow = 3,
     }
 }

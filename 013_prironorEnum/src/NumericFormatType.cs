@@ -28,6 +28,9 @@ namespace prironor.Enum
         /// <summary>
         /// Numeric value uses format {0:P} if the value is negative. 
         /// </summary>
-        Percent = 4
+        Percent = 4,
+
+        // Other names the callers use for the members above.
+        Decimal = FixedPoint,
     }
 }

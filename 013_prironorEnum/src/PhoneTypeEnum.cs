@@ -7,6 +7,8 @@ namespace prironor.Enum
     {
         Home = 0,
         Work = 1,
-        Other = 2
+        Other = 2,
+
+        None = 3,
     }
 }

@@ -8,6 +8,31 @@ namespace prironor.Enum
         Dues = 1,
         Donations = 2,
         Activities = 3,
-        GroupDues = 4
+        GroupDues = 4,
+
+        // Other names the callers use for the members above.
+        Members = Dues,
+        GroupMemberships = GroupDues,
+        AvailableInMembers = Dues,
+        Activity = Activities,
+        MemberDues = Dues,
+        Membership = Dues,
+        AvailableInSponsorships = Donations,
+        Subscription = GroupDues,
+        Donation = Donations,
+        MemberDuesOnly = Dues,
+        GroupDuesAndPayment = GroupDues,
+        DonationOnly = Donations,
+        MemberFees = Dues,
+        Memberonly = Dues,
+
+        Both = 5,
+        AvailablePostings = 6,
+        All = 7,
+        OperatingFees = 8,
+        HealthInsuranceClaims = 9,
+        AddressChargeCalculations = 10,
+        DuesRemittanceReport = 11,
+        Active = 12,
     }
 }

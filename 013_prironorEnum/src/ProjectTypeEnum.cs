@@ -6,5 +6,10 @@ namespace prironor.Enum
 		MemberTies = 0,
 		ToolKit = 1,
 		ServerUtility = 2,
+
+		// Other names the callers use for the members above.
+		Toolkit = ToolKit,
+		Database = MemberTies,
+		Tool = ServerUtility,
 	}
 }

@@ -8,5 +8,12 @@ namespace prironor.Enum
 		Undefined = 0,
 		Basic = 1,
 		Advanced = 2,
+
+		// Other names the callers use for the members above.
+		Adv = Advanced,
+		SearchBasic = Basic,
+
+		Postings_Search = 3,
+		Workspace = 4,
 	}
 }

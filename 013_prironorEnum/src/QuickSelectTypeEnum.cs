@@ -10,6 +10,22 @@ namespace prironor.Enum
 		SingleMemberSearch = 2,
 		SingleAttendeeSearch = 3,
 		MultiAttendeeSearch = 4,
-		PostingsForDepositSearch = 5
+		PostingsForDepositSearch = 5,
+
+		// Other names the callers use for the members above.
+		SingleAttendee = SingleAttendeeSearch,
+		MultipleAttendee = MultiAttendeeSearch,
+		SingleMember = SingleMemberSearch,
+		Posting = PostingsForDepositSearch,
+		PostingsForDeposit = PostingsForDepositSearch,
+		SelectMultiple = MultiAttendeeSearch,
+
+		Member = 6,
+		Major = 7,
+		Organization = 8,
+		Individual = 9,
+		MemberName = 10,
+		MemberMultiSelect = 11,
+		MemberForSelect = 12,
 	}
 }

@@ -19,5 +19,14 @@ namespace prironor.Enum
 		FriendsAndFamily = 12,
 		AnyPostings = 13,
 		Email = 14,
+
+		// Other names the callers use for the members above.
+		MemberGroup = MembersAndGroups,
+
+		Item = 15,
+		SPIMembership = 16,
+		CrmMember = 17,
+		Load = 18,
+		Task = 19,
 	}
 }

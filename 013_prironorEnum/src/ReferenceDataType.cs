@@ -10,5 +10,15 @@ namespace prironor.Enum
 		MemberInMemberDto, // will use the default member reference data (MemberDto.AltIDRefData), but with titles for Member names
 		MemberInGroupDto, // will use the default member reference data (MemberDto.AltIDRefData), but with titles for Member names
 		MemberInActivityDto, // will use the default member reference data (MemberDto.AltIDRefData), but with titles for Member names
+
+		// Other names the callers use for the members above.
+		Member = ParentMemberDto,
+		EditMemberMemberDto = MemberInMemberDto,
+		MemberGroupRel = MemberInGroupDto,
+
+		RecordInRecord = 4,
+		PreselectedActivityId = 5,
+		RelationshipType = 6,
+		MemberFile = 7,
 	}
 }

@@ -13,5 +13,15 @@ namespace prironor.Enum
 		ActivityReceiptReport = 20,
 		GroupReceiptReport = 95,
 		RandomMembersReport = 97,
+
+		// Other names the callers use for the members above.
+		MemberPostingReceipt = MemberDuesReceiptReport,
+		SponsorshipPostingReceipt = MemberDonationsReceiptReport,
+
+		RandomMemberLabels = 98,
+		DepositPostingReceiptCreditCard = 99,
+		DepositPostingReceiptCheckGroup = 100,
+		DepositPostingReceiptCheckMember = 101,
+		DepositPostingReceiptInvoice = 102,
 	}
 }

@@ -11,5 +11,8 @@ namespace prironor.Enum
 		Activity = 3,
 		General = 4,
 		Favorite = 5,
+
+		// Other names the callers use for the members above.
+		Favorites = Favorite,
 	}
 }

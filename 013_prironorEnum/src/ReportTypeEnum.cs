@@ -16,5 +16,15 @@ namespace prironor.Enum
 		Roster = 7,
 
 		Document = 100,
+
+		// Other names the callers use for the members above.
+		MailingLabel = Label,
+		IdCard = PhotoCard,
+		List = Report,
+
+		FormattedLabel = 8,
+		DynamicMergeLabel = 9,
+		Envelope = 10,
+		AddressGeneral = 11,
 	}
 }

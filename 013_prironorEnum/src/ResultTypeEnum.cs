@@ -22,7 +22,10 @@ namespace prironor.Enum
 		None = 4,
 		Abort = 5,
 		Retry = 6,
-		Ignore = 7
+		Ignore = 7,
+
+		// Other names the callers use for the members above.
+		ButtonCancel = Cancel,
 	}
 
 	public enum PromptIconEnum
@@ -32,7 +35,12 @@ namespace prironor.Enum
 		Help = 2,
 		Warning = 3,
 		Blocking = 4,
-		Critical = 5
+		Critical = 5,
+
+		// Other names the callers use for the members above.
+		Question = Help,
+		CriticalError = Critical,
+		Error = Critical,
 	}
 
 	/// <summary>
@@ -48,6 +56,9 @@ namespace prironor.Enum
 		None = 4,
 		Abort = 5,
 		Retry = 6,
-		Ignore = 7
+		Ignore = 7,
+
+		// Other names the callers use for the members above.
+		Ok = OK,
 	}
 }

@@ -11,6 +11,17 @@ namespace prironor.Enum
 		Function,
 		StoredProcedure,
 		View,
-		MiscScript
+		MiscScript,
+
+		// Other names the callers use for the members above.
+		Functions = Function,
+		StoredProcedures = StoredProcedure,
+		Defaults = DefaultData,
+		Views = View,
+		Tables = Table,
+		Scripts = MiscScript,
+		Data = DefaultData,
+
+		Triggers = 6,
 	}
 }

@@ -9,5 +9,10 @@ namespace prironor.Enum
 		StartDate = 2,
 		EndDate = 3,
 		NewRecordSave = 4,
+
+		// Other names the callers use for the members above.
+		SpecificDates = SpecificDate,
+
+		Exclusion = 5,
 	}
 }

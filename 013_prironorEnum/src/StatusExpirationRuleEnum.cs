@@ -9,5 +9,11 @@ namespace prironor.Enum
 		EndDate = 2,
 		Age = 3,
 		StartPlusDays = 4,
+
+		// Other names the callers use for the members above.
+		None = Never,
+		Days = StartPlusDays,
+
+		DueDateFromWithdrawDate = 5,
 	}
 }

@@ -10,5 +10,10 @@ namespace prironor.Enum
 		SelectMany,
 		Update,
 		SelectFirstRow,
+
+		// Other names the callers use for the members above.
+		GetSingle = SelectOne,
+		GetMultiple = SelectMany,
+		GetFirstRow = SelectFirstRow,
 	}
 }

@@ -7,6 +7,11 @@ namespace prironor.Enum
 	{
 		Email = 0,
 		Document = 1,
+
+		Edit = 2,
+		Tagged = 3,
+		View = 4,
+		DefaultSingleDocument = 5,
 	}
 
 	public enum TextControlOutputAction
@@ -15,6 +20,14 @@ namespace prironor.Enum
 		SendAll = 1,
 		Cancel = 2,
 		Completed = 3,
-		Failed = 4
+		Failed = 4,
+
+		// Other names the callers use for the members above.
+		ProcessComplete = Completed,
+		SendCurrent = Send,
+		Cancelled = Cancel,
+
+		ShowInViewer = 5,
+		SaveFile = 6,
 	}
 }

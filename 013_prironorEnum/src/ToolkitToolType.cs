@@ -16,5 +16,15 @@ namespace prironor.Enum
 		MaintainProfiles = 7,
 
 		Ready = 8,
+
+		// Other names the callers use for the members above.
+		Backup = BackupDatabase,
+		MaintainTablesView = MaintainTables,
+		MaintainProfilesView = MaintainProfiles,
+		CreateDbFromScratch = CreateDatabase,
+		Restore = RestoreDatabase,
+		MaintainDatabaseProfile = MaintainProfiles,
+		Database = DeleteDatabase,
+		Maintenance = MaintainTables,
 	}
 }

@@ -8,5 +8,12 @@ namespace prironor.Enum
 		Check = 1,
 		State = 2,
 		ZipCode = 3,
+
+		// Other names the callers use for the members above.
+		Zip = ZipCode,
+		CheckNumber = Check,
+		CHECK = Check,
+		PostalCode = ZipCode,
+		LabelCheck = Check,
 	}
 }

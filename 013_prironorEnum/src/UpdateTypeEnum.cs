@@ -8,6 +8,16 @@ namespace prironor.Enum
 		None = 0,
 		Prompt = 1,
 		AutomaticFullInstall = 2,
-		AutomaticPatchInstall = 3
+		AutomaticPatchInstall = 3,
+
+		// Other names the callers use for the members above.
+		FullInstall = AutomaticFullInstall,
+		NoUpdateAvailable = None,
+		Patch = AutomaticPatchInstall,
+		Optional = Prompt,
+
+		AvailableIsIgnored = 4,
+		AutoUpdateOnNextSession = 5,
+		AutoUpdateOnStartup = 6,
 	}
 }

@@ -8,5 +8,13 @@ namespace prironor.Enum
 		NothingToDo = 0,
 		Upgraded = 1,
 		Failed = 2,
+
+		// Other names the callers use for the members above.
+		Succeeded = Upgraded,
+		NoAction = NothingToDo,
+		Success = Upgraded,
+		NoUpgradeNeeded = NothingToDo,
+
+		Cancelled = 3,
 	}
 }

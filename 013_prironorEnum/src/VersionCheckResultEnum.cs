@@ -12,6 +12,19 @@ namespace prironor.Enum
 		VersionMismatch = 4,
 		OldMySqlServer = 5,
 		UnableToCheckVersion = 6,
-		UnableToConnect = 7
+		UnableToConnect = 7,
+
+		// Other names the callers use for the members above.
+		NoUpgradeNeeded = VersionIsCurrent,
+		ServerAccessDenied = UnableToConnect,
+		DatabaseError = UnableToCheckVersion,
+		DatabaseTooNew = VersionMismatch,
+		NoUpgradeNeededWithPendingUpdates = BuildChangesPending,
+		UpgradedNeeded = UpgradeNeeded,
+		InterimBuildUpdateNeeded = BuildChangesPending,
+		ProgramTooOld = VersionMismatch,
+		NotCompat = UpgradeNotSupported,
+
+		UpgradeNeededFailed = 8,
 	}
 }

@@ -7,6 +7,13 @@ namespace prironor.Enum
 	{
 		CreateDatabase = 0,
 		RestoreDatabase = 1,
-		HostedDatabase = 2
+		HostedDatabase = 2,
+
+		// Other names the callers use for the members above.
+		Restore = RestoreDatabase,
+		Hosted = HostedDatabase,
+		LocalDatabase = CreateDatabase,
+		Create = CreateDatabase,
+		NewProfile = HostedDatabase,
 	}
 }

@@ -11,7 +11,20 @@ namespace prironor.Enum
             Standard = 1,
             CheckBoxList = 2
             , ComboBoxIntList = 3
-            , ComboBoxStringList = 4
+            , ComboBoxStringList = 4,
+
+            // Other names the callers use for the members above.
+            NumString = Standard,
+            IntList = ComboBoxIntList,
+            StringList = ComboBoxStringList,
+            CheckBox = CheckBoxList,
+            NoDataEntryNeeded = Unknown,
+            NonList = Standard,
+            ListInt = ComboBoxIntList,
+            ListString = ComboBoxStringList,
+
+            List = 5,
+            ExecuteSql = 6,
         }
 
         public static bool GetIsTextDisplayType(int criteriaTypeId)
@@ -135,6 +148,12 @@ namespace prironor.Enum
         /// </summary>
         public const int ListCustomNonEditable = 1000;
         public const int ListCustomEditable = 1001;
+
+        // Other names the callers use for the constants above.
+        public const int Date = ShortDate;
+        public const int NumberWhole = Decimal;
+        public const int ListMultiSelect = ListCustomNonEditable;
+        public const int ListSingleSelect = ListCustomEditable;
     }
 
     public class FilePhotoStorageCode

@@ -16,13 +16,14 @@ namespace prironor.Shared.Attributes
     {
         /// <summary>
         /// The property name is filled in by the compiler from the decorated property unless
-        /// passed.
+        /// passed. name is another form of propertyName and presetValue of defaultValue; the
+        /// name or value given wins.
         /// </summary>
-        public DbColumnAttribute(string columnName, object defaultValue = null, [CallerMemberName] string propertyName = null)
+        public DbColumnAttribute(string columnName, object defaultValue = null, [CallerMemberName] string propertyName = null, string name = null, object presetValue = null)
         {
             ColumnName = columnName;
-            DefaultValue = defaultValue;
-            PropertyName = propertyName;
+            DefaultValue = defaultValue ?? presetValue;
+            PropertyName = name ?? propertyName;
         }
 
         public bool IgnoreOnUpdate { get; set; }
@@ -33,7 +34,26 @@ namespace prironor.Shared.Attributes
         public bool IsKey { get; set; }
 
         public string ColumnName { get; }
-        public string PropertyName { get; }
+        public string PropertyName { get; set; }
+
+        /// <summary>
+        /// Another name for PropertyName; reading or setting it uses PropertyName.
+        /// </summary>
+        public string ActualName
+        {
+            get => PropertyName;
+            set => PropertyName = value;
+        }
+
+        /// <summary>
+        /// Another name for PropertyName; reading or setting it uses PropertyName.
+        /// </summary>
+        public string ObjectPropertyName
+        {
+            get => PropertyName;
+            set => PropertyName = value;
+        }
+
         public object DefaultValue { get; set; }
         /// <summary>
         /// When set, the default value is passed through DtoBase.ConvertValue, for example "Y"

@@ -7,8 +7,8 @@ namespace prironor.Shared.Attributes
     /// </summary>
     public class StoredProcedureGetMultipleAttribute : StoredProcedureAttribute
     {
-        public StoredProcedureGetMultipleAttribute(string storedProcedureName, params string[] parameterNames)
-            : base(StoredProcedureTypeEnum.GetMultiple, storedProcedureName, parameterNames)
+        public StoredProcedureGetMultipleAttribute(string name, params string[] param)
+            : base(StoredProcedureTypeEnum.GetMultiple, name, param)
         {
         }
     }

@@ -7,8 +7,8 @@ namespace prironor.Shared.Attributes
     /// </summary>
     public class StoredProcedureGetSingleAttribute : StoredProcedureAttribute
     {
-        public StoredProcedureGetSingleAttribute(string storedProcedureName, params string[] parameterNames)
-            : base(StoredProcedureTypeEnum.GetSingle, storedProcedureName, parameterNames)
+        public StoredProcedureGetSingleAttribute(string name, params string[] param)
+            : base(StoredProcedureTypeEnum.GetSingle, name, param)
         {
         }
     }

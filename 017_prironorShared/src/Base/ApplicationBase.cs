@@ -1,5 +1,9 @@
+using prironor.Enum;
 using prironor.Mef;
+using prironor.Mvvm.Messenging;
+using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Messages;
 using prironor.Shared.Services;
 using NLog;
 using NLog.Config;
@@ -18,14 +22,34 @@ namespace prironor.Shared.Base {
             ProcessDpiUnaware = 0,
             ProcessSystemDpiAware = 1,
             ProcessPerMonitorDpiAware = 2,
+
+            // Other names the callers use for the members above.
+            ProcessSystemAware = ProcessSystemDpiAware,
+            Default = ProcessDpiUnaware,
         }
         #endregion
 
         #region Import Library Methods
         //high dpi awareness (SHcore.dll in win 8.1)
         // to set at 2 breaks copying and pasting of media;
-        [DllImport("shcore.dll")]
-        protected static extern int SetProcessDpiAwareness(ProcessDpiAwareness value);
+        [DllImport("shcore.dll", EntryPoint = "SetProcessDpiAwareness")]
+        private static extern int SetProcessDpiAwarenessNative(ProcessDpiAwareness value);
+
+        /// <summary>
+        /// Where shcore.dll or its entry point is missing (before Windows 8.1, or under Mono) the
+        /// process keeps its default awareness and E_NOTIMPL is returned.
+        /// </summary>
+        protected static int SetProcessDpiAwareness(ProcessDpiAwareness value)
+        {
+            try
+            {
+                return SetProcessDpiAwarenessNative(value);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                return unchecked((int)0x80004001);
+            }
+        }
         #endregion
 
         #region Properties
@@ -39,6 +63,74 @@ namespace prironor.Shared.Base {
         #region Events
         protected static event EventHandler OnBeforeInit;
         protected static event EventHandler OnPreOpen;
+        #endregion
+
+        #region Run
+        /// <summary>
+        /// Starts a program: composes its parts, sets up the application service, logging and the
+        /// message boxes, then opens the main window and runs the message loop until it closes.
+        /// </summary>
+        public static void Run(ApplicationArgsDto args) {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Exit runs the logout; both exit events are hooked, and the flags make it run once.
+            Application.ApplicationExit += OnApplicationExit;
+            AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
+            AppDomain.CurrentDomain.UnhandledException += UnhandledApplicationException;
+            Application.ThreadException += (sender, e) => UnhandledApplicationException(sender, new UnhandledExceptionEventArgs(e.Exception, false));
+
+            args.MefBootstrapper.Run();
+            MefService.Container = args.MefBootstrapper.Container;
+
+            ApplicationSvc = MefService.GetExportedValue<ApplicationService>();
+            ApplicationSvc.SetProjectName(args.ProjectType);
+            ApplicationSvc.SetCommandLineArgs(args.CommandLineArgs ?? new string[0]);
+
+            // The log file name comes from the project, so logging is configured after it is set.
+            ConfigureNLog();
+            Log.Info(ApplicationService.ApplicationLogName + " (Start)");
+
+            MessageBoxSvc = new MessageBoxService();
+            CancelTokenSvc = MefService.GetExportedValue<ICancelTokenService>();
+
+            // A caller that holds no single-instance mutex gets the one of its project and edition
+            // here; a second instance only shows the already-running message.
+            if (AppMutex == null) {
+                AppMutex = new Mutex(false, ApplicationSvc.ApplicationMutexId);
+                if (!AppMutex.WaitOne(0, false)) {
+                    ShowAppIsRunningMessage(ApplicationService.ApplicationName);
+                    return;
+                }
+            }
+            ApplicationService.SetMutex(AppMutex);
+
+            Messenger.Default.Register<ShellSplashScreenMessage>(SplashListener, ProcessShellSplashScreenMessage);
+
+            OnBeforeInit?.Invoke(null, EventArgs.Empty);
+            OnPreOpen?.Invoke(null, EventArgs.Empty);
+
+            OpenMainWindow(args.MainWindowName);
+        }
+        #endregion
+
+        #region Splash
+        // The messenger holds its recipients weakly, so the splash listener's recipient is kept here.
+        private static readonly object SplashListener = new object();
+
+        private static void ProcessShellSplashScreenMessage(ShellSplashScreenMessage msg) {
+            IViewService viewService = MefService.GetExportedValue<IViewService>();
+            try {
+                if (msg.IsVisible)
+                    viewService.OpenSplash(ExportKeys.Splash);
+                else
+                    viewService.CloseSplash(ExportKeys.Splash);
+            }
+            catch (Exception ex) {
+                // The splash screen is only decoration; failing to show it does not stop the start.
+                Log?.Warn(ex, "Splash screen could not be shown or closed.");
+            }
+        }
         #endregion
 
         public static void ShowAppIsRunningMessage(string appName) {
@@ -58,6 +150,8 @@ namespace prironor.Shared.Base {
             if (!_isLogoutInprogress && !_isLogoutComplete) {
                 try {
                     _isLogoutInprogress = true;
+                    // An e-mail send still running is stopped before the user is logged out.
+                    CancelTokenSvc?.CancelEmail();
                     LogOut();
                     Log?.Info(ApplicationService.ApplicationLogName + " (Exit)");
                     _isLogoutComplete = true;
@@ -79,7 +173,7 @@ namespace prironor.Shared.Base {
 
         private static void ConfigureNLog() {
             string projectName = ApplicationService.ApplicationLogName;
-            string logFilePath = ApplicationService.DefaultLogDirectory + "\\" + ApplicationService.LogPrefix + projectName + ".log";
+            string logFilePath = System.IO.Path.Combine(ApplicationService.DefaultLogDirectory, ApplicationService.LogPrefix + projectName + ".log");
 
             LoggingConfiguration config = new LoggingConfiguration();
 

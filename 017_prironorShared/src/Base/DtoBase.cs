@@ -100,6 +100,14 @@ namespace prironor.Shared.Base
         public Dictionary<string, object> OriginalPropertyValues { get; set; }
 
         /// <summary>
+        ///     The public properties of the record's type
+        /// </summary>
+        [Browsable(false)]
+        [XmlIgnore]
+        [JsonIgnore]
+        public PropertyInfo[] Properties => GetType().GetProperties();
+
+        /// <summary>
         ///     Flag to determine if record is updatable to database
         /// </summary>
         [Browsable(false)]
@@ -134,6 +142,11 @@ namespace prironor.Shared.Base
             RaisePropertyChanged(propertyName);
 
             return true;
+        }
+
+        protected bool SetValue<TT>(ref TT oldValue, TT newValue, Expression<Func<TT>> propertyExpression)
+        {
+            return SetValue(propertyExpression, ref oldValue, newValue);
         }
 
         protected bool SetValue<TT>(Expression<Func<TT>> propertyExpression, ref TT oldValue, TT newValue)

@@ -41,6 +41,22 @@ namespace prironor.Shared.Base
             vm.CancelChanges();
         }
 
+        /// <summary>
+        /// Each derived control returns the view model it edits through.
+        /// </summary>
+        public virtual IListMaintChildViewModelBase GetSourceViewModel()
+        {
+            throw new System.NotImplementedException(GetType().Name + " must override GetSourceViewModel.");
+        }
+
+        /// <summary>
+        /// Called by derived controls that subscribe it to the view model's OnRecordToEditChanged
+        /// event; the base does nothing.
+        /// </summary>
+        protected virtual void SourceVm_OnRecordToEditChanged(object sender, System.EventArgs e)
+        {
+        }
+
         #region IUserControl methods
         /// <summary>
         /// Explicit implementation passes straight through to the control's own Size.

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using prironor.Shared.DTOs.General;
-using prironor.Shared.Interfaces.Data;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 

@@ -7,7 +7,6 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.CustomControls;
-using prironor.Shared.DTOs.Entities.UserStates;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Args;

@@ -42,7 +42,10 @@ namespace prironor.Shared.Helpers {
         public enum DateTarget {
             Start,
             End,
-            None
+            None,
+
+            // Other names the callers use for the members above.
+            Clear = None,
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace prironor.Shared.Helpers {
         /// <typeparam name="TEnum"></typeparam>
         /// <param name="id"></param>
         /// <returns>The enum or throws an ApplicationException if not found.</returns>
-        public static TEnum GetEnumById<TEnum>(int id) where TEnum : struct, System.Enum {
+        public static TEnum GetEnumById<TEnum>(this int id) where TEnum : struct, System.Enum {
             // ReSharper disable once InconsistentNaming
             if (System.Enum.TryParse(id.ToString(), true, out TEnum e)) {
                 return e;
@@ -40,7 +40,7 @@ namespace prironor.Shared.Helpers {
         /// <param name="id"></param>
         /// <param name="defaultIfNotFound"></param>
         /// <returns>The enum or the default value if not found</returns>
-        public static TEnum GetEnumById<TEnum>(int id, TEnum defaultIfNotFound)
+        public static TEnum GetEnumById<TEnum>(this int id, TEnum defaultIfNotFound)
             where TEnum : struct, System.Enum {
             var e = GetEnumById(id, defaultIfNotFound, out var isFound);
 
@@ -57,7 +57,7 @@ namespace prironor.Shared.Helpers {
         /// <param name="defaultIfNotFound"></param>
         /// <param name="isFound">is a out bool to indicate the enum was found or not.</param>
         /// <returns>The enum or the default value if not found.</returns>
-        public static TEnum GetEnumById<TEnum>(int id, TEnum defaultIfNotFound, out bool isFound)
+        public static TEnum GetEnumById<TEnum>(this int id, TEnum defaultIfNotFound, out bool isFound)
             where TEnum : struct, System.Enum {
             // As in the throwing overload, an undefined numeric id still counts as found.
             if (System.Enum.TryParse(id.ToString(), true, out TEnum e)) {

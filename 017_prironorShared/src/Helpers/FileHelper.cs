@@ -86,7 +86,7 @@ namespace prironor.Shared.Helpers {
             return tempFilename;
         }
 
-        public static string GetFileExtensionWithoutDot(string file) {
+        public static string GetFileExtensionWithoutDot(this string file) {
             var extension = Path.GetExtension(file);
 
             if (!string.IsNullOrEmpty(extension)) {

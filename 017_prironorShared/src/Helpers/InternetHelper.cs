@@ -1,7 +1,7 @@
 using System;
 using System.Net;
 using prironor.Shared.Notifications;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 
 namespace prironor.Shared.Helpers;

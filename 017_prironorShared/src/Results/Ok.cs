@@ -17,5 +17,10 @@ namespace prironor.Shared.Results
         {
             ReturnValue = returnValue;
         }
+
+        /// <summary>
+        /// A new success result without a return value.
+        /// </summary>
+        public static Ok Result => new Ok();
     }
 }

@@ -287,6 +287,8 @@ namespace prironor.Shared.Services
 
         public static string MemberTiesShortName = RootAppName;
 
+        public static string WeltaLinShortName = RootAppName;
+
         public static string ToolkitApplicationName = RootAppName + " " + ToolkitShortName;
 
         public static string ToolkitExeName = "mt." + ToolkitShortName.Replace(" ", "") + ".exe";
@@ -358,7 +360,7 @@ namespace prironor.Shared.Services
 
         public static string MyDocumentsAppDirectory
         {
-            get { return _myDocumentsAppDirectory ?? (_myDocumentsAppDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\MemberTies"); }
+            get { return _myDocumentsAppDirectory ?? (_myDocumentsAppDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "MemberTies")); }
         }
 
         public static string DefaultBackupDirectory
@@ -391,17 +393,17 @@ namespace prironor.Shared.Services
 
         public static string AppIniFile
         {
-            get { return ConfigDirectory + "\\" + AppSettingsFile; }
+            get { return Path.Combine(ConfigDirectory ?? string.Empty, AppSettingsFile); }
         }
 
         public static string ServerIniFile
         {
-            get { return ConfigDirectory + "\\" + ServerSettingsFile; }
+            get { return Path.Combine(ConfigDirectory ?? string.Empty, ServerSettingsFile); }
         }
 
         public string ExpectedDbConfigFilePath
         {
-            get { return ConfigDirectory + "\\" + MtdbSettingsFile; }
+            get { return Path.Combine(ConfigDirectory ?? string.Empty, MtdbSettingsFile); }
         }
 
         public string DbConfigFile
@@ -419,7 +421,7 @@ namespace prironor.Shared.Services
 
                 string returnValue = null;
 
-                string expectedOldXmlFile = ConfigDirectory + "\\mtdb.xml";
+                string expectedOldXmlFile = Path.Combine(ConfigDirectory ?? string.Empty, "mtdb.xml");
 
                 if (File.Exists(expectedOldXmlFile) && !_isConversionInProgress)
                 {

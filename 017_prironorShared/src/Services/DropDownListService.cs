@@ -11,7 +11,7 @@ using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Notifications;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Shared.Services
 {

@@ -4,13 +4,14 @@ using System.Diagnostics;
 using System.IO;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.Extensions;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.Menu;
 using prironor.Shared.Results;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Enum;
 
 namespace prironor.Shared.Services

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Shared.Services
 {

@@ -6,7 +6,6 @@ using prironor.Shared.Base;
 using prironor.Shared.DTOs.Database;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Localization;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.ViewModels;

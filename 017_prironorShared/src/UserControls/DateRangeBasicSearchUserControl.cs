@@ -1,6 +1,4 @@
-using prironor.Shared.Actions;
 using prironor.Shared.Base;
-using prironor.Shared.DataSources.Core;
 using prironor.Shared.DTOs.Queries;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
@@ -44,13 +42,13 @@ namespace prironor.Shared.UserControls
         /// </summary>
         protected override IResult InitializeStart(params object[] args)
         {
-            if (!CheckArgs(args:args, types: new[] { typeof(DateRangeDataDto)}))
+            if (!CheckArgs(args:args, expected: new[] { typeof(DateRangeDataDto)}))
             {
                 return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
             }
 
             var data = (DateRangeDataDto) args[0];
-            this.SourceVm = new ViewModels.DateRangeBasicViewModel(VmSvcPkg, data:data);
+            this.SourceVm = new ViewModels.DateRangeBasicViewModel(VmSvcPkg, rangeData: data);
             IResult result = this.SourceVm.Initialize(this);
             // Stops before the dropdown and tooltip setup if the view model fails to initialize.
             if (result.IsError) return result;

@@ -119,7 +119,7 @@ namespace prironor.Shared.ViewModels
                     if (ReplyToAddress.Contains("vendor-help.example") || ReplyToAddress.Contains("product-site.example"))
                     {
                         var myMsg = new NotificationOkMessage("Please use your own email address.");
-                        mt.Mvvm.Messenging.Messenger.Default.Send(myMsg);
+                        prironor.Mvvm.Messenging.Messenger.Default.Send(myMsg);
                         return;
                     }
 
@@ -127,7 +127,7 @@ namespace prironor.Shared.ViewModels
                     if (!validEmail)
                     {
                         var myMsg = new NotificationOkMessage("Email Address is not properly formatted or not valid.");
-                        mt.Mvvm.Messenging.Messenger.Default.Send(myMsg);
+                        prironor.Mvvm.Messenging.Messenger.Default.Send(myMsg);
                         return;
                     }
                 }
@@ -157,7 +157,7 @@ namespace prironor.Shared.ViewModels
             }
 
             var message = new NotificationOkMessage("Email sent!");
-            mt.Mvvm.Messenging.Messenger.Default.Send(message);
+            prironor.Mvvm.Messenging.Messenger.Default.Send(message);
             // The form only closes after a successful send; on error it stays open so the user can
             // retry or save to a file.
             ParentForm.Close();
@@ -179,7 +179,7 @@ namespace prironor.Shared.ViewModels
 
             // OkReturnValue is shown as the saved file location.
             var message = new NotificationOkMessage(string.Format("File saved to {0}\n\nPlease email this file to {1}", contents.OkReturnValue, "support@vendor-help.example"));
-            mt.Mvvm.Messenging.Messenger.Default.Send(message);
+            prironor.Mvvm.Messenging.Messenger.Default.Send(message);
             return true;
         }
     }

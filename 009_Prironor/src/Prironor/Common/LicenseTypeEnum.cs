@@ -4,6 +4,7 @@ namespace prironor.Common
     {
         Professional,
         Standard,
-        Unknown
+        Unknown,
+        NotApplicable
     }
 }

@@ -9,9 +9,9 @@ namespace prironor.Shared.Attributes.GridViewColumns
         /// <summary>
         /// True wraps cell text in the grid column.
         /// </summary>
-        public GridColumnWrapAttribute(bool isTextWrapped)
+        public GridColumnWrapAttribute(bool bWrap)
         {
-            IsWrapText = isTextWrapped;
+            IsWrapText = bWrap;
         }
 
         public bool IsWrapText { get; }

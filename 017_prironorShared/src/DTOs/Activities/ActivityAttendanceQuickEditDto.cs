@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
-using prironor.Shared.Mef;
 
 namespace prironor.Shared.DTOs.Activities
 {

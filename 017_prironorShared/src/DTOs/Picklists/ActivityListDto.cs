@@ -5,7 +5,6 @@ using prironor.Enum;
 using prironor.Shared;
 using prironor.Shared.Attributes;
 using prironor.Shared.Attributes.GridViewColumns;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
 

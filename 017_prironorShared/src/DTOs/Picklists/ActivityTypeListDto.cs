@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using prironor.Shared.Attributes;
 using prironor.Shared.Attributes.GridViewColumns;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Enum;

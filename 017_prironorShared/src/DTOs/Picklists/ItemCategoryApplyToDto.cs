@@ -1,5 +1,4 @@
 using prironor.Shared.Attributes;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.DTOs.General;
 
 namespace prironor.Shared.DTOs.Picklists

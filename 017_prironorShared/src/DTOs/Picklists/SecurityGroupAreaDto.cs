@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using prironor.Shared.Attributes;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Dtos;

@@ -1,5 +1,4 @@
 using prironor.Shared.Attributes;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
 

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Attributes.GridViewColumns;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Dtos;

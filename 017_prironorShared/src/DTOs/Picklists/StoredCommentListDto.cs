@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using prironor.Shared.Attributes;
 using prironor.Shared.Attributes.GridViewColumns;
-using prironor.Shared.AttributesReporting;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Enum;

@@ -1,6 +1,5 @@
 using AgileObjects.AgileMapper;
 using prironor.Enum;
-using prironor.Enum.Global;
 using prironor.Resources;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;

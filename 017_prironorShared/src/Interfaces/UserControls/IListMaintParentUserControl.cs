@@ -1,5 +1,4 @@
 using System.Drawing;
-using prironor.Shared.Controls.ListMaint;
 using prironor.Shared.Interfaces.ViewModels;
 
 namespace prironor.Shared.Interfaces.UserControls

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using prironor.Shared.Controls.ListMaint;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 using prironor.Enum;
-using prironor.Mef.Managers.Toolkit;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
 

@@ -1,5 +1,4 @@
 using prironor.Enum;
-using prironor.Shared.Constants;
 using prironor.Shared.Interfaces.Exceptions;
 
 namespace prironor.Shared.Interfaces.ViewModels

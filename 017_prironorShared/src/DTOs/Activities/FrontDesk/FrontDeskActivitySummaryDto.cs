@@ -1,6 +1,5 @@
 using prironor.Shared.Attributes;
 using prironor.Shared.Attributes.GridViewColumns;
-using prironor.Shared.Attributes.StoredProcedureParameters;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
 using System;

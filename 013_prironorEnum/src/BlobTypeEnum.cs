@@ -1,0 +1,13 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Stored file kinds that are size-checked or written by the blob service; the values are
+    /// the BlobDataType ids.
+    /// </summary>
+    public enum BlobTypeEnum
+    {
+        Photo = (int)BlobDataType.MemberPhoto,
+        Logo = (int)BlobDataType.ReportLogo,
+        SignatureImage = (int)BlobDataType.EmailHtmlSignature
+    }
+}

@@ -1,0 +1,10 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Display type ids of custom columns, as ColumnDisplayTypeEnum values.
+    /// </summary>
+    public enum CustomColumnDisplayTypeEnum
+    {
+        Checkbox = (int)ColumnDisplayTypeEnum.Checkbox
+    }
+}

@@ -1,0 +1,11 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Display type of a single-choice custom field list, by its column display type id.
+    /// </summary>
+    public enum CustomFieldComboTypeEnum
+    {
+        SingleNone = (int)ColumnDisplayTypeEnum.NeverDisplayed,
+        SingleDate = (int)ColumnDisplayTypeEnum.Date
+    }
+}

@@ -1,0 +1,9 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Shared constants brought in with <c>using static</c>.
+    /// </summary>
+    public static class EnumConstants
+    {
+    }
+}

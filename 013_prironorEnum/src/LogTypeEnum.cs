@@ -1,0 +1,10 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Logging level of an email profile; 2 is the detailed log.
+    /// </summary>
+    public enum LogTypeEnum
+    {
+        Detailed = 2
+    }
+}

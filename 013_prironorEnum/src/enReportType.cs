@@ -1,0 +1,16 @@
+namespace prironor.Enum
+{
+    /// <summary>
+    /// Report type ids that pick which stored formats a report can use: labels, the three card
+    /// layouts that share the business card formats, and post cards. Each value is the matching
+    /// ReportTypeEnum id.
+    /// </summary>
+    public enum enReportType
+    {
+        Labels = (int)ReportTypeEnum.Label,
+        BusinessCards = (int)ReportTypeEnum.BusinessCard,
+        BusinessCardsNoAddess = (int)ReportTypeEnum.PhotoCard,
+        BusinessCardsAddress = (int)ReportTypeEnum.LogoCard,
+        PostCards = (int)ReportTypeEnum.PostCard
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using prironor.Shared.Attributes;
+using prironor.Shared.Base;
+
+namespace prironor.Shared.DTOs.Group
+{
+    /// <summary>
+    /// The general data of one group.
+    /// </summary>
+    [StoredProcedureGetSingle("sp_GRP_GetGroup", "pvGroup_Id")]
+    [StoredProcedureUpdate("sp_GRP_ModifyGroup")]
+    public class GroupDto : DtoBase
+    {
+        private int _groupId;
+        [DbColumn("id", IsKey = true)]
+        public int GroupId
+        {
+            get => _groupId;
+            set => SetValue(ref _groupId, value, nameof(GroupId));
+        }
+
+        private string _groupName;
+        [DbColumn("clubname")]
+        public string GroupName
+        {
+            get => _groupName;
+            set => SetValue(ref _groupName, value, nameof(GroupName));
+        }
+
+        private int _groupTypeId;
+        [DbColumn("group_type_id", ZeroIntIsNull = true)]
+        public int GroupTypeId
+        {
+            get => _groupTypeId;
+            set => SetValue(ref _groupTypeId, value, nameof(GroupTypeId));
+        }
+
+        private bool _isAutoRelate;
+        [DbColumn("auto_relate_ind", DbType = typeof(string))]
+        public bool IsAutoRelate
+        {
+            get => _isAutoRelate;
+            set => SetValue(ref _isAutoRelate, value, nameof(IsAutoRelate));
+        }
+
+        private bool _isDefault;
+        [DbColumn("default_ind", DbType = typeof(string))]
+        public bool IsDefault
+        {
+            get => _isDefault;
+            set => SetValue(ref _isDefault, value, nameof(IsDefault));
+        }
+
+        private bool _isIncludeInMailings;
+        [DbColumn("mailings_ind", DbType = typeof(string))]
+        public bool IsIncludeInMailings
+        {
+            get => _isIncludeInMailings;
+            set => SetValue(ref _isIncludeInMailings, value, nameof(IsIncludeInMailings));
+        }
+
+        private int _otherPhoneTypeId1;
+        [DbColumn("othphcd1", ZeroIntIsNull = true)]
+        public int OtherPhoneTypeId1
+        {
+            get => _otherPhoneTypeId1;
+            set => SetValue(ref _otherPhoneTypeId1, value, nameof(OtherPhoneTypeId1));
+        }
+
+        private int _otherPhoneTypeId2;
+        [DbColumn("othphcd2", ZeroIntIsNull = true)]
+        public int OtherPhoneTypeId2
+        {
+            get => _otherPhoneTypeId2;
+            set => SetValue(ref _otherPhoneTypeId2, value, nameof(OtherPhoneTypeId2));
+        }
+
+        private decimal _yearlyDues;
+        [DbColumn("yearly_dues")]
+        public decimal YearlyDues
+        {
+            get => _yearlyDues;
+            set => SetValue(ref _yearlyDues, value, nameof(YearlyDues));
+        }
+
+        private DateTime _updatedDate;
+        [DbColumn("updated_date")]
+        public DateTime UpdatedDate
+        {
+            get => _updatedDate;
+            set => SetValue(ref _updatedDate, value, nameof(UpdatedDate));
+        }
+
+        private int _updatedById;
+        [DbColumn("updated_by_id")]
+        public int UpdatedById
+        {
+            get => _updatedById;
+            set => SetValue(ref _updatedById, value, nameof(UpdatedById));
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using prironor.Shared.Attributes;
+using prironor.Shared.Base;
+using prironor.Shared.Interfaces.Dtos;
+
+namespace prironor.Shared.DTOs.Picklists
+{
+    /// <summary>
+    /// Which records a mass posting applies to, filled in code.
+    /// </summary>
+    [CachableCollection(false)]
+    public class MassPostRecordsDto : DtoBase, ISystemListRecordDto
+    {
+
+        #region ISystemListRecordDto Members
+
+        private int _dataValueProperty;
+        /// <summary>
+        /// The number callers store and compare; the filling service keeps these values stable.
+        /// </summary>
+        public int DataValueProperty
+        {
+            get => _dataValueProperty;
+            set => SetValue(ref _dataValueProperty, value);
+        }
+
+        private string _displayValueProperty;
+        public string DisplayValueProperty
+        {
+            get => _displayValueProperty;
+            set => SetValue(ref _displayValueProperty, value);
+        }
+
+        private bool _isDefaultProperty;
+        /// <summary>
+        /// Set on the one entry a new selection starts from.
+        /// </summary>
+        public bool IsDefaultProperty
+        {
+            get => _isDefaultProperty;
+            set => SetValue(ref _isDefaultProperty, value);
+        }
+
+        #endregion ISystemListRecordDto Members
+    }
+}

@@ -1,0 +1,11 @@
+namespace prironor.Shared.Messages;
+
+/// <summary>
+/// Asks the document record list to empty itself.
+/// </summary>
+public class DocumentClearRecordsMessage
+{
+	public DocumentClearRecordsMessage()
+	{
+	}
+}

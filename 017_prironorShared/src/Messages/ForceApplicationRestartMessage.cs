@@ -1,0 +1,11 @@
+namespace prironor.Shared.Messages;
+
+/// <summary>
+/// Asks the application to restart.
+/// </summary>
+public class ForceApplicationRestartMessage
+{
+	public ForceApplicationRestartMessage()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+namespace prironor.Shared.Messages;
+
+/// <summary>
+/// Asks the attendee lists to reload.
+/// </summary>
+public class RefreshAttendeeListMessage
+{
+	public RefreshAttendeeListMessage()
+	{
+	}
+}

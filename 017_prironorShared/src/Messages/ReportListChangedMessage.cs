@@ -1,0 +1,11 @@
+namespace prironor.Shared.Messages;
+
+/// <summary>
+/// Sent when the list of user reports changed.
+/// </summary>
+public class ReportListChangedMessage
+{
+	public ReportListChangedMessage()
+	{
+	}
+}
