@@ -1,0 +1,6 @@
+DROP PROCEDURE IF EXISTS `sp_ACT_GetActivity`;
+CREATE PROCEDURE `sp_ACT_GetActivity`(IN `pvActivity_Id` VARCHAR(4000))
+BEGIN
+  SELECT `id`, `act_name`, `act_description`, `act_type_id`, `act_capacity`, `enforce_dates_ind`, `act_overbook_ind`, `attendance_exempt_ind`, `updated_date`
+    FROM `e_activity`;
+END;

@@ -1,0 +1,16 @@
+DROP PROCEDURE IF EXISTS `sp_GRP_ModifyGroup`;
+CREATE PROCEDURE `sp_GRP_ModifyGroup`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvclubname` VARCHAR(255), IN `pvgroup_type_id` INT, IN `pvauto_relate_ind` CHAR(1), IN `pvdefault_ind` CHAR(1), IN `pvmailings_ind` CHAR(1), IN `pvothphcd1` INT, IN `pvothphcd2` INT, IN `pvyearly_dues` DECIMAL(14,4), IN `pvupdated_date` DATETIME, IN `pvupdated_by_id` INT)
+BEGIN
+  DECLARE vId INT DEFAULT NULL;
+  SET vId = `pvid`;
+  IF pvAction = 1 THEN
+    INSERT INTO `clubs` (`clubname`, `group_type_id`, `auto_relate_ind`, `default_ind`, `mailings_ind`, `othphcd1`, `othphcd2`, `yearly_dues`, `updated_date`, `updated_by_id`) VALUES (`pvclubname`, `pvgroup_type_id`, `pvauto_relate_ind`, `pvdefault_ind`, `pvmailings_ind`, `pvothphcd1`, `pvothphcd2`, `pvyearly_dues`, `pvupdated_date`, `pvupdated_by_id`);
+    SET vId = LAST_INSERT_ID();
+  ELSEIF pvAction = 2 THEN
+    INSERT INTO `clubs` (`id`, `clubname`, `group_type_id`, `auto_relate_ind`, `default_ind`, `mailings_ind`, `othphcd1`, `othphcd2`, `yearly_dues`, `updated_date`, `updated_by_id`) VALUES (`pvid`, `pvclubname`, `pvgroup_type_id`, `pvauto_relate_ind`, `pvdefault_ind`, `pvmailings_ind`, `pvothphcd1`, `pvothphcd2`, `pvyearly_dues`, `pvupdated_date`, `pvupdated_by_id`)
+      ON DUPLICATE KEY UPDATE `clubname` = VALUES(`clubname`), `group_type_id` = VALUES(`group_type_id`), `auto_relate_ind` = VALUES(`auto_relate_ind`), `default_ind` = VALUES(`default_ind`), `mailings_ind` = VALUES(`mailings_ind`), `othphcd1` = VALUES(`othphcd1`), `othphcd2` = VALUES(`othphcd2`), `yearly_dues` = VALUES(`yearly_dues`), `updated_date` = VALUES(`updated_date`), `updated_by_id` = VALUES(`updated_by_id`);
+  ELSEIF pvAction = 3 THEN
+    DELETE FROM `clubs` WHERE `id` = `pvid`;
+  END IF;
+  SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
+END;

@@ -1,0 +1,6 @@
+DROP PROCEDURE IF EXISTS `sp_LST_GetStateNames`;
+CREATE PROCEDURE `sp_LST_GetStateNames`()
+BEGIN
+  SELECT `id`, `state_name`
+    FROM `lst_state_names`;
+END;

@@ -1,0 +1,16 @@
+DROP PROCEDURE IF EXISTS `sp_RPT_ModifyUserReport`;
+CREATE PROCEDURE `sp_RPT_ModifyUserReport`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvreport_name` VARCHAR(255), IN `pvreport_title` VARCHAR(255), IN `pvreport_type_id` INT, IN `pvworkspace_type_id` INT, IN `pvactive_ind` CHAR(1), IN `pvformat_id` INT, IN `pvpaper_kind` VARCHAR(255), IN `pvformat_units` VARCHAR(255), IN `pvorientation` VARCHAR(255), IN `pvmargin_top` DECIMAL(14,4), IN `pvmargin_bottom` DECIMAL(14,4), IN `pvmargin_left` DECIMAL(14,4), IN `pvmargin_right` DECIMAL(14,4), IN `pvoption_set` VARCHAR(255))
+BEGIN
+  DECLARE vId INT DEFAULT NULL;
+  SET vId = `pvid`;
+  IF pvAction = 1 THEN
+    INSERT INTO `rpt_user_report` (`report_name`, `report_title`, `report_type_id`, `workspace_type_id`, `active_ind`, `format_id`, `paper_kind`, `format_units`, `orientation`, `margin_top`, `margin_bottom`, `margin_left`, `margin_right`, `option_set`) VALUES (`pvreport_name`, `pvreport_title`, `pvreport_type_id`, `pvworkspace_type_id`, `pvactive_ind`, `pvformat_id`, `pvpaper_kind`, `pvformat_units`, `pvorientation`, `pvmargin_top`, `pvmargin_bottom`, `pvmargin_left`, `pvmargin_right`, `pvoption_set`);
+    SET vId = LAST_INSERT_ID();
+  ELSEIF pvAction = 2 THEN
+    INSERT INTO `rpt_user_report` (`id`, `report_name`, `report_title`, `report_type_id`, `workspace_type_id`, `active_ind`, `format_id`, `paper_kind`, `format_units`, `orientation`, `margin_top`, `margin_bottom`, `margin_left`, `margin_right`, `option_set`) VALUES (`pvid`, `pvreport_name`, `pvreport_title`, `pvreport_type_id`, `pvworkspace_type_id`, `pvactive_ind`, `pvformat_id`, `pvpaper_kind`, `pvformat_units`, `pvorientation`, `pvmargin_top`, `pvmargin_bottom`, `pvmargin_left`, `pvmargin_right`, `pvoption_set`)
+      ON DUPLICATE KEY UPDATE `report_name` = VALUES(`report_name`), `report_title` = VALUES(`report_title`), `report_type_id` = VALUES(`report_type_id`), `workspace_type_id` = VALUES(`workspace_type_id`), `active_ind` = VALUES(`active_ind`), `format_id` = VALUES(`format_id`), `paper_kind` = VALUES(`paper_kind`), `format_units` = VALUES(`format_units`), `orientation` = VALUES(`orientation`), `margin_top` = VALUES(`margin_top`), `margin_bottom` = VALUES(`margin_bottom`), `margin_left` = VALUES(`margin_left`), `margin_right` = VALUES(`margin_right`), `option_set` = VALUES(`option_set`);
+  ELSEIF pvAction = 3 THEN
+    DELETE FROM `rpt_user_report` WHERE `id` = `pvid`;
+  END IF;
+  SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
+END;

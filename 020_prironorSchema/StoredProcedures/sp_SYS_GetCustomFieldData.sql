@@ -1,0 +1,8 @@
+DROP PROCEDURE IF EXISTS `sp_SYS_GetCustomFieldData`;
+CREATE PROCEDURE `sp_SYS_GetCustomFieldData`(IN `pvWorkspace_Type_Id` INT, IN `pvRecord_Id` INT)
+BEGIN
+  SELECT `record_id`, `workspace_type_id`, `updated_date`, `cf_value_01`, `cf_column_01`, `cf_value_02`, `cf_column_02`, `cf_value_03`, `cf_column_03`, `cf_value_04`, `cf_column_04`, `cf_value_05`, `cf_column_05`, `cf_value_06`, `cf_column_06`, `cf_value_07`, `cf_column_07`, `cf_value_08`, `cf_column_08`, `cf_value_09`, `cf_column_09`, `cf_value_10`, `cf_column_10`, `cf_value_11`, `cf_column_11`, `cf_value_12`, `cf_column_12`, `cf_value_13`, `cf_column_13`, `cf_value_14`, `cf_column_14`, `cf_value_15`, `cf_column_15`, `cf_value_16`, `cf_column_16`, `cf_value_17`, `cf_column_17`, `cf_value_18`, `cf_column_18`, `cf_value_19`, `cf_column_19`, `cf_value_20`, `cf_column_20`, `cf_value_21`, `cf_column_21`, `cf_value_22`, `cf_column_22`, `cf_value_23`, `cf_column_23`, `cf_value_24`, `cf_column_24`, `cf_value_25`, `cf_column_25`, `cf_value_26`, `cf_column_26`, `cf_value_27`, `cf_column_27`, `cf_value_28`, `cf_column_28`, `cf_value_29`, `cf_column_29`, `cf_value_30`, `cf_column_30`, `cf_value_31`, `cf_column_31`, `cf_value_32`, `cf_column_32`, `cf_value_33`, `cf_column_33`, `cf_value_34`, `cf_column_34`, `cf_value_35`, `cf_column_35`, `cf_value_36`, `cf_column_36`, `cf_value_37`, `cf_column_37`, `cf_value_38`, `cf_column_38`, `cf_value_39`, `cf_column_39`, `cf_value_40`, `cf_column_40`
+    FROM `sys_custom_field_data`
+   WHERE (`pvWorkspace_Type_Id` IS NULL OR `workspace_type_id` = `pvWorkspace_Type_Id`)
+     AND (`pvRecord_Id` IS NULL OR `record_id` = `pvRecord_Id`);
+END;

@@ -1,0 +1,6 @@
+DROP PROCEDURE IF EXISTS `sp_SYS_GetEventLogs`;
+CREATE PROCEDURE `sp_SYS_GetEventLogs`()
+BEGIN
+  SELECT `id`, `log_datetime`, `username`, `area_name`, `log_text`
+    FROM `sys_event_logs`;
+END;

@@ -1,0 +1,16 @@
+DROP PROCEDURE IF EXISTS `sp_SYS_GetRoutineMetaData`;
+CREATE PROCEDURE `sp_SYS_GetRoutineMetaData`(IN `pvRoutineName` VARCHAR(64))
+BEGIN
+  SELECT p.SPECIFIC_NAME AS RoutineName,
+         p.PARAMETER_NAME AS ParameterName,
+         p.DATA_TYPE AS DataType,
+         CAST(LEAST(IFNULL(p.CHARACTER_MAXIMUM_LENGTH, 0), 2147483647) AS INT) AS MaxLength,
+         CAST(p.ORDINAL_POSITION AS INT) AS ParameterOrder,
+         p.PARAMETER_MODE AS ParameterMode
+    FROM information_schema.PARAMETERS p
+   WHERE p.SPECIFIC_SCHEMA = DATABASE()
+     AND p.SPECIFIC_NAME = pvRoutineName
+     AND p.ROUTINE_TYPE = 'PROCEDURE'
+     AND p.ORDINAL_POSITION > 0
+   ORDER BY p.ORDINAL_POSITION;
+END;

@@ -1,0 +1,6 @@
+DROP PROCEDURE IF EXISTS `sp_SYS_GetUserSecurityRules`;
+CREATE PROCEDURE `sp_SYS_GetUserSecurityRules`(IN `pvUser_Sec_Id` VARCHAR(4000), IN `pvProfessional_Ind` VARCHAR(4000), IN `pvSecurity_Check_Ind` VARCHAR(4000))
+BEGIN
+  SELECT `keyword`, `keyword_description`, `area_name`, `allowed_ind`, `add_action_ind`, `edit_action_ind`, `delete_action_ind`, `tab_window_ind`, `misc_action_ind`, `member_area_ind`, `group_area_ind`, `reports_area_ind`, `database_area_ind`, `miscellaneous_area_ind`, `activity_area_ind`, `address_area_ind`, `financial_area_ind`, `security_area_ind`, `preferences_area_ind`, `lists_area_ind`
+    FROM `sys_user_security_rules`;
+END;

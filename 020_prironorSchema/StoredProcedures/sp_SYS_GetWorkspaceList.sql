@@ -1,0 +1,8 @@
+DROP PROCEDURE IF EXISTS `sp_SYS_GetWorkspaceList`;
+CREATE PROCEDURE `sp_SYS_GetWorkspaceList`(IN `pvWorkspace_Id` VARCHAR(4000), IN `pvCriteria_Key` TEXT, IN `pvView_Id` VARCHAR(255), IN `pvLimit` VARCHAR(4000), IN `pvOffset` VARCHAR(4000), IN `pvCurrentUserId` VARCHAR(4000))
+BEGIN
+  SELECT `CriteriaKey`, `ViewId`, `PkColumnId`, `record_id`, `search_name`, `email_address`, `Column00`, `Column01`, `Column02`, `Column03`, `Column04`, `Column05`, `Column06`, `Column07`, `Column08`, `Column09`, `Column10`, `Column11`, `Column12`, `Column13`, `Column14`, `Column15`, `Column16`, `Column17`, `Column18`, `Column19`, `Column20`, `Column21`, `Column22`, `Column23`, `Column24`, `Column25`, `Column26`, `Column27`, `Column28`, `Column29`, `Column30`, `Column31`, `Column32`, `Column33`, `Column34`, `Column35`, `Column36`, `Column37`, `Column38`, `Column39`, `Column40`, `Column41`, `Column42`, `Column43`, `Column44`, `Column45`, `Column46`, `Column47`, `Column48`, `Column49`, `Column50`, `Column51`, `Column52`, `Column53`, `Column54`, `Column55`, `Column56`, `Column57`, `Column58`, `Column59`, `Column60`, `Column61`, `Column62`, `Column63`, `Column64`, `Column65`, `Column66`, `Column67`, `Column68`, `Column69`, `Column70`, `Column71`, `Column72`, `Column73`, `Column74`, `Column75`, `Column76`, `Column77`, `Column78`, `Column79`, `Column80`, `Column81`, `Column82`, `Column83`, `Column84`, `Column85`, `Column86`, `Column87`, `Column88`, `Column89`, `Column90`, `Column91`, `Column92`, `Column93`, `Column94`, `Column95`, `Column96`, `Column97`, `Column98`, `Column99`
+    FROM `sys_workspace_record`
+   WHERE (`pvCriteria_Key` IS NULL OR `CriteriaKey` = `pvCriteria_Key`)
+     AND (`pvView_Id` IS NULL OR `ViewId` = `pvView_Id`);
+END;

@@ -1,0 +1,20 @@
+CREATE TABLE IF NOT EXISTS `act_activity_summary` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `act_name` VARCHAR(255) NULL,
+  `act_description` TEXT NULL,
+  `act_start_date` DATETIME NULL,
+  `act_end_date` DATETIME NULL,
+  `activity_type_name` VARCHAR(255) NULL,
+  `location_name` VARCHAR(255) NULL,
+  `act_capacity` INT NULL,
+  `enforce_dates_ind` CHAR(1) NULL,
+  `act_overbook_ind` CHAR(1) NULL,
+  `attendance_exempt_ind` CHAR(1) NULL,
+  `credit_balance` DECIMAL(14,4) NULL,
+  `debit_balance` DECIMAL(14,4) NULL,
+  `total_balance` DECIMAL(14,4) NULL,
+  `unique_attendance` BIGINT NULL,
+  `total_attendance` BIGINT NULL,
+  `guest_count` BIGINT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,23 @@
+CREATE TABLE IF NOT EXISTS `act_attendance` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `attend_act_id` INT NULL,
+  `act_name` VARCHAR(255) NULL,
+  `attend_member_id` INT NULL,
+  `attendee_name` VARCHAR(255) NULL,
+  `attend_role_id` INT NULL,
+  `attendance_role_name` VARCHAR(255) NULL,
+  `attend_status_id` INT NULL,
+  `attend_status_name` VARCHAR(255) NULL,
+  `attend_start_date` DATETIME NULL,
+  `attend_end_date` DATETIME NULL,
+  `updated_date` DATETIME NULL,
+  `attend_person_id` INT NULL,
+  `sponsor_member_id` INT NULL,
+  `sponsor_member_name` VARCHAR(255) NULL,
+  `act_start_date` DATETIME NULL,
+  `attendee_email` VARCHAR(255) NULL,
+  `guest_count` INT NULL,
+  `posting_balance` DECIMAL(14,4) NULL,
+  `attend_comments` VARCHAR(250) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,22 @@
+CREATE TABLE IF NOT EXISTS `act_front_desk_search_results_list` (
+  `row_id` INT NOT NULL AUTO_INCREMENT,
+  `member_id` INT NULL,
+  `person_id` INT NULL,
+  `member_ind` TINYINT(1) NULL,
+  `full_name` VARCHAR(75) NULL,
+  `company_name` VARCHAR(75) NULL,
+  `address_info` VARCHAR(255) NULL,
+  `status_id` INT NULL,
+  `photo` VARCHAR(255) NULL,
+  `photo_id` INT NULL,
+  `comments` VARCHAR(3000) NULL,
+  `block_if_expired_ind` TINYINT(1) NULL,
+  `display_id` VARCHAR(25) NULL,
+  `status_name` VARCHAR(20) NULL,
+  `joindate` DATETIME NULL,
+  `expiredate` DATETIME NULL,
+  `age` DECIMAL(14,4) NULL,
+  `email` VARCHAR(250) NULL,
+  `hmphone` VARCHAR(20) NULL,
+  PRIMARY KEY (`row_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

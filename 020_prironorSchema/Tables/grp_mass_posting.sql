@@ -1,0 +1,20 @@
+CREATE TABLE IF NOT EXISTS `grp_mass_posting` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `group_id` INT NULL,
+  `group_name` VARCHAR(255) NULL,
+  `updated_date` DATETIME NULL,
+  `receipt_book` VARCHAR(255) NULL,
+  `posting_type_id` INT NULL,
+  `date_posted` DATETIME NULL,
+  `date_recognized` DATETIME NULL,
+  `amount` DECIMAL(14,4) NULL,
+  `payment_method_id` INT NULL,
+  `check_number` VARCHAR(255) NULL,
+  `comments` TEXT NULL,
+  `mark_printing_ind` CHAR(1) NULL,
+  `zero_posting_type_debit` INT NULL,
+  `zero_posting_type_credit` INT NULL,
+  `entry_type_id` INT NULL,
+  `amount_source_id` INT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

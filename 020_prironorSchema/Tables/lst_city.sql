@@ -1,0 +1,6 @@
+CREATE TABLE IF NOT EXISTS `lst_city` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `city_name` VARCHAR(255) NULL,
+  `default_ind` CHAR(1) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

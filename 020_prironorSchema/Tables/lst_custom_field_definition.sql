@@ -1,0 +1,23 @@
+CREATE TABLE IF NOT EXISTS `lst_custom_field_definition` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `cname` VARCHAR(255) NULL,
+  `tname` VARCHAR(255) NULL,
+  `app_type_id` INT NULL,
+  `record_usage_id` INT NULL,
+  `column_type_id` INT NULL,
+  `column_display_type_id` INT NULL,
+  `allow_null_ind` CHAR(1) NULL,
+  `criteria_type_id` INT NULL,
+  `default_value` TEXT NULL,
+  `display_name` VARCHAR(50) NULL,
+  `column_type_name` VARCHAR(255) NULL,
+  `data_length` INT NULL,
+  `criteria_type_name` TEXT NULL,
+  `sort_order` INT NULL,
+  `import_ind` CHAR(1) NULL,
+  `email_ind` CHAR(1) NULL,
+  `report_ind` CHAR(1) NULL,
+  `query_ind` CHAR(1) NULL,
+  `act_search_ind` CHAR(1) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,4 @@
+CREATE TABLE IF NOT EXISTS `lst_email_statuses` (
+  `row_id` INT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`row_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

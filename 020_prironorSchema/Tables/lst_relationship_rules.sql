@@ -1,0 +1,5 @@
+CREATE TABLE IF NOT EXISTS `lst_relationship_rules` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `rule_name` VARCHAR(255) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

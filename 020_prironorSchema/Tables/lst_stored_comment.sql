@@ -1,0 +1,5 @@
+CREATE TABLE IF NOT EXISTS `lst_stored_comment` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `comment_text` VARCHAR(1000) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,23 @@
+CREATE TABLE IF NOT EXISTS `postings` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `posting_type_id` INT NULL,
+  `posting_type_name` VARCHAR(255) NULL,
+  `date_posted` DATETIME NULL,
+  `date_recognized` DATETIME NULL,
+  `amount` DECIMAL(14,4) NULL,
+  `method_id` INT NULL,
+  `method_name` VARCHAR(255) NULL,
+  `check_number` VARCHAR(255) NULL,
+  `comments` TEXT NULL,
+  `private_comments` TEXT NULL,
+  `print_receipt` VARCHAR(255) NULL,
+  `receipt_nbr` INT NULL,
+  `receipt_book` VARCHAR(255) NULL,
+  `gen_receipt_ind` TINYINT(1) NULL,
+  `updated_date` DATETIME NULL,
+  `member_id` INT NULL,
+  `status_id` INT NULL,
+  `status_name` VARCHAR(255) NULL,
+  `print_receipt_ind` VARCHAR(255) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,20 @@
+CREATE TABLE IF NOT EXISTS `rpt_report` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `report_name` VARCHAR(255) NULL,
+  `active_title` VARCHAR(255) NULL,
+  `report_type_id` INT NULL,
+  `workspace_type_id` INT NULL,
+  `search_type_id` INT NULL,
+  `class_name` VARCHAR(255) NULL,
+  `system_ind` TINYINT(1) NULL,
+  `custom_ind` TINYINT(1) NULL,
+  `user_ind` TINYINT(1) NULL,
+  `udf_format_id` INT NULL,
+  `udf_format_units` VARCHAR(255) NULL,
+  `udf_option_set` VARCHAR(255) NULL,
+  `udf_paper_kind` VARCHAR(255) NULL,
+  `udf_orientation` VARCHAR(255) NULL,
+  `last_run_date` DATETIME NULL,
+  `last_run_by_user_id` INT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,0 +1,22 @@
+CREATE TABLE IF NOT EXISTS `rpt_report_format` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `format_name` VARCHAR(255) NULL,
+  `label_type_id` INT NULL,
+  `format_units` VARCHAR(255) NULL,
+  `paper_kind` VARCHAR(255) NULL,
+  `landscape_ind` CHAR(1) NULL,
+  `paper_width` DECIMAL(14,4) NULL,
+  `paper_height` DECIMAL(14,4) NULL,
+  `margin_top` DECIMAL(14,4) NULL,
+  `margin_side` DECIMAL(14,4) NULL,
+  `gap_horizontal` DECIMAL(14,4) NULL,
+  `gap_vertical` DECIMAL(14,4) NULL,
+  `detail_width` DECIMAL(14,4) NULL,
+  `detail_height` DECIMAL(14,4) NULL,
+  `column_count` INT NULL,
+  `row_count` INT NULL,
+  `max_label_lines` INT NULL,
+  `active_ind` CHAR(1) NULL,
+  `default_ind` CHAR(1) NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

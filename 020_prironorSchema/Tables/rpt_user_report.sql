@@ -1,0 +1,20 @@
+CREATE TABLE IF NOT EXISTS `rpt_user_report` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `report_name` VARCHAR(255) NULL,
+  `report_title` VARCHAR(255) NULL,
+  `report_type_id` INT NULL,
+  `workspace_type_id` INT NULL,
+  `active_ind` CHAR(1) NULL,
+  `format_id` INT NULL,
+  `paper_kind` VARCHAR(255) NULL,
+  `format_units` VARCHAR(255) NULL,
+  `orientation` VARCHAR(255) NULL,
+  `margin_top` DECIMAL(14,4) NULL,
+  `margin_bottom` DECIMAL(14,4) NULL,
+  `margin_left` DECIMAL(14,4) NULL,
+  `margin_right` DECIMAL(14,4) NULL,
+  `option_set` VARCHAR(255) NULL,
+  `last_run_date` DATETIME NULL,
+  `last_run_by_user_id` INT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

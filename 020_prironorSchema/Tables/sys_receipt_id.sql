@@ -1,0 +1,5 @@
+CREATE TABLE IF NOT EXISTS `sys_receipt_id` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `current_id` INT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

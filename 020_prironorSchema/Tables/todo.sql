@@ -1,0 +1,23 @@
+CREATE TABLE IF NOT EXISTS `todo` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `record_type` INT NULL,
+  `record_id` INT NULL,
+  `description` TEXT NULL,
+  `due_date` DATETIME NULL,
+  `advance_days` INT NULL,
+  `created_date` DATETIME NULL,
+  `created_by_user_id` INT NULL,
+  `created_by_user_name` VARCHAR(255) NULL,
+  `completed_date` DATETIME NULL,
+  `completed_by_user_id` INT NULL,
+  `completed_by_user_name` VARCHAR(255) NULL,
+  `updated_date` DATETIME NULL,
+  `complete_ind` CHAR(1) NULL,
+  `assigned_member` INT NULL,
+  `assigned_group` INT NULL,
+  `assigned_user` INT NULL,
+  `assigned_to` VARCHAR(255) NULL,
+  `assigned_club` INT NULL,
+  `assigned_user_id` INT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
