@@ -5,10 +5,12 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build prironor.sln -nologo -v q || exit 1
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-mono "$runner" bin/prironor.Tests.dll -noappdomain -parallel none -xml bin/test-results.xml
+rm -f bin/test-results.xml
+mono "$runner" bin/prironor.Tests.dll -noshadow -parallel none -xml bin/test-results.xml
 rc=$?
 total=$(grep -o 'total="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
 skipped=$(grep -o 'skipped="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
+[ -f bin/test-results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 echo "$(( ${total:-0} - ${failed:-0} - ${skipped:-0} )) passed, ${failed:-0} failed"
 exit $rc

@@ -51,11 +51,18 @@ namespace prironor.Tests
             http.Start();
             var server = new Thread(() =>
             {
-                var context = http.GetContext();
-                var bytes = File.ReadAllBytes(installer);
-                context.Response.ContentLength64 = bytes.Length;
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
+                try
+                {
+                    var context = http.GetContext();
+                    var bytes = File.ReadAllBytes(installer);
+                    context.Response.ContentLength64 = bytes.Length;
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+                catch (HttpListenerException)
+                {
+                    // The listener was closed before a request came.
+                }
             });
             server.Start();
 

@@ -291,15 +291,15 @@ namespace prironor.Shared.Services
 
         public static string ToolkitApplicationName = RootAppName + " " + ToolkitShortName;
 
-        public static string ToolkitExeName = "mt." + ToolkitShortName.Replace(" ", "") + ".exe";
+        public static string ToolkitExeName = "prironor." + ToolkitShortName.Replace(" ", "") + ".exe";
 
         public static string ServerUtilityApplicationName = RootAppName + " " + ServerUtilityShortName;
 
-        public static string ServerUtilityExeName = "mt." + ServerUtilityShortName.Replace(" ", "") + ".exe";
+        public static string ServerUtilityExeName = "prironor." + ServerUtilityShortName.Replace(" ", "") + ".exe";
 
-        public static string ProfessionalVersionExeName = "mt.exe";
+        public static string ProfessionalVersionExeName = "prironor.Client.exe";
 
-        public static string StandardVersionExeName = "mtstd.exe";
+        public static string StandardVersionExeName = "prironor.Client.exe";
 
         public static string CopyrightStatement { get; private set; }
 
@@ -388,7 +388,7 @@ namespace prironor.Shared.Services
 
         public static string AutoInstallerPath
         {
-            get { return _autoInstallerPath ?? (_autoInstallerPath = AppDirectory + "\\mt.Upgrade.exe"); }
+            get { return _autoInstallerPath ?? (_autoInstallerPath = Path.Combine(AppDirectory, "prironor.Upgrade.exe")); }
         }
 
         public static string AppIniFile
