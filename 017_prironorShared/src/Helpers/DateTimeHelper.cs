@@ -62,7 +62,7 @@ namespace prironor.Shared.Helpers {
         }
 
         // Converts a date string to a date using the current local culture
-        public static DateTime ConvertDateString(string stringDate) {
+        public static DateTime ConvertDateString(this string stringDate) {
             if (string.IsNullOrEmpty(stringDate)) {
                 return NoDate;
             }

@@ -7,7 +7,7 @@ namespace prironor.Shared.DTOs.Import
     /// <summary>
     /// A column delimiter the import file can use, with the name shown for it.
     /// </summary>
-    public class ImportDelimiterDto
+    public class ImportDelimiterDto : DtoBase
     {
         public char DelimiterChar { get; set; }
 

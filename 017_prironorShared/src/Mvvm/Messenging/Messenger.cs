@@ -179,9 +179,10 @@ namespace prironor.Mvvm.Messenging
 
         /// <summary>
         /// One registered action. When the action is a method of the recipient itself, only the
-        /// method is kept and the delegate is rebuilt on the live recipient at delivery, so the
-        /// registration holds no strong reference to the recipient. Any other action (a lambda, a
-        /// static method, a method of another object) is kept as it is.
+        /// method is kept and the delegate is rebuilt on the live recipient at delivery. Any other
+        /// action (a lambda, a static method, a method of another object) is kept alive by the
+        /// recipient, not by the registration. Either way the registration holds no strong
+        /// reference to the recipient; only a registration without a recipient keeps its action.
         /// </summary>
         private abstract class Registration
         {
