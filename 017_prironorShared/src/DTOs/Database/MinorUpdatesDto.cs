@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using prironor.Shared.Base;
 
 namespace prironor.Shared.DTOs.Database
 {
@@ -9,7 +10,7 @@ namespace prironor.Shared.DTOs.Database
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "MinorUpdates")]
-    public class MinorUpdatesDto
+    public class MinorUpdatesDto : DtoBase
     {
         [XmlElement(ElementName = "Scripts")]
         public SchemaObject Scripts { get; set; }

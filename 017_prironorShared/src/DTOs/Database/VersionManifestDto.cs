@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using prironor.Shared.Base;
 
 namespace prironor.Shared.DTOs.Database
 {
@@ -9,7 +10,7 @@ namespace prironor.Shared.DTOs.Database
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "Manifest")]
-    public class VersionManifestDto
+    public class VersionManifestDto : DtoBase
     {
         [XmlElement(ElementName = "Description")]
         public string Description { get; set; }
