@@ -190,8 +190,8 @@ namespace prironor.DataAccessCustom.Services
 
             // get the data directory where master list of databases is configured
             var dataDir = IniSvc.ReadValue("mysqld", "datadir");
-            // since MySQL favors '/' instead of '\\' convert it
-            dataDir = dataDir.Replace("/", "\\");
+            // since MySQL favors '/' instead of the system's separator convert it
+            dataDir = dataDir.Replace('/', Path.DirectorySeparatorChar);
 
             // get the default server port setting
             var default_server_port = IniSvc.ReadValue("mysqld", "port");
@@ -207,7 +207,7 @@ namespace prironor.DataAccessCustom.Services
                 if (profile.IsLocalDatabase && !profile.Dynamic)
                 {
                     // check to see if the folder exists
-                    if (!Directory.Exists($@"{dataDir}\{profile.DatabaseFolder}"))
+                    if (!Directory.Exists(Path.Combine(dataDir, profile.DatabaseFolder)))
                     {
                         databaseProfiles.RemoveAt(i);
                     }
@@ -228,11 +228,11 @@ namespace prironor.DataAccessCustom.Services
 
             foreach (var directory in directoryList)
             {
-                // the convention is to have a members.myd file in all production data directories
-                var dbFolder = directory.Substring(directory.LastIndexOf(@"\", StringComparison.Ordinal) + 1);
+                // every database folder of the server holds a db.opt file
+                var dbFolder = Path.GetFileName(directory);
 
-                // Only folders holding members.myd are treated as databases; others are skipped.
-                if (File.Exists($@"{directory}\members.myd"))
+                // Only folders holding db.opt are treated as databases; others are skipped.
+                if (File.Exists(Path.Combine(directory, "db.opt")))
                 {
                     // check to see if this directory exists ALREADY in our MTDB.cfg
                     var databaseProfile = databaseProfiles.FirstOrDefault(p => p.DatabaseFolder == dbFolder);

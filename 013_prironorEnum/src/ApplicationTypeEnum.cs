@@ -17,5 +17,6 @@ namespace prironor.Enum
 
         Enterprise = 6,
         Mobile = 7,
+        TurboX = Professional,
     }
 }

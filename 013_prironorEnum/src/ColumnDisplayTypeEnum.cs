@@ -62,5 +62,6 @@ namespace prironor.Enum
         FieldEditorMultiLine = 913,
         listString = 914,
         yesNo = 915,
+        TrueOrFalse = Checkbox,
     }
 }

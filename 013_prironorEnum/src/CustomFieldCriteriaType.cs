@@ -19,5 +19,6 @@ namespace prironor.Enum
 
         IsTrue = 1002,
         EqualTo = 1003,
+        FloatingPointNumber = Decimal,
     }
 }

@@ -35,6 +35,11 @@ namespace prironor.Enum
         /// For members, the calculated yearly dues amount based upon the
         /// member's status at the particular date's time.
         /// </summary>
-        YearlyDuesForRecordStatus = 5
+        YearlyDuesForRecordStatus = 5,
+        EnteredAmount = SpecificAmount,
+        MinimumAmount = PostingTypeMinimum,
+        MaximumAmount = PostingTypeMaximum,
+        MinAmount = PostingTypeMinimum,
+        MaxAmount = PostingTypeMaximum,
     }
 }

@@ -18,6 +18,7 @@ namespace prironor.Enum
         /// <summary>
         /// Posts the full balance of each record
         /// </summary>
-        ZeroBalance = 2
+        ZeroBalance = 2,
+        Manual = ManualAmount,
     }
 }

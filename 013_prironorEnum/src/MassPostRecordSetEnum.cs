@@ -19,6 +19,8 @@ namespace prironor.Enum
         /// Posts can be matched only with records having one of the specified
         /// status values.
         /// </summary>
-        AllRecordsForStatus = 2
+        AllRecordsForStatus = 2,
+        BySelection = AllSelectedRecords,
+        ByStatus = AllRecordsForStatus,
     }
 }

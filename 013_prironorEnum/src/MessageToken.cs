@@ -59,6 +59,6 @@ namespace prironor.Enum
         MemberButtonPressed = 39,
         GroupButtonPressed = 40,
         ActivityButtonPressed = 41,
-        MemberBulkUpdDirty = 42,
+        MemberBulkUpdDirty = MemberBulkUpd,
     }
 }

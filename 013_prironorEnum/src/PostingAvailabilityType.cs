@@ -34,5 +34,7 @@ namespace prironor.Enum
         AddressChargeCalculations = 10,
         DuesRemittanceReport = 11,
         Active = 12,
+        Member = Dues,
+        FrontDesk = Activities,
     }
 }

@@ -8,6 +8,8 @@ namespace prironor.Enum
 		Any = 0,
 		Application,
 		Database,
-		Customization
+		Customization,
+		Operational = Application,
+		DatabaseStructure = Database,
 	}
 }

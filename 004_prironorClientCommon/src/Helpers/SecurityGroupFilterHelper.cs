@@ -2,6 +2,7 @@ using System.ComponentModel.Composition;
 using prironor.Enum;
 using prironor.Shared.Interfaces.Services;
 using Telerik.WinControls.Data;
+using prironor.Shared.DTOs.Settings;
 using static prironor.Enum.SecurityGroupFilter;
 
 namespace prironor.Client.Common.Helpers

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.AwsS3;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Services;

@@ -1,6 +1,5 @@
 using prironor.Client.Common.Helpers;
 using prironor.DataAccess.DataCommands.Procs;
-using prironor.DataAccess.DataCommands.Queries;
 using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;

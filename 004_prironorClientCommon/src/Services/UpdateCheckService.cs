@@ -14,6 +14,7 @@ using System;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.Net;
+using prironor.Upgrade;
 
 namespace prironor.Client.Common.Services
 {

@@ -1,4 +1,3 @@
-using prironor.Client.Common.Exceptions;
 using prironor.Client.Documents.ViewModels;
 using prironor.Enum;
 using prironor.Mef;
@@ -185,7 +184,7 @@ namespace prironor.Client.Documents.UserControls
          // The criteria key has to be set before LoadContent so the load uses this request's
          // criteria.
          SourceVm.SetCriteriaKey(msg.SearchRequest.CriteriaKey);
-         _ = SourceVm.LoadContent();
+         SourceVm.LoadContent(SourceVm.ActiveView);
 
          //close the search dialog, if needed
          if (msg.SearchRequest.IsAutoClose)

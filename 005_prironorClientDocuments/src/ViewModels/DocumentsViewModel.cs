@@ -649,7 +649,7 @@ namespace prironor.Client.Documents.ViewModels
             // printing single document
             if (data is MergedTextControlDocumentDto typedDto)
             {
-                return _textControl.PrintDocument(typedDto);
+                return _textControl.PrintDocument(typedDto, TXTextControl.StreamType.InternalUnicodeFormat);
             }
 
             return new AppError("Print document is not the correct type.");

@@ -9,7 +9,6 @@ using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Services;
 using prironor.Mef;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.QueryAttributes;
 using prironor.Shared.Results;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Messages;

@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
-using prironor.Client.Common.Constants;
 using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Documents;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.QueryAttributes;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;

@@ -59,7 +59,7 @@ namespace prironor.DataAccess.DataCommands
             Log.Info("Backup file: " + BackupFileName + " in " + BackupDirectory + "...");
 
             var directorySvc = MefService.GetExportedValue<IDirectoryService>();
-            string currentDirectory = directorySvc.GetServerBaseDirectory(true);
+            string currentDirectory = directorySvc.GetServerBaseDirectory();
             string serverBinaryDirectory = Path.Combine(currentDirectory, "bin");
 
             if (!FileHelper.IsFolderWritable(BackupDirectory))
@@ -69,7 +69,7 @@ namespace prironor.DataAccess.DataCommands
 
             // Comparison is case-insensitive because Windows paths are; only an exact match with
             // the server data folder is rejected.
-            if (BackupDirectory.Equals(directorySvc.GetServerDataDirectory(true), StringComparison.OrdinalIgnoreCase))
+            if (BackupDirectory.Equals(directorySvc.GetServerDataDirectory(), StringComparison.OrdinalIgnoreCase))
             {
                 throw new ProgramException("The database cannot be backed up onto itself or into an active database directory.");
             }
@@ -112,9 +112,9 @@ namespace prironor.DataAccess.DataCommands
             // The password is passed as "-p" followed directly by the value; a space would make
             // mysqladmin prompt for it.
             string flushCmd = "-u " + DatabaseSvc.DbServerUid + " -p" + SecureStringService.ConvertSecureStringToString(DatabaseSvc.DbServerPwd) 
-                + " -f -h " + DatabaseSvc.DbServerAddress + " --port " + DatabaseSvc.DbServerPort + " " + DatabaseSvc.DbFolder;
+                + " -f -h " + DatabaseSvc.DbServerAddress + " --port " + DatabaseSvc.DbServerPort + " flush-tables";
           
-            bool processSuccess = ProcessHelper.RunHiddenProcessAndWait("mysqladmin.exe", serverBinaryDirectory, flushCmd, backupTimeOut);
+            bool processSuccess = ProcessHelper.RunHiddenProcessAndWait("mariadb-admin", serverBinaryDirectory, flushCmd, backupTimeOut);
             if (!processSuccess)
             {
                 throw new ProgramException(BackupTimeoutMsg);
@@ -125,11 +125,11 @@ namespace prironor.DataAccess.DataCommands
             // Dumping to a temp file first means a failed or unverified dump never lands at the
             // target path.
             string tempBackupFilePath = Path.GetTempFileName();
-            string targetBackupFilePath = BackupDirectory + @"\" + BackupFileName;
+            string targetBackupFilePath = Path.Combine(BackupDirectory, BackupFileName);
 
             Log.Info("Starting backup...");
 
-            string backupErrorFilePath = BackupDirectory + @"\" + "backup.err";
+            string backupErrorFilePath = Path.Combine(BackupDirectory, "backup.err");
 
             string cmd = $"--opt -u {DatabaseSvc.DbServerUid} -p{SecureStringService.ConvertSecureStringToString(DatabaseSvc.DbServerPwd)}" +
                 $" -f -h {DatabaseSvc.DbServerAddress} --port {DatabaseSvc.DbServerPort} --routines --log-error=\"{backupErrorFilePath}\"" +
@@ -137,7 +137,7 @@ namespace prironor.DataAccess.DataCommands
 
             try
             {
-                processSuccess = ProcessHelper.RunHiddenProcessAndWait("mysqldump.exe", serverBinaryDirectory, cmd, backupTimeOut);
+                processSuccess = ProcessHelper.RunHiddenProcessAndWait("mariadb-dump", serverBinaryDirectory, cmd, backupTimeOut);
                 if (!processSuccess)
                 {
                     throw new ProgramException(BackupTimeoutMsg);

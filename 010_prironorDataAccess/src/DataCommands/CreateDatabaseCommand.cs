@@ -173,7 +173,7 @@ namespace prironor.DataAccess.DataCommands
             {
                 Log.Info($"Creating {objectType} objects...");
 
-                SchemaFile[] charTypes = _schemaSvc.GetFiles(objectType);
+                SchemaFile[] charTypes = _schemaSvc.GetFiles(objectType, false);
                 if (charTypes == null)
                 {
                     continue;

@@ -22,9 +22,9 @@ namespace prironor.DataAccess.DataCommands
                 // The status IDs are inlined from the enum, so the list tracks the enum values
                 // rather than the table contents.
                 var sqlStatement = $"select count(*) from email_queue where email_queue_status_id in (" +
-                                   $"{(int) prironor.Enum.EmailQueueStatusEnum.Queued}, " +
-                                   $"{(int) prironor.Enum.EmailQueueStatusEnum.SendingEmail}, " +
-                                   $"{(int) prironor.Enum.EmailQueueStatusEnum.Completing})";
+                                   $"{(int) prironor.Enum.EmailQueueStatus.Ready}, " +
+                                   $"{(int) prironor.Enum.EmailQueueStatus.Sending}, " +
+                                   $"{(int) prironor.Enum.EmailQueueStatus.Stopping})";
 
                 var ds = DataSvc.GetRawDataSet(nameof(GetEmailQueuesActiveCommand), sqlStatement);
 

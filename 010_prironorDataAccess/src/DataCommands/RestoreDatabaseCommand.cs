@@ -220,9 +220,9 @@ namespace prironor.DataAccess.DataCommands
                 ProgressUpdateCallback(20, "Checking server...");
             }
 
-            // Uses the mysql.exe found in the server's bin folder.
-            var serverPath = _directorySvc.GetServerBaseDirectory(true);
-            var mySqlPath = Path.Combine(serverPath, "bin", "mysql.exe");
+            // Uses the mariadb client found in the server's bin folder.
+            var serverPath = _directorySvc.GetServerBaseDirectory();
+            var mySqlPath = Path.Combine(serverPath, "bin", "mariadb");
 
             if (!File.Exists(mySqlPath))
             {
@@ -257,7 +257,7 @@ namespace prironor.DataAccess.DataCommands
                 Log.Info("Starting restore...");
 
                 // Waits with a limit of 600. A false result is treated as a timeout.
-                var result = ProcessHelper.RunHiddenProcessAndWait("mysql.exe", Path.Combine(serverPath, "bin"), restoreCliArgs, 600);
+                var result = ProcessHelper.RunHiddenProcessAndWait("mariadb", Path.Combine(serverPath, "bin"), restoreCliArgs, 600);
 
                 if (!result)
                 {
@@ -361,9 +361,8 @@ namespace prironor.DataAccess.DataCommands
                 var iniSvc = MefService.GetExportedValue<IIniService>();
                 iniSvc.SetIniFile(ApplicationService.ServerIniFile);
 
-                // Stores the folder of the backup file. A path with no backslash makes LastIndexOf
-                // return -1, Remove throws, and this step returns an error.
-                var lastRestoreDir = BackupFileName.Remove(BackupFileName.LastIndexOf("\\", StringComparison.OrdinalIgnoreCase));
+                // Stores the folder of the backup file.
+                var lastRestoreDir = Path.GetDirectoryName(BackupFileName);
                 iniSvc.WriteValue("mtpgm", "LastRestoreDir", lastRestoreDir);
             }
             catch (Exception ex)
@@ -405,7 +404,7 @@ namespace prironor.DataAccess.DataCommands
         private IResult DeletePhysicalDatabaseFolder(string databaseFolderName)
         {
             // A missing folder is not an error; the method returns Ok.
-            var serverBasePath = _directorySvc.GetServerDataDirectory(true);
+            var serverBasePath = _directorySvc.GetServerDataDirectory();
 
             string databasePath;
 

@@ -32,7 +32,7 @@ namespace prironor.DataAccess.Services
 		private string _serverVersion;
 		private readonly List<string> _neverLogMethodList;
 		private DatabaseProfileDto _currentProfile;
-		private readonly SecureString _defaultSecureServerPwd = SecureStringService.ConvertToSecureString("<default-server-password>"); //This is the default password (allows root user to login without typing a password)
+		private readonly SecureString _defaultSecureServerPwd; //This is the default password (allows root user to login without typing a password)
 
 		private List<LastRunStatementDto> _lastStatements = new List<LastRunStatementDto>();
 
@@ -61,6 +61,9 @@ namespace prironor.DataAccess.Services
 			_isMethodLoggingEnabled = false;
 
 			_iniSvc = iniSvc;
+			// The default server password is the one the Server Utility uses: the SrvPwd setting of the app ini.
+			_iniSvc.SetIniFile(ApplicationService.AppIniFile);
+			_defaultSecureServerPwd = SecureStringService.ConvertToSecureString(_iniSvc.ReadValue("mysql", "SrvPwd") ?? string.Empty);
 			RefreshServerConfig();
 			_neverLogMethodList = new List<string>
 			{

@@ -25,7 +25,7 @@ public class SchemaService : MtServiceBase, ISchemaService
     {
         ResourceService = resourceService;
         SchemaAssembly = Assembly.Load(SchemaAssemblyName);
-        Stream stream = ResourceService.GetResourceStream(SchemaAssembly, SchemaXmlFile);
+        MemoryStream stream = ResourceService.GetResourceStream(SchemaAssembly, SchemaXmlFile);
         SchemaDto = dataSvc.SerializeFromXmlStream<SchemaDto>(stream);
     }
 
@@ -67,6 +67,9 @@ public class SchemaService : MtServiceBase, ISchemaService
             case SchemaObjectTypeEnum.Views:
                 schemaObject = SchemaDto.Views;
                 break;
+            case SchemaObjectTypeEnum.Triggers:
+                // The schema ships no triggers.
+                return null;
             default:
                 throw new ArgumentException("Invalid schema object type requested for file count.");
         }

@@ -159,7 +159,7 @@ public class SecurityService : MtServiceBase, ISecurityService
         }
 
         // Notify user record is unavailable...
-        Messenger.Default.Send(new NotificationRecordLockedMessage(dto.LockedByName, dto.LockedOn));
+        Messenger.Default.Send(new NotificationRecordLockedMessage(dto.LockedByName, dto.LockedOn.GetValueOrDefault()));
 
         return false;
     }

@@ -65,6 +65,20 @@ public class ServerService : MtServiceBase, IServerService
     // Cache most recent ini settings.
     private ServerSettingsDto IniSettings { get; set; }
 
+    /// <summary>
+    /// The folder of the server engine: the bin folder under basedir, or sbin where the engine is
+    /// installed there (as Debian installs mariadbd under /usr/sbin).
+    /// </summary>
+    private string EngineDirectory
+    {
+        get
+        {
+            string baseDir = IniSettings.BaseServerDirectory ?? string.Empty;
+            string sbinDir = Path.Combine(baseDir, "sbin");
+            return File.Exists(Path.Combine(sbinDir, IniSettings.ServerEngine ?? string.Empty)) ? sbinDir : Path.Combine(baseDir, "bin");
+        }
+    }
+
     // Send log messages via this callback method back to the view.
     private Action<string> LogCallback { get; set; }
 
@@ -237,7 +251,7 @@ public class ServerService : MtServiceBase, IServerService
         }
 
 
-        string processPath = Path.Combine(IniSettings.BaseServerDirectory, "bin");
+        string processPath = EngineDirectory;
         // The leading space matters because the arguments are appended directly after the
         // executable name in the debug log and the shell call.
         string processCommand = " --defaults-file=\"" + ApplicationService.ServerIniFile + "\"";
@@ -252,7 +266,7 @@ public class ServerService : MtServiceBase, IServerService
         if (didStartSuccess && isServerRunning)
         {
             // Verify that the server is online and in a good state by connecting and getting info.
-            IResult statusResult = GetServiceStatus();
+            IResult statusResult = WaitForServerOnline(timeoutSeconds: 10);
             if (statusResult.IsError)
             {
                 _exceptionSvc.HandleErrorResult(statusResult);
@@ -370,11 +384,10 @@ public class ServerService : MtServiceBase, IServerService
 
     private bool GetMysqlAdminToolPath(out string path)
     {
-        // Built with backslashes, so this path only works on Windows.
-        path = $"{IniSettings.BaseServerDirectory}\\bin\\mysqladmin.exe";
+        path = Path.Combine(IniSettings.BaseServerDirectory, "bin", "mariadb-admin");
         if (!File.Exists(path))
         {
-            LogAndSendCallbackMessage("The mysqladmin.exe file could not be found. This should be part of the server installation.");
+            LogAndSendCallbackMessage("The mariadb-admin file could not be found. This should be part of the server installation.");
             return false;
         }
 
@@ -455,9 +468,9 @@ public class ServerService : MtServiceBase, IServerService
         LogAndSendCallbackMessage("Loading engine tables...");
         // The redirection from the script file only takes effect if the helper runs the command
         // through a shell.
-        cmdOptions = "  -u " + userId + " -p" + password + " -P " + IniSettings.ServerPort + " " + $" mysql.exe < \"{upgradeScript}\"";
+        cmdOptions = "  -u " + userId + " -p" + password + " -P " + IniSettings.ServerPort + " " + $" mysql < \"{upgradeScript}\"";
 
-        bool didStepSucceed = ProcessHelper.RunHiddenProcessAndWait("mysql.exe", mysqlBin, cmdOptions, HiddenProcessTimeoutSeconds);
+        bool didStepSucceed = ProcessHelper.RunHiddenProcessAndWait("mariadb", mysqlBin, cmdOptions, HiddenProcessTimeoutSeconds);
         if (!didStepSucceed)
         {
             return FailUpgradeResult("Server upgrade failed");
@@ -468,7 +481,7 @@ public class ServerService : MtServiceBase, IServerService
         LogAndSendCallbackMessage("Upgrading server tables...");
         cmdOptions = "  -u " + userId + " -p" + password + " -P " + IniSettings.ServerPort + " " + " --upgrade-system-tables";
 
-        didStepSucceed = ProcessHelper.RunHiddenProcessAndWait("mysql_upgrade.exe", mysqlBin, cmdOptions, HiddenProcessTimeoutSeconds);
+        didStepSucceed = ProcessHelper.RunHiddenProcessAndWait("mariadb-upgrade", mysqlBin, cmdOptions, HiddenProcessTimeoutSeconds);
         if (!didStepSucceed)
         {
             return FailUpgradeResult("Server upgrade failed");
@@ -654,7 +667,7 @@ public class ServerService : MtServiceBase, IServerService
 
         // The engine name comes from the cached ini settings, but the directory comes from the
         // passed-in dto.
-        string processName = settingsDto.BaseServerDirectory + "\\bin\\" + serverEngine;
+        string processName = Path.Combine(settingsDto.BaseServerDirectory, "bin", serverEngine);
         string processCommand = $" --install \"{serviceName}\"" + " --defaults-file=\"" + ApplicationService.ServerIniFile + "\"";
 
         // Administrator privileges are required to install a service!!!
@@ -714,7 +727,7 @@ public class ServerService : MtServiceBase, IServerService
         }
 
         // The trailing space is part of the path passed to the shell command.
-        string processName = $"{IniSettings.BaseServerDirectory}\\bin\\{serverEngine} ";
+        string processName = $"{Path.Combine(EngineDirectory, serverEngine)} ";
         string processCommand = $" --remove \"{serviceName}\" ";
 
         // run the win service command via command shell behind the scene and execute the service removal
@@ -843,6 +856,22 @@ public class ServerService : MtServiceBase, IServerService
         return ret;
     }
 
+    /// <summary>
+    /// The engine's process shows before the server accepts connections, so the status is asked
+    /// again each second until the server answers as running or the time is up.
+    /// </summary>
+    private IResult WaitForServerOnline(int timeoutSeconds)
+    {
+        IResult statusResult = GetServiceStatus();
+        for (int second = 1; second < timeoutSeconds && statusResult.IsOk && !((statusResult.OkReturnValue as ServerStatusDto)?.IsServerRunning ?? false); second++)
+        {
+            Thread.Sleep(1000);
+            statusResult = GetServiceStatus();
+        }
+
+        return statusResult;
+    }
+
     private bool WaitForServiceStatus(ServiceStatusEnum watchForstatus, string serviceName, int timeoutSeconds = 10)
     {
         bool ret = false;
@@ -876,8 +905,7 @@ public class ServerService : MtServiceBase, IServerService
     private string GetServerEngine()
     {
         string serverEngineFile = IniSettings.ServerEngine;
-        // A space is appended after the file name before checking that the file exists.
-        string serverEngineFullPath = IniSettings.BaseServerDirectory + "\\bin\\" + serverEngineFile + " ";
+        string serverEngineFullPath = Path.Combine(EngineDirectory, serverEngineFile ?? string.Empty);
 
         if (File.Exists(serverEngineFullPath))
             return serverEngineFile;
@@ -903,7 +931,7 @@ public class ServerService : MtServiceBase, IServerService
         if (string.IsNullOrEmpty(iniSrvPrc))
         {
             // Default engine executable used when neither ini file names one.
-            iniSrvPrc = "mtmysqld.exe";
+            iniSrvPrc = "mariadbd";
         }
 
         // Save the new ini file entry for next time.

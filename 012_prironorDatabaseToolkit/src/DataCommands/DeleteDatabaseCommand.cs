@@ -59,7 +59,7 @@ namespace prironor.DatabaseToolkit.DataCommands
 				dbProfiles.RemoveAll((x => x.DatabaseFolder == SelectedDatabaseProfile.DatabaseFolder));
 
                 config.DatabaseProfiles = dbProfiles.ToArray();
-				DataSvc.DeserializeToXml(config);
+				DataSvc.DeserializeToXml<MtdbConfigDto>(config);
 			}
 			catch (Exception e)
 			{

@@ -86,7 +86,7 @@ namespace prironor.DatabaseToolkit.DataCommands
 			else
 			{ 
 				var schemaSvc = MefService.GetExportedValue<ISchemaService>();
-				SchemaTableList = schemaSvc.GetFiles(SchemaObjectTypeEnum.Table).ToList();
+				SchemaTableList = schemaSvc.GetFiles(SchemaObjectTypeEnum.Table, false).ToList();
 
 				foreach (var schemaFile in SchemaTableList)
 				{

@@ -386,7 +386,7 @@ namespace prironor.DatabaseToolkit.UserControls
                 _actualSourceVm.ResetProfile();
             };
 
-            btnAdd.Image = Resources.Images.MenuAdd20;
+            btnAdd.Image = prironor.Resources.Images.MenuAdd20;
 
             btnAdd.ClickSecure += (e, p) =>
             {
@@ -395,7 +395,7 @@ namespace prironor.DatabaseToolkit.UserControls
 
             btnAdd.ToolTipText = "Add";
 
-            btnEdit.Image = Resources.Images.MenuEdit20;
+            btnEdit.Image = prironor.Resources.Images.MenuEdit20;
 
             btnEdit.ClickSecure += (e, p) =>
             {
@@ -404,7 +404,7 @@ namespace prironor.DatabaseToolkit.UserControls
 
             btnEdit.ToolTipText = "Edit";
 
-            btnDelete.Image = Resources.Images.MenuDelete20;
+            btnDelete.Image = prironor.Resources.Images.MenuDelete20;
 
             btnDelete.ClickSecure += (e, p) =>
             {

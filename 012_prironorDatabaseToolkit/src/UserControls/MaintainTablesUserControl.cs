@@ -5,19 +5,13 @@ using System.Text;
 using System.ComponentModel.Composition;
 using prironor.DataAccess;
 using prironor.Shared.Interfaces;
-using prironor.Resources.Keys;
-using prironor.Shared.Interfaces.MvcVms;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Login;
-using prironor.DatabaseToolkit.Shared;
 using prironor.Enum;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
-using prironor.Shared.Interfaces.TreeView;
-using prironor.Shared.Results.Database;
 using prironor.DatabaseToolkit.ViewModels;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Interfaces.Mef;
 using prironor.Shared.Services;
 using prironor.Shared.DTOs.Database;
 using prironor.Shared.CustomControls;
@@ -159,20 +153,20 @@ namespace prironor.DatabaseToolkit.UserControls
                 gvOutput, "Visible", vm,
                 () => vm.IsOutputVisible,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<BindingList<MaintainTablesOutputDto>>(
                 gvOutput, "DataSource", vm,
                 () => vm.OutputResults,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<BindingList<DatabaseProfileDto>>(
                 ddDatabaseProfile, 
                 "DataSource", vm,
                 () => vm.DatabaseProfileList,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             // DisplayMember is set after the DataSource binding and before SelectedValue, so the
             // list shows ProfileName while the selection binds to the whole DatabaseProfileDto.
@@ -182,7 +176,7 @@ namespace prironor.DatabaseToolkit.UserControls
                 ddDatabaseProfile, "SelectedValue", vm,
                 () => vm.SelectedDatabaseProfile,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             // NullText shows while no profile is selected, which is also the state the validation
             // rule reports as an error.
@@ -193,14 +187,14 @@ namespace prironor.DatabaseToolkit.UserControls
                 "Text", vm,
                 () => vm.LastMaintenanceDate,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<BindingList<MaintainTablesActionDto>>(
                 ddAction, 
                 "DataSource", vm,
                 () => vm.ActionItemList,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             ddAction.DisplayMember = "Name";
 
@@ -208,7 +202,7 @@ namespace prironor.DatabaseToolkit.UserControls
                 ddAction, "SelectedValue", vm,
                 () => vm.SelectedAction,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             ddAction.NullText = "Choose...";
 
@@ -225,28 +219,28 @@ namespace prironor.DatabaseToolkit.UserControls
                 SourceVm,
                 () => SourceVm.IsResultsVisible,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<bool>(
                 pbResultImage, "Visible",
                 SourceVm,
                 () => SourceVm.IsResultsVisible,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<string>(
                 lblResultMessage, "Text",
                 SourceVm,
                 () => SourceVm.ResultMessage,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             BindingService.Set<System.Drawing.Image>(
                 pbResultImage, "Image",
                 SourceVm,
                 () => SourceVm.ResultImage,
                 System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                automatic: true);
+                allowFormatting: true);
 
             //Setup RunButton
             btnRun.Click += (e, p) =>

@@ -11,7 +11,6 @@ using prironor.Mvvm.Messenging;
 using prironor.Shared.Services;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Base;
-using prironor.DatabaseToolkit.Interfaces;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 using prironor.Shared.DTOs.Login;

@@ -12,7 +12,6 @@ using prironor.Shared.Services;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Services;
 using prironor.DataAccess.Helpers;
-using prironor.DatabaseToolkit.Interfaces;
 using prironor.DatabaseToolkit.Messages;
 
 namespace prironor.DatabaseToolkit.ViewModels {

@@ -252,10 +252,10 @@ namespace prironor.ServerUtility.UserControls
                 ErrorMessage = "The specified Server Engine file does not exist.",
                 ValidationTest = () =>
                 {
-                    // The engine file is looked up in the bin folder under whatever the server
+                    // The engine file is looked up in the sbin or bin folder under whatever the server
                     // directory box currently holds, so editing that box changes this rule's
                     // outcome even when the engine name stays the same.
-                    var file = $"{tbServerDirectory.Text}\\bin\\{tbServerEngine.Text} ";
+                    var file = Path.Combine(tbServerDirectory.Text, File.Exists(Path.Combine(tbServerDirectory.Text, "sbin", tbServerEngine.Text)) ? "sbin" : "bin", tbServerEngine.Text);
                     if (IsActive)
                         if (!File.Exists(file))
                             return false;

@@ -19,6 +19,11 @@ namespace prironor.Shared.Extensions
             return inches * MillimetersPerInch / 10;
         }
 
+        public static double MillimetersToInches(this double millimeters)
+        {
+            return millimeters / MillimetersPerInch;
+        }
+
         /// <summary>
         /// The largest amount a currency column holds; the value it is called on is not used.
         /// </summary>

@@ -11,6 +11,14 @@ namespace prironor.Shared.Extensions
         }
 
         /// <summary>
+        /// True for a null or empty string, as string.IsNullOrEmpty.
+        /// </summary>
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
         /// Turns every forward slash into a backslash.
         /// </summary>
         public static string ToBackslash(this string value)

@@ -12,7 +12,7 @@ namespace prironor.Shared.Helpers {
         /// </summary>
         /// <param name="filePath"></param>
         /// <returns></returns>
-        public static IEnumerable<string> ReadLinesWithEmbeddedReturns(string filePath) {
+        public static IEnumerable<string> ReadLinesWithEmbeddedReturns(this string filePath) {
             // Records end at a full Environment.NewLine ("\r\n" on Windows); a lone '\n' inside a
             // field stays within the record.
             var newLineMarker = Environment.NewLine.Last();

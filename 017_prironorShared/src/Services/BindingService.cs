@@ -22,8 +22,14 @@ namespace prironor.Shared.Services
     {
         private const DataSourceUpdateMode DefaultMode = DataSourceUpdateMode.OnPropertyChanged;
 
-        public static void Set<T>(Control control, string controlProperty, object classDataSource,
-            Expression<Func<T>> classProperty, DataSourceUpdateMode updateMode = DefaultMode, bool allowFormatting = true)
+        /// <summary>
+        /// Also callable as control.Set(...). ignoreScreenValidation lets focus leave the control
+        /// when its value cannot be written to the source; the form's own validation rules check
+        /// it instead.
+        /// </summary>
+        public static void Set<T>(this Control control, string controlProperty, object classDataSource,
+            Expression<Func<T>> classProperty, DataSourceUpdateMode updateMode = DefaultMode, bool allowFormatting = true,
+            bool ignoreScreenValidation = false)
         {
 
             var propertyInfo = GetPropertyInfo(classProperty);
@@ -32,7 +38,17 @@ namespace prironor.Shared.Services
             {
                 // Only the property name is taken from the lambda. The binding itself is made
                 // against classDataSource, not against the object the lambda captures.
-                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode);
+                var binding = control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode);
+                if (ignoreScreenValidation)
+                {
+                    binding.BindingComplete += (sender, e) =>
+                    {
+                        if (e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate)
+                        {
+                            e.Cancel = false;
+                        }
+                    };
+                }
             }
             catch (Exception ex)
             {
@@ -67,7 +83,10 @@ namespace prironor.Shared.Services
             SetAttributes(control, propertyInfo);
         }
 
-        public static void SetOneWay<T>(Control control, string controlProperty, object classDataSource, Expression<Func<T>> classProperty)
+        /// <summary>
+        /// Also callable as control.SetOneWay(...).
+        /// </summary>
+        public static void SetOneWay<T>(this Control control, string controlProperty, object classDataSource, Expression<Func<T>> classProperty)
         {
             var propertyInfo = GetPropertyInfo(classProperty);
 
@@ -84,6 +103,24 @@ namespace prironor.Shared.Services
             }
 
             SetAttributes(control, propertyInfo);
+        }
+
+        /// <summary>
+        /// Same as Set, with the control property named by a lambda such as p =&gt; p.Value.
+        /// </summary>
+        public static void Set<TControl, TValue, T>(TControl control, Expression<Func<TControl, TValue>> controlProperty,
+            object classDataSource, Expression<Func<T>> classProperty) where TControl : Control
+        {
+            Set(control, GetControlPropertyName(controlProperty), classDataSource, classProperty);
+        }
+
+        /// <summary>
+        /// Same as SetOneWay, with the control property named by a lambda such as p =&gt; p.Enabled.
+        /// </summary>
+        public static void SetOneWay<TControl, TValue, T>(TControl control, Expression<Func<TControl, TValue>> controlProperty,
+            object classDataSource, Expression<Func<T>> classProperty) where TControl : Control
+        {
+            SetOneWay(control, GetControlPropertyName(controlProperty), classDataSource, classProperty);
         }
 
         public static void Remove(Control control)
@@ -118,6 +155,17 @@ namespace prironor.Shared.Services
         }
 
         #region ------------- Private Methods -------------------------------
+
+        /// <summary>
+        /// The name of the property in p =&gt; p.Prop.
+        /// </summary>
+        private static string GetControlPropertyName<TControl, TValue>(Expression<Func<TControl, TValue>> propertyExpression)
+        {
+            if (!(propertyExpression.Body is MemberExpression memberExpression))
+                throw new ArgumentException("Invalid argument", "propertyExpression");
+
+            return memberExpression.Member.Name;
+        }
 
         private static PropertyInfo GetPropertyInfo<T>(Expression<Func<T>> propertyExpression)
         {

@@ -71,6 +71,15 @@ namespace prironor.Shared.Services
             return newItem;
         }
 
+        /// <summary>
+        /// Adds the blank entry (empty text, id 0) as the first item and the list default, so a
+        /// list starts with nothing chosen.
+        /// </summary>
+        public T AddListItem<T>(BindingList<T> recordList) where T : IComboBoxIntDto, new()
+        {
+            return AddListItem(recordList, string.Empty, 0, true, DropdownListPosition.First);
+        }
+
         public T GetSystemListDefault<T>(BindingList<T> records) where T : class, ISystemListRecordDto, new()
         {
             return GetListDefault(records);

@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Home
             {
                 // *
                 WorkspaceType = Enum.WorkspaceTypeEnum.Main,
-                ViewExportKey = nameof(Windows.Workspace.List.DepositView),
+                ViewExportKey = Enum.ExportKeys.Deposits,
                 // *
                 MenuText = Enum.MenuTextEnum.Deposits,
                 IsProfessionalOnly = true,

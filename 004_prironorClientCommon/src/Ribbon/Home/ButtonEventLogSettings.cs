@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 MenuText = Enum.MenuTextEnum.EventLog,
                 // *
-                ViewExportKey = nameof(Windows.Workspace.List.EventLogView),
+                ViewExportKey = Enum.ExportKeys.EventLog,
                 // *
                 IsProfessionalOnly = true,
                 // *

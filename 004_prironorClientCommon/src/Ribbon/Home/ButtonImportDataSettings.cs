@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Main,
-                ViewExportKey = nameof(Windows.Workspace.List.ImportDataView),
+                ViewExportKey = Enum.ExportKeys.ImportData,
                 // *
                 MenuText = Enum.MenuTextEnum.ImportData,
                 // *

@@ -36,7 +36,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Activity,
-                ViewExportKey = nameof(Windows.Workspace.List.ActivityListView),
+                ViewExportKey = Enum.ExportKeys.ActivityList,
                 // *
                 MenuText = Enum.MenuTextEnum.ActivityList,
                 // *

@@ -37,7 +37,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.FrontDesk,
-                ViewExportKey = nameof(Windows.Workspace.List.ActivityFrontDeskView),
+                ViewExportKey = Enum.ExportKeys.ActivityFrontDesk,
                 // *
                 MenuText = Enum.MenuTextEnum.FrontDesk,
                 // *

@@ -20,7 +20,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Main,
-                ViewExportKey = nameof(Windows.Workspace.List.ServerUtilityView),
+                ViewExportKey = Enum.ExportKeys.ServerUtility,
                 // *
                 MenuText = Enum.MenuTextEnum.ServerUtility,
                 // *

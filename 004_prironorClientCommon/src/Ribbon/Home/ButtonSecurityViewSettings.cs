@@ -21,7 +21,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Main,
-                ViewExportKey = nameof(Windows.Workspace.List.SecurityGroupAssignmentView),
+                ViewExportKey = Enum.ExportKeys.MaintainSecurityGroups,
                 // *
                 MenuText = Enum.MenuTextEnum.SecurityView,
                 // *

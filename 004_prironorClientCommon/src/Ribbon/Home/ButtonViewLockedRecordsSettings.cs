@@ -21,7 +21,7 @@ namespace prironor.Client.Common.Ribbon.Home
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Main,
-                ViewExportKey = nameof(Windows.Workspace.List.LockedRecordsView),
+                ViewExportKey = Enum.ExportKeys.ViewLockedRecords,
                 // *
                 MenuText = Enum.MenuTextEnum.ViewLockedRecords,
                 // *

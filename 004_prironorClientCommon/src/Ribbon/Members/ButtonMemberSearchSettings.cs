@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Members
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Member,
                 // *
-                ViewExportKey = nameof(Windows.Workspace.SearchList.WorkspaceSearchView),
+                ViewExportKey = Enum.ExportKeys.WorkspaceSearch,
                 // *
                 MenuText = Enum.MenuTextEnum.SearchList,
                 // *

@@ -21,7 +21,7 @@ namespace prironor.Client.Common.Ribbon.Members
             var settings = new Shared.DTOs.General.RibbonMenuSettingsDto
             {
                 WorkspaceType = Enum.WorkspaceTypeEnum.Member,
-                ViewExportKey = nameof(Windows.Workspace.List.MembershipListView),
+                ViewExportKey = Enum.ExportKeys.MembershipList,
                 // *
                 MenuText = Enum.MenuTextEnum.MembershipList,
                 // *

@@ -1,5 +1,5 @@
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Resources;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;

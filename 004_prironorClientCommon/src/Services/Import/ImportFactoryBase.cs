@@ -632,7 +632,7 @@ namespace prironor.Client.Common.Services.Import
 			{
 				case ColumnDataType.Text:
 
-					return targetColumnDetailDto.CriteriaTypeId == (int)CriteriaType.Checkbox ? //Special Check for Checkbox Fields
+					return targetColumnDetailDto.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox ? //Special Check for Checkbox Fields
 											ConvertStringForCheckbox(text) :
 											CleanStringData(targetColumnDetailDto, text);
 

@@ -1,4 +1,3 @@
-using prironor.Client.Common.Services.Import.Base;
 using prironor.Enum;
 using prironor.Shared.Exceptions;
 using prironor.Shared.Interfaces.Dtos;
@@ -71,7 +70,7 @@ namespace prironor.Client.Common.Services.Import
             {
                 AddressDefaults = DataSvc.Get<AddressDefaultsDto>();
                 GroupDefaults = DataSvc.Get<GroupDefaultsDto>();
-                CustomFieldMetadataList = DataSvc.GetCollection<CustomFieldDefaultsDto>((int)WorkspaceType.Group);
+                CustomFieldMetadataList = DataSvc.GetCollection<CustomFieldDefaultsDto>((int)WorkspaceTypeEnum.Group);
             }
             catch (Exception ex)
             {
@@ -148,7 +147,7 @@ namespace prironor.Client.Common.Services.Import
 
                         // Only dates that parse are rewritten as SQL date strings; anything else
                         // passes through unchanged.
-                        if (result.ColumnTypeId is (int)ColumnType.Date)
+                        if (result.ColumnTypeId is (int)ColumnDataType.Date)
                         {
                             if (DateTime.TryParse(cleanString, out var date))
                             {
@@ -165,7 +164,7 @@ namespace prironor.Client.Common.Services.Import
                     break;
             }
 
-            if (targetColumnDetailDto.ColumnDisplayTypeId == (int)ColumnDisplayType.TrueOrFalse)
+            if (targetColumnDetailDto.ColumnDisplayTypeId == (int)ColumnDisplayTypeEnum.TrueOrFalse)
             {
                 dataType = "bool";
                 return true;
@@ -271,7 +270,7 @@ namespace prironor.Client.Common.Services.Import
             AddressData.HomePhoneType = AddressDefaults.HomePhoneType;
             // Every imported address is marked as current and tagged with the group workspace.
             AddressData.IsCurrentAddress = true;
-            AddressData.WorkspaceTypeId = (int)WorkspaceType.Group;
+            AddressData.WorkspaceTypeId = (int)WorkspaceTypeEnum.Group;
         }
 
         private void SetGroupDefaults()
@@ -300,7 +299,7 @@ namespace prironor.Client.Common.Services.Import
             SetCustomFieldDefaults();
 
             //NEED FOR SAVE
-            CustomData.WorkspaceTypeId = (int)WorkspaceType.Group;
+            CustomData.WorkspaceTypeId = (int)WorkspaceTypeEnum.Group;
         }
 
         private void SetCustomFieldDefaults()

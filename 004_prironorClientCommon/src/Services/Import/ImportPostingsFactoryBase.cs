@@ -8,7 +8,6 @@ using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Exceptions;
-using prironor.Shared.ExtensionMethods;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;

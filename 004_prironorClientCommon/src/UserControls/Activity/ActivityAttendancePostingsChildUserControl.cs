@@ -8,6 +8,7 @@ using prironor.Shared.CustomControls;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Services;
+using prironor.Shared.Extensions;
 
 namespace prironor.Client.Common.UserControls.Activity
 {

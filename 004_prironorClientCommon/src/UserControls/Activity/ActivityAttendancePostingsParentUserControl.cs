@@ -9,7 +9,6 @@ using prironor.Shared.Services;
 using prironor.Shared.Results;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Extensions;
-using prironor.Shared.KeyboardMonitoring;
 
 namespace prironor.Client.Common.UserControls.Activity
 {

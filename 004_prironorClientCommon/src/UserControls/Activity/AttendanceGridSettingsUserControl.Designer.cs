@@ -1,6 +1,5 @@
 namespace prironor.Client.Common.UserControls.Activity
 {
-    using prironor.Resources.Labels;
     using Shared.CustomControls;
     using System;
     using System.Collections.Generic;

@@ -7,6 +7,7 @@ using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
+using System.Windows.Forms;
 
 namespace prironor.Client.Common.UserControls.Address
 {

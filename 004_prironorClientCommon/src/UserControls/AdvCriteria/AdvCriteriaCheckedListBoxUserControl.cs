@@ -1,6 +1,5 @@
 using System.ComponentModel.Composition;
 using System.Linq;
-using prironor.Shared.Args;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Database;
 using prironor.Shared.Interfaces.Args;

@@ -1,9 +1,7 @@
 using prironor.Client.Common.ViewModels.AdvCriteria;
 using prironor.Mef;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.Enums;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;

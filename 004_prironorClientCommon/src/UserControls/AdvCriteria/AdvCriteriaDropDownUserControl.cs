@@ -99,7 +99,7 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
         /// </summary>
         IAdvancedCriteriaViewModelBase GetViewModel(ColumnDetailDto columnDetail)
         {
-            var type = AdvCriteriaType.GetDisplayType(columnDetail.CriteriaTypeId);
+            var type = AdvCriteriaType.GetDisplayType(columnDetail.CriteriaTypeId, CustomFieldEntryTypeEnum.Any);
 
             switch (type)
             {

@@ -5,7 +5,6 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.Criteria;
 using prironor.Shared.DTOs.Queries;
 using prironor.Shared.DTOs.Settings;
 using prironor.Shared.DTOs.ViewData;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.CustomFields;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Args;

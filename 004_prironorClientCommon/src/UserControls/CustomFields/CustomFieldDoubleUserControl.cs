@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.CustomFields;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Args;
@@ -17,6 +16,7 @@ using prironor.Shared.Results;
 using prironor.Shared.Services;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
+using prironor.Enum;
 
 namespace prironor.Client.Common.UserControls.CustomFields
 {
@@ -86,7 +86,7 @@ namespace prironor.Client.Common.UserControls.CustomFields
             {
                 // No MaxValue is set for currency here, so the currency view model's own limit
                 // applies.
-                case CriteriaTypes.Currency:
+                case (int)CustomFieldCriteriaType.Currency:
                     {
 
                         SourceVm = new CustomFieldCurrencyViewModel(VmSvcPkg);
@@ -94,7 +94,7 @@ namespace prironor.Client.Common.UserControls.CustomFields
                         break;
                     }
 
-                case CriteriaTypes.Number:
+                case (int)CustomFieldCriteriaType.Number:
                     {
 
                         SourceVm = new CustomFieldNumberViewModel(VmSvcPkg);
@@ -106,7 +106,7 @@ namespace prironor.Client.Common.UserControls.CustomFields
                         break;
                     }
 
-                case CriteriaTypes.FloatingPointNumber:
+                case (int)CustomFieldCriteriaType.FloatingPointNumber:
                     {
 
                         SourceVm = new CustomFieldDecimalViewModel(VmSvcPkg);

@@ -10,12 +10,12 @@ using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.ViewData;
-using prironor.Shared.Enum.Attributes;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
+using prironor.Shared.Attributes;
 
 namespace prironor.Client.Common.UserControls.Email
 {

@@ -163,7 +163,7 @@ namespace prironor.Client.Common.UserControls.Email
             // EmailIdToLoad.
             var viewData = new ViewDataSentMailDto(_emailContainer.WorkspaceType, 0);
 
-            var dr = ViewSvc.OpenDialogWithParm(ViewNames.SentMailListView, viewData, FindForm());
+            var dr = ViewSvc.OpenDialogWithParm(ExportKeys.OpenSentMail, viewData, FindForm());
 
             if (dr == DialogResult.OK)
             {
@@ -236,7 +236,7 @@ namespace prironor.Client.Common.UserControls.Email
             var emailMessage = new EmailSavedMessageDto();
             var viewData = new ViewDataTDto<EmailSavedMessageDto>(emailMessage);
 
-            var dr = ViewSvc.OpenDialogWithParm(ViewNames.LoadSavedEmailMessageView, viewData, this.FindForm());
+            var dr = ViewSvc.OpenDialogWithParm(ExportKeys.LoadSavedEmailMessage, viewData, this.FindForm());
 
             if (dr == DialogResult.OK)
             {
@@ -268,7 +268,7 @@ namespace prironor.Client.Common.UserControls.Email
 
         private void BtnEditProfilesOnClickSecure(object sender, EventArgs e)
         {
-            ViewSvc.OpenDialog(ViewNames.EmailProfileMaintView, ParentForm);
+            ViewSvc.OpenDialog(ExportKeys.EditEmailProfiles, ParentForm);
         }
 
         private void BtnFieldsOnClick(object sender, EventArgs e)
@@ -278,7 +278,7 @@ namespace prironor.Client.Common.UserControls.Email
             var viewData = new ViewDataTDto<WorkspaceTypeEnum>(_emailContainer.WorkspaceType, 
                 DocumentFieldTypeEnum.EmailSubject);
 
-            this.ViewSvc.OpenViewWithParm(ViewNames.FieldListView, p, viewData, ParentForm);
+            this.ViewSvc.OpenViewWithParm(ExportKeys.FieldList, p, viewData, ParentForm);
             // Disabled while the field list view is open so only one opens;
             // EmailFieldListClosedMessage turns it back on.
             btnFields.Enabled = false;

@@ -1,7 +1,6 @@
 using System.ComponentModel.Composition;
 
 using prironor.Client.Common.ViewModels.Email;
-using prironor.Client.Common.ViewModels.Settings;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Email;

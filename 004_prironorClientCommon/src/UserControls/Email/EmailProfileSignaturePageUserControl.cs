@@ -21,7 +21,7 @@ namespace prironor.Client.Common.UserControls.Email
         private bool _initializing;
         private IContainer components;
         private MtTextBoxControl tbTextSig;
-        private TextControl tcTextControl;
+        private TXTextControl.TextControl tcTextControl;
         private ButtonBar tcButtonBar;
         private MtLabelTitle lblTextSig;
         private MtLabelTitle lblHtmlSig;

@@ -4,8 +4,6 @@ using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.ViewData;
-using prironor.Shared.Enums.Lists;
-using prironor.Shared.Enums.XmlDefinitions;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;

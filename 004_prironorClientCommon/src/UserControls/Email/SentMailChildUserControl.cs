@@ -3,17 +3,14 @@ using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.Email;
-using prironor.Common.Extensions;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Interfaces.Mef;
-using prironor.Shared.Interfaces.Mef.ServicePackage;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using prironor.Shared.Utils;
+using prironor.Shared.Interfaces.ViewModels;
 
 namespace prironor.Client.Common.UserControls.Email
 {

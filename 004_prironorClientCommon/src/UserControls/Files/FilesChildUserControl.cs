@@ -3,7 +3,6 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Resources;
 using prironor.Shared.Base;
-using prironor.Shared.Bll.Shared;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Controls;

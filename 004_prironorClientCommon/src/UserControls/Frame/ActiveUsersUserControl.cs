@@ -9,7 +9,6 @@ using prironor.Shared.DTOs.Login;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
-using mt.Mvvm.Binding;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using Telerik.WinControls.UI;

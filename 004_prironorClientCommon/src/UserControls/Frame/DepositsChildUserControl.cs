@@ -15,6 +15,7 @@ using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
+using prironor.Client.Common.Views.Search;
 
 
 namespace prironor.Client.Common.UserControls.Frame

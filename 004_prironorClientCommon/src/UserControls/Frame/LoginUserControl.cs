@@ -1,5 +1,4 @@
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.Interfaces.Exceptions;
@@ -78,18 +77,18 @@ namespace prironor.Client.Common.UserControls.Frame
 
             // OnPropertyChanged pushes every keystroke to the view model, not just the value when
             // focus leaves.
-            BindingService.Set(tbUserName, "Text", SourceVm, () => SourceVm.UserName, mode: DataSourceUpdateMode.OnPropertyChanged, bindValue: true);
+            BindingService.Set(tbUserName, "Text", SourceVm, () => SourceVm.UserName, updateMode: DataSourceUpdateMode.OnPropertyChanged, allowFormatting: true);
 
-            BindingService.Set(tbPassword, "Text", SourceVm, () => SourceVm.Password, mode: DataSourceUpdateMode.OnPropertyChanged, bindValue: true);
+            BindingService.Set(tbPassword, "Text", SourceVm, () => SourceVm.Password, updateMode: DataSourceUpdateMode.OnPropertyChanged, allowFormatting: true);
 
             BindingService.SetOneWay(pbLogo, "Image", SourceVm, () => SourceVm.Logo);
             BindingService.SetOneWay(lblStatusText, "Text", SourceVm, () => SourceVm.StatusText);
 
             // The data source is bound before DisplayMember and SelectedValue. This way the
             // display text and selection apply to the loaded profile list.
-            BindingService.Set(ddDatabase, "DataSource", SourceVm, () => SourceVm.DatabaseProfileList, mode: DataSourceUpdateMode.OnPropertyChanged, bindValue: true);
+            BindingService.Set(ddDatabase, "DataSource", SourceVm, () => SourceVm.DatabaseProfileList, updateMode: DataSourceUpdateMode.OnPropertyChanged, allowFormatting: true);
             ddDatabase.DisplayMember = nameof(DatabaseProfileDto.ProfileDropdown);
-            BindingService.Set(ddDatabase, "SelectedValue", SourceVm, () => SourceVm.SelectedDatabaseProfile, mode: DataSourceUpdateMode.OnPropertyChanged, bindValue: true);
+            BindingService.Set(ddDatabase, "SelectedValue", SourceVm, () => SourceVm.SelectedDatabaseProfile, updateMode: DataSourceUpdateMode.OnPropertyChanged, allowFormatting: true);
             // This replaces the designer's "Database" placeholder once the list is bound.
             ddDatabase.NullText = "Choose...";
 

@@ -7,7 +7,6 @@ using prironor.Shared.Interfaces;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
-using prironor.Shared.Global;
 using prironor.Shared.Helpers;
 
 namespace prironor.Client.Common.UserControls.Frame

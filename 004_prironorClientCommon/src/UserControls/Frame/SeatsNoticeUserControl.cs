@@ -155,7 +155,7 @@ namespace prironor.Client.Common.UserControls.Frame
             {
                 // OK only when a seat is now open; otherwise Cancel, so the caller knows whether
                 // login may go on.
-                if (SourceVm.GetAvailability() == SeatsNoticeViewModel.SeatAvailability.Open)
+                if (SourceVm.GetAvailability() == SeatsNoticeViewModel.SeatAvailability.Available)
                 {
                     OnRequestFormClose(null, new DialogResultEventArgs(DialogResult.OK));
                 }

@@ -116,18 +116,18 @@ namespace prironor.Client.Common.UserControls.Import
             //--------------------------------------------------------------------
             // Status
             //--------------------------------------------------------------------
-            BindingService.SetOneWay(btnFirstRow, nameof(IMtControlView.Enabled), SourceVm, () =>
+            BindingService.SetOneWay(btnFirstRow, nameof(Control.Enabled), SourceVm, () =>
                 SourceVm.IsPreviousRowsAvailable);
 
             // First and Previous share one flag, as do Next and Last, so each pair is always
             // enabled or disabled together.
-            BindingService.SetOneWay(btnPreviousRow, nameof(IMtControlView.Enabled), SourceVm, () =>
+            BindingService.SetOneWay(btnPreviousRow, nameof(Control.Enabled), SourceVm, () =>
                 SourceVm.IsPreviousRowsAvailable);
 
-            BindingService.SetOneWay(btnNextRow, nameof(IMtControlView.Enabled), SourceVm, () =>
+            BindingService.SetOneWay(btnNextRow, nameof(Control.Enabled), SourceVm, () =>
                 SourceVm.IsNextRowsAvailable);
 
-            BindingService.SetOneWay(btnLastRow, nameof(IMtControlView.Enabled), SourceVm, () =>
+            BindingService.SetOneWay(btnLastRow, nameof(Control.Enabled), SourceVm, () =>
                 SourceVm.IsNextRowsAvailable);
 
             BindingService.SetOneWay(lblRecord, nameof(lblRecord.Text), SourceVm, () =>
@@ -148,7 +148,7 @@ namespace prironor.Client.Common.UserControls.Import
             //--------------------------------------------------------------------
             // footer buttons
             //--------------------------------------------------------------------
-            BindingService.SetOneWay(btnNext, nameof(IMtControlView.Enabled), SourceVm, () =>
+            BindingService.SetOneWay(btnNext, nameof(Control.Enabled), SourceVm, () =>
                 SourceVm.IsSomethingMapped);
 
             // Next stays disabled until at least one source field is mapped, so its Click handler

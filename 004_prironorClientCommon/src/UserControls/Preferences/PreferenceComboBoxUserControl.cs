@@ -1,14 +1,12 @@
 using prironor.Client.Common.ViewModels.Preferences;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.Enums.Exceptions;
 using prironor.Shared.Interfaces;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using prironor.Shared.Services.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.Preferences;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.Enums;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;

@@ -4,7 +4,6 @@ using prironor.Client.Common.ViewModels.Preferences;
 using prironor.Resources;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.Enums;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;

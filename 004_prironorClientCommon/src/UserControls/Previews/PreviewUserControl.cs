@@ -8,6 +8,7 @@ using prironor.Shared.CustomControls;
 using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.UserControls;
 using Telerik.WinControls.UI;
+using Telerik.WinControls;
 
 #endregion
 

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.Search;
-using prironor.Dtos;
-using prironor.DtosEntities.Contracts.CoreEntity;
 using prironor.Enum;
-using prironor.Enum.Security;
 using prironor.Mvvm.Messenging;
 using prironor.Shared;
 using prironor.Shared.Base;

@@ -10,9 +10,7 @@ using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
-using prironor.Shared.Utils;
 using prironor.Client.Common.ViewModels.StoredComments;
-using prironor.Resources.Generated;
 using prironor.Shared.CustomControls;
 
 namespace prironor.Client.Common.UserControls.StoredComments

@@ -1,16 +1,12 @@
 using prironor.Client.Common.UserControls.SystemLists;
 using prironor.Client.Common.ViewModels;
 using prironor.Client.Common.ViewModels.SystemLists;
-using prironor.DataAccess.DatabaseTables;
-using prironor.DataAccess.DatabaseTables.SecurityDb;
 using prironor.Shared.Base;
-using prironor.Shared.Controls.WinformMTControls.CustomControls;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Extensions;
 using prironor.Enum;
-using prironor.Shared.SelectorPopup.SelectorWindows;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using prironor.Shared.Services;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
-using prironor.Common.Utilities;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Settings;

@@ -54,11 +54,11 @@ namespace prironor.Client.Common.UserControls.SystemLists
             {
                 // Add/replace record in control.Bindings list.
                 BindingService.Set(tbName, nameof(tbName.Text), SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.CityName,
-                                   updateOnChange: true);
+                                   DataSourceUpdateMode.OnPropertyChanged);
                 // Save follows the record's IsDirty one way, so it is enabled only while the
                 // current record has unsaved changes.
                 BindingService.Set(tgIsDefault, nameof(tgIsDefault.Value), SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.IsDefault,
-                                   updateOnChange: true);
+                                   DataSourceUpdateMode.OnPropertyChanged);
 
                 // enabledAt the Save button, to enable or disable the button
                 BindingService.SetOneWay(_saveCloseButtons.SaveButton, nameof(Button.Enabled), SourceVm.RecordToEdit,

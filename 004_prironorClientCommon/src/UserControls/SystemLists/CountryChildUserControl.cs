@@ -19,7 +19,6 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Interfaces.ViewModels.SystemLists;
 using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using prironor.Shared.Services;

@@ -10,7 +10,6 @@ using prironor.Enum;
 using prironor.Resources;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
-using prironor.Shared.DTOs.BusinessObjects.SystemLists;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Args;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using prironor.Resources.Res;
 using prironor.Client.Common.ViewModels.SystemLists;
 using prironor.Enum;
 using prironor.Shared.Base;

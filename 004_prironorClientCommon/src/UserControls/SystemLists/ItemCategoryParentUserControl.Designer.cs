@@ -1,7 +1,5 @@
 using Telerik.WinControls.UI;
 using prironor.Client.Common.ViewModels.SystemLists;
-using prironor.DataAccess.DatabaseTables;
-using prironor.DataAccess.DatabaseTables.SecurityDb;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Picklists;

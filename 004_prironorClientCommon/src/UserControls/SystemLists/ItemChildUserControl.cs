@@ -14,6 +14,7 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
+using prironor.Shared.Interfaces.ViewModels;
 
 #endregion
 

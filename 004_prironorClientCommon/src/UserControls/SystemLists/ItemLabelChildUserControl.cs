@@ -11,6 +11,7 @@ using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.Base;
+using prironor.Shared.Interfaces.ViewModels;
 
 namespace prironor.Client.Common.UserControls.SystemLists
 {

@@ -42,7 +42,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             SourceVm = new ItemLabelParentViewModel(VmSvcPkg);
             // If Initialize fails, the error is returned before the view model is attached or any
             // buttons are shown.
-            var result = SourceVm.Initialize(ownerVmInterface: this);
+            var result = SourceVm.Initialize(parent: this);
 
             if(result.IsError)
             {

@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.SystemLists;
 using prironor.Mvvm;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Services;
 using prironor.Shared.Results;
-using static prironor.Shared.Resources.ResourceService;
 
 namespace prironor.Client.Common.UserControls.SystemLists
 {

@@ -3,7 +3,6 @@ using prironor.Client.Common.ViewModels.SystemLists;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.ViewData;
-using prironor.Shared.Interfaces.CustomControls;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;

@@ -10,7 +10,6 @@ using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Interfaces.ViewModels.SystemLists;
 
 using prironor.Client.Common.ViewModels.SystemLists;
 

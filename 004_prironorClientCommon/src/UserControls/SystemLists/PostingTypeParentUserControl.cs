@@ -47,7 +47,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             SourceVm = new PostingTypeParentViewModel(VmSvcPkg, mergeSvc);
             // The view model has to initialize before it is attached to this control. On error
             // nothing is attached and no buttons are set up.
-            var result = SourceVm.Initialize(ownerVmInterface: this);
+            var result = SourceVm.Initialize(parent: this);
 
             if(result.IsError)
             {

@@ -1,6 +1,4 @@
 using prironor.Client.Common.ViewModels.SystemLists;
-using prironor.Enum.Entities;
-using prironor.Enum.Lookups.Entities;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
@@ -8,7 +6,6 @@ using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Messages.Base;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using System;

@@ -6,7 +6,6 @@ using System.ComponentModel.Composition;
 using prironor.Enum;
 
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.GridViewStates;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Interfaces.Exceptions;

@@ -63,11 +63,11 @@ namespace prironor.Client.Common.UserControls.TextControl
             // updates the grid.
             BindingService.Set(
                 control: this.gvMain,
-                propertyName: nameof(this.gvMain.DataSource),
-                source: this.SourceVm,
-                sourcePath: () => this.SourceVm.Fields,
-                dataSourceUpdateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
-                updateSourceTrigger: true);
+                controlProperty: nameof(this.gvMain.DataSource),
+                classDataSource: this.SourceVm,
+                classProperty: () => this.SourceVm.Fields,
+                updateMode: System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged,
+                allowFormatting: true);
 
 
             this.gvMain.CellClick += GvMain_CellClick;

@@ -27,7 +27,6 @@ using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Messages;
 using prironor.Shared.Notifications;
-using prironor.Shared.StringParsing;
 using prironor.Mvvm.Messenging;
 using TXTextControl;
 using TXTextControl.DocumentServer;

@@ -10,10 +10,8 @@ using prironor.Shared.Interfaces;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
-using prironor.Shared.Results.Exceptions;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
-using prironor.Shared.Utilities;
 
 using Telerik.WinControls.UI;
 

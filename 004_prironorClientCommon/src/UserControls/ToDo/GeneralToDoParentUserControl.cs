@@ -9,13 +9,10 @@ using prironor.Shared.DTOs.Settings;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces;
-using prironor.Shared.Interfaces.ConfigAndOptionsProviders;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.CustomControls;
-using prironor.Shared.Utilities;
-using prironor.Shared.Utilities.Events;
 
 namespace prironor.Client.Common.UserControls.ToDo
 {

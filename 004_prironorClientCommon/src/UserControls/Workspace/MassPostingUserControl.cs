@@ -4,7 +4,6 @@ using prironor.Mef;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.ViewData;
-using prironor.Shared.DTOs.ViewModels;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Results;

@@ -6,12 +6,9 @@ using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Reports;
 using prironor.Shared.Results;
 using prironor.Enum;
 using prironor.Mvvm.Messenging;
-using prironor.Shared.UserControls.ListMaint;
-using prironor.Shared.Models;
 
 namespace prironor.Client.Common.UserControls.Workspace
 {

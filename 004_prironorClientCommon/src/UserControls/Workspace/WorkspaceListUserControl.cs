@@ -38,7 +38,7 @@ namespace prironor.Client.Common.UserControls.Workspace
             {
                 // The double-click is sent as a button-click request under this control's token,
                 // so only listeners sharing MsgToken react to it.
-                var t = $"{MsgToken}{MessageToken.ActionExternalButtonClick}";
+                var t = $"{MsgToken}{MessageToken.ExternalRequest}";
                 Messenger.Default.Send(new ActionExternalButtonClickRequest(), t);
             };
 

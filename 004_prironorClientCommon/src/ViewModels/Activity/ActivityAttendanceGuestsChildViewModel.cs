@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using prironor.Client.Common.ViewControllers.Common;
-using prironor.Client.Common.ViewControllers.Lists;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Email;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Shared.DTOs.General;

@@ -80,7 +80,7 @@ namespace prironor.Client.Common.ViewModels.Address
         private void AddressDateRangeParentViewModel_OnChangesClonedToMaster(object sender, AddressDateRangeDto e)
         {
             _addressData.IsDirty = true;
-            RaisePropertyChanged(nameof(IsDirty));
+            RaisePropertyChanged(nameof(_addressData.IsDirty));
         }
 
         /// <summary>

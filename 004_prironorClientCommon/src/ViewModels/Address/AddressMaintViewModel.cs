@@ -1,6 +1,5 @@
 using AgileObjects.AgileMapper;
 using AgileObjects.AgileMapper.Extensions;
-using prironor.Client.Common.ViewModels.Course;
 using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
@@ -10,7 +9,6 @@ using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using System;

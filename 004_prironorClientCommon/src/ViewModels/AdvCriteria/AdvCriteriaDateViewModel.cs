@@ -8,7 +8,6 @@ using prironor.Shared.DTOs.Queries;
 using prironor.Shared.Extensions;
 using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Interfaces.Picklists;
 using prironor.Shared.Results;
 using prironor.Client.Common.ViewModels.AdvCriteriaRow;
 

@@ -4,14 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 
 using prironor.Shared.DTOs.Email;
-using prironor.Shared.DTOs.Filters;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Helpers;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Data.Contracts.Mail;
 using prironor.Shared.Results;
 using prironor.Enum;
 
@@ -119,7 +117,7 @@ namespace prironor.Client.Common.ViewModels.Email
 
                 }
 
-                using (new CursorWait(wait: true))
+                using (new CursorWait())
                 {
                     // The selection goes to the first row, or to null when the result is null or
                     // empty.

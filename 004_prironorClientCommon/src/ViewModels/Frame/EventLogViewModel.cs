@@ -15,7 +15,6 @@ using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Mvvm;
 using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using Telerik.WinControls.Data;

@@ -47,7 +47,7 @@ namespace prironor.Client.Common.ViewModels.Frame
         /// </summary>
         public void CheckForUpdates()
         {
-            if (!InternetHelper.IsInternetConnectionAvailable())
+            if (!InternetHelper.IsInternetConnectionAvailable(false))
             {
                 return;
             }
@@ -323,7 +323,7 @@ namespace prironor.Client.Common.ViewModels.Frame
             // With no readable last-backup date, the prompt shows without a date.
             if (!DateTime.TryParse(DataSvc.GetPreference(Preference.DatabaseLastBackup).PreferenceValue, out var iLastBackupDate))
             {
-                iResult = InputSvc.BackupNow();
+                iResult = InputSvc.BackupNow(null);
             }
             else if ((DateTime.Today - iLastBackupDate).TotalDays >= iBackupDaysInterval)
             {
@@ -367,7 +367,7 @@ namespace prironor.Client.Common.ViewModels.Frame
             if (!DateTime.TryParse(DataSvc.GetPreference(Preference.MaintainTablesLastDate).PreferenceValue, out var iLastMaintainDate))
             {
                 Log.Info("Table Maintenance is due to be completed.");
-                iResult = InputSvc.MaintainTablesNow();
+                iResult = InputSvc.MaintainTablesNow(null);
             }
             else if ((DateTime.Today - iLastMaintainDate).TotalDays >= iMaintainIntervalDays)
             {

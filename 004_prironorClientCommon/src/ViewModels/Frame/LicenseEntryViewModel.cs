@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using prironor.DataAccess.DataCommands.Preferences;
 using prironor.Enum;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;

@@ -1,5 +1,4 @@
 using prironor.Shared.Base;
-using prironor.Shared.Base.Enums;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Picklists;
@@ -9,7 +8,7 @@ using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using prironor.Enum;
 using prironor.Shared.Services;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

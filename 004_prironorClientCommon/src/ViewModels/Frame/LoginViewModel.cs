@@ -7,7 +7,6 @@ using System.Security;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using AgileObjects.AgileMapper;
-using prironor.Client.Common.ViewModels.Database;
 using prironor.DataAccess.DataCommands;
 using prironor.DataAccess.DataCommands.Procs;
 using prironor.DataAccess.Services;

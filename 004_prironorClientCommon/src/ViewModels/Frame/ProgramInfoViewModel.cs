@@ -10,7 +10,7 @@ using prironor.Shared.Results;
 using prironor.Enum;
 using prironor.Shared.Helpers;
 using prironor.Shared.Services;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {
@@ -36,8 +36,8 @@ namespace prironor.Client.Common.ViewModels.Frame
                 // Both versions come from one collection. Either one is null when no row of its
                 // type exists.
                 var lst = DataSvc.GetCollection<VersionDto>(0);
-                ProgramVersionDto = lst.FirstOrDefault(p => p.VersionTypeId == (int)VersionType.Operational);
-                DatabaseVersionDto = lst.FirstOrDefault(p => p.VersionTypeId == (int)VersionType.DatabaseStructure);
+                ProgramVersionDto = lst.FirstOrDefault(p => p.VersionTypeId == (int)VersionTypeEnum.Operational);
+                DatabaseVersionDto = lst.FirstOrDefault(p => p.VersionTypeId == (int)VersionTypeEnum.DatabaseStructure);
 
                 // Any failure in this block, including date formatting, is reported as a DbError.
                 ReleaseDate = ApplicationService.ReleaseDate.ToShortDateString();

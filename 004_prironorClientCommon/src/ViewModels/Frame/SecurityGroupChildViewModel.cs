@@ -5,10 +5,8 @@ using System.Linq;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using AgileObjects.AgileMapper;
-using prironor.DataAccess.EntityModels.Picklists;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.Base.Enums;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Picklists;
@@ -18,7 +16,7 @@ using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

@@ -10,7 +10,7 @@ using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

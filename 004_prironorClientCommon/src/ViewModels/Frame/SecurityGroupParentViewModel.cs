@@ -2,13 +2,12 @@ using System;
 using AgileObjects.AgileMapper;
 using Telerik.WinControls.Data;
 using prironor.Shared.Base;
-using prironor.Shared.DAOs.Support;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Messages;
 using prironor.Shared.Results;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Notifications;
 
 namespace prironor.Client.Common.ViewModels.Frame

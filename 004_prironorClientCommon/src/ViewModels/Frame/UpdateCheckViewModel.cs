@@ -16,6 +16,7 @@ using prironor.Shared.Messages;
 using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
+using prironor.Shared.DTOs.General;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

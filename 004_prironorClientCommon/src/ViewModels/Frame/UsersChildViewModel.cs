@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using AgileObjects.AgileMapper;
 using prironor.Shared.Base;
-using prironor.Shared.Base.Enums;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Picklists;
@@ -13,12 +12,11 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using prironor.Enum;
-using prironor.DataAccess.EntityModels.Picklists;
 using prironor.DataAccess.Services;
 using prironor.Shared.Helpers;
 using prironor.Shared.Messages;
 using prironor.Shared.Services;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

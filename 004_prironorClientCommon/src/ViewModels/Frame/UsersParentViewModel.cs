@@ -8,7 +8,7 @@ using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Common.ViewModels.Frame
 {

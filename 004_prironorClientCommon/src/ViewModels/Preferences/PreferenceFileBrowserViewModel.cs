@@ -1,6 +1,6 @@
 using AgileObjects.AgileMapper;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
@@ -12,6 +12,7 @@ using prironor.Shared.Services;
 using System;
 using System.IO;
 using prironor.Shared.Messages;
+using AgileObjects.AgileMapper.Extensions;
 
 namespace prironor.Client.Common.ViewModels.Preferences
 {

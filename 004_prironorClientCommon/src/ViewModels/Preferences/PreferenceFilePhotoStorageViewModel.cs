@@ -17,6 +17,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using AgileObjects.AgileMapper.Extensions;
 using DataCommands = prironor.DataAccess.DataCommands.Procs;
 
 namespace prironor.Client.Common.ViewModels.Preferences

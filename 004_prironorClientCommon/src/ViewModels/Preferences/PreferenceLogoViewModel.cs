@@ -1,6 +1,6 @@
 using AgileObjects.AgileMapper;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Database;
 using prironor.Shared.DTOs.General;
@@ -13,6 +13,7 @@ using prironor.Shared.Results;
 using prironor.Shared.Services;
 using System;
 using System.IO;
+using AgileObjects.AgileMapper.Extensions;
 
 namespace prironor.Client.Common.ViewModels.Preferences
 {
@@ -189,7 +190,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 LogoBlobDto.BlobData = byteArray;
                 // The chosen file always replaces the blob's bytes in place and is tagged as a
                 // user image.
-                LogoBlobDto.BlobDataTypeId = (sbyte) BlobType.UserImage;
+                LogoBlobDto.BlobDataTypeId = (sbyte) BlobDataType.UserImage;
 
                 var fileType = Path.GetExtension(dir);
                 // Drops the leading dot, so "logo.png" is stored with file type "png".

@@ -5,7 +5,6 @@ using prironor.Client.Common.Properties;
 using prironor.Enum;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Helpers;
@@ -15,6 +14,7 @@ using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using AgileObjects.AgileMapper;
 using prironor.Shared.DTOs.General;
+using AgileObjects.AgileMapper.Extensions;
 
 namespace prironor.Client.Common.ViewModels.Preferences
 {

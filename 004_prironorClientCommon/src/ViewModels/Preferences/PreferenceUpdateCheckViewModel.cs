@@ -1,6 +1,6 @@
 using AgileObjects.AgileMapper;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
@@ -9,6 +9,7 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using System;
+using AgileObjects.AgileMapper.Extensions;
 
 namespace prironor.Client.Common.ViewModels.Preferences
 {

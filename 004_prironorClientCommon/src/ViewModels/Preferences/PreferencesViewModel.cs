@@ -1,7 +1,6 @@
 using AgileObjects.AgileMapper;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Exceptions;

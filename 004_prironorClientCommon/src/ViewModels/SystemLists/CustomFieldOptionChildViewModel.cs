@@ -6,8 +6,6 @@ using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Interfaces.Notifications;
-using prironor.Shared.Interfaces.Validation;
 using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using AgileObjects.AgileMapper;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;

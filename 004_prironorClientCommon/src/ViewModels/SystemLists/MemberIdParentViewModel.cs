@@ -1,7 +1,6 @@
 using prironor.DataAccess.DataCommands.Procs;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
-using prironor.Shared.Base.Interfaces;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Settings;

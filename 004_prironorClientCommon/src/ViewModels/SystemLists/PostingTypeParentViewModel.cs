@@ -1,7 +1,6 @@
 using prironor.Enum;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
-using prironor.Shared.Base.Interfaces;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Exceptions;

@@ -1,4 +1,3 @@
-using prironor.DataAccess.EntityFramework;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;

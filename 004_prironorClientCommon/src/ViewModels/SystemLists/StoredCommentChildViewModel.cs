@@ -1,5 +1,4 @@
 using prironor.Shared.Base;
-using prironor.Shared.Base.Interfaces;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Exceptions;

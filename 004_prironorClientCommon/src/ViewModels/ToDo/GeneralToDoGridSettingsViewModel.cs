@@ -6,14 +6,11 @@ using prironor.DataAccess;
 using prironor.DataAccess.DataCommands;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.Common;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.DTOs.System;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Exceptions.CatchAndReport;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
-using prironor.Mvvm.Commands;
 using prironor.Shared.DTOs.General;
 
 namespace prironor.Client.Common.ViewModels.ToDo

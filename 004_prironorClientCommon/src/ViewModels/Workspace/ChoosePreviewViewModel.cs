@@ -324,7 +324,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
 
             if (token != MessageToken.None)
             {
-                MV.Default.Send(new MS.ReloadPreviewsMessage(), token);
+                MV.Default.Send(new MS::ReloadPreviewsMessage(), token);
             }
         }
 

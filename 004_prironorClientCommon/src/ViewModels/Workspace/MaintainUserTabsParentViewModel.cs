@@ -36,7 +36,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
 				if (!ApplicationService.IsProfessionalVersion)
 				{
 					// Non-professional installs filter out tabs for the TurboX application type.
-					RecordList = new BindingList<UserTabDto>(RecordList.Where(p => p.AppTypeId != (int)ApplicationVersionType.TurboX)
+					RecordList = new BindingList<UserTabDto>(RecordList.Where(p => p.AppTypeId != (int)ApplicationTypeEnum.TurboX)
 					                                                   .ToList());
 				}
 

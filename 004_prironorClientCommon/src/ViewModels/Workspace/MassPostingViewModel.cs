@@ -452,8 +452,8 @@ namespace prironor.Client.Common.ViewModels.Workspace
             try
             {
                 var list = DataSvc.GetCollection<PostingAvailabilityTypeListDto>()
-                    .Where(p => p.AvailabilityId == (int) AvailabilityType.Member ||
-                                p.AvailabilityId == (int) AvailabilityType.FrontDesk);
+                    .Where(p => p.AvailabilityId == (int) PostingAvailabilityType.Member ||
+                                p.AvailabilityId == (int) PostingAvailabilityType.FrontDesk);
 
                 AvailabilityTypeList = new BindingList<PostingAvailabilityTypeListDto>(list.ToList());
 
@@ -503,7 +503,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
         {
             // The member account type must be selected first; its setter fills the posting type
             // and amount source lists that the following defaults are read from.
-            SelectedAvailabilityType = AvailabilityTypeList.First(p => p.AvailabilityId == (int)AvailabilityType.Member);
+            SelectedAvailabilityType = AvailabilityTypeList.First(p => p.AvailabilityId == (int)PostingAvailabilityType.Member);
             SelectedEntryType = DropDownSvc.GetSystemListDefault(EntryTypeList);
             SelectedAmountSource = DropDownSvc.GetSystemListDefault(AmountSourceList);
             SelectedStatusSource = DropDownSvc.GetSystemListDefault(StatusSourceList);
@@ -520,9 +520,9 @@ namespace prironor.Client.Common.ViewModels.Workspace
                 .Where(p => p.AvailabilityId == availabilityTypeId).ToList());
             // Front desk accounts allow only manual entries, so the entry type is forced to
             // manual.
-            if (availabilityTypeId == (int) AvailabilityType.FrontDesk)
+            if (availabilityTypeId == (int) PostingAvailabilityType.FrontDesk)
             {
-                SelectedEntryType = EntryTypeList.First(p => p.DataValueProperty == (int) MassPostType.Manual);
+                SelectedEntryType = EntryTypeList.First(p => p.DataValueProperty == (int) MassPostEntryTypeEnum.Manual);
             }
 
             if (SelectedPostingType == null)
@@ -534,11 +534,11 @@ namespace prironor.Client.Common.ViewModels.Workspace
             SelectedAmountSource = null;
             // Front desk accounts offer only entered, minimum and maximum amount sources; member
             // accounts get the full list.
-            var list = availabilityTypeId == (int) AvailabilityType.FrontDesk
+            var list = availabilityTypeId == (int) PostingAvailabilityType.FrontDesk
                 ? _masterAmountSourceList.Where(p =>
-                    p.DataValueProperty == (int) MassPostAmountSource.EnteredAmount ||
-                    p.DataValueProperty == (int) MassPostAmountSource.MinimumAmount ||
-                    p.DataValueProperty == (int) MassPostAmountSource.MaximumAmount)
+                    p.DataValueProperty == (int) MassPostAmountSourceEnum.EnteredAmount ||
+                    p.DataValueProperty == (int) MassPostAmountSourceEnum.MinimumAmount ||
+                    p.DataValueProperty == (int) MassPostAmountSourceEnum.MaximumAmount)
                 : _masterAmountSourceList;
 
             AmountSourceList = new BindingList<MassPostAmountSourceDto>(list.ToList());
@@ -551,14 +551,14 @@ namespace prironor.Client.Common.ViewModels.Workspace
         private List<MassPostDto> GetRecordSet()
         {
             List<MassPostDto> list = new List<MassPostDto>();
-            if (SettingsDto.RecordSetId == (int) MassPostRecordSet.BySelection)
+            if (SettingsDto.RecordSetId == (int) MassPostRecordSetEnum.BySelection)
             {
                 foreach (var rec in _selectedMembers)
                 {
                     list.Add(new MassPostDto {RecordId = rec.RecordId, RecordName = rec.SearchName});
                 }
             }
-            else if (SettingsDto.RecordSetId == (int) MassPostRecordSet.ByStatus)
+            else if (SettingsDto.RecordSetId == (int) MassPostRecordSetEnum.ByStatus)
             {
                 var cmd = new GetMemberIdsForStatusCommand(SettingsDto.IncludeRecordsWithStatusId);
                 var res = DataSvc.Command(cmd);
@@ -584,12 +584,12 @@ namespace prironor.Client.Common.ViewModels.Workspace
                 var defaultBook = string.Empty;
                 switch (SettingsDto.AvailabilityTypeId)
                 {
-                    case (int) AvailabilityType.Member:
+                    case (int) PostingAvailabilityType.Member:
                     {
                         defaultBook = DataSvc.GetPreference(Preference.DefaultCashReceiptBook).PreferenceValue;
                         break;
                     }
-                    case (int) AvailabilityType.FrontDesk:
+                    case (int) PostingAvailabilityType.FrontDesk:
                     {
                         defaultBook = DataSvc.GetPreference(Preference.DefaultFrontDeskReceiptBook).PreferenceValue;
                         break;

@@ -13,7 +13,6 @@ using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Workspaces;
-using prironor.Shared.DTOs.System;
 using prironor.Shared.Exceptions;
 using prironor.Shared.Exceptions.CatchAndReport;
 using prironor.Shared.Helpers;

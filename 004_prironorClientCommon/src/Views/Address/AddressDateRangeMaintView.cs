@@ -9,7 +9,6 @@ using prironor.Shared.DTOs.General;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using prironor.Shared.Utilities.Extensions;
 
 namespace prironor.Client.Common.Views.Address {
     [Export("AddressDateRangeMaintView", typeof (System.Windows.Forms.Form))]

@@ -59,7 +59,7 @@ namespace prironor.Client.Common.Views.Email {
             }
 
             // This always needs to be after UCParent and UCChild are initialized.
-            dataStatus = base.ListMaintHelper.LinkParentAndChild<SentMailListDto>(this.ucParent, this.ucChild, forceParentUpdateOnChildDeleteAndInsert: true);
+            dataStatus = base.ListMaintHelper.LinkParentAndChild<SentMailListDto>(this.ucParent, this.ucChild, refreshRow: true);
 
             if (dataStatus.IsError) {
                 return dataStatus;

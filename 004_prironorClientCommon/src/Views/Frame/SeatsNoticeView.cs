@@ -9,6 +9,7 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Services;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Results;
+using prironor.Client.Common.ViewModels.Frame;
 
 namespace prironor.Client.Common.Views.Frame
 {
@@ -50,7 +51,7 @@ namespace prironor.Client.Common.Views.Frame
             }
 
             // don't display UC if seats are not full
-            if (ucSeatNotice.Availability == SeatAvailabilityEnum.HasAvailableSeats)
+            if (ucSeatNotice.Availability == SeatsNoticeViewModel.SeatAvailability.Available)
             {
                 // With free seats the dialog is never shown. OK tells the caller to proceed, and
                 // Cancel stops the view from opening.

@@ -80,7 +80,7 @@ namespace prironor.Client.Common.Views.TextControl
                     var sendAllButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Send All", "Queue all pending email for sending.", false);
                     sendAllButton.Click += BtnSendAll_Click;
 
-                    SetHelpControlName(HelpControlName.PreviewView_Email);
+                    SetHelpControlName("PreviewView_Email");
 
                     LogOpenCloseEvent(EventLogArea.mtPreview, Text);
                     break;
@@ -93,7 +93,7 @@ namespace prironor.Client.Common.Views.TextControl
                     var printAllButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Print All", "Print all documents.", false);
                     printAllButton.Click += BtnSendAll_Click;
 
-                    SetHelpControlName(HelpControlName.PreviewView_Doc);
+                    SetHelpControlName("PreviewView_Doc");
 
                     LogOpenCloseEvent(EventLogArea.mtDocPreview, Text);
                     break;

@@ -9,9 +9,9 @@ using prironor.Client.Common.UserControls.Workspace;
 using prironor.Shared.Results;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
-using prironor.Client.Common.UserControls.Maintenance.Standard;
 using prironor.Shared.CustomControls;
 using prironor.Shared.Services;
+using prironor.Shared.DTOs.Settings;
 
 namespace prironor.Client.Common.Views.Workspace
 {
@@ -83,7 +83,7 @@ namespace prironor.Client.Common.Views.Workspace
 
             // Linking happens only after both controls initialized without error; a failure here
             // is returned as is and the reset button is never wired.
-            result = ListMaintHelper.LinkParentAndChild(ucParent, ucChild, true);
+            result = ListMaintHelper.LinkParentAndChild<UserTabDto>(ucParent, ucChild, true);
             if (result.IsError)
             {
                 return result;

@@ -118,6 +118,15 @@ namespace prironor.Shared.DTOs.Activities
             set => SetValue(ref _attendanceEndDate, value);
         }
 
+        private string _attendanceComments;
+        [DbColumn("attend_comments")]
+        [Browsable(false)]
+        public string AttendanceComments
+        {
+            get => _attendanceComments;
+            set => SetValue(ref _attendanceComments, value);
+        }
+
         private DateTime? _updatedDate;
         [DbColumn("updated_date")]
         [Browsable(false)]

@@ -9,7 +9,7 @@ namespace prironor.Shared.DTOs.Database
     /// Base for posting records (dues, donations, activity and group postings): type, dates, amount,
     /// payment details and receipt. AmountEdit is the amount as typed, without the posting type's sign.
     /// </summary>
-    public class PostingDto : DtoBase, IPostingDto
+    public class PostingDto : DtoBase, IPostingDto, Interfaces.Dtos.IPostingImportDto
     {
         private int _postingId;
         [DbColumn("id", IsKey = true)]

@@ -9,7 +9,7 @@ namespace prironor.Shared.DTOs.Database
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "TipOfTheDay")]
-    public class TipOfTheDayDto
+    public class TipOfTheDayDto : Base.DtoBase
     {
         [XmlElement(ElementName = "Tip")]
         public List<Tip> Tips { get; set; } = new List<Tip>();

@@ -88,7 +88,11 @@ namespace prironor.Shared.DTOs.Group
         public DateTime UpdatedDate
         {
             get => _updatedDate;
-            set => SetValue(ref _updatedDate, value, nameof(UpdatedDate));
+            set
+            {
+                if (SetValue(ref _updatedDate, value, nameof(UpdatedDate)))
+                    RaisePropertyChanged(nameof(UpdatedByDisplay));
+            }
         }
 
         private int _updatedById;
@@ -98,5 +102,76 @@ namespace prironor.Shared.DTOs.Group
             get => _updatedById;
             set => SetValue(ref _updatedById, value, nameof(UpdatedById));
         }
+
+        private string _updatedByName;
+        [DbColumn("updated_by_name", IgnoreOnUpdate = true)]
+        public string UpdatedByName
+        {
+            get => _updatedByName;
+            set => SetValue(ref _updatedByName, value, nameof(UpdatedByName));
+        }
+
+        private string _contactName;
+        [DbColumn("contact")]
+        public string ContactName
+        {
+            get => _contactName;
+            set => SetValue(ref _contactName, value, nameof(ContactName));
+        }
+
+        private string _emailAddress;
+        [DbColumn("email")]
+        public string EmailAddress
+        {
+            get => _emailAddress;
+            set => SetValue(ref _emailAddress, value, nameof(EmailAddress));
+        }
+
+        private string _website;
+        [DbColumn("website")]
+        public string Website
+        {
+            get => _website;
+            set => SetValue(ref _website, value, nameof(Website));
+        }
+
+        private string _otherPhone1;
+        [DbColumn("othphone1")]
+        public string OtherPhone1
+        {
+            get => _otherPhone1;
+            set => SetValue(ref _otherPhone1, value, nameof(OtherPhone1));
+        }
+
+        private string _otherPhone2;
+        [DbColumn("othphone2")]
+        public string OtherPhone2
+        {
+            get => _otherPhone2;
+            set => SetValue(ref _otherPhone2, value, nameof(OtherPhone2));
+        }
+
+        private DateTime? _establishedDate;
+        [DbColumn("established_date")]
+        public DateTime? EstablishedDate
+        {
+            get => _establishedDate;
+            set => SetValue(ref _establishedDate, value, nameof(EstablishedDate));
+        }
+
+        private string _comments;
+        [DbColumn("comments")]
+        public string Comments
+        {
+            get => _comments;
+            set => SetValue(ref _comments, value, nameof(Comments));
+        }
+
+        /// <summary>
+        /// "Last updated" text for the form, empty for a record never saved.
+        /// </summary>
+        public string UpdatedByDisplay => UpdatedDate == DateTime.MinValue
+            ? string.Empty
+            : $"Last updated {UpdatedDate.ToShortDateString()} {UpdatedDate.ToShortTimeString()} by {UpdatedByName}";
     }
 }

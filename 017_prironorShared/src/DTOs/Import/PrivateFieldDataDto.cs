@@ -82,5 +82,13 @@ namespace prironor.Shared.DTOs.Import
             get => _privateField08;
             set => SetValue(ref _privateField08, value, nameof(PrivateField08));
         }
+
+        private string _comments;
+        [DbColumn("private_comments")]
+        public string Comments
+        {
+            get => _comments;
+            set => SetValue(ref _comments, value, nameof(Comments));
+        }
     }
 }

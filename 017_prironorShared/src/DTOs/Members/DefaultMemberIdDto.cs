@@ -26,9 +26,9 @@ namespace prironor.Shared.DTOs.Members
             set => SetValue(ref _isPreloadedId, value, nameof(IsPreloadedId));
         }
 
-        private int _sourcePreloadedId;
+        private string _sourcePreloadedId;
         [DbColumn("source_preloaded_id")]
-        public int SourcePreloadedId
+        public string SourcePreloadedId
         {
             get => _sourcePreloadedId;
             set => SetValue(ref _sourcePreloadedId, value, nameof(SourcePreloadedId));

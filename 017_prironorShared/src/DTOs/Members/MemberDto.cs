@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 
@@ -10,7 +11,7 @@ namespace prironor.Shared.DTOs.Members
     /// </summary>
     [StoredProcedureGetSingle("sp_MEM_GetMember", "pvMember_Id")]
     [StoredProcedureUpdate("sp_MEM_ModifyMember")]
-    public class MemberDto : DtoBase
+    public class MemberDto : DtoBase, Interfaces.Dtos.IFormattableNameDto
     {
         private int _memberId;
         [DbColumn("id", IsKey = true)]
@@ -320,6 +321,19 @@ namespace prironor.Shared.DTOs.Members
         public string UpdatedByDisplay => UpdatedDate == DateTime.MinValue
             ? string.Empty
             : $"Last updated {UpdatedDate.ToShortDateString()} {UpdatedDate.ToShortTimeString()} by {UpdatedByName}";
+
+        /// <summary>
+        /// "First Middle Last Suffix"; the company name when the member has no personal name.
+        /// </summary>
+        public string MemberFullName
+        {
+            get
+            {
+                var parts = new[] { FirstName, MiddleName, LastName, NameSuffix }.Where(p => !string.IsNullOrWhiteSpace(p)).Select(p => p.Trim());
+                var fullName = string.Join(" ", parts);
+                return string.IsNullOrEmpty(fullName) ? CompanyName : fullName;
+            }
+        }
 
         /// <summary>
         /// "Last, First Middle"; the company name when the member has no personal name.

@@ -1,3 +1,4 @@
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 
@@ -41,12 +42,12 @@ namespace prironor.Shared.DTOs.Reports
             set => SetValue(ref _seq, value);
         }
 
-        private string _unionType;
+        private ReportUnionType _unionType;
         /// <summary>
-        /// UNION or UNION ALL joining the statement to the one before; empty on the first.
+        /// UNION or UNION ALL joining the statement to the one before; None on the first.
         /// </summary>
         [DbColumn("union_type")]
-        public string UnionType
+        public ReportUnionType UnionType
         {
             get => _unionType;
             set => SetValue(ref _unionType, value);
@@ -102,6 +103,11 @@ namespace prironor.Shared.DTOs.Reports
             get => _isProtected;
             set => SetValue(ref _isProtected, value);
         }
+
+        /// <summary>
+        /// Marker in a report's SELECT clause that makes the statement protected; not a column.
+        /// </summary>
+        public string ProtectedStatementKey => "/*p*/";
 
         #endregion Properties
     }

@@ -38,6 +38,12 @@ namespace prironor.Shared.DTOs.Reports
             set => SetValue(ref _reportName, value);
         }
 
+        /// <summary>
+        /// The report name, for drop-down lists of reports.
+        /// </summary>
+        [Browsable(false)]
+        public string DisplayValueProperty => ReportName;
+
         private string _activeTitle;
         /// <summary>
         /// The title printed on the report; the user may change it.
@@ -189,6 +195,31 @@ namespace prironor.Shared.DTOs.Reports
         {
             get => _lastRunByUserId;
             set => SetValue(ref _lastRunByUserId, value);
+        }
+
+        private bool _myFavorite;
+        /// <summary>
+        /// Whether the current user has marked the report as a favourite (rpt_report_favorite).
+        /// </summary>
+        [DbColumn("my_favorite", DbType = typeof(string), IgnoreOnUpdate = true)]
+        [DisplayName("Favorite")]
+        public bool MyFavorite
+        {
+            get => _myFavorite;
+            set => SetValue(ref _myFavorite, value);
+        }
+
+        private string _settingsExportKey;
+        /// <summary>
+        /// Name of the ExportKeys field of the report's settings panel; a report that names none gets
+        /// no panel (RptSetNone).
+        /// </summary>
+        [DbColumn("settings_export_key", IgnoreOnUpdate = true, DefaultValue = "RptSetNone")]
+        [Browsable(false)]
+        public string SettingsExportKey
+        {
+            get => _settingsExportKey;
+            set => SetValue(ref _settingsExportKey, value);
         }
 
         #endregion Properties

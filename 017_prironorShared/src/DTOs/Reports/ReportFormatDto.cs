@@ -213,6 +213,19 @@ namespace prironor.Shared.DTOs.Reports
             set => SetValue(ref _isDefault, value);
         }
 
+        private string _additionalDescription;
+        /// <summary>
+        /// Free text shown after the across and down counts of the format, such as a label stock
+        /// number.
+        /// </summary>
+        [DbColumn("additional_description")]
+        [Browsable(false)]
+        public string AdditionalDescription
+        {
+            get => _additionalDescription;
+            set => SetValue(ref _additionalDescription, value);
+        }
+
         #endregion Properties
 
         #region Calculated

@@ -36,9 +36,9 @@ namespace prironor.Shared.DTOs.Workspaces
             set => SetValue(ref _workspaceTypeId, value);
         }
 
-        private DateTime? _updatedDate;
+        private DateTime _updatedDate;
         [DbColumn("updated_date")]
-        public DateTime? UpdatedDate
+        public DateTime UpdatedDate
         {
             get => _updatedDate;
             set => SetValue(ref _updatedDate, value);

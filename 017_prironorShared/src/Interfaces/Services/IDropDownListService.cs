@@ -21,6 +21,11 @@ namespace prironor.Shared.Interfaces.Services
         T AddListItem<T>(BindingList<T> recordList, string displayValue, string dataValue, bool setAsQueryDefault = false, DropdownListPosition position = DropdownListPosition.Paramount) where T : IComboBoxStringDto, new();
 
         /// <summary>
+        /// Add a blank Id item (Id 0) at the top of the record list and make it the list default.
+        /// </summary>
+        T AddListItem<T>(BindingList<T> recordList) where T : IComboBoxIntDto, new();
+
+        /// <summary>
         /// Get the combo box default record from the list
         /// </summary>
         T GetListDefault<T>(BindingList<T> records) where T : class, IComboBoxDto, new();
