@@ -3,17 +3,12 @@ using System.ComponentModel.Composition;
 using System.Windows.Forms;
 using prironor.Client.Activities.UserControls;
 using prironor.Shared.Base;
-using prironor.Shared.Controls;
-using prironor.Shared.Debug;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
-using prironor.Shared.Results.Exceptions;
 using prironor.Shared.Services;
 using Telerik.WinControls.UI;
-using msg = prironor.Shared.Resources.Messages;
 
 namespace prironor.Client.Activities.Views
 {

@@ -3,15 +3,11 @@ using System.ComponentModel.Composition;
 using System.Windows.Forms;
 using prironor.Client.Activities.UserControls;
 using prironor.Shared.Base;
-using prironor.Shared.Debug;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using prironor.Shared.ValidationRules;
-using msg = prironor.Shared.Resources.Messages;
 
 namespace prironor.Client.Activities.Views
 {

@@ -7,9 +7,7 @@ using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using Globals = prironor.Shared.Resources.Constant;
 using Enm = prironor.Enum;
-using msg = prironor.Shared.Resources.Messages;
 
 namespace prironor.Client.Activities.Views
 {

@@ -5,11 +5,9 @@ using prironor.Client.Activities.UserControls.FrontDesk;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using Enm = prironor.Enum;
-using msg = prironor.Shared.Resources.Messages;
 
 namespace prironor.Client.Activities.Views
 {

@@ -6,11 +6,9 @@ using prironor.Shared.Base;
 using prironor.Shared.DTOs.Activities.FrontDesk;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Resources;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using Enm = prironor.Enum;
-using msg = prironor.Shared.Resources.Messages;
 
 namespace prironor.Client.Activities.Views
 {

@@ -3,13 +3,10 @@ using System.ComponentModel.Composition;
 using System.Windows.Forms;
 using prironor.Client.Activities.UserControls.FrontDesk;
 using prironor.Shared.Base;
-using prironor.Shared.Controls;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Services;
-using Globals = prironor.Shared.Resources.Constant;
 using Enm = prironor.Enum;
-using msg = prironor.Shared.Resources.Messages;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 

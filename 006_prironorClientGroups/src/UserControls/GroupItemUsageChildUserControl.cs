@@ -8,7 +8,6 @@ namespace prironor.Client.Groups.UserControls
     using prironor.Client.Groups.Services;
     using prironor.Client.Groups.ViewModels;
     using prironor.Shared.Base;
-    using prironor.Shared.Collections;
     using prironor.Shared.Interfaces.Args;
     using prironor.Shared.Interfaces.Exceptions;
     using prironor.Shared.Interfaces.UserControls;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.Base.Extensions;
 using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Settings;
 using prironor.Shared.Interfaces.Exceptions;

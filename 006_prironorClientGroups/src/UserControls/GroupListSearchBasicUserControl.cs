@@ -17,6 +17,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using prironor.Mef;
 using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.Extensions;
 
 namespace prironor.Client.Groups.UserControls
 {

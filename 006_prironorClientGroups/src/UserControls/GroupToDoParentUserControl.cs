@@ -50,7 +50,7 @@ namespace prironor.Client.Groups.UserControls
 
             // Binding comes before SetupButtons so menu item bindings exist when button visibility
             // is applied.
-            SetSourceViewModel(SourceVm, makeMenuItemsBindings: true);
+            SetSourceViewModel(SourceVm, autoCreateColumns: true);
 
             WindowTitle = MenuTextEnum.GroupToDo.Text;
             SetupButtons();

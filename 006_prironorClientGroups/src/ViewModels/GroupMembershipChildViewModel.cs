@@ -5,7 +5,6 @@ using prironor.Shared.DTOs.Members;
 using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Query;
 using prironor.Shared.Results;
 using System.Linq;
 

@@ -295,9 +295,9 @@ namespace prironor.Client.Groups.ViewModels
                 // Only the entered, minimum and maximum amount sources are offered; SetAmount
                 // handles just these three cases.
                 this.AmountSourceList = new BindingList<MassPostAmountSourceDto>(amtSrcList
-                    .Where(p => p.DataValueProperty == (int)MassPostAmountSourceType.EnteredAmount
-                                || p.DataValueProperty == (int)MassPostAmountSourceType.MinAmount
-                                || p.DataValueProperty == (int)MassPostAmountSourceType.MaxAmount).ToList());
+                    .Where(p => p.DataValueProperty == (int)MassPostAmountSourceEnum.EnteredAmount
+                                || p.DataValueProperty == (int)MassPostAmountSourceEnum.MinAmount
+                                || p.DataValueProperty == (int)MassPostAmountSourceEnum.MaxAmount).ToList());
 
                 this.PaymentMethodTypeList = 
                     DataSvc.GetCollection<PaymentMethodTypeListDto>();
@@ -372,17 +372,17 @@ namespace prironor.Client.Groups.ViewModels
 
             switch (SettingsDto.AmountSourceId)
             {
-                case (int)MassPostAmountSourceType.EnteredAmount:
+                case (int)MassPostAmountSourceEnum.EnteredAmount:
                     // With no amount entered, Amount keeps its earlier value rather than being
                     // cleared, so a repeat save reuses the previous figure.
                     if (SettingsDto.AmountEdit != null)
                         SettingsDto.Amount = 
                             _duesHelper.SetSign((decimal)SettingsDto.AmountEdit, SelectedPostingType);
                     break;
-                case (int)MassPostAmountSourceType.MinAmount:
+                case (int)MassPostAmountSourceEnum.MinAmount:
                     SettingsDto.Amount = _duesHelper.SetSign(SelectedPostingType.MinAmount, SelectedPostingType);
                     break;
-                case (int)MassPostAmountSourceType.MaxAmount:
+                case (int)MassPostAmountSourceEnum.MaxAmount:
                     SettingsDto.Amount = _duesHelper.SetSign(SelectedPostingType.MaxAmount, SelectedPostingType);
                     break;
             }

@@ -33,7 +33,7 @@ namespace prironor.Client.Groups.Views
         protected override IResult InitializeForm(object sender, EventArgs eventArgs, ViewDataDto viewDataParm)
         {
             // Ensure the security program is authorized
-            if (SecuritySvc.CheckAllowed(SecurityKey.GroupList, showSecurityMessage: true) == false)
+            if (SecuritySvc.CheckAllowed(SecurityKey.GroupList, showError: true) == false)
                 return new SecurityFail();
 
             // Set the StandardCommand Bar

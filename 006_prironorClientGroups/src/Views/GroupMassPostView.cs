@@ -1,7 +1,6 @@
 using prironor.Client.Groups.UserControls;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.Collections;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Exceptions;

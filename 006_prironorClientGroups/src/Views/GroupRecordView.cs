@@ -42,7 +42,7 @@ namespace prironor.Client.Groups.Views
             WorkspaceData = MefService.GetExportedValue<GroupDataContainer>();
             // Reset precedes SetViewData so the view data is applied to a freshly reset container.
             WorkspaceData.Reset();
-            WorkspaceData.SetViewData(viewData: vdEdit, securityKeyEnum: SecurityKey.Groups);
+            WorkspaceData.SetViewData(viewData: vdEdit, editKeyword: SecurityKey.Groups);
 
             // The general control receives the container, so this must follow SetViewData.
             IResult resultFromInitId = ucGroupGeneral.Initialize(new object[] { WorkspaceData, MainButtonBar });
@@ -63,8 +63,8 @@ namespace prironor.Client.Groups.Views
             DefaultWindowTitle = "Group";
 
             // ucGroupGeneral is already in pnlDataPages from the designer, which is why the
-            // Display case below needs no lookup.
-            IResult resultFromSetActiveTab = SetActiveTab(TabSectionEnum.Display, ucGroupGeneral);
+            // GroupGeneral case below needs no lookup.
+            IResult resultFromSetActiveTab = SetActiveTab(TabSectionEnum.GroupGeneral, ucGroupGeneral);
             if (resultFromSetActiveTab.IsError)
                 return resultFromSetActiveTab;
 
@@ -112,29 +112,29 @@ namespace prironor.Client.Groups.Views
 
             switch (tabSection)
             {
-                case TabSectionEnum.Display:
+                case TabSectionEnum.GroupGeneral:
                     return null;
-                case TabSectionEnum.Dues:
+                case TabSectionEnum.GroupDues:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabDuesUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;
-                case TabSectionEnum.Item:
+                case TabSectionEnum.GroupItems:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabItemsUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;
-                case TabSectionEnum.Membership:
+                case TabSectionEnum.GroupMembership:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabMembershipUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;
-                case TabSectionEnum.Task:
+                case TabSectionEnum.GroupToDo:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabToDoUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;
-                case TabSectionEnum.Files:
+                case TabSectionEnum.GroupFiles:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabFilesUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;
-                case TabSectionEnum.CustomField:
+                case TabSectionEnum.GroupCustomFields:
                     tabSectionToActivate = MefService.GetExportedValue<GroupTabCustomFieldsUserControl>();
                     result = tabSectionToActivate.Initialize(new object[] { WorkspaceData, MainButtonBar });
                     break;

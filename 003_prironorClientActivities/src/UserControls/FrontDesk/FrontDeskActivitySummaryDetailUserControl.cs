@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using prironor.Client.Activities.ViewModels.FrontDesk;
-using prironor.Enum.MtEnum;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Activities.FrontDesk;
