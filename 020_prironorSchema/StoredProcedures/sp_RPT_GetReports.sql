@@ -1,6 +1,6 @@
 DROP PROCEDURE IF EXISTS `sp_RPT_GetReports`;
 CREATE PROCEDURE `sp_RPT_GetReports`()
 BEGIN
-  SELECT `id`, `report_name`, `active_title`, `report_type_id`, `workspace_type_id`, `search_type_id`, `class_name`, `system_ind`, `custom_ind`, `user_ind`, `udf_format_id`, `udf_format_units`, `udf_option_set`, `udf_paper_kind`, `udf_orientation`, `last_run_date`, `last_run_by_user_id`
+  SELECT `id`, `report_name`, `active_title`, `report_type_id`, `workspace_type_id`, `search_type_id`, `class_name`, `system_ind`, `custom_ind`, `user_ind`, `udf_format_id`, `udf_format_units`, `udf_option_set`, `udf_paper_kind`, `udf_orientation`, `last_run_date`, `last_run_by_user_id`, `my_favorite`, `settings_export_key`
     FROM `rpt_report`;
 END;

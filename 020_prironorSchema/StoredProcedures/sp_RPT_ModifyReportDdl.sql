@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_RPT_ModifyReportDdl`;
-CREATE PROCEDURE `sp_RPT_ModifyReportDdl`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvcriteria_key` TEXT, IN `pvseq` INT, IN `pvunion_type` VARCHAR(255), IN `pvselect_stmt` TEXT, IN `pvfrom_stmt` TEXT, IN `pvwhere_stmt` TEXT, IN `pvgroup_by_stmt` TEXT, IN `pvorder_by_stmt` TEXT, IN `pvprotected_ind` CHAR(1))
+CREATE PROCEDURE `sp_RPT_ModifyReportDdl`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvcriteria_key` TEXT, IN `pvseq` INT, IN `pvunion_type` INT, IN `pvselect_stmt` TEXT, IN `pvfrom_stmt` TEXT, IN `pvwhere_stmt` TEXT, IN `pvgroup_by_stmt` TEXT, IN `pvorder_by_stmt` TEXT, IN `pvprotected_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -3,9 +3,9 @@ CREATE PROCEDURE `sp_SYS_GetUserPreferences`(IN `pvUser_Sec_Id` INT)
 BEGIN
   -- One row per preference definition: the user's own row for a user preference, else the
   -- system row, else the definition's default; id 0 means no row of this scope is stored yet.
-  SELECT CAST(IFNULL(IF(d.scope_id = 1, s.id, u.id), 0) AS INT) AS id,
+  SELECT IFNULL(IF(d.scope_id = 1, s.id, u.id), 0) AS id,
          d.id AS preference_id, d.scope_id,
-         CAST(IF(d.scope_id = 1, 0, IFNULL(u.user_sec_id, 0)) AS INT) AS user_sec_id,
+         IF(d.scope_id = 1, 0, IFNULL(u.user_sec_id, 0)) AS user_sec_id,
          IF(d.scope_id = 1, IFNULL(s.preference_value, d.default_value), COALESCE(u.preference_value, s.preference_value, d.default_value)) AS preference_value
     FROM sys_preference_definitions d
     LEFT JOIN sys_user_preference s ON s.preference_id = d.id AND s.user_sec_id = 0

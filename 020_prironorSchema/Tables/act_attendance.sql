@@ -10,6 +10,7 @@ CREATE TABLE IF NOT EXISTS `act_attendance` (
   `attend_status_name` VARCHAR(255) NULL,
   `attend_start_date` DATETIME NULL,
   `attend_end_date` DATETIME NULL,
+  `attend_comments` TEXT NULL,
   `updated_date` DATETIME NULL,
   `attend_person_id` INT NULL,
   `sponsor_member_id` INT NULL,
@@ -18,6 +19,5 @@ CREATE TABLE IF NOT EXISTS `act_attendance` (
   `attendee_email` VARCHAR(255) NULL,
   `guest_count` INT NULL,
   `posting_balance` DECIMAL(14,4) NULL,
-  `attend_comments` VARCHAR(250) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -10,8 +10,13 @@ CREATE TABLE IF NOT EXISTS `clubs` (
   `yearly_dues` DECIMAL(14,4) NULL,
   `updated_date` DATETIME NULL,
   `updated_by_id` INT NULL,
-  `club_website` VARCHAR(255) NULL,
-  `club_email` VARCHAR(255) NULL,
+  `updated_by_name` VARCHAR(255) NULL,
   `contactname` VARCHAR(255) NULL,
+  `club_email` VARCHAR(255) NULL,
+  `club_website` VARCHAR(255) NULL,
+  `othphone1` VARCHAR(255) NULL,
+  `othphone2` VARCHAR(255) NULL,
+  `established_date` DATETIME NULL,
+  `comments` TEXT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

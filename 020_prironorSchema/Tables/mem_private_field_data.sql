@@ -8,5 +8,6 @@ CREATE TABLE IF NOT EXISTS `mem_private_field_data` (
   `private_field_06` VARCHAR(255) NULL,
   `private_field_07` VARCHAR(255) NULL,
   `private_field_08` VARCHAR(255) NULL,
+  `private_comments` TEXT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -16,6 +16,8 @@ CREATE TABLE IF NOT EXISTS `rpt_custom_report` (
   `udf_orientation` VARCHAR(255) NULL,
   `last_run_date` DATETIME NULL,
   `last_run_by_user_id` INT NULL,
+  `my_favorite` TINYINT(1) NULL,
+  `settings_export_key` TEXT NULL,
   `report_title` VARCHAR(255) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -16,5 +16,7 @@ CREATE TABLE IF NOT EXISTS `rpt_report` (
   `udf_orientation` VARCHAR(255) NULL,
   `last_run_date` DATETIME NULL,
   `last_run_by_user_id` INT NULL,
+  `my_favorite` TINYINT(1) NULL,
+  `settings_export_key` TEXT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

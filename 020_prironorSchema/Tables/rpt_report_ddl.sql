@@ -2,7 +2,7 @@ CREATE TABLE IF NOT EXISTS `rpt_report_ddl` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `criteria_key` TEXT NULL,
   `seq` INT NULL,
-  `union_type` VARCHAR(255) NULL,
+  `union_type` INT NULL,
   `select_stmt` TEXT NULL,
   `from_stmt` TEXT NULL,
   `where_stmt` TEXT NULL,

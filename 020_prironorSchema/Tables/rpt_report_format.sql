@@ -18,5 +18,6 @@ CREATE TABLE IF NOT EXISTS `rpt_report_format` (
   `max_label_lines` INT NULL,
   `active_ind` CHAR(1) NULL,
   `default_ind` CHAR(1) NULL,
+  `additional_description` TEXT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -112,7 +112,7 @@ namespace prironor.Shared.DTOs.Group
         }
 
         private string _contactName;
-        [DbColumn("contact")]
+        [DbColumn("contactname")]
         public string ContactName
         {
             get => _contactName;
@@ -120,7 +120,7 @@ namespace prironor.Shared.DTOs.Group
         }
 
         private string _emailAddress;
-        [DbColumn("email")]
+        [DbColumn("club_email")]
         public string EmailAddress
         {
             get => _emailAddress;
@@ -128,7 +128,7 @@ namespace prironor.Shared.DTOs.Group
         }
 
         private string _website;
-        [DbColumn("website")]
+        [DbColumn("club_website")]
         public string Website
         {
             get => _website;
