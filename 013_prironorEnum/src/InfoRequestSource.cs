@@ -9,6 +9,6 @@ namespace prironor.Enum
         ServerUtility = 1,
 
         UsingInformation = 2,
-        StandAlone = 3,
+        StandAlone = UsingInformation,
     }
 }

@@ -665,9 +665,8 @@ public class ServerService : MtServiceBase, IServerService
 
         string serviceName = settingsDto.WindowsServiceName;
 
-        // The engine name comes from the cached ini settings, but the directory comes from the
-        // passed-in dto.
-        string processName = Path.Combine(settingsDto.BaseServerDirectory, "bin", serverEngine);
+        // The engine and its folder come from the cached ini settings, as RemoveService finds them.
+        string processName = Path.Combine(EngineDirectory, serverEngine);
         string processCommand = $" --install \"{serviceName}\"" + " --defaults-file=\"" + ApplicationService.ServerIniFile + "\"";
 
         // Administrator privileges are required to install a service!!!

@@ -3,6 +3,7 @@ namespace prironor.Shared.Services
     #region [ Using ]
 
     using System;
+    using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Drawing;
     using System.Windows.Forms;
@@ -39,6 +40,7 @@ namespace prironor.Shared.Services
                 // Only the property name is taken from the lambda. The binding itself is made
                 // against classDataSource, not against the object the lambda captures.
                 var binding = control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode);
+                ReadOnSourceChange(binding, classDataSource, propertyInfo.Name);
                 if (ignoreScreenValidation)
                 {
                     binding.BindingComplete += (sender, e) =>
@@ -72,7 +74,8 @@ namespace prironor.Shared.Services
 
             try
             {
-                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode, nullValue);
+                var binding = control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode, nullValue);
+                ReadOnSourceChange(binding, classDataSource, propertyInfo.Name);
             }
             catch (Exception ex)
             {
@@ -94,7 +97,8 @@ namespace prironor.Shared.Services
             {
                 // Formatting is off and the source is never updated, so edits in the control do
                 // not flow back to the data.
-                control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, false, DataSourceUpdateMode.Never);
+                var binding = control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, false, DataSourceUpdateMode.Never);
+                ReadOnSourceChange(binding, classDataSource, propertyInfo.Name);
             }
             catch (Exception ex)
             {
@@ -155,6 +159,31 @@ namespace prironor.Shared.Services
         }
 
         #region ------------- Private Methods -------------------------------
+
+        /// <summary>
+        /// Mono's Binding does not follow INotifyPropertyChanged on the data source, so there the
+        /// control re-reads the value when the source raises PropertyChanged for the bound property
+        /// (or for all of them). A focused two-way control is the one being edited: its change is
+        /// not read back, as the framework's own binding does.
+        /// </summary>
+        private static void ReadOnSourceChange(Binding binding, object classDataSource, string propertyName)
+        {
+            if (Type.GetType("Mono.Runtime") == null || !(classDataSource is INotifyPropertyChanged source))
+                return;
+
+            source.PropertyChanged += (sender, e) =>
+            {
+                var control = binding.Control;
+                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
+                if (control == null || control.IsDisposed) return;
+                if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && control.ContainsFocus) return;
+
+                if (control.InvokeRequired)
+                    control.BeginInvoke((Action)binding.ReadValue);
+                else
+                    binding.ReadValue();
+            };
+        }
 
         /// <summary>
         /// The name of the property in p =&gt; p.Prop.

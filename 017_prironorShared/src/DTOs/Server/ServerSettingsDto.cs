@@ -72,7 +72,11 @@ namespace prironor.Shared.DTOs.Server
         public string WindowsServiceName
         {
             get => _windowsServiceName;
-            set => SetValue(ref _windowsServiceName, value, nameof(WindowsServiceName));
+            set
+            {
+                if (SetValue(ref _windowsServiceName, value, nameof(WindowsServiceName)))
+                    RaisePropertyChanged(nameof(IsAddServiceEnabled));
+            }
         }
 
         private bool _isServiceExists;
@@ -90,7 +94,7 @@ namespace prironor.Shared.DTOs.Server
             }
         }
 
-        public bool IsAddServiceEnabled => !IsServiceExists;
+        public bool IsAddServiceEnabled => !IsServiceExists && !string.IsNullOrEmpty(WindowsServiceName);
 
         /// <summary>
         /// The folders can be changed only while no service runs the server from them.
