@@ -24,6 +24,7 @@ namespace prironor.DataAccessCustom.Services
         private IDataService DataService { get; }
         private IIniService IniSvc { get; }
 
+        private static readonly string[] ServerSchemas = { "mysql", "performance_schema", "sys" };
 
         [ImportingConstructor]
         public LoginDataAccessService(IDataService dataSvc, IIniService iniSvc)
@@ -231,8 +232,9 @@ namespace prironor.DataAccessCustom.Services
                 // every database folder of the server holds a db.opt file
                 var dbFolder = Path.GetFileName(directory);
 
-                // Only folders holding db.opt are treated as databases; others are skipped.
-                if (File.Exists(Path.Combine(directory, "db.opt")))
+                // Only folders holding db.opt are treated as databases; others are skipped. The
+                // server's own schemas (MariaDB gives them a db.opt too) are not profiles.
+                if (File.Exists(Path.Combine(directory, "db.opt")) && !ServerSchemas.Contains(dbFolder))
                 {
                     // check to see if this directory exists ALREADY in our MTDB.cfg
                     var databaseProfile = databaseProfiles.FirstOrDefault(p => p.DatabaseFolder == dbFolder);

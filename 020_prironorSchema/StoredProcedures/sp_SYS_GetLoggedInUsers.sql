@@ -1,6 +1,6 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_GetLoggedInUsers`;
 CREATE PROCEDURE `sp_SYS_GetLoggedInUsers`(IN `pvLocalIp` VARCHAR(4000))
 BEGIN
-  SELECT `id`, `username`
-    FROM `sys_logged_in_users`;
+  -- The users marked logged in.
+  SELECT `id`, `username` FROM `user_sec` WHERE `login_ind` = 'Y' ORDER BY `username`;
 END;

@@ -240,7 +240,7 @@ namespace prironor.DataAccess.Base
             string sqlStmt,
             string scriptName)
         {
-            DataSet dataset = DataSvc.GetRawDataSet(sqlStmt, scriptName);
+            DataSet dataset = DataSvc.GetRawDataSet(scriptName, sqlStmt);
             return GetResultDto(dataset);
         }
 
