@@ -161,6 +161,6 @@ INSERT INTO `sys_preference_definitions` (`id`, `scope_id`, `display_label`) VAL
   (1508, 1, 'PrivateFieldLabel07'),
   (1509, 1, 'PrivateFieldLabel08');
 UPDATE `sys_preference_definitions` SET `default_value` = '1' WHERE `id` = 915;
--- A new database has no licence: organization name and licence key are empty text, which the
--- login's licence reader takes as "no key".
-UPDATE `sys_preference_definitions` SET `default_value` = '' WHERE `id` IN (301, 304);
+-- A new database has no licence: organization name, licence key and template type are empty text,
+-- which the licence checks take as "no key" and "not legacy".
+UPDATE `sys_preference_definitions` SET `default_value` = '' WHERE `id` IN (301, 304, 305);

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_GRP_ModifyPosting`;
-CREATE PROCEDURE `sp_GRP_ModifyPosting`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvposting_type_id` INT, IN `pvdate_posted` DATETIME, IN `pvdate_recognized` DATETIME, IN `pvamount` DECIMAL(14,4), IN `pvmethod_id` INT, IN `pvcheck_number` VARCHAR(255), IN `pvcomments` TEXT, IN `pvprivate_comments` TEXT, IN `pvprint_receipt` VARCHAR(255), IN `pvreceipt_nbr` INT, IN `pvreceipt_book` VARCHAR(255), IN `pvgen_receipt_ind` TINYINT(1), IN `pvupdated_date` DATETIME, IN `pvgroup_id` INT)
+CREATE PROCEDURE `sp_GRP_ModifyPosting`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvposting_type_id` INT, IN `pvdate_posted` DATETIME, IN `pvdate_recognized` DATETIME, IN `pvamount` DECIMAL(14,4), IN `pvmethod_id` INT, IN `pvcheck_number` VARCHAR(255), IN `pvcomments` TEXT, IN `pvprivate_comments` TEXT, IN `pvprint_receipt` VARCHAR(255), IN `pvreceipt_nbr` INT, IN `pvreceipt_book` VARCHAR(255), IN `pvgen_receipt_ind` CHAR(1), IN `pvupdated_date` DATETIME, IN `pvgroup_id` INT)
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyItem`;
-CREATE PROCEDURE `sp_LST_ModifyItem`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvitem_comment` VARCHAR(100), IN `pvitem_category_id` INT, IN `pvitem_name` VARCHAR(25), IN `pvsort_order` INT, IN `pvactive_ind` TINYINT(1))
+CREATE PROCEDURE `sp_LST_ModifyItem`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvitem_comment` VARCHAR(100), IN `pvitem_category_id` INT, IN `pvitem_name` VARCHAR(25), IN `pvsort_order` INT, IN `pvactive_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

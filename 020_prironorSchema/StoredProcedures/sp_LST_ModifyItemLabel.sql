@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyItemLabel`;
-CREATE PROCEDURE `sp_LST_ModifyItemLabel`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvlabel_name` VARCHAR(20), IN `pvlabel_text` VARCHAR(10), IN `pvcolumn_name` VARCHAR(255), IN `pvdisplay_ind` TINYINT(1))
+CREATE PROCEDURE `sp_LST_ModifyItemLabel`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvlabel_name` VARCHAR(20), IN `pvlabel_text` VARCHAR(10), IN `pvcolumn_name` VARCHAR(255), IN `pvdisplay_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

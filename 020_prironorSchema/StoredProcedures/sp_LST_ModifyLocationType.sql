@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyLocationType`;
-CREATE PROCEDURE `sp_LST_ModifyLocationType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvlocation_type_name` VARCHAR(50), IN `pvdefault_ind` TINYINT(1))
+CREATE PROCEDURE `sp_LST_ModifyLocationType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvlocation_type_name` VARCHAR(50), IN `pvdefault_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyPaymentMethodType`;
-CREATE PROCEDURE `sp_LST_ModifyPaymentMethodType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvmethod_name` VARCHAR(25), IN `pvmethod_abbr` VARCHAR(3), IN `pvdefault_ind` TINYINT(1))
+CREATE PROCEDURE `sp_LST_ModifyPaymentMethodType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvmethod_name` VARCHAR(25), IN `pvmethod_abbr` VARCHAR(3), IN `pvdefault_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

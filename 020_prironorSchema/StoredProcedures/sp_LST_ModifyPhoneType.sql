@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyPhoneType`;
-CREATE PROCEDURE `sp_LST_ModifyPhoneType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvdescription` VARCHAR(50), IN `pvdefault_hm_ind` TINYINT(1), IN `pvdefault_wk_ind` TINYINT(1), IN `pvdefault_oth_ind` TINYINT(1))
+CREATE PROCEDURE `sp_LST_ModifyPhoneType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvdescription` VARCHAR(50), IN `pvdefault_hm_ind` CHAR(1), IN `pvdefault_wk_ind` CHAR(1), IN `pvdefault_oth_ind` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_LST_ModifyPostingType`;
-CREATE PROCEDURE `sp_LST_ModifyPostingType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvpost_type` VARCHAR(20), IN `pvdebit_credit_ind` VARCHAR(255), IN `pvmin_amt` DECIMAL(14,4), IN `pvmax_amt` DECIMAL(14,4), IN `pvdefault_amt` DECIMAL(14,4), IN `pvgen_receipt_ind` TINYINT(1), IN `pvdefault_ind` TINYINT(1), IN `pvactive_ind` TINYINT(1), IN `pvupdated_date` DATETIME, IN `pvavail_id` INT)
+CREATE PROCEDURE `sp_LST_ModifyPostingType`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvpost_type` VARCHAR(20), IN `pvdebit_credit_ind` VARCHAR(255), IN `pvmin_amt` DECIMAL(14,4), IN `pvmax_amt` DECIMAL(14,4), IN `pvdefault_amt` DECIMAL(14,4), IN `pvgen_receipt_ind` CHAR(1), IN `pvdefault_ind` CHAR(1), IN `pvactive_ind` CHAR(1), IN `pvupdated_date` DATETIME, IN `pvavail_id` INT)
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

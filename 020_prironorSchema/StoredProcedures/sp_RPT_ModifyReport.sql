@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_RPT_ModifyReport`;
-CREATE PROCEDURE `sp_RPT_ModifyReport`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvactive_title` VARCHAR(255), IN `pvsystem_ind` TINYINT(1), IN `pvcustom_ind` TINYINT(1), IN `pvuser_ind` TINYINT(1), IN `pvmy_favorite` TINYINT(1))
+CREATE PROCEDURE `sp_RPT_ModifyReport`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvactive_title` VARCHAR(255), IN `pvsystem_ind` CHAR(1), IN `pvcustom_ind` CHAR(1), IN `pvuser_ind` CHAR(1), IN `pvmy_favorite` CHAR(1))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_ModifySentMail`;
-CREATE PROCEDURE `sp_SYS_ModifySentMail`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvworkspace_type_id` INT, IN `pvpriority_id` INT, IN `pvprofile_id` INT, IN `pvsubject` VARCHAR(255), IN `pvmessage` TEXT, IN `pvsent_date` DATETIME, IN `pvembed_ind` TINYINT(1), IN `pvemail_type_id` INT, IN `pvsent_by_user_id` INT)
+CREATE PROCEDURE `sp_SYS_ModifySentMail`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvworkspace_type_id` INT, IN `pvpriority_id` INT, IN `pvprofile_id` INT, IN `pvsubject` VARCHAR(255), IN `pvmessage` TEXT, IN `pvsent_date` DATETIME, IN `pvembed_ind` CHAR(1), IN `pvemail_type_id` INT, IN `pvsent_by_user_id` INT)
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

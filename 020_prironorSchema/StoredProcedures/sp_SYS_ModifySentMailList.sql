@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_ModifySentMailList`;
-CREATE PROCEDURE `sp_SYS_ModifySentMailList`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvworkspace_type_id` INT, IN `pvrecord_id` INT, IN `pvsent_email_id` INT, IN `pvmessage` TEXT, IN `pvpriority_id` INT, IN `pvprofile_id` INT, IN `pvsent_by_user_id` INT, IN `pvsent_date` DATETIME, IN `pvsent_by_name` VARCHAR(255), IN `pvsubject` VARCHAR(250), IN `pvembed_ind` TINYINT(1), IN `pvprofile_name` VARCHAR(30))
+CREATE PROCEDURE `sp_SYS_ModifySentMailList`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvworkspace_type_id` INT, IN `pvrecord_id` INT, IN `pvsent_email_id` INT, IN `pvmessage` TEXT, IN `pvpriority_id` INT, IN `pvprofile_id` INT, IN `pvsent_by_user_id` INT, IN `pvsent_date` DATETIME, IN `pvsent_by_name` VARCHAR(255), IN `pvsubject` VARCHAR(250), IN `pvembed_ind` CHAR(1), IN `pvprofile_name` VARCHAR(30))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

@@ -1,5 +1,5 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_ModifyUserTab`;
-CREATE PROCEDURE `sp_SYS_ModifyUserTab`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvuser_sec_id` INT, IN `pvworkspace_tab_id` INT, IN `pvhideable_ind` TINYINT(1), IN `pvdefault_visible_ind` TINYINT(1), IN `pvvisible_ind` CHAR(1), IN `pvsort_order` INT)
+CREATE PROCEDURE `sp_SYS_ModifyUserTab`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvuser_sec_id` INT, IN `pvworkspace_tab_id` INT, IN `pvhideable_ind` CHAR(1), IN `pvdefault_visible_ind` CHAR(1), IN `pvvisible_ind` CHAR(1), IN `pvsort_order` INT)
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;

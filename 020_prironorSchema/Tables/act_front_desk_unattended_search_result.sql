@@ -2,7 +2,7 @@ CREATE TABLE IF NOT EXISTS `act_front_desk_unattended_search_result` (
   `row_id` INT NOT NULL AUTO_INCREMENT,
   `member_id` INT NULL,
   `person_id` INT NULL,
-  `member_ind` TINYINT(1) NULL,
+  `member_ind` CHAR(1) NULL,
   `full_name` VARCHAR(75) NULL,
   `company_name` VARCHAR(75) NULL,
   `address_info` VARCHAR(255) NULL,
@@ -10,7 +10,7 @@ CREATE TABLE IF NOT EXISTS `act_front_desk_unattended_search_result` (
   `photo` VARCHAR(255) NULL,
   `photo_id` INT NULL,
   `comments` VARCHAR(3000) NULL,
-  `block_if_expired_ind` TINYINT(1) NULL,
+  `block_if_expired_ind` CHAR(1) NULL,
   `display_id` VARCHAR(25) NULL,
   `status_name` VARCHAR(20) NULL,
   `joindate` DATETIME NULL,
@@ -19,6 +19,6 @@ CREATE TABLE IF NOT EXISTS `act_front_desk_unattended_search_result` (
   `email` VARCHAR(250) NULL,
   `hmphone` VARCHAR(20) NULL,
   `open_checkin_count` INT NULL,
-  `multiple_checkin_warning_ind` TINYINT(1) NULL,
+  `multiple_checkin_warning_ind` CHAR(1) NULL,
   PRIMARY KEY (`row_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

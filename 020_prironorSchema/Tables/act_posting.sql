@@ -13,7 +13,7 @@ CREATE TABLE IF NOT EXISTS `act_posting` (
   `print_receipt` VARCHAR(255) NULL,
   `receipt_nbr` INT NULL,
   `receipt_book` VARCHAR(255) NULL,
-  `gen_receipt_ind` TINYINT(1) NULL,
+  `gen_receipt_ind` CHAR(1) NULL,
   `updated_date` DATETIME NULL,
   `act_id` INT NULL,
   `attendance_id` INT NULL,

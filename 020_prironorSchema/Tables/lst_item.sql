@@ -6,6 +6,6 @@ CREATE TABLE IF NOT EXISTS `lst_item` (
   `item_name` VARCHAR(25) NULL,
   `item_category_name` VARCHAR(255) NULL,
   `sort_order` INT NULL,
-  `active_ind` TINYINT(1) NULL,
+  `active_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -3,6 +3,6 @@ CREATE TABLE IF NOT EXISTS `lst_item_label` (
   `label_name` VARCHAR(20) NULL,
   `label_text` VARCHAR(10) NULL,
   `column_name` VARCHAR(255) NULL,
-  `display_ind` TINYINT(1) NULL,
+  `display_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -8,7 +8,7 @@ CREATE TABLE IF NOT EXISTS `lst_status` (
   `prorate_type_name` VARCHAR(255) NULL,
   `custom_prorate_amount` DECIMAL(14,4) NULL,
   `relationship_rule_id` INT NULL,
-  `association_required_ind` TINYINT(1) NULL,
+  `association_required_ind` CHAR(1) NULL,
   `expiration_rule_id` INT NULL,
   `expiration_rule_name` VARCHAR(255) NULL,
   `expire_age` INT NULL,
@@ -21,7 +21,7 @@ CREATE TABLE IF NOT EXISTS `lst_status` (
   `mail_ind` CHAR(1) NULL,
   `report_ind` CHAR(1) NULL,
   `hidden_ind` CHAR(1) NULL,
-  `delete_ind` TINYINT(1) NULL,
+  `delete_ind` CHAR(1) NULL,
   `default_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -7,9 +7,9 @@ CREATE TABLE IF NOT EXISTS `posting_type` (
   `min_amt` DECIMAL(14,4) NULL,
   `max_amt` DECIMAL(14,4) NULL,
   `default_amt` DECIMAL(14,4) NULL,
-  `gen_receipt_ind` TINYINT(1) NULL,
-  `default_ind` TINYINT(1) NULL,
-  `active_ind` TINYINT(1) NULL,
+  `gen_receipt_ind` CHAR(1) NULL,
+  `default_ind` CHAR(1) NULL,
+  `active_ind` CHAR(1) NULL,
   `updated_date` DATETIME NULL,
   `avail_id` INT NULL,
   PRIMARY KEY (`id`)

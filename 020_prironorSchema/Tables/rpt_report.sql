@@ -6,9 +6,9 @@ CREATE TABLE IF NOT EXISTS `rpt_report` (
   `workspace_type_id` INT NULL,
   `search_type_id` INT NULL,
   `class_name` VARCHAR(255) NULL,
-  `system_ind` TINYINT(1) NULL,
-  `custom_ind` TINYINT(1) NULL,
-  `user_ind` TINYINT(1) NULL,
+  `system_ind` CHAR(1) NULL,
+  `custom_ind` CHAR(1) NULL,
+  `user_ind` CHAR(1) NULL,
   `udf_format_id` INT NULL,
   `udf_format_units` VARCHAR(255) NULL,
   `udf_option_set` VARCHAR(255) NULL,
@@ -16,7 +16,7 @@ CREATE TABLE IF NOT EXISTS `rpt_report` (
   `udf_orientation` VARCHAR(255) NULL,
   `last_run_date` DATETIME NULL,
   `last_run_by_user_id` INT NULL,
-  `my_favorite` TINYINT(1) NULL,
+  `my_favorite` CHAR(1) NULL,
   `settings_export_key` TEXT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

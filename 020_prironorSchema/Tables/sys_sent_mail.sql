@@ -6,7 +6,7 @@ CREATE TABLE IF NOT EXISTS `sys_sent_mail` (
   `subject` VARCHAR(255) NULL,
   `message` TEXT NULL,
   `sent_date` DATETIME NULL,
-  `embed_ind` TINYINT(1) NULL,
+  `embed_ind` CHAR(1) NULL,
   `email_type_id` INT NULL,
   `sent_by_user_id` INT NULL,
   PRIMARY KEY (`id`)

@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS `sys_sent_mail_list` (
   `subject` VARCHAR(250) NULL,
   `recipient_count` BIGINT NULL,
   `priority_name` VARCHAR(255) NULL,
-  `embed_ind` TINYINT(1) NULL,
+  `embed_ind` CHAR(1) NULL,
   `profile_name` VARCHAR(30) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

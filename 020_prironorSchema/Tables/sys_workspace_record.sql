@@ -2,7 +2,7 @@ CREATE TABLE IF NOT EXISTS `sys_workspace_record` (
   `record_id` INT NOT NULL AUTO_INCREMENT,
   `CriteriaKey` TEXT NULL,
   `ViewId` VARCHAR(255) NULL,
-  `PkColumnId` INT NULL,
+  `PkColumnId` VARCHAR(255) NULL,
   `search_name` VARCHAR(255) NULL,
   `email_address` VARCHAR(255) NULL,
   `Column00` INT NULL,

@@ -116,6 +116,11 @@ namespace prironor.Client.Common.Base
         }
 
         /// <summary>
+        /// Raised after a saved or last query's criteria are back in the fields.
+        /// </summary>
+        public event EventHandler OnQueryReloaded;
+
+        /// <summary>
         /// Puts the criteria of a saved query back into the fields.
         /// </summary>
         public void LoadSpecificQuery(SavedQueryDto query)
@@ -128,6 +133,7 @@ namespace prironor.Client.Common.Base
                 var criteria = DataSvc.GetCollection<QueryCriteriaDto>(query.QueryId);
                 ApplyCriteria(criteria);
                 CurrentLoadedQueryDto = query;
+                OnQueryReloaded?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -146,6 +152,7 @@ namespace prironor.Client.Common.Base
             try
             {
                 ApplyCriteria(lastCriteriaList);
+                OnQueryReloaded?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {

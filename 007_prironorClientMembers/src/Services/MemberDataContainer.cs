@@ -57,6 +57,11 @@ namespace prironor.Client.Members.Services
         public BindingList<CustomFieldColumnDetailDto> CustomFieldMetadataList { get; }
         public BindingList<ItemLabelListDto> ItemLabelList { get; }
 
+        /// <summary>
+        /// Where member photos are kept, from the photo location preference; read on a reset.
+        /// </summary>
+        public FilePhotoStorageType StorageType { get; private set; }
+
         public MemberDto GeneralData
         {
             get => _generalData;
@@ -104,6 +109,12 @@ namespace prironor.Client.Members.Services
         private void RefreshPreferences()
         {
             AddMiddleInitialPeriod = DataSvc.GetPreference(Preference.AddMiddleInitialPeriod).BoolValueDisplay;
+
+            // "D" keeps photos as stored blob data and "F" as files; any other value is unknown.
+            var photoLocation = DataSvc.GetPreference(Preference.PhotoLocation).PreferenceValue;
+            StorageType = photoLocation == "D" ? FilePhotoStorageType.Database
+                : photoLocation == "F" ? FilePhotoStorageType.File
+                : FilePhotoStorageType.Unknown;
         }
     }
 }

@@ -13,7 +13,6 @@ using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Messages.Base;
 using prironor.Shared.Messages.Menu;
 using prironor.Shared.Notifications;
 

@@ -108,7 +108,7 @@ namespace prironor.Client.Members.UserControls
                 {
                     // Every prorate type other than Daily passes without checking the date, so
                     // Monthly proration never depends on dtEffectiveDate.
-                    if (SourceVm.SelectedProrateType.ProrateTypeId != (int)ProrateType.Daily) return true;
+                    if (SourceVm.SelectedProrateType.ProrateTypeId != (int)DuesProrateTypeEnum.ByDay) return true;
                     // Daily proration only accepts an effective date from the fiscal year start up
                     // to today, both ends inclusive; a future date or one before YearBeginDate
                     // fails validation. The check reads the control's own Value rather than the

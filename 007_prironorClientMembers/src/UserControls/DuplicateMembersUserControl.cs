@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using prironor.Client.Members.ViewModels;
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.ControlsData;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.ViewData;

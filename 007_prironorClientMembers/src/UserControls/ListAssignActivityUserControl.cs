@@ -14,8 +14,6 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
-using prironor.Shared.Services.File;
-using prironor.Shared.Services.Serialize;
 using prironor.Shared.UserControls;
 using System;
 using System.Collections.Generic;

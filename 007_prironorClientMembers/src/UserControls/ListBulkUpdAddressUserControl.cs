@@ -3,19 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using prironor.DataAccess.Helpers.DataCollection;
 using prironor.Client.Common;
 using prironor.Client.Members.ViewModels;
 using prironor.Shared.Base;
 using prironor.Shared.Services;
 using prironor.Enum;
-using prironor.Shared.DTOs.Addresses;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Interfaces.ServicesPackages;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using Telerik.WinControls.UI;
@@ -164,7 +161,7 @@ namespace prironor.Client.Members.UserControls
                 () => this.SourceVm.SettingsDto.IsClearCounty);
 
             // State
-            this.ddState.SetDropdownWidthPercentage(width: 300);
+            this.ddState.SetDropdownWidthPercentage(percentage: 300);
             // The State box is only 64 px wide, so its dropdown list is widened separately from
             // the box.
             this.ddState.SetUseDropdownValue();

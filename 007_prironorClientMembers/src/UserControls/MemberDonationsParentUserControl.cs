@@ -50,7 +50,7 @@ namespace prironor.Client.Members.UserControls
 
             // Must come after Initialize succeeds, so the base never holds a view model that
             // failed to initialize.
-            SetSourceViewModel(SourceVm, shouldSummarizeHistory: true);
+            SetSourceViewModel(SourceVm, autoCreateColumns: true);
 
             WindowTitle = MenuTextEnum.MemberDonations.Text;
             SetupButtons();

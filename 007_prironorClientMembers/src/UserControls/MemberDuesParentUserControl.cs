@@ -1,11 +1,9 @@
 using System.ComponentModel;
 using Telerik.WinControls.UI;
-using prironor.Client.Common.Settings;
 using prironor.Client.Members.Services;
 using prironor.Client.Members.ViewModels;
 using prironor.Enum;
 using prironor.Shared.Base;
-using prironor.Shared.Controls.Bindings;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Database;
 using prironor.Shared.DTOs.Members;
@@ -14,8 +12,6 @@ using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Logic;
-using prironor.Shared.NLog;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 

@@ -3,7 +3,6 @@ using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 
-using prironor.Client.Common.ServicePackages;
 using prironor.Client.Members.Services;
 using prironor.Client.Members.ViewModels;
 using prironor.Enum;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using prironor.Client.Common.Classes.UIHelpers.TelerikExtensions;
 using prironor.Client.Members.Services;
 using prironor.Client.Members.ViewModels;
 using prironor.Enum;
@@ -7,7 +6,6 @@ using prironor.Mef;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Settings;
-using prironor.Shared.Enum;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;

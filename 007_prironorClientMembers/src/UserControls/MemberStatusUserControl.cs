@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using prironor.Client.Members.Services;
 using prironor.Client.Members.ViewModels;
 using prironor.Enum;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 using prironor.Resources;
 using prironor.Shared.Base;
-using prironor.Shared.DataManipulation;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
@@ -18,7 +17,6 @@ using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Messages;
-using prironor.Shared.Misc;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 
@@ -143,43 +141,43 @@ public partial class MemberStatusUserControl : MtUserControlBase
         tbAge.IsReadOnly = true;
         tbAnniversaryYears.IsReadOnly = true;
 
-        BindingService.Set<bool>(tgFlag, nameof(tgFlag.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsFlag, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<bool>(tgFlag, nameof(tgFlag.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsFlag, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
-        BindingService.Set<string>(tbTitle, nameof(tbTitle.Text), MemberData.GeneralData, () => MemberData.GeneralData.Title, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<string>(tbTitle, nameof(tbTitle.Text), MemberData.GeneralData, () => MemberData.GeneralData.Title, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         // DisplayMember is set before the DataSource binding so the list shows
         // DisplayValueProperty from the first load onward.
         ddOccupation.DisplayMember = "DisplayValueProperty";
-        BindingService.Set<BindingList<OccupationListDto>>(ddOccupation, nameof(ddOccupation.DataSource), SourceVm, () => SourceVm.OccupationList, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<OccupationListDto>(ddOccupation, nameof(ddOccupation.SelectedValue), SourceVm, () => SourceVm.SelectedOccupation, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<BindingList<OccupationListDto>>(ddOccupation, nameof(ddOccupation.DataSource), SourceVm, () => SourceVm.OccupationList, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<OccupationListDto>(ddOccupation, nameof(ddOccupation.SelectedValue), SourceVm, () => SourceVm.SelectedOccupation, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         ddReference.DisplayMember = "DisplayValueProperty";
-        BindingService.Set<BindingList<ReferenceListDto>>(ddReference, nameof(ddReference.DataSource), SourceVm, () => SourceVm.ReferenceList, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<ReferenceListDto>(ddReference, nameof(ddReference.SelectedValue), SourceVm, () => SourceVm.SelectedReference, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<BindingList<ReferenceListDto>>(ddReference, nameof(ddReference.DataSource), SourceVm, () => SourceVm.ReferenceList, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<ReferenceListDto>(ddReference, nameof(ddReference.SelectedValue), SourceVm, () => SourceVm.SelectedReference, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         ddSex.DisplayMember = "DisplayValueProperty";
-        BindingService.Set<BindingList<GenderListDto>>(ddSex, nameof(ddSex.DataSource), SourceVm, () => SourceVm.GenderList, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<GenderListDto>(ddSex, nameof(ddSex.SelectedValue), SourceVm, () => SourceVm.SelectedGender, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<BindingList<GenderListDto>>(ddSex, nameof(ddSex.DataSource), SourceVm, () => SourceVm.GenderList, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<GenderListDto>(ddSex, nameof(ddSex.SelectedValue), SourceVm, () => SourceVm.SelectedGender, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         ddStatus.DisplayMember = "DisplayValueProperty";
-        BindingService.Set<BindingList<StatusCodeListDto>>(ddStatus, nameof(ddStatus.DataSource), SourceVm, () => SourceVm.StatusCodeList, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<StatusCodeListDto>(ddStatus, nameof(ddStatus.SelectedValue), SourceVm, () => SourceVm.SelectedStatus, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<BindingList<StatusCodeListDto>>(ddStatus, nameof(ddStatus.DataSource), SourceVm, () => SourceVm.StatusCodeList, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<StatusCodeListDto>(ddStatus, nameof(ddStatus.SelectedValue), SourceVm, () => SourceVm.SelectedStatus, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         // Start Date binds to the view model's StartDateEdit rather than straight to GeneralData,
         // and it skips screen validation at the binding level. The Start/End order rule in
         // InitializeValidation is what checks it instead.
-        BindingService.Set<DateTime?>(dtStartDate, nameof(dtStartDate.NullableValue), SourceVm, () => SourceVm.StartDateEdit, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged, ignoreScreenValidation: true);
-        BindingService.Set<DateTime?>(dtEndDate, nameof(dtEndDate.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.EndDate, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<DateTime?>(dtStartDate, nameof(dtStartDate.NullableValue), SourceVm, () => SourceVm.StartDateEdit, updateMode: DataSourceUpdateMode.OnPropertyChanged, ignoreScreenValidation: true);
+        BindingService.Set<DateTime?>(dtEndDate, nameof(dtEndDate.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.EndDate, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
-        BindingService.Set<DateTime?>(dtAnniversary, nameof(dtAnniversary.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.AnniversaryDate, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<int?>(tbAnniversaryYears, nameof(tbAnniversaryYears.Text), MemberData.GeneralData, () => MemberData.GeneralData.AnniversaryDateYears, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<DateTime?>(dtAnniversary, nameof(dtAnniversary.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.AnniversaryDate, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<int?>(tbAnniversaryYears, nameof(tbAnniversaryYears.Text), MemberData.GeneralData, () => MemberData.GeneralData.AnniversaryDateYears, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
-        BindingService.Set<DateTime?>(dtBirthdate, nameof(dtBirthdate.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.BirthDate, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<int?>(tbAge, nameof(tbAge.Text), MemberData.GeneralData, () => MemberData.GeneralData.BirthDateAge, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<DateTime?>(dtBirthdate, nameof(dtBirthdate.NullableValue), MemberData.GeneralData, () => MemberData.GeneralData.BirthDate, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<int?>(tbAge, nameof(tbAge.Text), MemberData.GeneralData, () => MemberData.GeneralData.BirthDateAge, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
-        BindingService.Set<bool>(tgIncludeInMailings, nameof(tgIncludeInMailings.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsIncludeInMailings, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<bool>(tgIncludeOnReports, nameof(tgIncludeOnReports.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsIncludeOnReports, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
-        BindingService.Set<bool>(tgHeadOfHousehold, nameof(tgHeadOfHousehold.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsHeadOfHousehold, dataSourceUpdateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<bool>(tgIncludeInMailings, nameof(tgIncludeInMailings.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsIncludeInMailings, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<bool>(tgIncludeOnReports, nameof(tgIncludeOnReports.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsIncludeOnReports, updateMode: DataSourceUpdateMode.OnPropertyChanged);
+        BindingService.Set<bool>(tgHeadOfHousehold, nameof(tgHeadOfHousehold.Value), MemberData.GeneralData, () => MemberData.GeneralData.IsHeadOfHousehold, updateMode: DataSourceUpdateMode.OnPropertyChanged);
 
         // The history button is enabled only while the member's IsLinkedToDatabase is true.
         // Because the binding is one-way, the button can never write that flag back.

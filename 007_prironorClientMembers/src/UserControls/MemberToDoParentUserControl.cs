@@ -4,7 +4,6 @@ using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Settings;
-using prironor.Shared.Enum;
 using prironor.Shared.Extensions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.ViewModels;

@@ -1,14 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels;
-using prironor.DataAccess.CrossCutting;
 using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Controls;
-using prironor.Shared.Interfaces.Enums;
 using prironor.Shared.Interfaces.Exceptions;
-using prironor.Shared.Interfaces.Repository.Exceptions;
-using prironor.Shared.Interfaces.Results;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Client.Members.ViewModels;

@@ -1,4 +1,3 @@
-using prironor.Client.Common.Classes;
 using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Activities;

@@ -152,7 +152,7 @@ namespace prironor.Client.Members.ViewModels
         {
             try
             {
-                CustomFieldMetadataList = DataSvc.GetCollection<CustomFieldColumnDetailDto>((int)CustomFieldTableId.Member);
+                CustomFieldMetadataList = DataSvc.GetCollection<CustomFieldColumnDetailDto>((int)WorkspaceTypeEnum.Member);
             }
             catch (Exception e)
             {

@@ -1,3 +1,4 @@
+using System.ComponentModel.Composition;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.Interfaces.Exceptions;

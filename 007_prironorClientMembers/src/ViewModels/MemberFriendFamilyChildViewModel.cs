@@ -1,4 +1,3 @@
-using prironor.Client.Common.Classes;
 using prironor.Client.Members.Services;
 using prironor.Enum;
 using prironor.Shared.Base;

@@ -1,4 +1,4 @@
-using AgileObjects.AgileMapper;
+using AgileObjects.AgileMapper.Extensions;
 using prironor.Client.Common.Base;
 using prironor.Client.Common.Helpers;
 using prironor.Client.Members.Services;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.ComponentModel.Composition;
 using System.Linq;
 using prironor.Client.Members.Services;
 using prironor.DataAccess.Services;

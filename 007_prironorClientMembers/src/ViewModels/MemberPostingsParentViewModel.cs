@@ -1,4 +1,4 @@
-using AgileObjects.AgileMapper;
+using AgileObjects.AgileMapper.Extensions;
 using prironor.Client.Members.Services;
 using prironor.Enum;
 using prironor.Mvvm.Messenging;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.Composition;
 using System.Linq;
 using AgileObjects.AgileMapper;
 using prironor.Client.Members.Services;
@@ -11,7 +12,6 @@ using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
-using prironor.Shared.DTOs.Types;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Controls;
@@ -23,7 +23,7 @@ using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using prironor.Mef;
-using mt.Mvvm.Messenging;
+using prironor.Mvvm.Messenging;
 
 namespace prironor.Client.Members.ViewModels
 {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.ComponentModel.Composition;
 using System.Linq;
 using AgileObjects.AgileMapper;
 using prironor.Client.Members.Services;
@@ -56,7 +57,7 @@ namespace prironor.Client.Members.ViewModels
 
                 try
                 {
-                    ToDoList = DataSvc.GetCollection<MemberToDoDto>((int)ToDoType.Member, _memberId);
+                    ToDoList = DataSvc.GetCollection<MemberToDoDto>((int)ToDoTypeEnum.Member, _memberId);
                 }
                 catch (Exception ex)
                 {

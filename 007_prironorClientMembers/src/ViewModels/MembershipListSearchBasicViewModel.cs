@@ -56,7 +56,7 @@ namespace prironor.Client.Members.ViewModels
         /// The [Query] attribute names this property by its own string, so renaming the property
         /// breaks the mapping unless nameof is kept in step.
         /// </summary>
-        [Query("clubs", "id", nameof(GroupId), nameof(GroupNameList), nameof(SelectedGroupName))]
+        [Query("clubs", "id", nameof(GroupNameListDto.GroupId), nameof(GroupNameList), nameof(SelectedGroupName))]
         public GroupNameListDto SelectedGroupName
         {
             get { return _selectedGroupName; }
@@ -73,7 +73,7 @@ namespace prironor.Client.Members.ViewModels
 
         private CityListDto _selectedCity;
 
-        [Query("member_address", "city_id", nameof(CityId), nameof(CityList), nameof(SelectedCity))]
+        [Query("member_address", "city_id", nameof(CityListDto.CityId), nameof(CityList), nameof(SelectedCity))]
         public CityListDto SelectedCity
         {
             get { return _selectedCity; }
@@ -90,7 +90,7 @@ namespace prironor.Client.Members.ViewModels
 
         private StateListDto _selectedState;
 
-        [Query("member_address", "state_id", nameof(StateId), nameof(StateList), nameof(SelectedState))]
+        [Query("member_address", "state_id", nameof(StateListDto.StateId), nameof(StateList), nameof(SelectedState))]
         public StateListDto SelectedState
         {
             get { return _selectedState; }
@@ -107,7 +107,7 @@ namespace prironor.Client.Members.ViewModels
 
         private CountyListDto _selectedCounty;
 
-        [Query("member_address", "county_id", nameof(CountyId), nameof(CountyList), nameof(SelectedCounty))]
+        [Query("member_address", "county_id", nameof(CountyListDto.CountyId), nameof(CountyList), nameof(SelectedCounty))]
         public CountyListDto SelectedCounty
         {
             get { return _selectedCounty; }
@@ -132,7 +132,7 @@ namespace prironor.Client.Members.ViewModels
         /// A multi-select criterion: every checked status goes into the query, and an empty list
         /// means no status filter.
         /// </summary>
-        [Query("members", "status_id", nameof(StatusId), nameof(StatusCodeList), nameof(SelectedStatusDtos))]
+        [Query("members", "status_id", nameof(StatusCodeListDto.StatusId), nameof(StatusCodeList), nameof(SelectedStatusDtos))]
         public BindingList<StatusCodeListDto> SelectedStatusDtos
         {
             get { return _selectedStatusDtos; }

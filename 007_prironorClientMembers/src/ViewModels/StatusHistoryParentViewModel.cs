@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using prironor.Client.Members.Services;
 using prironor.Shared.Base;
-using prironor.Shared.DTOs.ControlsData;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.ViewData;

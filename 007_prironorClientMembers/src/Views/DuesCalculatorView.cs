@@ -10,7 +10,6 @@ using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 
-using Mef = prironor.Mef.MefCatalog;
 
 namespace prironor.Client.Members.Views
 {

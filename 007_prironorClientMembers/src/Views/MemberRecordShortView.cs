@@ -56,7 +56,7 @@ namespace prironor.Client.Members.Views
             // The reset comes before the new view data and reference data are applied, so it
             // cannot clear them.
             WorkspaceData.Reset();
-            WorkspaceData.SetViewData(viewData);
+            WorkspaceData.SetViewData(viewData, SecurityKey.Members);
             // When ReferenceData is null, whatever the container already holds is kept.
             if (viewData.ReferenceData != null)
             {

@@ -4,7 +4,6 @@ using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Windows.Forms;
 using prironor.Mef;
-using prironor.Client.Common.Services.Modal;
 using prironor.Enum;
 using prironor.Client.Members.UserControls;
 using prironor.Client.Members.Services;

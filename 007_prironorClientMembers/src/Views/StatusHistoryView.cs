@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
-using prironor.Client.Common.Presenters.Interfaces;
 using prironor.Client.Members.UserControls;
 using prironor.Enum;
 using prironor.Shared.Interfaces.Exceptions;

@@ -148,7 +148,7 @@ namespace prironor.Client.Reports.Rpt
 			// 
 			// PrimaryDataSource
 			// 
-			this.PrimaryDataSource.ConnectionString = "mt.Client.Reports.Properties.Settings.ReportDefault";
+			this.PrimaryDataSource.ConnectionString = "prironor.Client.Reports.Properties.Settings.ReportDefault";
 			this.PrimaryDataSource.Name = "PrimaryDataSource";
 			this.PrimaryDataSource.SelectCommand = resources.GetString("PrimaryDataSource.SelectCommand");
 			// 

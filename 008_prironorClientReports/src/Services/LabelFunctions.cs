@@ -3,7 +3,6 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Reports;
-using prironor.Shared.DTOs.User;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Linq;
-using prironor.Client.Reports.Reports;
 using prironor.DataAccess.DataCommands;
 using prironor.Enum.SystemTypes;
 using prironor.Shared.Base;
@@ -322,7 +321,7 @@ namespace prironor.Client.Reports.Services
 
         private static void SetReportHeaderHeightForStartPosition(int numberToSkip, Report rpt, ReportDto reportDataDto)
         {
-            float unitsToSkip = 0;
+            double unitsToSkip = 0;
             if (reportDataDto.CurrentReportFormat == null) return;
             // Nothing is pushed down for a zero or negative skip or a single-column format. The
             // header is still made visible below, with height zero.

@@ -324,7 +324,7 @@ namespace prironor.Client.Reports.Services
             }
             // Currency columns always use a two-decimal currency format, whatever the calculation
             // format was.
-            if (columnDto.ColumnDisplayTypeId == (int)DisplayTypes.Currency) { colFormat = "{0:C2}"; }
+            if (columnDto.ColumnDisplayTypeId == (int)ColumnDisplayTypeEnum.Currency) { colFormat = "{0:C2}"; }
             var calcText = "= Format(\"" + colFormat + "\"," + colFunction + "(Fields." + columnDto.ColumnAlias + "))";
             var cfTb = CreateFooterTextBox(columnDto, calcText, false);
             SetTextBoxStyle(cfTb, columnDto);

@@ -4,7 +4,6 @@ using prironor.Shared.Base;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Interfaces.Services.Packages;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Shared.Services;

@@ -79,7 +79,7 @@ namespace prironor.Client.Reports.UserControls
             
             // Only a previous criteria set of type Query is replayed into the view model. Other
             // criteria types open with the view model's initial values.
-            if (openDto.LastCriteriaType == ViewDataSearchCriteriaTypes.Query)
+            if (openDto.LastCriteriaType == EnumSearchCriteriaType.Query)
                 SourceVm.ReloadQuery(openDto.LastCriteriaList);
 
             // Subscribed after the initial reload above, so that reload does not raise

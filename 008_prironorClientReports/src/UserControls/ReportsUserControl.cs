@@ -53,14 +53,14 @@ namespace prironor.Client.Reports.UserControls
 
             Messenger.Default.Register<WorkspaceRibbonTabSelectedMessage>(this, (WorkspaceTypeEnum)WorkspaceTypeEnum.Reports, ProcessWorkspaceRibbonTabSelectedMessage);
 
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.LabelPrintAltNameOption, ProcessAltNamePrefChange);
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.LabelPrintAltName2, ProcessAltNamePrefChange);
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.LabelPrintAltName3, ProcessAltNamePrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.AltNameOnLabels, ProcessAltNamePrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.AltNameOnCards, ProcessAltNamePrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.AltNameOnGeneral, ProcessAltNamePrefChange);
 
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.LabelPrintCountStringOption, ProcessExtraLabelInfoPrefChange);
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.CanteenDistributionCountPerLabel, ProcessExtraLabelInfoPrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.ExtraLabelInfoType, ProcessExtraLabelInfoPrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.ExtraLabelInfoText, ProcessExtraLabelInfoPrefChange);
 
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)PreferenceTokens.CorpId, ProcessLogoPrefChange);
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)Preference.ReportDefaultLogo, ProcessLogoPrefChange);
 
             Messenger.Default.Register<ReportColumnsExceedWidthMessage>(this, ProcessReportColumnsExceedWidthMessage);
             Messenger.Default.Register<ReportListChangedMessage>(this, ProcessReportListChangedMessage);

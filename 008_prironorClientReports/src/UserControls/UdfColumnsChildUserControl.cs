@@ -14,7 +14,6 @@ using prironor.Shared.DTOs.Database;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.DTOs.ViewData;
-using prironor.Shared.Factories;
 using prironor.Shared.Interfaces;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Exceptions;

@@ -1,5 +1,4 @@
 using prironor.Shared.Base;
-using prironor.Shared.Contracts.Client;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Reports;
 using prironor.Client.Reports.ViewModels;

@@ -301,13 +301,13 @@ namespace prironor.Client.Reports.ViewModels
                 // Other workspace types keep the last used area.
                 switch (WorkspaceTypeId)
                 {
-                    case (int)WorkspaceType.Member:
+                    case (int)WorkspaceTypeEnum.MemberReports:
                         SelectedFieldArea = FieldAreaList.FirstOrDefault(p => p.AreaName == "Member");
                         break;
-                    case (int)WorkspaceType.Group:
+                    case (int)WorkspaceTypeEnum.GroupReports:
                         SelectedFieldArea = FieldAreaList.FirstOrDefault(p => p.AreaName == "Group");
                         break;
-                    case (int)WorkspaceType.Activity:
+                    case (int)WorkspaceTypeEnum.ActivityReports:
                         SelectedFieldArea = FieldAreaList.FirstOrDefault(p => p.AreaName == "Activity");
                         break;
                     default:

@@ -6,6 +6,8 @@ using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Interfaces.Args;
 using prironor.Shared.Interfaces.Dtos;
+using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Results;
 
 namespace prironor.Client.Reports.ViewModels
 {
@@ -20,6 +22,18 @@ namespace prironor.Client.Reports.ViewModels
         public UdfColumnsParentViewModel(VmServicePkg svcPkg, UserReportDto parentReport) : base(svcPkg)
         {
             _parentReport = parentReport;
+        }
+
+        protected override IResult OnInitialize(object[] args)
+        {
+            // The report's own column collection is the master list, so committed changes land on
+            // the report and are saved with it.
+            MasterRecordList = _parentReport.ColumnList;
+            SelectedRecord = RecordList?.FirstOrDefault();
+            // Detached first so a repeated initialize leaves one handler on the row-moved event.
+            OnRowMoved -= ParentViewModel_OnRowMoved;
+            OnRowMoved += ParentViewModel_OnRowMoved;
+            return new Ok();
         }
 
         protected override UserReportColumnDto GetRecordCopy()

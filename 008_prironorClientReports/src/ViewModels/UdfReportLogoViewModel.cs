@@ -97,7 +97,7 @@ namespace prironor.Client.Reports.ViewModels
                             var orig = this.DataSvc.Get<BlobDataDto>(blobDataId);
                             this.WorkingLogoBlobDto = Mapper.DeepClone(orig);
                             this.WorkingLogoBlobDto.BlobDataId = 0;
-                            this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)DatabaseDataType.UdfLogo;
+                            this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
                             ((DtoBase)this.WorkingLogoBlobDto).IsLinkedToDatabase = false;
                         }
                     }
@@ -151,7 +151,7 @@ namespace prironor.Client.Reports.ViewModels
                 // preference copy does.
                 this.WorkingLogoBlobDto.BlobDataId = 0;
                 this.WorkingLogoBlobDto.BlobData = data;
-                this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)DatabaseDataType.UdfLogo;
+                this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
                 ((DtoBase)this.WorkingLogoBlobDto).IsLinkedToDatabase = false;
                 this.WorkingLogoBlobDto.FileType = fileType;
             }

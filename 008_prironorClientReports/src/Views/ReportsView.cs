@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using prironor.Client.Common.Utilities;
 using prironor.Client.Reports.UserControls;
 using prironor.Enum;
 using prironor.Mvvm.Messenging;

@@ -5,13 +5,13 @@ using System.Reflection;
 namespace prironor.Shared.Helpers;
 
 /// <summary>
-/// Reads the build time from the PE header of the mt.Mef assembly.
+/// Reads the build time from the PE header of the prironor.Mef assembly.
 /// </summary>
 public static class BuildDateHelper
 {
 	public static DateTime GetBuildDateUtc()
 	{
-		var assm = Assembly.Load("mt.Mef");
+		var assm = Assembly.Load("prironor.Mef");
 		return GetLinkerTimestampUtc(assm);
 	}
 	/// <summary>

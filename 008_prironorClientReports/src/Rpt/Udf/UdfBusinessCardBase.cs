@@ -35,7 +35,7 @@ namespace prironor.Client.Reports.Rpt.Udf
 			// 
 			// PrimaryDataSource
 			// 
-			this.PrimaryDataSource.ConnectionString = "mt.Client.Reports.Properties.Settings.ReportDefault";
+			this.PrimaryDataSource.ConnectionString = "prironor.Client.Reports.Properties.Settings.ReportDefault";
 			this.PrimaryDataSource.Name = "PrimaryDataSource";
 			this.PrimaryDataSource.SelectCommand = "select 1\r\nfrom dual\r\n";
 			// 

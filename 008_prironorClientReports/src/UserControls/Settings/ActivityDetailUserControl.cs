@@ -55,7 +55,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             // InitializeDataBindings reads SourceVm and its DTOs, so the view model must exist
             // before the bindings are made.
             this.SourceVm = new ActivityDetailViewModel(
-                                    vmServiceReferenceDto: base.VmSvcPkg
+                                    svcPkg: base.VmSvcPkg
                                     , reportDto: reportDto
                                     );
 
@@ -85,30 +85,30 @@ namespace prironor.Client.Reports.UserControls.Settings
 
             // report settings
             BindingService.Set(this.tbReportTitle,
-                property: nameof(this.tbReportTitle.Text),
-                dataSource: this.SourceVm.CurrentReportDto,
-                propertyMember: () => this.SourceVm.CurrentReportDto.ActiveTitle
+                controlProperty: nameof(this.tbReportTitle.Text),
+                classDataSource: this.SourceVm.CurrentReportDto,
+                classProperty: () => this.SourceVm.CurrentReportDto.ActiveTitle
                 );
 
             // maintenance
             BindingService.Set(this.tgShowPostings,
-                property: nameof(this.tgShowPostings.Value),
-                dataSource: this.SourceVm.MaintDto,
-                propertyMember: () => this.SourceVm.MaintDto.ShowPostings
+                controlProperty: nameof(this.tgShowPostings.Value),
+                classDataSource: this.SourceVm.MaintDto,
+                classProperty: () => this.SourceVm.MaintDto.ShowPostings
                 );
 
             // Each toggle's Value is bound to one MaintDto flag, so the designer default of false
             // is replaced by the bound value.
             BindingService.Set(this.tgShowAttendance,
-                property: nameof(this.tgShowAttendance.Value),
-                dataSource: this.SourceVm.MaintDto,
-                propertyMember: () => this.SourceVm.MaintDto.ShowAttendance
+                controlProperty: nameof(this.tgShowAttendance.Value),
+                classDataSource: this.SourceVm.MaintDto,
+                classProperty: () => this.SourceVm.MaintDto.ShowAttendance
                 );
 
             BindingService.Set(this.tgShowAbsentees,
-                property: nameof(this.tgShowAbsentees.Value),
-                dataSource: this.SourceVm.MaintDto,
-                propertyMember: () => this.SourceVm.MaintDto.ShowAbsentees
+                controlProperty: nameof(this.tgShowAbsentees.Value),
+                classDataSource: this.SourceVm.MaintDto,
+                classProperty: () => this.SourceVm.MaintDto.ShowAbsentees
                 );
 
             // return

@@ -6,7 +6,6 @@ using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using System.ComponentModel.Composition;
-using prironor.Shared.Settings;
 using prironor.Client.Reports.ViewModels.Settings;
 using prironor.Shared.Base;
 

@@ -1,10 +1,7 @@
-using prironor.Client.Reports.Telerik.Models;
-using prironor.Client.Reports.Telerik.Processors;
 using prironor.Client.Reports.ViewModels.Settings;
 using prironor.Enum;
 using prironor.Shared;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Interfaces.Exceptions;

@@ -1,9 +1,6 @@
 using prironor.Client.Reports.ViewModels.Settings;
-using prironor.DataAccess.FilterDtos;
-using prironor.Enum.Reports;
 using prironor.Shared;
 using prironor.Shared.Base;
-using prironor.Shared.Constants;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Interfaces.Exceptions;

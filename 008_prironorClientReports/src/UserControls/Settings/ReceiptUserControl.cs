@@ -11,7 +11,6 @@ using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.ResourcesMt;
 using prironor.Shared.Results;
 using prironor.Shared.Services;
 using Telerik.WinControls.UI;

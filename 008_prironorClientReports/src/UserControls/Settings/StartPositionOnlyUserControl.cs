@@ -1,5 +1,4 @@
 using prironor.Client.Reports.ViewModels.Settings;
-using prironor.Mef.Abstractions;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Reports;

@@ -1,11 +1,9 @@
 using prironor.Client.Common.Helpers;
 using prironor.Client.Common.ViewModels.Reports;
 using prironor.Client.Reports.Services;
-using prironor.Enum.General;
-using prironor.Shared.DTOs.Database.Responses;
+using prironor.Enum;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Reports;
-using prironor.Shared.Dtos.Shared.Responses;
 using prironor.Shared.DTOs.Reports.Settings;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
@@ -42,7 +40,7 @@ namespace prironor.Client.Reports.ViewModels.Settings
         public BindingList<ReportFormatDto> FormatList
         {
             get => _formatList;
-            set => SetValue(ref _formatList, value, methodName: "FormatList");
+            set => SetValue(ref _formatList, value, propertyName: "FormatList");
          }
 
         public ReportFormatDto SelectedRecord
@@ -50,7 +48,7 @@ namespace prironor.Client.Reports.ViewModels.Settings
             get => _selectedRecord;
             set
             {
-                SetValue(ref _selectedRecord, value, methodName: "SelectedRecord");
+                SetValue(ref _selectedRecord, value, propertyName: "SelectedRecord");
                 
                 // A null selection (none or several rows) keeps the last FormatId in MaintDto, so
                 // saving still writes the previous format.
@@ -84,7 +82,7 @@ namespace prironor.Client.Reports.ViewModels.Settings
         public bool ShowReturnAddressField
         {
             get => _showReturnAddressField;
-            set => SetValue(ref _showReturnAddressField, value, methodName: "ShowReturnAddressField");
+            set => SetValue(ref _showReturnAddressField, value, propertyName: "ShowReturnAddressField");
         }
 
         protected override IReportSettingsMaintDto GetMaintDto()
