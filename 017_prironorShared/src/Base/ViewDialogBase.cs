@@ -66,7 +66,7 @@ namespace prironor.Shared.Base
             // Other names the callers use for the members above.
             OkCancel = PopupDialog,
             Save = PopupDialog,
-            CancelOnly = CloseOnly,
+            CancelOnly = PopupDialog,
             None = CloseOnly,
             Ok = PopupDialog,
             Cancel = PopupDialog,

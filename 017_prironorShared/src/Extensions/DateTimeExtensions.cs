@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace prironor.Shared.Extensions
 {
@@ -12,7 +13,7 @@ namespace prironor.Shared.Extensions
         /// </summary>
         public static string ToSqlDateString(this DateTime date)
         {
-            return date.ToString("yyyy-MM-dd");
+            return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -28,7 +29,7 @@ namespace prironor.Shared.Extensions
         /// </summary>
         public static string ToSqlDateTimeString(this DateTime date)
         {
-            return date.ToString("yyyy-MM-dd HH:mm:ss");
+            return date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

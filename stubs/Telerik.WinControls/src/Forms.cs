@@ -350,10 +350,12 @@ namespace Telerik.WinControls.UI
 
         private Control RenderGroup(RadRibbonBarGroup group)
         {
-            var frame = new TableLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, ColumnCount = 1, RowCount = 2, Margin = new Padding(2, 0, 2, 0), CellBorderStyle = TableLayoutPanelCellBorderStyle.None };
-            frame.Controls.Add(RenderStack(group.Items, group.Orientation), 0, 0);
+            // A top-down flow, not a table: Mono sizes a table column that holds a flow with a
+            // hidden item to the whole ribbon's width.
+            var frame = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = false, Margin = new Padding(2, 0, 2, 0) };
+            frame.Controls.Add(RenderStack(group.Items, group.Orientation));
             var title = new Label { Text = group.Text, AutoSize = true, Anchor = AnchorStyles.None, ForeColor = SystemColors.GrayText };
-            frame.Controls.Add(title, 0, 1);
+            frame.Controls.Add(title);
             EventHandler onItems = (s, e) => { if (SelectedCommandTab != null) RenderContent(); };
             group.Items.CollectionChanged += onItems;
             _detach.Add(() => group.Items.CollectionChanged -= onItems);
