@@ -105,7 +105,7 @@ namespace prironor.DatabaseToolkit.UserControls
             BindingService.Set( this.tbBackupTo, "Text", vm.BackupSettings, () => vm.BackupSettings.SelectedBackupDirectory );
             BindingService.Set( this.tbBackupFileName, "Text", vm.BackupSettings, () => vm.BackupSettings.SelectedBackupFileName );
             BindingService.Set( this.pbBrowse, "Image", vm.BackupSettings, () => vm.BackupSettings.BrowseIcon ); 
-            BindingService.Set( this.lblLastBackupDate, "Text", vm.BackupSettings, () => vm.BackupSettings.LastBackupDate );
+            BindingService.SetOneWay( this.lblLastBackupDate, "Text", vm.BackupSettings, () => vm.BackupSettings.LastBackupDate );
 
             //------------------- BIND VM -------------------\\
             BindingService.SetOneWay( this.btnRun, "Enabled", vm, () => vm.IsRunToolAllowed );

@@ -178,10 +178,20 @@ namespace prironor.Shared.Services
                 if (control == null || control.IsDisposed) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && control.ContainsFocus) return;
 
+                // Mono writes the control's new value back to the source while reading it, so the
+                // binding is kept from updating the source during the read.
+                void Read()
+                {
+                    var mode = binding.DataSourceUpdateMode;
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    try { binding.ReadValue(); }
+                    finally { binding.DataSourceUpdateMode = mode; }
+                }
+
                 if (control.InvokeRequired)
-                    control.BeginInvoke((Action)binding.ReadValue);
+                    control.BeginInvoke((Action)Read);
                 else
-                    binding.ReadValue();
+                    Read();
             };
         }
 

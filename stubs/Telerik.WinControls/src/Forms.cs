@@ -268,7 +268,7 @@ namespace Telerik.WinControls.UI
                 tab.Owner = this;
                 var button = new Button { Text = tab.Text, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1, 0, 1, 0), Tag = tab };
                 button.FlatAppearance.BorderSize = 0;
-                button.Click += (s, e) => SelectTab(tab);
+                button.Click += (s, e) => { SelectTab(tab); tab.PerformClick(); };
                 void Refresh(object s, EventArgs e)
                 {
                     button.Text = tab.Text;
