@@ -19,5 +19,8 @@ CREATE TABLE IF NOT EXISTS `postings` (
   `status_id` INT NULL,
   `status_name` VARCHAR(255) NULL,
   `print_receipt_ind` VARCHAR(255) NULL,
+  `group_id` INT NULL,
+  `act_id` INT NULL,
+  `attendance_id` INT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
