@@ -1,6 +1,15 @@
 DROP PROCEDURE IF EXISTS `sp_ACT_GetAttendances`;
-CREATE PROCEDURE `sp_ACT_GetAttendances`(IN `pvActivity_Id` VARCHAR(4000))
+CREATE PROCEDURE `sp_ACT_GetAttendances`(IN `pvActivity_Id` INT)
 BEGIN
-  SELECT `id`, `attend_act_id`, `act_name`, `attend_member_id`, `attendee_name`, `attend_role_id`, `attendance_role_name`, `attend_status_id`, `attend_status_name`, `attend_start_date`, `attend_end_date`, `attend_comments`, `updated_date`
-    FROM `act_attendance`;
+  -- The attendance of one activity, with the activity, attendee, role and status names.
+  SELECT a.`id`, a.`attend_act_id`, e.`act_name`, a.`attend_member_id`, a.`attend_person_id`, a.`sponsor_member_id`,
+         fn_GetAttendeeName(a.`attend_member_id`, a.`attend_person_id`) AS `attendee_name`,
+         a.`attend_role_id`, r.`attendance_role_name`, a.`attend_status_id`, s.`status` AS `attend_status_name`,
+         a.`attend_start_date`, a.`attend_end_date`, a.`attend_comments`, a.`updated_date`
+    FROM `act_attendance` a
+    LEFT JOIN `e_activity` e ON e.`id` = a.`attend_act_id`
+    LEFT JOIN `lst_attendance_role` r ON r.`id` = a.`attend_role_id`
+    LEFT JOIN `lst_attendance_status` s ON s.`id` = a.`attend_status_id`
+   WHERE a.`attend_act_id` = `pvActivity_Id`
+   ORDER BY a.`attend_start_date`, a.`id`;
 END;

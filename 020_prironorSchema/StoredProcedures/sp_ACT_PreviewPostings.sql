@@ -1,6 +1,10 @@
 DROP PROCEDURE IF EXISTS `sp_ACT_PreviewPostings`;
-CREATE PROCEDURE `sp_ACT_PreviewPostings`(IN `pvActivity_ID` VARCHAR(4000))
+CREATE PROCEDURE `sp_ACT_PreviewPostings`(IN `pvActivity_ID` INT)
 BEGIN
-  SELECT `date_recognized`, `amount`, `post_type`
-    FROM `act_postings`;
+  -- The postings of the activity with their posting type.
+  SELECT g.`date_recognized`, g.`amount`, pt.`post_type`
+    FROM `postings` g
+    LEFT JOIN `posting_type` pt ON pt.`id` = g.`posting_type_id`
+   WHERE g.`act_id` = `pvActivity_ID`
+   ORDER BY g.`date_recognized`, g.`id`;
 END;

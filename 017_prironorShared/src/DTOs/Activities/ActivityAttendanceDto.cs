@@ -53,6 +53,26 @@ namespace prironor.Shared.DTOs.Activities
             set => SetValue(ref _attendanceMemberId, value);
         }
 
+        // The person and sponsor are kept so that an edit here writes back what the front desk and
+        // the member's attendance tab stored with the same procedure.
+        private int _attendancePersonId;
+        [DbColumn("attend_person_id", ZeroIntIsNull = true)]
+        [Browsable(false)]
+        public int AttendancePersonId
+        {
+            get => _attendancePersonId;
+            set => SetValue(ref _attendancePersonId, value);
+        }
+
+        private int _sponsorMemberId;
+        [DbColumn("sponsor_member_id", ZeroIntIsNull = true)]
+        [Browsable(false)]
+        public int SponsorMemberId
+        {
+            get => _sponsorMemberId;
+            set => SetValue(ref _sponsorMemberId, value);
+        }
+
         private string _attendeeName;
         [DbColumn("attendee_name", IgnoreOnUpdate = true)]
         [DisplayName("Name")]

@@ -1,6 +1,0 @@
-CREATE TABLE IF NOT EXISTS `act_attend_role_counts` (
-  `row_id` INT NOT NULL AUTO_INCREMENT,
-  `attendance_role_name` VARCHAR(255) NULL,
-  `count` BIGINT NULL,
-  PRIMARY KEY (`row_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
