@@ -6,10 +6,8 @@ CREATE TABLE IF NOT EXISTS `act_attendance_auto_post` (
   `check_number` VARCHAR(12) NULL,
   `method_id` INT NULL,
   `comments` VARCHAR(200) NULL,
-  `statusname` VARCHAR(255) NULL,
   `posting_type_name` VARCHAR(255) NULL,
   `amount` DECIMAL(14,4) NULL,
-  `method_name` VARCHAR(255) NULL,
   `optional_ind` CHAR(1) NULL,
   `active_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)

@@ -2,7 +2,6 @@ CREATE TABLE IF NOT EXISTS `act_attendance_report` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `act_id` INT NULL,
   `report_id` INT NULL,
-  `report_name` VARCHAR(255) NULL,
   `print_checkin_ind` CHAR(1) NULL,
   `print_checkout_ind` CHAR(1) NULL,
   `active_ind` CHAR(1) NULL,

@@ -6,7 +6,6 @@ CREATE TABLE IF NOT EXISTS `act_guest` (
   `guest_address` VARCHAR(255) NULL,
   `guest_hmphone` VARCHAR(255) NULL,
   `guest_gender_id` INT NULL,
-  `guest_gender_name` VARCHAR(255) NULL,
   `guest_comments` TEXT NULL,
   `updated_date` DATETIME NULL,
   `guest_email` VARCHAR(255) NULL,

@@ -4,7 +4,5 @@ CREATE TABLE IF NOT EXISTS `act_not_found_log` (
   `act_id` INT NULL,
   `search_datetime` DATETIME NULL,
   `search_value` TEXT NULL,
-  `user_sec_name` VARCHAR(255) NULL,
-  `act_name` VARCHAR(255) NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
