@@ -71,7 +71,7 @@ namespace prironor.Tests
             try
             {
                 var output = ProgramRunner.Run("prironor.Upgrade.exe", "\"" + json + "\"");
-                Assert.Contains("Downloading, please wait... Done.", output);
+                Assert.Matches(@"Downloading, please wait\.\.\.\.* Done\.", output);
                 var installerLog = Path.Combine(downloadDir, "setup.exe.log");
                 Assert.True(File.Exists(installerLog), output);
                 Assert.Equal("/SP- /SILENT /CLOSEAPPLICATIONS|" + downloadDir, File.ReadAllText(installerLog));
