@@ -1,6 +1,12 @@
 DROP PROCEDURE IF EXISTS `sp_GRP_GetItemUsages`;
 CREATE PROCEDURE `sp_GRP_GetItemUsages`(IN `pvGroup_Id` VARCHAR(4000))
 BEGIN
-  SELECT `category_name`, `item_name`, `assigned_date`, `updated_date`, `assigned_comment`, `assigned_item_id`, `assigned_category_id`, `assigned_date2`, `assigned_nbr`, `assigned_nbr2`, `assigned_text`, `assigned_text2`, `id`, `assigned_group_id`
-    FROM `grp_item_usage`;
+  -- The items assigned to the group; item and category names are read from their lists.
+  SELECT IFNULL(c.`category_name`, u.`category_name`) AS `category_name`, IFNULL(i.`item_name`, u.`item_name`) AS `item_name`, u.`assigned_date`, u.`updated_date`,
+         u.`assigned_comment`, u.`assigned_item_id`, u.`assigned_category_id`, u.`assigned_date2`, u.`assigned_nbr`, u.`assigned_nbr2`, u.`assigned_text`,
+         u.`assigned_text2`, u.`id`, u.`assigned_group_id`
+    FROM `grp_item_usage` u
+    LEFT JOIN `lst_item` i ON i.`id` = u.`assigned_item_id`
+    LEFT JOIN `lst_item_category` c ON c.`id` = u.`assigned_category_id`
+   WHERE u.`assigned_group_id` = `pvGroup_Id`;
 END;

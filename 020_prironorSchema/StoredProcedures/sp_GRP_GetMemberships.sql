@@ -1,7 +1,10 @@
 DROP PROCEDURE IF EXISTS `sp_GRP_GetMemberships`;
 CREATE PROCEDURE `sp_GRP_GetMemberships`(IN `pvGroup_Id` INT)
 BEGIN
-  SELECT `id`, `group_id`, `member_id`, `member_name`, `email`, `start_date`, `end_date`, `updated_date`
-    FROM `grp_membership`
-   WHERE (`pvGroup_Id` IS NULL OR `group_id` = `pvGroup_Id`);
+  -- The group side of mem_club_rel, the one membership table the member's Groups tab also reads.
+  SELECT r.`id`, r.`club_id` AS `group_id`, r.`member_id`, fn_GetMemberName(r.`member_id`, fn_GetDefaultNameFormat()) AS `member_name`,
+         m.`email`, r.`cr_start_date` AS `start_date`, r.`cr_end_date` AS `end_date`, r.`updated_date`
+    FROM `mem_club_rel` r
+    LEFT JOIN `members` m ON m.`id` = r.`member_id`
+   WHERE (`pvGroup_Id` IS NULL OR r.`club_id` = `pvGroup_Id`);
 END;

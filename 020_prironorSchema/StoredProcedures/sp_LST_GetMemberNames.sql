@@ -1,6 +1,9 @@
 DROP PROCEDURE IF EXISTS `sp_LST_GetMemberNames`;
 CREATE PROCEDURE `sp_LST_GetMemberNames`()
 BEGIN
-  SELECT `id`, `full_name`
-    FROM `lst_member_names`;
+  -- The members, but those of the "(Delete)" status, named in the system's name format.
+  SELECT `id`, fn_GetMemberName(`id`, fn_GetDefaultNameFormat()) AS `full_name`
+    FROM `members`
+   WHERE IFNULL(`status_id`, 0) <> fn_GetDeleteStatus()
+   ORDER BY `full_name`;
 END;

@@ -1,7 +1,8 @@
 DROP PROCEDURE IF EXISTS `sp_MEM_GetMember`;
 CREATE PROCEDURE `sp_MEM_GetMember`(IN `pvMember_Id` INT)
 BEGIN
-  SELECT `id`, `display_id`, `name_prefix`, `fname`, `mi`, `lname`, `name_suffix`, `alt_name`, `company_name`, `title`, `email`, `website`, `wkphone`, `wkext`, `wkphcd`, `othphone`, `othphcd`, `status_id`, `joindate`, `expiredate`, `reference_id`, `occupation_id`, `gender_id`, `mailings_ind`, `head_of_household_ind`, `reports_ind`, `flag`, `comments`, `photo`, `member_photo_id`, `updated_by_id`, `updated_by_name`, `birthdate`, `anniversary`, `updated_date`
-    FROM `members`
-   WHERE (`pvMember_Id` IS NULL OR `id` = `pvMember_Id`);
+  SELECT x.`id`, x.`display_id`, x.`name_prefix`, x.`fname`, x.`mi`, x.`lname`, x.`name_suffix`, x.`alt_name`, x.`company_name`, x.`title`, x.`email`, x.`website`, x.`wkphone`, x.`wkext`, x.`wkphcd`, x.`othphone`, x.`othphcd`, x.`status_id`, x.`joindate`, x.`expiredate`, x.`reference_id`, x.`occupation_id`, x.`gender_id`, x.`mailings_ind`, x.`head_of_household_ind`, x.`reports_ind`, x.`flag`, x.`comments`, x.`photo`, x.`member_photo_id`, x.`updated_by_id`, IFNULL(u.`username`, x.`updated_by_name`) AS `updated_by_name`, x.`birthdate`, x.`anniversary`, x.`updated_date`
+    FROM `members` x
+    LEFT JOIN `user_sec` u ON u.`id` = x.`updated_by_id`
+   WHERE (`pvMember_Id` IS NULL OR x.`id` = `pvMember_Id`);
 END;

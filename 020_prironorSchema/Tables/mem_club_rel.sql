@@ -5,5 +5,6 @@ CREATE TABLE IF NOT EXISTS `mem_club_rel` (
   `member_id` INT NULL,
   `cr_start_date` DATETIME NULL,
   `cr_end_date` DATETIME NULL,
+  `updated_date` DATETIME NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

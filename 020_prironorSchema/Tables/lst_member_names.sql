@@ -1,5 +1,0 @@
-CREATE TABLE IF NOT EXISTS `lst_member_names` (
-  `id` INT NOT NULL AUTO_INCREMENT,
-  `full_name` VARCHAR(255) NULL,
-  PRIMARY KEY (`id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,6 +1,0 @@
-CREATE TABLE IF NOT EXISTS `mem_email` (
-  `row_id` INT NOT NULL AUTO_INCREMENT,
-  `sent_date` DATETIME NULL,
-  `subject` VARCHAR(255) NULL,
-  PRIMARY KEY (`row_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1,6 +1,0 @@
-CREATE TABLE IF NOT EXISTS `mem_persons` (
-  `row_id` INT NOT NULL AUTO_INCREMENT,
-  `cname` VARCHAR(255) NULL,
-  `age` VARCHAR(255) NULL,
-  PRIMARY KEY (`row_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
