@@ -12,5 +12,14 @@ BEGIN
   ELSEIF pvAction = 3 THEN
     DELETE FROM `todo` WHERE `id` = `pvid`;
   END IF;
+  -- The owner of the item by its record type (ToDoRecordTypeEnum: 1 member, 2 group, 3 user), in
+  -- the columns the open to-do count reads.
+  IF pvAction IN (1, 2) THEN
+    UPDATE `todo`
+       SET `assigned_member` = IF(`record_type` = 1, `record_id`, NULL),
+           `assigned_club` = IF(`record_type` = 2, `record_id`, NULL),
+           `assigned_user_id` = IF(`record_type` = 3, `record_id`, NULL)
+     WHERE `id` = vId;
+  END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

@@ -256,6 +256,8 @@ namespace prironor.Client.Common.ViewModels.ToDo
       /// </summary>
       private void SetToDoTypeAssignedId()
       {
+         // The assigned ids are not saved; the database takes the owner from RecordType and RecordId.
+         RecordToEdit.RecordType = SelectedToDoType.DataValueProperty;
          switch (SelectedToDoType.DataValueProperty)
          {
             // Throws if the member or group type is chosen but no name is selected, so saving
@@ -263,14 +265,17 @@ namespace prironor.Client.Common.ViewModels.ToDo
             case ToDoMember:
                RecordToEdit.AssignedMemberId = SelectedMemberName.MemberId;
                RecordToEdit.AssignedTo = SelectedMemberName.FullName;
+               RecordToEdit.RecordId = SelectedMemberName.MemberId;
                break;
             case ToDoGroup:
                RecordToEdit.AssignedGroupId = SelectedGroupName.GroupId;
                RecordToEdit.AssignedTo = SelectedGroupName.GroupName;
+               RecordToEdit.RecordId = SelectedGroupName.GroupId;
                break;
             default:
                RecordToEdit.AssignedUserId = DataSvc.CurrentUserId;
                RecordToEdit.AssignedTo = DataSvc.CurrentUserName;
+               RecordToEdit.RecordId = DataSvc.CurrentUserId;
 
                break;
          }

@@ -1,5 +1,0 @@
-CREATE TABLE IF NOT EXISTS `lst_state_names` (
-  `id` INT NOT NULL AUTO_INCREMENT,
-  `state_name` VARCHAR(255) NULL,
-  PRIMARY KEY (`id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
