@@ -137,6 +137,11 @@ namespace prironor.Tests
             Save(new UserReportColumnDto { UdfReportId = report.ReportId, ColumnId = CatalogueColumnId("lst_status", "statusname"), HeadingName = "Status", ColumnLevel = 1, ColumnOrder = 2 });
             Save(new UserReportColumnDto { UdfReportId = other.ReportId, ColumnId = CatalogueColumnId("members", "fname"), HeadingName = "First", ColumnLevel = 1, ColumnOrder = 1 });
 
+            // The Reports workspace lists the user report under the id its columns and SQL are read by.
+            var listed = Assert.Single(DataSvc.GetCollection<ReportDto>(), r => r.ReportId == report.ReportId);
+            Assert.True(listed.IsUserReport);
+            Assert.Equal("Members by status", listed.ReportName);
+
             var columns = DataSvc.GetCollection<UserReportColumnDto>(report.ReportId);
             Assert.Equal(new[] { "Last", "Status" }, columns.Select(c => c.HeadingName));
             Assert.Equal("members.lname", columns[0].TableColumnName);
