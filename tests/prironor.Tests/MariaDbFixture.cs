@@ -45,7 +45,7 @@ namespace prironor.Tests
             Run("mariadb-install-db", $"--no-defaults --datadir={DataDirectory} --auth-root-authentication-method=normal");
 
             _server = Process.Start(new ProcessStartInfo("/usr/sbin/mariadbd",
-                $"--no-defaults --datadir={DataDirectory} --port={Port} --bind-address=127.0.0.1 " +
+                $"--no-defaults --datadir={DataDirectory} --tmpdir={RootDirectory} --port={Port} --bind-address=127.0.0.1 " +
                 $"--socket={Path.Combine(RootDirectory, "mariadb.sock")} --pid-file={Path.Combine(RootDirectory, "mariadb.pid")} --user=root")
             {
                 UseShellExecute = false,
