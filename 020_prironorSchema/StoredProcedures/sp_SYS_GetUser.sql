@@ -1,7 +1,8 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_GetUser`;
 CREATE PROCEDURE `sp_SYS_GetUser`(IN `pvUser_Sec_Id` VARCHAR(4000))
 BEGIN
-  SELECT `id`, `username`, `userpass`, `sec_group_id`, `sec_group_name`, `active_ind`, `hidden_ind`, `login_ind`, `real_name`, `user_email`, `user_phone`, `user_address`, `comments`, `last_login_date`, `created_date`, `updated_date`
-    FROM `user_sec`
-   WHERE `id` = `pvUser_Sec_Id`;
+  SELECT u.`id`, u.`username`, u.`userpass`, u.`sec_group_id`, g.`group_name` AS `sec_group_name`, u.`active_ind`, u.`hidden_ind`, u.`login_ind`, u.`real_name`, u.`user_email`, u.`user_phone`, u.`user_address`, u.`comments`, u.`last_login_date`, u.`created_date`, u.`updated_date`
+    FROM `user_sec` u
+    LEFT JOIN `lst_security_group` g ON g.`id` = u.`sec_group_id`
+   WHERE u.`id` = `pvUser_Sec_Id`;
 END;
