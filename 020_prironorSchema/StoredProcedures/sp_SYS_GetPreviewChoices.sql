@@ -1,7 +1,10 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_GetPreviewChoices`;
-CREATE PROCEDURE `sp_SYS_GetPreviewChoices`(IN `pvUser_Sec_Id` INT, IN `pvWorkspace_Type_Id` VARCHAR(4000))
+CREATE PROCEDURE `sp_SYS_GetPreviewChoices`(IN `pvUser_Sec_Id` INT, IN `pvWorkspace_Type_Id` INT)
 BEGIN
-  SELECT `id`, `user_sec_id`, `preview_type_id`, `preview_position_id`
-    FROM `sys_preview_choice`
-   WHERE (`pvUser_Sec_Id` IS NULL OR `user_sec_id` = `pvUser_Sec_Id`);
+  -- A choice belongs to the workspace of its preview.
+  SELECT c.`id`, c.`user_sec_id`, c.`preview_type_id`, c.`preview_position_id`
+    FROM `sys_preview_choice` c
+    JOIN `lst_previews` p ON p.`id` = c.`preview_type_id`
+   WHERE c.`user_sec_id` = `pvUser_Sec_Id` AND p.`workspace_type_id` = `pvWorkspace_Type_Id`
+   ORDER BY c.`preview_position_id`;
 END;

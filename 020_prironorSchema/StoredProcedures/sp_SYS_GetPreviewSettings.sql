@@ -1,6 +1,10 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_GetPreviewSettings`;
-CREATE PROCEDURE `sp_SYS_GetPreviewSettings`(IN `pvUser_Sec_Id` VARCHAR(4000), IN `pvWorkspace_Type_Id` VARCHAR(4000))
+CREATE PROCEDURE `sp_SYS_GetPreviewSettings`(IN `pvUser_Sec_Id` INT, IN `pvWorkspace_Type_Id` INT)
 BEGIN
-  SELECT `preview_type_id`, `preview_name`, `preview_position_id`
-    FROM `sys_preview_settings`;
+  -- The panes the user chose for this workspace's list, with the preview's name.
+  SELECT c.`preview_type_id`, p.`display_name` AS `preview_name`, c.`preview_position_id`
+    FROM `sys_preview_choice` c
+    JOIN `lst_previews` p ON p.`id` = c.`preview_type_id`
+   WHERE c.`user_sec_id` = `pvUser_Sec_Id` AND p.`workspace_type_id` = `pvWorkspace_Type_Id`
+   ORDER BY c.`preview_position_id`;
 END;

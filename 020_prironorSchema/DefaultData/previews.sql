@@ -1,0 +1,8 @@
+-- The preview panes a workspace offers; the ids are the ones MemberPreviewService switches on
+-- (workspace 1, members). GroupPreviewService defines none, and no activity preview service exists.
+INSERT INTO `lst_previews` (`id`, `workspace_type_id`, `display_name`) VALUES
+  (100, 1, 'Activity Postings'), (101, 1, 'Address'), (102, 1, 'Address (City and Country)'),
+  (103, 1, 'Contact Information'), (104, 1, 'Donations'), (105, 1, 'Dues'),
+  (106, 1, 'E-mail Sent (Low Priority)'), (107, 1, 'E-mail Sent (High Priority)'), (108, 1, 'Assigned Items'),
+  (109, 1, 'Friends & Family'), (110, 1, 'Related Groups'), (111, 1, 'Related Members'), (112, 1, 'To-Do Items'),
+  (113, 1, 'Dues and Donations'), (114, 1, 'All Postings'), (115, 1, 'Name and Address');
