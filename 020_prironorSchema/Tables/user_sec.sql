@@ -7,6 +7,7 @@ CREATE TABLE IF NOT EXISTS `user_sec` (
   `active_ind` CHAR(1) NULL,
   `hidden_ind` CHAR(1) NULL,
   `login_ind` CHAR(1) NULL,
+  `login_address` VARCHAR(255) NULL,
   `real_name` VARCHAR(255) NULL,
   `user_email` VARCHAR(255) NULL,
   `user_phone` VARCHAR(255) NULL,
