@@ -68,8 +68,9 @@ namespace prironor.Enum
 		ByTransaction = 112,
 		ByPosting = 113,
 		ByAutoQuery = 114,
-		Ministry = 115,
-		Publishing = 116,
+		// The advanced criteria lists of members (items, e-mail recipients) and of groups ("Biblio").
+		Ministry = MembershipList,
+		Publishing = GroupList,
 		Letter = 117,
 		Form = 118,
 		Freight = 119,

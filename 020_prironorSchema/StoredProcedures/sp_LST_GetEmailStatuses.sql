@@ -1,6 +1,7 @@
 DROP PROCEDURE IF EXISTS `sp_LST_GetEmailStatuses`;
 CREATE PROCEDURE `sp_LST_GetEmailStatuses`()
 BEGIN
-  SELECT *
-    FROM `lst_email_statuses`;
+  SELECT `id`, `description`
+    FROM `lst_email_statuses`
+   ORDER BY `id`;
 END;

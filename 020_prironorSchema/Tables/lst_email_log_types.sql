@@ -1,5 +1,5 @@
 CREATE TABLE IF NOT EXISTS `lst_email_log_types` (
-  `id` INT NOT NULL AUTO_INCREMENT,
+  `id` INT NOT NULL,
   `log_type_name` VARCHAR(255) NULL,
   `default_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)

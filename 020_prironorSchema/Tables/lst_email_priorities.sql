@@ -1,5 +1,5 @@
 CREATE TABLE IF NOT EXISTS `lst_email_priorities` (
-  `id` INT NOT NULL AUTO_INCREMENT,
+  `id` INT NOT NULL,
   `description` TEXT NULL,
   `default_ind` CHAR(1) NULL,
   PRIMARY KEY (`id`)

@@ -1,4 +1,5 @@
 CREATE TABLE IF NOT EXISTS `lst_email_statuses` (
-  `row_id` INT NOT NULL AUTO_INCREMENT,
-  PRIMARY KEY (`row_id`)
+  `id` INT NOT NULL,
+  `description` VARCHAR(255) NULL,
+  PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
