@@ -1,6 +1,6 @@
 CREATE TABLE IF NOT EXISTS `sys_custom_field_data` (
-  `record_id` INT NOT NULL AUTO_INCREMENT,
-  `workspace_type_id` INT NULL,
+  `record_id` INT NOT NULL,
+  `workspace_type_id` INT NOT NULL,
   `updated_date` DATETIME NULL,
   `cf_value_01` TEXT NULL,
   `cf_column_01` VARCHAR(255) NULL,
@@ -82,5 +82,5 @@ CREATE TABLE IF NOT EXISTS `sys_custom_field_data` (
   `cf_column_39` VARCHAR(255) NULL,
   `cf_value_40` TEXT NULL,
   `cf_column_40` VARCHAR(255) NULL,
-  PRIMARY KEY (`record_id`)
+  PRIMARY KEY (`record_id`, `workspace_type_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
