@@ -36,5 +36,9 @@ BEGIN
      SET m.`status_id` = x.`next_status_id`, m.`updated_by_id` = `pvCurrentUserId`, m.`updated_date` = NOW();
   DROP TEMPORARY TABLE `tmp_expired_members`;
 
+  -- 3. Cache messages (sys_message_queue) older than a day: every running client polls the queue
+  --    every few minutes, so they have been read.
+  DELETE FROM `sys_message_queue` WHERE `message_date` < `pvToday` - INTERVAL 1 DAY;
+
   SELECT 0 AS ReturnValue, '' AS ErrorMessage;
 END;

@@ -267,8 +267,11 @@ namespace prironor.DataAccess.Base
             if (classMetadata.CachableCollection != null)
             {
                 // Any saved change to a cachable type drops the cached entry so later reads go
-                // back to the database.
-                _cachingService.RemoveCollectionFromCache(storedProcName);
+                // back to the database. The cache is keyed by the collection's Get procedure; a
+                // queued message tells the other computers' caches to drop it too.
+                var cacheKey = classMetadata.GetMultipleStoredProcedure?.StoredProcedureName ?? storedProcName;
+                _cachingService.RemoveCollectionFromCache(cacheKey);
+                MefService.GetExportedValue<IDataService>()?.Update(new MessageQueueDto { MessageTypeId = 1, MessageKey = cacheKey, MessageDate = DateTime.Now });
             }
 
             return returnValue;
