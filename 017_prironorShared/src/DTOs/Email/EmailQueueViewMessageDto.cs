@@ -10,7 +10,7 @@ namespace prironor.Shared.DTOs.Email
     /// Deleting a record removes the message from the queue.
     /// </summary>
     [StoredProcedureGetMultiple("sp_SYS_GetEmailQueueMessages", "pvEmail_Queue_Id", "pvIncludeSent")]
-    [StoredProcedureUpdate("sp_SYS_ModifyEmailQueueMessage")]
+    [StoredProcedureUpdate("sp_SYS_ModifyEmailQueueViewMessage")]
     public class EmailQueueViewMessageDto : DtoBase
     {
         private int _messageId;
