@@ -122,16 +122,16 @@ public class SecurityService : MtServiceBase, ISecurityService
 
     public void SetRecordLocking(bool useLocking)
     {
-        _useRecordLocking = useLocking;
-        // Turning locking off releases every record through WorkspaceTypeEnum.All and id 0. This
-        // happens before the flag is checked in UnlockRecord, which now returns early because the
-        // flag is already false.
+        // Turning locking off releases every record through WorkspaceTypeEnum.All and id 0, while
+        // the flag still says whether locks were being taken (UnlockRecord does nothing without it).
         if (!useLocking)
         {
             // unlock all records...
             UnlockRecord(WorkspaceTypeEnum.All, 0);
             Log.Info("Record locking disabled.");
         }
+
+        _useRecordLocking = useLocking;
 
         if (useLocking)
         {
