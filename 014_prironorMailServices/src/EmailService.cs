@@ -384,9 +384,15 @@ namespace prironor.Mail.Services
             SendMailSvc.SendQueuedMail(queueId);
         }
 
+        /// <summary>
+        /// The queue handed to the send service is no longer the active one, so the next mail's
+        /// Reset starts a new queue and leaves this one in the queue list.
+        /// </summary>
         public void SendActiveQueueMail()
         {
             SendQueuedMail(ActiveQueueId);
+            ActiveQueue = null;
+            _processedContentFiles = new Dictionary<string, string>();
         }
 
         private static string CleanDelimiters(string address)

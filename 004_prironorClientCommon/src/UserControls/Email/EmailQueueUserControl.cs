@@ -162,9 +162,9 @@ namespace prironor.Client.Common.UserControls.Email
             btnStartQueue.Image = Images.ButtonPlay24;
             btnStartQueue.ClickSecure += (b, e) =>
             {
-                // Both queue buttons call the same stop method on the view model; which buttons
-                // are clickable is governed only by the IsPlayEnabled and IsStopEnabled bindings.
-                SourceVm.StopSelectedQueue();
+                // Which buttons are clickable is governed only by the IsPlayEnabled and
+                // IsStopEnabled bindings.
+                SourceVm.StartSelectedQueue();
             };
             btnStartQueue.ToolTipText = "Start processing email in the selected queue.";
             // The start and stop buttons use a security key different from the delete buttons.

@@ -7,6 +7,7 @@ namespace prironor.Shared.DTOs.Email
     /// <summary>
     /// One message put into an e-mail queue: its recipients and the merged message text.
     /// </summary>
+    [StoredProcedureGetMultiple("sp_SYS_GetEmailQueueMessages", "pvEmail_Queue_Id", "pvIncludeSent")]
     [StoredProcedureUpdate("sp_SYS_ModifyEmailQueueMessage")]
     public class EmailQueueMsgDto : DtoBase
     {
