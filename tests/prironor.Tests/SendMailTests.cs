@@ -71,7 +71,7 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void SendQueuedMail_ServerThatRefusesLeavesTheMessageQueuedWithItsError_AndTheQueueCanBeStartedAgain()
+        public void SendQueuedMail_ServerThatRefusesLeavesTheMessageQueuedWithItsError_AndTheQueueCanBeStartedAgainAndDeleted()
         {
             var port = MariaDbFixture.GetFreePort();
             var emailSvc = MefService.GetExportedValue<IEmailService>();
@@ -98,6 +98,8 @@ namespace prironor.Tests
             }
 
             Assert.Equal((int)EmailQueueStatus.Sent, _f.DataSvc.Get<EmailQueueDto>(queueId).QueueStatusId);
+            Assert.True(SendSvc.DeleteQueue(vm.SelectedEmailQueue));
+            Assert.Equal(0, _f.DataSvc.Get<EmailQueueDto>(queueId).QueueId);
         }
 
         [Fact]

@@ -97,7 +97,8 @@ namespace prironor.Mail.Services
                 CancelTokenSvc.CancelEmail();
             }
 
-            var result = DataSvc.Delete(new EmailQueueDto { QueueId = queueDto.QueueId });
+            var queue = DataSvc.Get<EmailQueueDto>(queueDto.QueueId);
+            var result = queue.QueueId == 0 ? new Ok() : DataSvc.Delete(queue);
             if (result.IsError)
             {
                 ExceptionSvc.HandleErrorResult(result);
