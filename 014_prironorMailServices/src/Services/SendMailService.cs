@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Mail;
+using System.Net.Security;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -33,6 +36,7 @@ namespace prironor.Mail.Services
     [Export(typeof(ISendMailService))]
     public class SendMailService : MtServiceBase, ISendMailService
     {
+        private const int TestTimeout = 15000;
         private readonly object _taskLock = new object();
         private Task _sendTask = Task.FromResult(0);
         private int _pendingQueues;
@@ -120,15 +124,53 @@ namespace prironor.Mail.Services
                 return new AppError("There is no email profile to test.");
             }
 
+            var server = $"{profile.SmtpServerAddress}:{profile.SmtpServerPort}";
             try
             {
-                using (new SmtpSession(profile))
+                using (var client = new TcpClient())
                 {
+                    if (!client.ConnectAsync(profile.SmtpServerAddress, profile.SmtpServerPort).Wait(TestTimeout))
+                    {
+                        return new AppError($"Unable to connect to {server}: the server did not answer.");
+                    }
+
+                    client.ReceiveTimeout = TestTimeout;
+                    Stream stream = client.GetStream();
+                    if (profile.IsSmtpSsl && !profile.IsSmtpStartTls)
+                    {
+                        stream = StartTls(stream, profile.SmtpServerAddress);
+                    }
+
+                    SmtpReply(stream, null, "220");
+                    var features = SmtpReply(stream, "EHLO " + Dns.GetHostName(), "250");
+                    if (profile.IsSmtpStartTls)
+                    {
+                        SmtpReply(stream, "STARTTLS", "220");
+                        stream = StartTls(stream, profile.SmtpServerAddress);
+                        features = SmtpReply(stream, "EHLO " + Dns.GetHostName(), "250");
+                    }
+
+                    if (!string.IsNullOrEmpty(profile.SmtpUserName) && features.Contains("AUTH"))
+                    {
+                        if (features.Contains("PLAIN"))
+                        {
+                            SmtpReply(stream, "AUTH PLAIN " + Base64("\0" + profile.SmtpUserName + "\0" + profile.SmtpPassword), "235");
+                        }
+                        else
+                        {
+                            SmtpReply(stream, "AUTH LOGIN", "334");
+                            SmtpReply(stream, Base64(profile.SmtpUserName), "334");
+                            SmtpReply(stream, Base64(profile.SmtpPassword), "235");
+                        }
+                    }
+
+                    SmtpReply(stream, "QUIT", "221");
                 }
             }
             catch (Exception ex)
             {
-                return new AppError($"Unable to connect to {profile.SmtpServerAddress}:{profile.SmtpServerPort}: {ex.GetBaseException().Message}", ex.GetBaseException());
+                var inner = ex is AggregateException ? ex.InnerException : ex;
+                return new AppError($"Unable to connect to {server}: {inner?.Message}", inner);
             }
 
             return new Ok();
@@ -170,8 +212,7 @@ namespace prironor.Mail.Services
 
                 log.AppendLine($"{DateTime.Now}: queue {queueId} \"{queue.Subject}\", {messages.Count} message(s) to send through profile \"{profile.ProfileName}\" ({profile.SmtpServerAddress}:{profile.SmtpServerPort}).");
 
-                SmtpSession session = null;
-                try
+                using (var client = CreateClient(profile))
                 {
                     EmailQueueMsgDto lastSent = null;
                     var limitStart = DateTime.Now;
@@ -189,14 +230,13 @@ namespace prironor.Mail.Services
                         {
                             using (var mail = CreateMessage(queue, profile, message, attachments, priority))
                             {
-                                session = session ?? new SmtpSession(profile);
-                                session.Send(mail);
+                                client.Send(mail);
                             }
                         }
-                        catch (Exception ex) when (ex is SmtpFailedRecipientException || ex is FormatException)
+                        catch (SmtpFailedRecipientException ex)
                         {
-                            // A recipient the server refuses, or an address that is none, fails
-                            // this message; the rest are still sent.
+                            // The server refused this message's recipient: the message fails and
+                            // the rest are still sent.
                             failedCount++;
                             log.AppendLine($"{DateTime.Now}: ERROR {Recipient(message)}: {ex.Message}");
                             CheckResult(DataSvc.Command(new SetEmailQueueMessageStatusDataCommand(message, queueId, EmailQueueStatus.Failed)));
@@ -230,13 +270,9 @@ namespace prironor.Mail.Services
                         var copy = new EmailQueueMsgDto { ToAddressList = profile.ControlAddress, Message = lastSent.Message };
                         using (var mail = CreateMessage(queue, profile, copy, attachments, priority))
                         {
-                            session.Send(mail);
+                            client.Send(mail);
                         }
                     }
-                }
-                finally
-                {
-                    session?.Dispose();
                 }
 
                 if (status == EmailQueueStatus.Sent && failedCount > 0)
@@ -251,10 +287,10 @@ namespace prironor.Mail.Services
                 // The server could not be reached or refused the login, or the queue could not be
                 // read: the unsent messages stay queued and the queue can be started again.
                 Log.Error(ex, $"Email queue {queueId} could not be sent.");
-                var error = ex.GetBaseException().Message;
+                var error = ex.InnerException == null ? ex.Message : $"{ex.Message} {ex.InnerException.Message}";
                 log.AppendLine($"{DateTime.Now}: ERROR {error}");
                 status = EmailQueueStatus.Deferred;
-                summary = $"Email could not be sent: {error} {sentCount} message(s) sent; the rest stay in the queue.";
+                summary = $"Email could not be sent: {error}. {sentCount} message(s) sent; the rest stay in the queue.";
             }
 
             log.AppendLine($"{DateTime.Now}: {summary} Queue status: {status}.");
@@ -296,6 +332,26 @@ namespace prironor.Mail.Services
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// System.Net.Mail secures a connection with STARTTLS; both the SSL and the STARTTLS
+        /// setting ask for it.
+        /// </summary>
+        private static SmtpClient CreateClient(EmailProfileDto profile)
+        {
+            var client = new SmtpClient(profile.SmtpServerAddress, profile.SmtpServerPort > 0 ? profile.SmtpServerPort : 25)
+            {
+                DeliveryMethod = SmtpDeliveryMethod.Network,
+                EnableSsl = profile.IsSmtpSsl || profile.IsSmtpStartTls
+            };
+
+            if (!string.IsNullOrEmpty(profile.SmtpUserName))
+            {
+                client.Credentials = new NetworkCredential(profile.SmtpUserName, profile.SmtpPassword);
+            }
+
+            return client;
         }
 
         /// <summary>
@@ -392,6 +448,68 @@ namespace prironor.Mail.Services
             }
 
             limitStart = DateTime.Now;
+        }
+
+        #endregion
+
+        #region Server test
+
+        private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text ?? string.Empty));
+
+        private static Stream StartTls(Stream stream, string host)
+        {
+            var ssl = new SslStream(stream);
+            ssl.AuthenticateAsClient(host);
+            return ssl;
+        }
+
+        /// <summary>
+        /// Sends one command (none for the greeting) and reads the reply, all its lines; a reply
+        /// with another code than the one expected is an error that carries the server's text.
+        /// </summary>
+        private static string SmtpReply(Stream stream, string command, string expected)
+        {
+            if (command != null)
+            {
+                var bytes = Encoding.ASCII.GetBytes(command + "\r\n");
+                stream.Write(bytes, 0, bytes.Length);
+            }
+
+            var reply = new StringBuilder();
+            string line;
+            do
+            {
+                line = ReadLine(stream);
+                reply.AppendLine(line);
+            }
+            while (line.Length > 3 && line[3] == '-');
+
+            if (!line.StartsWith(expected))
+            {
+                throw new InvalidOperationException(reply.ToString().Trim());
+            }
+
+            return reply.ToString();
+        }
+
+        private static string ReadLine(Stream stream)
+        {
+            var line = new StringBuilder();
+            int b;
+            while ((b = stream.ReadByte()) >= 0 && b != '\n')
+            {
+                if (b != '\r')
+                {
+                    line.Append((char)b);
+                }
+            }
+
+            if (b < 0 && line.Length == 0)
+            {
+                throw new IOException("The server closed the connection.");
+            }
+
+            return line.ToString();
         }
 
         #endregion
