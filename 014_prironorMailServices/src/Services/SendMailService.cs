@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Mail;
-using System.Net.Security;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -36,7 +34,6 @@ namespace prironor.Mail.Services
     [Export(typeof(ISendMailService))]
     public class SendMailService : MtServiceBase, ISendMailService
     {
-        private const int TestTimeout = 15000;
         private readonly object _taskLock = new object();
         private Task _sendTask = Task.FromResult(0);
         private int _pendingQueues;
@@ -113,9 +110,8 @@ namespace prironor.Mail.Services
         }
 
         /// <summary>
-        /// Connects to the profile's server as a send does (SSL from the start, or STARTTLS),
-        /// greets it and logs in with the profile's user name and password when the server offers
-        /// a login; no message is sent.
+        /// Sends a test message through the profile's server, as a queue is sent, to the profile's
+        /// own address; an error carries the server's answer.
         /// </summary>
         public IResult TestServerConnection(EmailProfileDto profile)
         {
@@ -124,53 +120,20 @@ namespace prironor.Mail.Services
                 return new AppError("There is no email profile to test.");
             }
 
-            var server = $"{profile.SmtpServerAddress}:{profile.SmtpServerPort}";
             try
             {
-                using (var client = new TcpClient())
+                using (var client = CreateClient(profile))
+                using (var mail = new MailMessage(new MailAddress(profile.FromAddress, profile.FromName), new MailAddress(profile.FromAddress)))
                 {
-                    if (!client.ConnectAsync(profile.SmtpServerAddress, profile.SmtpServerPort).Wait(TestTimeout))
-                    {
-                        return new AppError($"Unable to connect to {server}: the server did not answer.");
-                    }
-
-                    client.ReceiveTimeout = TestTimeout;
-                    Stream stream = client.GetStream();
-                    if (profile.IsSmtpSsl && !profile.IsSmtpStartTls)
-                    {
-                        stream = StartTls(stream, profile.SmtpServerAddress);
-                    }
-
-                    SmtpReply(stream, null, "220");
-                    var features = SmtpReply(stream, "EHLO " + Dns.GetHostName(), "250");
-                    if (profile.IsSmtpStartTls)
-                    {
-                        SmtpReply(stream, "STARTTLS", "220");
-                        stream = StartTls(stream, profile.SmtpServerAddress);
-                        features = SmtpReply(stream, "EHLO " + Dns.GetHostName(), "250");
-                    }
-
-                    if (!string.IsNullOrEmpty(profile.SmtpUserName) && features.Contains("AUTH"))
-                    {
-                        if (features.Contains("PLAIN"))
-                        {
-                            SmtpReply(stream, "AUTH PLAIN " + Base64("\0" + profile.SmtpUserName + "\0" + profile.SmtpPassword), "235");
-                        }
-                        else
-                        {
-                            SmtpReply(stream, "AUTH LOGIN", "334");
-                            SmtpReply(stream, Base64(profile.SmtpUserName), "334");
-                            SmtpReply(stream, Base64(profile.SmtpPassword), "235");
-                        }
-                    }
-
-                    SmtpReply(stream, "QUIT", "221");
+                    mail.Subject = "Test message";
+                    mail.Body = $"This test message was sent through {profile.SmtpServerAddress}:{profile.SmtpServerPort}.";
+                    client.Timeout = 15000;
+                    client.Send(mail);
                 }
             }
             catch (Exception ex)
             {
-                var inner = ex is AggregateException ? ex.InnerException : ex;
-                return new AppError($"Unable to connect to {server}: {inner?.Message}", inner);
+                return new AppError($"Unable to connect to {profile.SmtpServerAddress}:{profile.SmtpServerPort}: {ex.GetBaseException().Message}", ex);
             }
 
             return new Ok();
@@ -448,68 +411,6 @@ namespace prironor.Mail.Services
             }
 
             limitStart = DateTime.Now;
-        }
-
-        #endregion
-
-        #region Server test
-
-        private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text ?? string.Empty));
-
-        private static Stream StartTls(Stream stream, string host)
-        {
-            var ssl = new SslStream(stream);
-            ssl.AuthenticateAsClient(host);
-            return ssl;
-        }
-
-        /// <summary>
-        /// Sends one command (none for the greeting) and reads the reply, all its lines; a reply
-        /// with another code than the one expected is an error that carries the server's text.
-        /// </summary>
-        private static string SmtpReply(Stream stream, string command, string expected)
-        {
-            if (command != null)
-            {
-                var bytes = Encoding.ASCII.GetBytes(command + "\r\n");
-                stream.Write(bytes, 0, bytes.Length);
-            }
-
-            var reply = new StringBuilder();
-            string line;
-            do
-            {
-                line = ReadLine(stream);
-                reply.AppendLine(line);
-            }
-            while (line.Length > 3 && line[3] == '-');
-
-            if (!line.StartsWith(expected))
-            {
-                throw new InvalidOperationException(reply.ToString().Trim());
-            }
-
-            return reply.ToString();
-        }
-
-        private static string ReadLine(Stream stream)
-        {
-            var line = new StringBuilder();
-            int b;
-            while ((b = stream.ReadByte()) >= 0 && b != '\n')
-            {
-                if (b != '\r')
-                {
-                    line.Append((char)b);
-                }
-            }
-
-            if (b < 0 && line.Length == 0)
-            {
-                throw new IOException("The server closed the connection.");
-            }
-
-            return line.ToString();
         }
 
         #endregion
