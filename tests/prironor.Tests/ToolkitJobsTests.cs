@@ -329,7 +329,6 @@ namespace prironor.Tests
             var items = ((System.Collections.IEnumerable)list.DataSource).Cast<object>().ToList();
             int index = items.FindIndex(item => match(item));
             Assert.True(index >= 0, "not in the list of " + field);
-            if ((int)list.SelectedIndex == index) list.SelectedIndex = -1;
             list.SelectedIndex = index;
             Pump(() => false, 500);
         }
@@ -382,11 +381,12 @@ namespace prironor.Tests
             return vm;
         }
 
-        /// <summary>Backs a database up from the Backup page.</summary>
+        /// <summary>Backs a database up from the Backup page; the profile shown is the one Backup Now uses.</summary>
         public IToolkitViewModel BackupDatabase(string profileName, string folder, string file)
         {
             var uc = OpenPage("pageBackupDatabase", "tbBackupTo");
             dynamic vm = uc.GetToolViewModel();
+            Assert.Same(Field<ComboBox>(uc, "ddDatabaseProfile").SelectedItem, (object)vm.SelectedDatabaseProfile);
             PickProfile(uc, profileName);
             Type(uc, "tbBackupTo", folder);
             Type(uc, "tbBackupFileName", file);

@@ -245,7 +245,7 @@ namespace prironor.DatabaseToolkit.ViewModels
       parentUserControl?.UpdateProgressBarAction( 0,"Preparing..." );
       try
       {
-        string fullPathFile = BackupSettings.SelectedBackupDirectory + "\\" + BackupSettings.SelectedBackupFileName;
+        string fullPathFile = Path.Combine( BackupSettings.SelectedBackupDirectory,BackupSettings.SelectedBackupFileName );
         if ( !CheckBackupFilePath( fullPathFile ) )
         {
           return;

@@ -182,6 +182,13 @@ namespace prironor.Shared.Services
                 // binding is kept from updating the source during the read.
                 void Read()
                 {
+                    // A value the control already shows came from the control: it is not read
+                    // back. Mono's modal dialogs disable a form's controls, and an Enabled read
+                    // back from them would keep them disabled after the dialog.
+                    if (Equals(TypeDescriptor.GetProperties(control).Find(binding.PropertyName, false)?.GetValue(control),
+                            TypeDescriptor.GetProperties(source).Find(propertyName, false)?.GetValue(source)))
+                        return;
+
                     var mode = binding.DataSourceUpdateMode;
                     binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                     try { binding.ReadValue(); }

@@ -332,7 +332,7 @@ namespace Telerik.WinControls.UI
                 control.Enabled = item.Enabled;
                 if (control is ButtonBase b)
                 {
-                    b.Text = item.DisplayStyle == DisplayStyle.Image ? string.Empty : item.Text;
+                    b.Text = item.DisplayStyle == DisplayStyle.Image ? string.Empty : HtmlLikeText.ToPlain(item.Text);
                     b.Image = item.DisplayStyle == DisplayStyle.Text ? null : item.Image;
                     b.TextImageRelation = item.TextImageRelation;
                     b.TextAlign = item.TextAlignment;

@@ -110,7 +110,8 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A drop-down list bound to DataSource. Filter (a predicate on the items) or FilterExpression
-    /// ("Member op value" joined by AND) narrows the items shown.
+    /// ("Member op value" joined by AND) narrows the items shown. SelectedValue is the item itself
+    /// when no ValueMember is set; setting it selects the matching item, or none (NullText shown).
     /// </summary>
     public class RadDropDownList : ComboBox, RadControl, ISupportInitialize
     {
@@ -119,6 +120,7 @@ namespace Telerik.WinControls.UI
         private object _source;
         private Predicate<RadListDataItem> _filter;
         private string _filterExpression;
+        private bool _quiet;
         public string ThemeName { get; set; }
         public RadElement RootElement => _root ?? (_root = new RadElement { OwnerControl = this });
         public void BeginInit() { }
@@ -128,6 +130,12 @@ namespace Telerik.WinControls.UI
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
             AutoCompleteSource = AutoCompleteSource.ListItems;
+            // A cleared list writes null to its bound value: the binding's own null, DBNull, fits
+            // no object property.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding binding && binding.PropertyName == nameof(SelectedValue)) binding.DataSourceNullValue = null;
+            };
         }
 
         public string NullText { get; set; }
@@ -171,6 +179,64 @@ namespace Telerik.WinControls.UI
         }
 
         public bool IsFilterActive => _filter != null || !string.IsNullOrEmpty(_filterExpression);
+
+        /// <summary>
+        /// The selected item's ValueMember (the item itself without one). A value no item has
+        /// (null too) clears the selection, so what is shown and a bound value stay in step.
+        /// </summary>
+        [Bindable(true)]
+        public new object SelectedValue
+        {
+            get => base.SelectedValue;
+            set
+            {
+                if (DataManager == null) return;
+                int index = -1;
+                for (int i = 0; i < Items.Count && index < 0; i++)
+                {
+                    if (Equals(value, ListBinding.Member(Items[i], ValueMember))) index = i;
+                }
+                SelectedIndex = index;
+            }
+        }
+
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set
+            {
+                // A bound list clears only from its first row: from another, the list's position
+                // moves to the first row and selects it again. It is moved there quietly first.
+                if (value < 0 && DataManager != null && DataManager.Position > 0)
+                {
+                    _quiet = true;
+                    try { DataManager.Position = 0; }
+                    finally { _quiet = false; }
+                }
+                base.SelectedIndex = value;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (_quiet) return;
+            base.OnSelectedIndexChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            if (!_quiet) base.OnSelectedValueChanged(e);
+        }
+
+        /// <summary>With nothing selected, the list shows its NullText.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (SelectedIndex >= 0 || DropDownStyle != ComboBoxStyle.DropDownList || string.IsNullOrEmpty(NullText)) return;
+            TextRenderer.DrawText(e.Graphics, NullText, Font, new Rectangle(3, 0, Width - 20, Height), Focused ? SystemColors.HighlightText : SystemColors.GrayText,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+        }
 
         /// <summary>The selected item as a list item, or null.</summary>
         public RadListDataItem SelectedListItem => SelectedItem == null ? null : MakeItem(SelectedItem);

@@ -79,7 +79,7 @@ namespace Telerik.WinControls.UI
             var menuItem = new ToolStripMenuItem { Tag = item };
             void Refresh()
             {
-                menuItem.Text = item.Text;
+                menuItem.Text = HtmlLikeText.ToPlain(item.Text);
                 menuItem.Enabled = item.Enabled;
                 menuItem.Visible = item.Visibility == ElementVisibility.Visible;
                 menuItem.Image = item.Image;
@@ -409,7 +409,7 @@ namespace Telerik.WinControls.UI
                 var baseItem = item as RadCommandBarBaseItem;
                 bool drawText = baseItem?.DrawText ?? true;
                 bool drawImage = baseItem?.DrawImage ?? true;
-                button.Text = item.Text;
+                button.Text = HtmlLikeText.ToPlain(item.Text);
                 button.Image = item.Image;
                 button.DisplayStyle = drawText && drawImage && item.Image != null ? ToolStripItemDisplayStyle.ImageAndText
                     : drawImage && item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
