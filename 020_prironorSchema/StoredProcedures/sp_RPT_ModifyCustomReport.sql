@@ -1,14 +1,14 @@
 DROP PROCEDURE IF EXISTS `sp_RPT_ModifyCustomReport`;
-CREATE PROCEDURE `sp_RPT_ModifyCustomReport`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvactive_title` VARCHAR(255), IN `pvsystem_ind` CHAR(1), IN `pvcustom_ind` CHAR(1), IN `pvuser_ind` CHAR(1), IN `pvmy_favorite` CHAR(1), IN `pvreport_title` VARCHAR(255))
+CREATE PROCEDURE `sp_RPT_ModifyCustomReport`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvactive_title` VARCHAR(255), IN `pvreport_title` VARCHAR(255))
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;
   IF pvAction = 1 THEN
-    INSERT INTO `rpt_custom_report` (`active_title`, `system_ind`, `custom_ind`, `user_ind`, `my_favorite`, `report_title`) VALUES (`pvactive_title`, `pvsystem_ind`, `pvcustom_ind`, `pvuser_ind`, `pvmy_favorite`, `pvreport_title`);
+    INSERT INTO `rpt_custom_report` (`active_title`, `report_title`) VALUES (`pvactive_title`, `pvreport_title`);
     SET vId = LAST_INSERT_ID();
   ELSEIF pvAction = 2 THEN
-    INSERT INTO `rpt_custom_report` (`id`, `active_title`, `system_ind`, `custom_ind`, `user_ind`, `my_favorite`, `report_title`) VALUES (`pvid`, `pvactive_title`, `pvsystem_ind`, `pvcustom_ind`, `pvuser_ind`, `pvmy_favorite`, `pvreport_title`)
-      ON DUPLICATE KEY UPDATE `active_title` = VALUES(`active_title`), `system_ind` = VALUES(`system_ind`), `custom_ind` = VALUES(`custom_ind`), `user_ind` = VALUES(`user_ind`), `my_favorite` = VALUES(`my_favorite`), `report_title` = VALUES(`report_title`);
+    INSERT INTO `rpt_custom_report` (`id`, `active_title`, `report_title`) VALUES (`pvid`, `pvactive_title`, `pvreport_title`)
+      ON DUPLICATE KEY UPDATE `active_title` = VALUES(`active_title`), `report_title` = VALUES(`report_title`);
   ELSEIF pvAction = 3 THEN
     DELETE FROM `rpt_custom_report` WHERE `id` = `pvid`;
   END IF;

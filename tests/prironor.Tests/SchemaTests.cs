@@ -91,6 +91,29 @@ namespace prironor.Tests
             Assert.Empty(named.Where(n => !existing.Contains(n)));
         }
 
+        /// <summary>
+        /// The data layer fills a Modify procedure's parameters from the DTO's DbColumn properties
+        /// that are not IgnoreOnUpdate (plus Action, CurrentUserId and ResultKey) and refuses to
+        /// save when one is left over: every DTO's update procedure must take only what it can fill.
+        /// </summary>
+        [Fact]
+        public void EveryUpdateProcedure_TakesOnlyWhatItsDtoFills()
+        {
+            var parameters = DataSvc.GetRawDataSet("parameters",
+                $"select specific_name, substring(parameter_name, 3) from information_schema.parameters where specific_schema = '{MariaDbFixture.DatabaseFolder}' and parameter_name like 'pv%'").Tables[0]
+                .Rows.Cast<System.Data.DataRow>().ToLookup(r => r[0].ToString(), r => r[1].ToString(), StringComparer.OrdinalIgnoreCase);
+            var unfilled = new List<string>();
+            foreach (var type in Directory.GetFiles(ProgramRunner.BinDir, "prironor.*.dll").Select(Assembly.LoadFrom).SelectMany(a => a.GetTypes()))
+            {
+                var update = type.GetCustomAttributes<StoredProcedureUpdateAttribute>(true).FirstOrDefault();
+                if (update == null || type.IsAbstract) continue;
+                var columns = new HashSet<string>(type.GetProperties().Select(p => p.GetCustomAttribute<DbColumnAttribute>(true))
+                    .Where(a => a != null && !a.IgnoreOnUpdate).Select(a => a.ColumnName), StringComparer.OrdinalIgnoreCase) { "Action", "CurrentUserId", "ResultKey" };
+                unfilled.AddRange(parameters[update.StoredProcedureName].Where(p => !columns.Contains(p)).Select(p => $"{type.Name}: {update.StoredProcedureName}.pv{p}"));
+            }
+            Assert.True(unfilled.Count == 0, string.Join("\n", unfilled));
+        }
+
         [Fact]
         public void ModifyThenGet_RoundTripsInEachArea()
         {
