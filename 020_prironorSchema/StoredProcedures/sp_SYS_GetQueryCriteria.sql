@@ -1,7 +1,12 @@
 DROP PROCEDURE IF EXISTS `sp_SYS_GetQueryCriteria`;
 CREATE PROCEDURE `sp_SYS_GetQueryCriteria`(IN `pvQuery_Id` INT)
 BEGIN
-  SELECT `id`, `query_id`, `sequence`, `lparen`, `column_id`, `column_name`, `column_display_name`, `operator`, `data_value`, `data_value_display`, `rparen`, `boolean_operator`
-    FROM `sys_query_criteria`
-   WHERE (`pvQuery_Id` IS NULL OR `query_id` = `pvQuery_Id`);
+  -- The criteria lines of a saved query, with the name of each line's column.
+  SELECT qc.`id`, qc.`query_id`, qc.`sequence`, qc.`lparen`, qc.`column_id`, c.`cname` AS `column_name`,
+         c.`ColumnDisplayName` AS `column_display_name`, qc.`operator`, qc.`data_value`, qc.`data_value_display`,
+         qc.`rparen`, qc.`boolean_operator`
+    FROM `sys_query_criteria` qc
+    LEFT JOIN `sys_column_catalogue` c ON c.`id` = qc.`column_id`
+   WHERE (`pvQuery_Id` IS NULL OR qc.`query_id` = `pvQuery_Id`)
+   ORDER BY qc.`query_id`, qc.`sequence`, qc.`id`;
 END;

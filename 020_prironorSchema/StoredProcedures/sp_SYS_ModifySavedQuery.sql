@@ -12,5 +12,9 @@ BEGIN
   ELSEIF pvAction = 3 THEN
     DELETE FROM `sys_saved_query` WHERE `id` = `pvid`;
   END IF;
+  -- A workspace has one default: marking this one clears the others.
+  IF pvAction IN (1, 2) AND `pvdefault_ind` = 'Y' THEN
+    UPDATE `sys_saved_query` SET `default_ind` = 'N' WHERE `workspace_type_id` = `pvworkspace_type_id` AND `id` <> vId;
+  END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

@@ -9,5 +9,6 @@ CREATE TABLE IF NOT EXISTS `rpt_report_ddl` (
   `group_by_stmt` TEXT NULL,
   `order_by_stmt` TEXT NULL,
   `protected_ind` CHAR(1) NULL,
+  `report_id` INT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

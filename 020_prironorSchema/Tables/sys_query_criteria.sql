@@ -4,8 +4,6 @@ CREATE TABLE IF NOT EXISTS `sys_query_criteria` (
   `sequence` SMALLINT NULL,
   `lparen` VARCHAR(255) NULL,
   `column_id` INT NULL,
-  `column_name` VARCHAR(255) NULL,
-  `column_display_name` VARCHAR(255) NULL,
   `operator` VARCHAR(255) NULL,
   `data_value` TEXT NULL,
   `data_value_display` TEXT NULL,

@@ -7,7 +7,6 @@ CREATE TABLE IF NOT EXISTS `sys_user_criteria` (
   `CriteriaKey` TEXT NULL,
   `UserSecId` INT NULL,
   `ColumnId` INT NULL,
-  `ColumnDisplayName` VARCHAR(255) NULL,
   `Sequence` SMALLINT NULL,
   `Lparen` VARCHAR(255) NULL,
   `Operator` VARCHAR(255) NULL,

@@ -3,7 +3,6 @@ CREATE TABLE IF NOT EXISTS `sys_view` (
   `view_name` VARCHAR(50) NULL,
   `workspace_type_id` INT NULL,
   `query_id` INT NULL,
-  `query_name` VARCHAR(255) NULL,
   `system_ind` CHAR(1) NULL,
   `active_ind` CHAR(1) NULL,
   `default_ind` CHAR(1) NULL,

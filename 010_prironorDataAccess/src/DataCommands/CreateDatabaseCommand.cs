@@ -158,13 +158,14 @@ namespace prironor.DataAccess.DataCommands
 
         private void ProcessAndCreateDatabaseObjects()
         {
-            // Order matters: tables must exist before data and triggers, and procedures and
-            // functions before data that may call them.
+            // Order matters: tables must exist before views, data and triggers, and procedures and
+            // functions before views and data that may call them.
             var fileStructures = new List<SchemaObjectTypeEnum>
             {
                 SchemaObjectTypeEnum.Tables,
                 SchemaObjectTypeEnum.StoredProcedures,
                 SchemaObjectTypeEnum.Functions,
+                SchemaObjectTypeEnum.Views,
                 SchemaObjectTypeEnum.Data,
                 SchemaObjectTypeEnum.Triggers
             };

@@ -545,7 +545,7 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
                     FieldAreas = DataSvc.GetCollection<ColumnAreaDto>(ApplicationService.IsProfessionalVersion);
                     // Every column is loaded once, and each area then takes its own columns from
                     // this master list.
-                    _masterFieldList = DataSvc.GetCollection<ColumnDetailDto>(0, ApplicationService.IsProfessionalVersion, (int) SortTypeEnum.ColumnName);
+                    _masterFieldList = DataSvc.GetCollection<ColumnDetailDto>(0, ApplicationService.IsProfessionalVersion, ColumnDetailProcessType.Query);
 
                     foreach (var f in FieldAreas)
                         f.LoadAssociatedColumnsForArea(_masterFieldList);
