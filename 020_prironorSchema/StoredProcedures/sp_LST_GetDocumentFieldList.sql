@@ -8,7 +8,7 @@ BEGIN
   DECLARE vListWs INT;
   SET vListWs = CASE WHEN vWs IN (1, 102, 104) THEN 1 WHEN vWs IN (2, 103, 105) THEN 2 WHEN vWs IN (3, 106) THEN 3 ELSE vWs END;
   SELECT c.`id` AS `column_id`, c.`ColumnDisplayName` AS `display_name`, c.`cname` AS `column_name`
-    FROM `sys_column_catalogue` c
+    FROM `vw_column_catalogue` c
     JOIN `sys_column_areas` a ON a.`id` = c.`area_id`
    WHERE c.`email_ind` = 'Y'
      AND (vListWs = 0 OR SUBSTRING_INDEX(a.`workspace_list`, ',', 1) = vListWs)

@@ -22,7 +22,7 @@ BEGIN
     SELECT uc.`id`, uc.`Lparen`, uc.`Operator`, uc.`DataValue`, uc.`Rparen`, uc.`BooleanOperator`, c.`tname`,
            IFNULL(c.`col_expr`, CONCAT('`', c.`tname`, '`.`', c.`cname`, '`')), c.`criteria_type_id`
       FROM `sys_user_criteria` uc
-      LEFT JOIN `sys_column_catalogue` c ON c.`id` = uc.`ColumnId`
+      LEFT JOIN `vw_column_catalogue` c ON c.`id` = uc.`ColumnId`
      WHERE uc.`CriteriaKey` = pvCriteriaKey
      ORDER BY uc.`Sequence`, uc.`id`;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET vDone = 1;

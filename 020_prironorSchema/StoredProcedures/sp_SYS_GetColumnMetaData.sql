@@ -18,7 +18,7 @@ BEGIN
          CASE WHEN c.`criteria_type_id` IN (5, 10, 13) THEN 'Date' WHEN c.`criteria_type_id` IN (3, 4) THEN 'Yes/No'
               WHEN c.`criteria_type_id` = 1 THEN 'Text' WHEN c.`criteria_type_id` >= 100 THEN 'List' ELSE 'Number' END AS `criteria_type_name`,
          c.`criteria_type_id`, c.`area_id`, a.`area_name`
-    FROM `sys_column_catalogue` c
+    FROM `vw_column_catalogue` c
     JOIN `sys_column_areas` a ON a.`id` = c.`area_id`
    WHERE (vListWs = 0 OR FIND_IN_SET(vListWs, a.`workspace_list`) > 0)
      AND (vProcess = 0

@@ -6,7 +6,7 @@ BEGIN
   SELECT c.`id`, c.`tname`, c.`cname`, c.`ColumnDisplayName`, c.`column_type_id`, c.`column_display_type_id`, c.`data_length`,
          c.`allow_null_ind`, c.`record_usage_id`, c.`criteria_type_id`, CONCAT('CustomField', RIGHT(c.`cname`, 2)) AS `column_alias`,
          c.`ColumnDisplayName` AS `orig_display_name`, c.`act_search_ind`, c.`sort_order`
-    FROM `sys_column_catalogue` c
+    FROM `vw_column_catalogue` c
    WHERE c.`tname` = 'sys_custom_field_data'
      AND c.`record_usage_id` = pvWorkspace_Id
    ORDER BY c.`sort_order`, c.`id`;

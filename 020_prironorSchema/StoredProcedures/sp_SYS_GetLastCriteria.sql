@@ -13,7 +13,7 @@ BEGIN
          uc.`DataValue` AS `data_value`, uc.`DataValueDisplay` AS `data_value_display`, uc.`Rparen` AS `rparen`,
          uc.`BooleanOperator` AS `boolean_operator`, uc.`QueryTypeId` AS `query_type_id`
     FROM `sys_user_criteria` uc
-    LEFT JOIN `sys_column_catalogue` c ON c.`id` = uc.`ColumnId`
+    LEFT JOIN `vw_column_catalogue` c ON c.`id` = uc.`ColumnId`
    WHERE uc.`CriteriaKey` = vKey AND uc.`UserSecId` = pvUser_Sec_Id
    ORDER BY uc.`Sequence`, uc.`id`;
 END;

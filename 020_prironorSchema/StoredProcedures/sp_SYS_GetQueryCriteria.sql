@@ -6,7 +6,7 @@ BEGIN
          c.`ColumnDisplayName` AS `column_display_name`, qc.`operator`, qc.`data_value`, qc.`data_value_display`,
          qc.`rparen`, qc.`boolean_operator`
     FROM `sys_query_criteria` qc
-    LEFT JOIN `sys_column_catalogue` c ON c.`id` = qc.`column_id`
+    LEFT JOIN `vw_column_catalogue` c ON c.`id` = qc.`column_id`
    WHERE (`pvQuery_Id` IS NULL OR qc.`query_id` = `pvQuery_Id`)
    ORDER BY qc.`query_id`, qc.`sequence`, qc.`id`;
 END;

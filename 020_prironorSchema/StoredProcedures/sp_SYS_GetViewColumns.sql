@@ -15,7 +15,7 @@ BEGIN
          sl.`display_name` AS `sort_level_name`, vc.`sort_descending_ind`, vc.`hide_column_ind`, vc.`hide_heading_ind`,
          vc.`searchable_ind`, vc.`pre_text`, vc.`post_text`
     FROM `sys_view_column` vc
-    LEFT JOIN `sys_column_catalogue` c ON c.`id` = vc.`column_id`
+    LEFT JOIN `vw_column_catalogue` c ON c.`id` = vc.`column_id`
     LEFT JOIN `sys_column_areas` a ON a.`id` = c.`area_id`
     LEFT JOIN `lst_sort_levels` sl ON sl.`id` = vc.`sort_level_id`
    WHERE (`pvView_Id` IS NULL OR vc.`view_id` = `pvView_Id`)

@@ -22,7 +22,7 @@ BEGIN
   DECLARE cur CURSOR FOR
     SELECT vc.`column_id`, c.`tname`, IFNULL(c.`col_expr`, CONCAT('`', c.`tname`, '`.`', c.`cname`, '`')), c.`column_type_id`, vc.`case_id`
       FROM `sys_view_column` vc
-      LEFT JOIN `sys_column_catalogue` c ON c.`id` = vc.`column_id`
+      LEFT JOIN `vw_column_catalogue` c ON c.`id` = vc.`column_id`
      WHERE vc.`view_id` = vViewId
      ORDER BY vc.`column_order`, vc.`id`
      LIMIT 100;

@@ -110,8 +110,9 @@ namespace prironor.DatabaseToolkit.DataCommands
 			else
 			{ 
 				ActiveTableList = DatabaseSvc.GetTableList();
-				// Names starting with vw_ are never maintained.
-				ActiveTableList.RemoveAll((p => p.StartsWith("vw_")));
+				// Names starting with vw_ are never maintained, nor the schema's other views.
+				var schemaSvc = MefService.GetExportedValue<ISchemaService>();
+				ActiveTableList.RemoveAll((p => p.StartsWith("vw_") || schemaSvc.GetSchemaResourceExists(SchemaObjectTypeEnum.Views, p)));
 			}
 
 			// Run the selected maintenance action.

@@ -164,7 +164,8 @@ namespace prironor.Shared.Services
         /// Mono's Binding does not follow INotifyPropertyChanged on the data source, so there the
         /// control re-reads the value when the source raises PropertyChanged for the bound property
         /// (or for all of them). A focused two-way control is the one being edited: its change is
-        /// not read back, as the framework's own binding does.
+        /// not read back, as the framework's own binding does; a list's DataSource is not edited
+        /// in the control, so a new list is always shown.
         /// </summary>
         private static void ReadOnSourceChange(Binding binding, object classDataSource, string propertyName)
         {
@@ -176,7 +177,7 @@ namespace prironor.Shared.Services
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
                 if (control == null || control.IsDisposed) return;
-                if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && control.ContainsFocus) return;
+                if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the
                 // binding is kept from updating the source during the read.

@@ -2,7 +2,7 @@
 -- built-in column metadata, and the custom fields defined for members (record usage 1) and groups
 -- (record usage 2), each in its sys_custom_field_data slot (cf_value_NN: the definition's cname
 -- when it names a slot, else its place among the definitions of its record usage).
-CREATE OR REPLACE VIEW `sys_column_catalogue` AS
+CREATE OR REPLACE VIEW `vw_column_catalogue` AS
 SELECT `id`, `tname`, `cname`, `ColumnDisplayName`, `column_type_id`, `column_display_type_id`, `data_length`, `width_px`,
        `allow_null_ind`, `record_usage_id`, `criteria_type_id`, `area_id`, `col_expr`, `import_ind`, `email_ind`, `report_ind`,
        `query_ind`, `sample_data`, 0 AS `sort_order`, 'N' AS `act_search_ind`
