@@ -238,3 +238,38 @@ namespace prironor.Tests
         }
     }
 }
+
+namespace prironor.Tests
+{
+    /// <summary>
+    /// The Members tab of the client on a new database.
+    /// </summary>
+    [Collection("Client")]
+    public class SchemaWorkspaceClientTests
+    {
+        private readonly ClientFixture _f;
+
+        public SchemaWorkspaceClientTests(ClientFixture f)
+        {
+            _f = f;
+        }
+
+        [Fact]
+        public void MembersTab_ShowsTheDefaultViewsColumnsAndTheMembers()
+        {
+            _f.LogIn();
+            var member = new MemberDto { FirstName = "Tab", LastName = "Listed" };
+            Assert.True(_f.DataSvc.Update(member).IsOk);
+
+            using (var form = MefService.GetExportedValue<Form>("MembershipListView"))
+            {
+                form.Show();
+                var grid = (Telerik.WinControls.UI.RadGridView)form.Controls.Find("gvMain", true).Single();
+                ClientFixture.WaitFor(() => grid.InnerGrid.Rows.Count > 0);
+
+                Assert.Equal(new[] { "ID", "Name", "Status" }, grid.InnerGrid.Columns.Cast<DataGridViewColumn>().Take(3).Select(c => c.HeaderText));
+                Assert.Contains(grid.InnerGrid.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Listed, Tab"));
+            }
+        }
+    }
+}
