@@ -323,9 +323,10 @@ namespace prironor.Shared.Base
 			{
 				case Ok _:
 					{
-						// Registered only after a successful init, with Name as the token. A
-						// failed or unrecognised result never gets the shell's kill-busy message.
-						Messenger.Default.Register<ShellKillBusyMessages>(this, Name, ProcessShellKillBusyMessages);
+						// Registered only after a successful init, without a token as the senders
+						// (the exception service, the main window) send it to every form. A failed
+						// or unrecognised result never gets the shell's kill-busy message.
+						Messenger.Default.Register<ShellKillBusyMessages>(this, ProcessShellKillBusyMessages);
 						IsAbortFormDisplay = false;
 						OnFormInitComplete?.Invoke(this, null);
 						break;

@@ -122,6 +122,7 @@ namespace Telerik.WinControls.UI
 
         public RadPageView()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true); // a page view may be given a transparent back colour
             Pages = new RadPageViewPageCollection(this);
             ViewElement = new RadPageViewNavigationViewElement();
             _header = new FlowLayoutPanel { Height = 28, WrapContents = false, AutoScroll = false, Padding = new Padding(2, 2, 2, 0) };

@@ -287,6 +287,13 @@ namespace prironor.Client.Common.Views.Frame
                     _activeWorkspace = workspace;
                     _isChildOpening = false;
                 }
+
+                // The ribbon service selects the open workspace's tab. Activating the first
+                // workspace does not, as nothing was active before it.
+                if (workspace is WorkspaceViewBase openWorkspace)
+                {
+                    Messenger.Default.Send(new WorkspaceIsOpenMessage(openWorkspace.WorkspaceType));
+                }
             }
             else
             {
