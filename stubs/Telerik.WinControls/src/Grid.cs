@@ -907,6 +907,9 @@ namespace Telerik.WinControls.UI
             {
                 _refreshing = false;
             }
+            // A refresh that keeps the current and selected rows changes no selection.
+            if (Equals(CurrentRow?.DataBoundItem, previous) && previous != null
+                && previouslySelected.SetEquals(SelectedRows.Select(r => r.DataBoundItem).Where(i => i != null))) return;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             CurrentRowChanged?.Invoke(this, EventArgs.Empty);
         }
