@@ -6,5 +6,5 @@ BEGIN
          'N' AS `auto_relate_ind`, 'N' AS `default_ind`, 'Y' AS `mailings_ind`,
          IFNULL((SELECT `id` FROM `lst_phone_type` WHERE `default_wk_ind` = 'Y' ORDER BY `id` LIMIT 1), 0) AS `othphcd1`,
          IFNULL((SELECT `id` FROM `lst_phone_type` WHERE `default_oth_ind` = 'Y' ORDER BY `id` LIMIT 1), 0) AS `othphcd2`,
-         0 AS `yearly_dues`;
+         CAST(0 AS DECIMAL(14,4)) AS `yearly_dues`;
 END;

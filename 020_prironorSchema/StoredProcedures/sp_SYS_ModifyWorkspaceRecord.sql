@@ -3,5 +3,9 @@ CREATE PROCEDURE `sp_SYS_ModifyWorkspaceRecord`(IN `pvAction` INT, IN `pvCurrent
 BEGIN
   -- A workspace list row is computed from its record by sp_SYS_GetWorkspaceList and is not
   -- stored: saving one changes nothing. The record is saved through its own Modify procedure.
+  -- Deleting a group's row (Delete on the Groups tab) deletes the group through its own.
+  IF `pvAction` = 3 AND (SELECT `workspace_type_id` FROM `sys_view` WHERE `id` = `pvViewId`) = 2 THEN
+    CALL sp_GRP_ModifyGroup(3, `pvCurrentUserId`, `pvrecord_id`, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
+  END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, `pvrecord_id` AS id;
 END;
