@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using prironor.Client.Common.UserControls.Workspace;
 using prironor.Client.Common.ViewModels.Workspace;
+using prironor.Client.Common.Views.Email;
+using prironor.Client.Common.Views.Workspace;
 using prironor.Client.Groups.UserControls;
 using prironor.Client.Groups.ViewModels;
 using prironor.Client.Groups.Views;
@@ -14,17 +16,21 @@ using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
+using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Group;
+using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Services.CommonData;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Messages.Menu;
+using prironor.Shared.Services;
 using prironor.Shared.UserControls;
 using Xunit;
 
@@ -144,7 +150,177 @@ namespace prironor.Tests
             Assert.Contains("North", data.Properties.Select(p => p.GetValue(data)));
         }
 
+        [Fact]
+        public void Membership_MembersJoinAndLeaveWithTheirDates_AndTheMembersGroupsTabShowsTheSame()
+        {
+            var group = NewGroup("Band");
+            var ann = AddMember("Ann", "Joiner");
+            var bob = AddMember("Bob", "Leaver");
+
+            WhileOpenGroup(group, view =>
+            {
+                foreach (var member in new[] { ann, bob })
+                {
+                    var editor = (GroupMembershipChildViewModel)AddRow(view, TabSectionEnum.GroupMembership);
+                    // What the member quick select hands back for the member chosen in it.
+                    editor.SetMember(_f.DataSvc.GetCollection<MemberQuickSearchResultDto>(member.FirstName, member.LastName, null, null, null, null, null).Single());
+                    editor.RecordToEdit.StartDate = new DateTime(2024, 1, 15);
+                    SaveButton(view).PerformClick();
+                }
+
+                // Bob leaves: his row is edited and given an end date.
+                var tab = (Control)OpenTab(view, TabSectionEnum.GroupMembership);
+                var list = (GroupMembershipParentViewModel)FindI<IListMaintParentUserControl>(tab).GetSourceViewModel();
+                Assert.Equal(new[] { ann.LastName + ", Ann", bob.LastName + ", Bob" }, list.RecordList.Select(m => m.MemberName).OrderBy(n => n));
+                list.SelectedRecord = list.RecordList.Single(m => m.MemberId == bob.MemberId);
+                list.EditRecord();
+                ((GroupMembershipDto)FindI<IListMaintChildUserControl>(tab).GetSourceViewModel().GetActiveRecord()).EndDate = new DateTime(2024, 6, 30);
+                SaveButton(view).PerformClick();
+            });
+
+            Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+            // The member's own Groups tab reads the same rows.
+            WhileOpenMember(bob, view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.SmallGroups);
+                var rel = ((IListMaintParentViewModel<MemberGroupRelDto>)FindI<IListMaintParentUserControl>(tab).GetSourceViewModel()).RecordList.Single();
+                Assert.Equal(group.GroupName, rel.ClubIdName);
+                Assert.Equal(new DateTime(2024, 1, 15), rel.RelStartDate);
+                Assert.Equal(new DateTime(2024, 6, 30), rel.RelEndDate);
+            });
+            Assert.Null(_f.DataSvc.GetCollection<MemberGroupRelDto>(ann.MemberId).Single().RelEndDate);
+        }
+
+        [Fact]
+        public void PostToManyGroups_PostsToEachSelectedGroup_AndDeletePostingsTakesThemOff()
+        {
+            var choir = NewGroup("Post Choir");
+            var band = NewGroup("Post Band");
+            var fee = Save(new PostingTypeListDto { PostingTypeName = "Hall Fee " + choir.GroupId, DebitCreditType = "D", AvailabilityId = 4, MinAmount = 40, MaxAmount = 60, IsActive = true });
+
+            WhileOpen<GroupListView>(list =>
+            {
+                ListVm(list);
+                Select(list, choir.GroupId, band.GroupId);
+                WhileOpen<GroupMassPostView>(post =>
+                {
+                    var vm = (ListPostGroupsViewModel)SourceVmOf(Find<ListPostGroupsUserControl>(post));
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeId == fee.PostingTypeId);
+                    vm.SelectedAmountSource = vm.AmountSourceList.Single(a => a.DataValueProperty == (int)MassPostAmountSourceEnum.MaxAmount);
+                    // Posting needs the dates.
+                    SaveButton(post).PerformClick();
+                    Assert.Equal("Please enter a value.", ErrorOf(Find<ListPostGroupsUserControl>(post), Find<MtDateBox>(post, "dtDatePosted")));
+                    Find<MtDateBox>(post, "dtDatePosted").Value = DateTime.Today;
+                    Find<MtDateBox>(post, "dtDateRecognized").Value = DateTime.Today;
+                    SaveButton(post).PerformClick();
+                }, () => Messenger.Default.Send(new ActionBulkPostGroupDuesMessage()));
+                Assert.Contains("Posted to 2 groups.\n\nWould you like to open the log file?", _f.Shown);
+                foreach (var group in new[] { choir, band })
+                {
+                    var posting = _f.DataSvc.GetCollection<GroupPostingDto>(group.GroupId, (int)PostingAvailabilityType.GroupDues).Single();
+                    Assert.Equal(-60m, posting.Amount);
+                    Assert.Equal(DateTime.Today, posting.DatePosted.Date);
+                }
+
+                // Delete Postings, limited to the selected group, takes the choir's off only.
+                Select(list, choir.GroupId);
+                WhileOpen<DeletePostingsView>(delete =>
+                {
+                    Find<MtToggle>(delete, "tgGroup").Value = true;
+                    Find<MtToggle>(delete, "tgSelectedRecordsOnly").Value = true;
+                    SaveButton(delete).PerformClick();
+                }, () => Messenger.Default.Send(new ActionDeleteBulkPostingsMessage(), MessageToken.GroupsWorkspace));
+            }, () => ViewSvc.OpenDialog("GroupListView", null));
+
+            Assert.Contains("Delete completed.\n\n\tDues: 0\n\tDonations: 0\n\tActivities: 0\n\tGroup Dues: 1", _f.Shown);
+            Assert.Empty(_f.DataSvc.GetCollection<GroupPostingDto>(choir.GroupId, (int)PostingAvailabilityType.GroupDues));
+            Assert.Single(_f.DataSvc.GetCollection<GroupPostingDto>(band.GroupId, (int)PostingAvailabilityType.GroupDues));
+        }
+
+        [Fact]
+        public void SendEmail_HandsTheAddressesOfTheGroupsMembersToTheComposeScreen()
+        {
+            var group = NewGroup("Mail");
+            var ann = AddMember("Ann", "Mailer");
+            var bob = AddMember("Bob", "Mailer");
+            foreach (var member in new[] { ann, bob })
+                Save(new GroupMembershipDto { GroupId = group.GroupId, MemberId = member.MemberId, StartDate = DateTime.Today });
+
+            List<EmailRecipientDto> recipients = null;
+            WhileOpen<GroupListView>(list =>
+            {
+                ListVm(list);
+                Select(list, group.GroupId);
+                // Yes: all the members' addresses rather than the group's contact address.
+                _f.AnswerYes = true;
+                WhileOpen<EmailView>(email =>
+                    recipients = ((IEmailContainer)email.GetType().GetField("_emailContainer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(email)).RecipientList,
+                    () => Messenger.Default.Send(new ActionEmailSendMessage(), MessageToken.GroupsWorkspace));
+            }, () => ViewSvc.OpenDialog("GroupListView", null));
+
+            Assert.Contains("Include email addresses for all group members?\n\nChoose Yes for all members, or No to use the contact email for the group.", _f.Shown);
+            Assert.Equal(new[] { "ann@example.org", "bob@example.org" }, recipients.Select(r => r.ToAddress).OrderBy(a => a));
+            Assert.Equal(new[] { ann.MemberId, bob.MemberId }, recipients.Select(r => r.RecordId).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void GroupMassPosting_PostsTheAmountOfItsSource_AndZeroBalanceEvensTheGroupOut()
+        {
+            var group = NewGroup("Amounts");
+            var charge = Save(new PostingTypeListDto { PostingTypeName = "Charge " + group.GroupId, DebitCreditType = "D", AvailabilityId = 4, MinAmount = 40, MaxAmount = 90, IsActive = true });
+            var payment = Save(new PostingTypeListDto { PostingTypeName = "Payment " + group.GroupId, DebitCreditType = "C", AvailabilityId = 4, IsActive = true });
+
+            void Post(Action<ListPostGroupsViewModel> choose)
+            {
+                var vm = _f.Init(new ListPostGroupsViewModel(_f.SvcPkg, new List<WorkspaceListDto> { new WorkspaceListDto { RecordId = group.GroupId, SearchName = group.GroupName } },
+                    MefService.GetExportedValue<IDuesHelpers>()));
+                vm.SettingsDto.DatePosted = vm.SettingsDto.DateRecognized = DateTime.Today;
+                choose(vm);
+                Assert.True(vm.SaveChanges(), string.Join("\n", _f.Shown));
+            }
+            PostingTypeListDto Type(ListPostGroupsViewModel vm, PostingTypeListDto type) => vm.PostingTypeList.Single(t => t.PostingTypeId == type.PostingTypeId);
+            MassPostAmountSourceDto Source(ListPostGroupsViewModel vm, MassPostAmountSourceEnum source) => vm.AmountSourceList.Single(a => a.DataValueProperty == (int)source);
+
+            Post(vm => { vm.SelectedPostingType = Type(vm, payment); vm.SelectedAmountSource = Source(vm, MassPostAmountSourceEnum.EnteredAmount); vm.SettingsDto.AmountEdit = 25; });
+            Post(vm => { vm.SelectedPostingType = Type(vm, charge); vm.SelectedAmountSource = Source(vm, MassPostAmountSourceEnum.MinAmount); });
+            Post(vm => { vm.SelectedPostingType = Type(vm, charge); vm.SelectedAmountSource = Source(vm, MassPostAmountSourceEnum.MaxAmount); });
+            // Zero balance: what the balance of -105 needs, as a payment.
+            Post(vm =>
+            {
+                vm.SelectedEntryType = vm.EntryTypeList.Single(e => e.DataValueProperty == 2);
+                vm.SelectedZeroBalanceDebitPostingType = vm.ZeroBalanceDebitPostingTypeList.Single(t => t.PostingTypeId == charge.PostingTypeId);
+                vm.SelectedZeroBalanceCreditPostingType = vm.ZeroBalanceCreditPostingTypeList.Single(t => t.PostingTypeId == payment.PostingTypeId);
+            });
+
+            var postings = _f.DataSvc.GetCollection<GroupPostingDto>(group.GroupId, (int)PostingAvailabilityType.GroupDues);
+            Assert.Equal(new[] { 25m, -40m, -90m, 105m }, postings.Select(p => p.Amount));
+            Assert.Equal(new[] { payment.PostingTypeId, charge.PostingTypeId, charge.PostingTypeId, payment.PostingTypeId }, postings.Select(p => p.PostingTypeId));
+        }
+
         #region Helpers
+
+        private static object SourceVmOf(Control control) =>
+            control.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+
+        private MemberDto AddMember(string first, string last) =>
+            Save(new MemberDto { FirstName = first, LastName = last + Guid.NewGuid().ToString("N").Substring(0, 4), StatusId = 1, StartDate = DateTime.Today, Email = first.ToLower() + "@example.org" });
+
+        /// <summary>
+        /// Opens a member's record window as the member list's Edit does.
+        /// </summary>
+        private void WhileOpenMember(MemberDto member, Action<WorkspaceRecordViewBase> check)
+        {
+            // The member record reads these as Y or N, as a user sets them in Preferences.
+            foreach (var key in new[] { Preference.MemberShowId, Preference.GenFieldsFirstNameColumn, Preference.AskForDuplicateWhenSaveCheck })
+            {
+                var pref = _f.DataSvc.GetPreference(key);
+                pref.PreferenceValue = "N";
+                _f.DataSvc.SetPreference(pref);
+            }
+            var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = member.LastName };
+            WhileOpen(check, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
+                new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+        }
 
         private T Save<T>(T dto) where T : class, IDto, new()
         {
@@ -220,11 +396,12 @@ namespace prironor.Tests
         /// <summary>
         /// Selects the list's row of a record, as a click on it does.
         /// </summary>
-        private static void Select(GroupListView list, int recordId)
+        private static void Select(GroupListView list, params int[] recordIds)
         {
             var grid = Find<MtGrid>(list);
             grid.ClearSelection();
-            grid.Rows.Cast<Telerik.WinControls.UI.GridViewRowInfo>().Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == recordId).IsSelected = true;
+            foreach (var row in grid.Rows.Cast<Telerik.WinControls.UI.GridViewRowInfo>().Where(r => recordIds.Contains(((WorkspaceListDto)r.DataBoundItem).RecordId)))
+                row.IsSelected = true;
         }
 
         /// <summary>

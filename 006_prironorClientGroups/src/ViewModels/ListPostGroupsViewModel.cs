@@ -275,9 +275,9 @@ namespace prironor.Client.Groups.ViewModels
         {
             try
             {
-                // Get all posting types
+                // Get the group dues posting types, the postings a group's Dues tab lists
                 this.PostingTypeList = 
-                    DataSvc.GetCollection<PostingTypeListDto>(PostingAvailabilityType.AvailablePostings);
+                    DataSvc.GetCollection<PostingTypeListDto>((int)PostingAvailabilityType.GroupDues);
 
                 // Get all zero-balance credit posting types
                 this.ZeroBalanceCreditPostingTypeList =

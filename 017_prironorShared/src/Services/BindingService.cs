@@ -129,6 +129,10 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
+            // Mono's Binding goes on writing the control's changes to its old source after it is
+            // removed, so a removed binding is first set never to update its source.
+            foreach (Binding binding in control.DataBindings)
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             control.DataBindings.Clear();
         }
 
