@@ -1,5 +1,0 @@
-CREATE TABLE IF NOT EXISTS `sys_logged_in_users` (
-  `id` INT NOT NULL AUTO_INCREMENT,
-  `username` VARCHAR(255) NULL,
-  PRIMARY KEY (`id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
