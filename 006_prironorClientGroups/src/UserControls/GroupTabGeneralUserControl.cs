@@ -261,8 +261,8 @@ namespace prironor.Client.Groups.UserControls
 
 			this.btnOpenWebsite.SetTargetTextBox(this.tbWebsite);
 
-			this.btnOpenSentMail.SetTarget(WorkspaceTypeEnum.Member, this.SourceVm.RecordId);
-			this.btnSendEmail.SetTargets(this.SourceVm.GetEmailAddressList, WorkspaceTypeEnum.Member);
+			this.btnOpenSentMail.SetTarget(WorkspaceTypeEnum.Group, this.SourceVm.RecordId);
+			this.btnSendEmail.SetTargets(this.SourceVm.GetEmailAddressList, WorkspaceTypeEnum.Group);
 
 			this.lblLastUpdate.Enabled = false;
 		}
