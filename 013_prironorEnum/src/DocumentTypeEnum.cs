@@ -8,9 +8,9 @@ namespace prironor.Enum
         Member = 0,
         Group = 1,
 
-        Word = 2,
-        HTML = 3,
-        StandardMergeDocuments = 4,
-        ListMergeDocuments = 5,
+        Word = Member,
+        HTML = Group,
+        StandardMergeDocuments = Member,
+        ListMergeDocuments = Group,
     }
 }

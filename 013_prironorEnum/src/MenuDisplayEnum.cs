@@ -22,7 +22,7 @@ namespace prironor.Enum
         OneSelected = WhenExactlyOneRowSelected,
         None = WhenNoRowsSelected,
 
-        Cond01_WhenRecordIsCurrent = 4,
+        Cond01_WhenRecordIsCurrent = Always,
         StandardOrProfessional = 5,
         ProfessionalOnly = 6,
         StandardOnly = 7,

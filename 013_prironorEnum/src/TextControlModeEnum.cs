@@ -9,7 +9,7 @@ namespace prironor.Enum
 		Document = 1,
 
 		Edit = 2,
-		Tagged = 3,
+		Tagged = Document,
 		View = 4,
 		DefaultSingleDocument = 5,
 	}
@@ -27,7 +27,7 @@ namespace prironor.Enum
 		SendCurrent = Send,
 		Cancelled = Cancel,
 
-		ShowInViewer = 5,
-		SaveFile = 6,
+		ShowInViewer = Send,
+		SaveFile = SendAll,
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the TX Text Control word-processor library (not available here): the document a
 // TextControl or ServerTextControl holds, kept in a RichTextBox, with its fields and the
-// conversions between the stand-in's own format, RTF, HTML and plain text.
+// conversions between the stand-in's own format (Word 2007 .docx, see DocxFormat), RTF, HTML and
+// plain text.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +10,6 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Xml.Linq;
 
 namespace TXTextControl
 {
@@ -19,16 +19,21 @@ namespace TXTextControl
     /// </summary>
     internal sealed class DocumentBody
     {
-        private const string ContainerElement = "TXDocument";
-
         public DocumentBody(RichTextBox box)
         {
             Box = box;
+            ResetPage();
         }
 
         public RichTextBox Box { get; }
 
         public List<TextField> Fields { get; } = new List<TextField>();
+
+        /// <summary>Page size in hundredths of an inch (Letter unless the document says otherwise).</summary>
+        public System.Drawing.Size PageSize { get; set; }
+
+        /// <summary>Page margins in hundredths of an inch.</summary>
+        public System.Drawing.Printing.Margins PageMargins { get; set; }
 
         /// <summary>True while content is loaded by code, so no user change is reported.</summary>
         public bool Loading { get; private set; }
@@ -86,11 +91,24 @@ namespace TXTextControl
             {
                 Fields.Clear();
                 Box.Clear();
+                ResetPage();
             });
+        }
+
+        /// <summary>Letter with 1" margins, as a new document has.</summary>
+        public void ResetPage()
+        {
+            PageSize = new System.Drawing.Size(850, 1100);
+            PageMargins = new System.Drawing.Printing.Margins(100, 100, 100, 100);
         }
 
         public void Load(byte[] data, BinaryStreamType type)
         {
+            if (DocxFormat.IsDocx(data))
+            {
+                RunLoading(() => DocxFormat.Read(this, data, false));
+                return;
+            }
             var text = Decode(data ?? new byte[0]);
             RunLoading(() => LoadString(text, type == BinaryStreamType.HTMLFormat ? StringStreamType.HTMLFormat : (StringStreamType?)null, false));
         }
@@ -121,7 +139,9 @@ namespace TXTextControl
         public void LoadFile(string path)
         {
             var extension = Path.GetExtension(path).ToLowerInvariant();
-            if (extension == ".htm" || extension == ".html")
+            if (extension == ".docx")
+                Load(File.ReadAllBytes(path), BinaryStreamType.MSWord);
+            else if (extension == ".htm" || extension == ".html")
                 LoadFile(path, StreamType.HTMLFormat);
             else if (extension == ".txt")
                 LoadFile(path, StreamType.PlainText);
@@ -137,11 +157,17 @@ namespace TXTextControl
 
         public void Insert(byte[] data, BinaryStreamType type)
         {
+            if (DocxFormat.IsDocx(data))
+            {
+                DocxFormat.Read(this, data, true);
+                return;
+            }
             LoadString(Decode(data ?? new byte[0]), type == BinaryStreamType.HTMLFormat ? StringStreamType.HTMLFormat : (StringStreamType?)null, true);
         }
 
-        private void RunLoading(Action action)
+        internal void RunLoading(Action action)
         {
+            var loading = Loading;
             Loading = true;
             try
             {
@@ -149,31 +175,22 @@ namespace TXTextControl
             }
             finally
             {
-                Loading = false;
+                Loading = loading;
             }
         }
 
         /// <summary>
         ///     Loads or inserts the text. A null type means: work out the format from the text itself
-        ///     (the stand-in's own format, RTF, HTML or plain text).
+        ///     (RTF, HTML or plain text).
         /// </summary>
         private void LoadString(string text, StringStreamType? type, bool insert)
         {
             var trimmed = text.TrimStart();
-            List<TextField> fields = null;
             string rtf = null;
             string plain = null;
-            string expected = null;
 
             if (type == StringStreamType.PlainText)
                 plain = text;
-            else if (trimmed.StartsWith("<" + ContainerElement, StringComparison.Ordinal))
-            {
-                var root = XElement.Parse(trimmed);
-                rtf = (string)root.Element("Rtf") ?? string.Empty;
-                expected = (string)root.Element("Text");
-                fields = root.Elements("Field").Select(ReadField).ToList();
-            }
             else if (trimmed.StartsWith("{\\rtf", StringComparison.Ordinal))
                 rtf = trimmed;
             else if (type == StringStreamType.HTMLFormat || type == null && LooksLikeHtml(trimmed))
@@ -185,43 +202,20 @@ namespace TXTextControl
             {
                 Fields.Clear();
                 Box.Clear();
+                ResetPage();
             }
 
             if (rtf != null)
             {
-                var start = insert ? Box.SelectionStart : 0;
-                var keptLength = insert ? Box.TextLength - Box.SelectionLength : 0;
                 if (insert)
                     Box.SelectedRtf = rtf;
                 else
                     Box.Rtf = rtf;
-
-                // The saved text decides: where the RTF did not read back to it, the text is used unformatted.
-                var loaded = Box.Text.Substring(start, Box.TextLength - keptLength);
-                if (expected != null && Normalize(loaded) != Normalize(expected))
-                {
-                    Box.Select(start, loaded.Length);
-                    Box.SelectedText = expected;
-                }
             }
             else if (insert)
                 Box.SelectedText = plain;
             else
                 Box.Text = plain;
-
-            if (fields != null)
-                Fields.AddRange(fields);
-        }
-
-        private static TextField ReadField(XElement element)
-        {
-            TextField field = (string)element.Attribute("Kind") == "Application" ? new ApplicationField() : new TextField();
-            field.ID = (int?)element.Attribute("ID") ?? field.ID;
-            field.Name = (string)element.Attribute("Name") ?? string.Empty;
-            field.Text = (string)element.Attribute("Text") ?? string.Empty;
-            field.Editable = (bool?)element.Attribute("Editable") ?? true;
-            field.Deleteable = (bool?)element.Attribute("Deleteable") ?? true;
-            return field;
         }
 
         #endregion
@@ -236,14 +230,10 @@ namespace TXTextControl
                     data = Encoding.UTF8.GetBytes(ToHtml());
                     break;
                 case BinaryStreamType.RichTextFormat:
-                case BinaryStreamType.MSWord:
                     data = Encoding.UTF8.GetBytes(Box.Rtf);
                     break;
-                case BinaryStreamType.InternalFormat:
-                    data = Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(ToContainer())).ToArray();
-                    break;
                 default:
-                    data = Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes(ToContainer())).ToArray();
+                    data = DocxFormat.Write(this);
                     break;
             }
         }
@@ -264,20 +254,6 @@ namespace TXTextControl
             }
         }
 
-        private string ToContainer()
-        {
-            var root = new XElement(ContainerElement, new XElement("Rtf", Box.Rtf), new XElement("Text", Box.Text));
-            foreach (var f in Fields)
-                root.Add(new XElement("Field",
-                    new XAttribute("Kind", f is ApplicationField ? "Application" : "Text"),
-                    new XAttribute("ID", f.ID),
-                    new XAttribute("Name", f.Name ?? string.Empty),
-                    new XAttribute("Text", f.Text ?? string.Empty),
-                    new XAttribute("Editable", f.Editable),
-                    new XAttribute("Deleteable", f.Deleteable)));
-            return root.ToString(SaveOptions.DisableFormatting);
-        }
-
         /// <summary>The text as an HTML body, one line per paragraph line.</summary>
         private string ToHtml()
         {
@@ -288,8 +264,6 @@ namespace TXTextControl
         #endregion
 
         #region Conversions
-
-        private static string Normalize(string text) => text.Replace("\r\n", "\n").TrimEnd('\n');
 
         /// <summary>Decodes bytes by their byte-order mark, else as UTF-8.</summary>
         public static string Decode(byte[] data)

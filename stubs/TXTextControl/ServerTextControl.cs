@@ -33,7 +33,7 @@ namespace TXTextControl
 
         public void Save(out string text, StringStreamType type) => Body.Save(out text, type);
 
-        public void Print(PrintDocument printDocument) => DocumentPrinter.Print(Body.Box, printDocument);
+        public void Print(PrintDocument printDocument) => DocumentPrinter.Print(Body, printDocument);
 
         public void Dispose()
         {

@@ -112,9 +112,6 @@ namespace TXTextControl
             }
         }
 
-        /// <summary>Page size and margins used by SectionFormatDialog and printing.</summary>
-        public PageSettings PageSettings { get; set; } = new PageSettings();
-
         public override string Text
         {
             get => _box?.Text ?? base.Text;
@@ -157,7 +154,7 @@ namespace TXTextControl
         /// <summary>Lets the user pick a document file and loads it.</summary>
         public void Load()
         {
-            using (var dialog = new OpenFileDialog { Filter = "Documents (*.rtf;*.htm;*.html;*.txt)|*.rtf;*.htm;*.html;*.txt|All files (*.*)|*.*" })
+            using (var dialog = new OpenFileDialog { Filter = "Documents (*.docx;*.rtf;*.htm;*.html;*.txt)|*.docx;*.rtf;*.htm;*.html;*.txt|All files (*.*)|*.*" })
             {
                 if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
                     return;
@@ -220,12 +217,12 @@ namespace TXTextControl
         /// <summary>Shows the page setup dialog for the document's page size and margins.</summary>
         public DialogResult SectionFormatDialog()
         {
-            using (var dialog = new PageSetupDialog { PageSettings = PageSettings, PrinterSettings = PageSettings.PrinterSettings })
+            using (var dialog = new SectionFormatDialog(Body))
                 return dialog.ShowDialog(FindForm());
         }
 
         /// <summary>Prints the document on the given print document's printer.</summary>
-        public void Print(PrintDocument printDocument) => DocumentPrinter.Print(_box, printDocument);
+        public void Print(PrintDocument printDocument) => DocumentPrinter.Print(Body, printDocument);
 
         #endregion
 

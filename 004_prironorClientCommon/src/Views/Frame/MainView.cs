@@ -634,6 +634,7 @@ namespace prironor.Client.Common.Views.Frame
             this.tabFrontDesk,
             this.tabDocuments,
             this.tabReports});
+            this.MainRibbonBar.Dock = DockStyle.Top; // the ribbon form keeps the ribbon above the MDI area
             this.MainRibbonBar.Location = new Point(0, 0);
             this.MainRibbonBar.Name = "MainRibbonBar";
             this.MainRibbonBar.Size = new Size(1272, 162);

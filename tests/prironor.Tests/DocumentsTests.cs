@@ -1,0 +1,169 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using prironor.Client.Common.UserControls.TextControl;
+using prironor.Client.Common.ViewModels.TextControl;
+using prironor.Client.Common.Views.TextControl;
+using prironor.Client.Documents.ViewModels;
+using prironor.Enum;
+using prironor.Mvvm.Messenging;
+using prironor.Shared.CustomControls;
+using prironor.Shared.DTOs.Documents;
+using prironor.Shared.DTOs.Members;
+using prironor.Shared.DTOs.Workspaces;
+using prironor.Shared.Messages;
+using Xunit;
+
+namespace prironor.Tests
+{
+    /// <summary>
+    /// The Documents workspace's jobs through DocumentsViewModel on the editor DocumentsUserControl
+    /// builds (TextControlUserControl over the TX Text Control stand-in), with the field list and
+    /// TextControlDocumentService as MEF joins them, on the client fixture's private MariaDB.
+    /// </summary>
+    [Collection("Client")]
+    public class DocumentsTests : IDisposable
+    {
+        private readonly ClientFixture _f;
+        private readonly Form _form = new Form();
+        private readonly TextControlUserControl _editor = new TextControlUserControl();
+        private readonly DocumentsViewModel _vm;
+
+        public DocumentsTests(ClientFixture fixture)
+        {
+            _f = fixture;
+            _f.LogIn();
+            _f.Shown.Clear();
+            _f.AnswerYes = false;
+            _form.Controls.Add(_editor);
+            _form.CreateControl();
+            Assert.True(_editor.Initialize(_form, TextControlMode.Edit).IsOk);
+            _vm = _f.Init(new DocumentsViewModel(_f.SvcPkg, _editor));
+        }
+
+        public void Dispose()
+        {
+            Messenger.Default.Unregister(_editor);
+            _form.Dispose();
+        }
+
+        private TXTextControl.TextControl Box => _editor.Controls.Find("tcEditControl", true).OfType<TXTextControl.TextControl>().Single();
+
+        /// <summary>Types at the input position, as the user does.</summary>
+        private void Type(string text) => Box.Selection.Text = text;
+
+        /// <summary>A new letter: text, the first-name field picked from the field list, more text.</summary>
+        private DocumentFieldDto WriteLetter(string name)
+        {
+            _vm.AddDocument();
+            Type("Dear ");
+            var fields = _f.Init(new FieldListViewModel(_f.SvcPkg, _vm.ActiveDocument.WorkspaceType, DocumentFieldTypeEnum.Inserted));
+            var firstName = fields.Fields.Single(d => d.DisplayName == "First Name");
+            fields.HandleClickedField(firstName);
+            Type(",\nwelcome to the club.");
+            _vm.ActiveDocument.DocumentName = name;
+            Assert.True(_vm.SaveDocument(), string.Join("\n", _f.Shown));
+            return firstName;
+        }
+
+        private MemberDto Member(string first, string last)
+        {
+            var member = new MemberDto { FirstName = first, LastName = last, StatusId = 1 };
+            Assert.True(_f.DataSvc.Update(member).IsOk);
+            return member;
+        }
+
+        [Fact]
+        public void Letter_SavedAsWord2007_ReopensWithItsTextAndMergeField()
+        {
+            var firstName = WriteLetter("Welcome letter");
+
+            var saved = _f.DataSvc.GetCollection<DocumentDto>().Single(d => d.DocumentName == "Welcome letter");
+            Assert.Equal("PK", System.Text.Encoding.ASCII.GetString(saved.BlobData, 0, 2));
+            Assert.Equal(WorkspaceTypeEnum.MemberDocuments, saved.WorkspaceType);
+
+            _vm.AddDocument();
+            Assert.Equal(string.Empty, _editor.GetDocumentText(false));
+            _vm.LoadDocument(saved);
+
+            Assert.Equal("Dear {First Name},\nwelcome to the club.", _editor.GetDocumentText(false));
+            var fieldList = _editor.GetEmbeddedFieldListAsync();
+            ClientFixture.WaitFor(() => fieldList.IsCompleted);
+            var field = fieldList.Result.Single();
+            Assert.Equal(firstName.ColumnId, field.ColumnId);
+            Assert.Equal(firstName.EmbedName, field.EmbeddedName);
+            Assert.False(_vm.ActiveDocument.IsDirty);
+        }
+
+        [Fact]
+        public void UnsavedChanges_AreAskedAbout_AndDeleteRemovesTheDocument()
+        {
+            WriteLetter("Dues reminder");
+            Type(" Thanks.");
+
+            _vm.AddDocument();
+            Assert.Contains("Do you want to save your changes?", _f.Shown);
+            Assert.Equal("Untitled Document", _vm.ActiveDocument.DocumentName);
+            Assert.Equal(string.Empty, _editor.GetDocumentText(false));
+
+            _vm.LoadDocument(_f.DataSvc.GetCollection<DocumentDto>().Single(d => d.DocumentName == "Dues reminder"));
+            Assert.DoesNotContain("Thanks", _editor.GetDocumentText(false));
+            _f.AnswerYes = true;
+            _vm.DeleteDocument();
+            Assert.DoesNotContain(_f.DataSvc.GetCollection<DocumentDto>(), d => d.DocumentName == "Dues reminder");
+        }
+
+        [Fact]
+        public void PrintPersonalized_PrintsEachMembersOwnFirstNameOnItsOwnPage()
+        {
+            WriteLetter("Club letter");
+            var members = new[] { Member("Anna", "Ames"), Member("Bert", "Brook") };
+            _vm.ActiveDocument.SourceRecordList = new BindingList<WorkspaceListDto>(members
+                .Select(m => new WorkspaceListDto { RecordId = m.MemberId, SearchName = m.FirstName + " " + m.LastName }).ToList());
+            var file = Path.Combine(Path.GetTempPath(), "prironor-letters-" + Guid.NewGuid() + ".ps");
+            Messenger.Default.Send(new PrinterSettingsChangedMessage(new PrinterSettings { PrintToFile = true, PrintFileName = file }));
+            _f.AnswerYes = true;
+
+            // The first merged letter is previewed: choose Print All there.
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var preview = Application.OpenForms.OfType<PreviewView>().FirstOrDefault();
+                    var button = preview?.Controls.Find("btnSendOptions", true).OfType<MtSplitButton>().FirstOrDefault();
+                    button?.Items.Cast<MtRadMenuItem>().Single(i => i.Text == "Print All").PerformClick();
+                };
+                timer.Start();
+                var print = _vm.PrintPersonalizedAsync((max, current, visible) => { });
+                ClientFixture.WaitFor(() => print.IsCompleted);
+                Assert.True(print.Result.IsOk, print.Result.Message + string.Join("\n", _f.Shown));
+            }
+
+            var pages = Regex.Split(File.ReadAllText(file), "%%Page:").Skip(1).ToList();
+            File.Delete(file);
+            Assert.Equal(2, pages.Count);
+            Assert.Contains("(Dear Anna,)", pages[0]);
+            Assert.Contains("(Dear Bert,)", pages[1]);
+        }
+
+        [Fact]
+        public void Print_WithoutRecordsOrWithoutFields_GivesTheCodesMessages()
+        {
+            WriteLetter("Field letter");
+            var noRecords = _vm.PrintPersonalizedAsync(null);
+            ClientFixture.WaitFor(() => noRecords.IsCompleted);
+            Assert.True(noRecords.Result.IsCancel);
+            Assert.Contains(_f.Shown, m => m.StartsWith("No Record List has been generated for this document."));
+
+            _vm.AddDocument();
+            Type("No fields here.");
+            _vm.ActiveDocument.SourceRecordList = new BindingList<WorkspaceListDto> { new WorkspaceListDto { RecordId = Member("Carl", "Cole").MemberId } };
+            Assert.True(_vm.PrintGeneric().IsCancel);
+            Assert.Contains(_f.Shown, m => m.StartsWith("A Record List has been generated; but, this document does not contain any embedded fields"));
+        }
+    }
+}
