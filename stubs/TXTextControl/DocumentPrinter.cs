@@ -29,7 +29,7 @@ namespace TXTextControl
             var box = body.Box;
             printDocument.DefaultPageSettings.Margins = body.PageMargins;
             var remaining = box.Text;
-            var font = box.Font;
+            var font = DocumentFont(body);
             PrintPageEventHandler handler = (sender, e) =>
             {
                 using (var format = new StringFormat(StringFormatFlags.LineLimit))
@@ -76,7 +76,7 @@ namespace TXTextControl
             var page = new Rectangle(Point.Empty, body.PageSize);
             var margins = body.PageMargins;
 
-            var font = box.Font;
+            var font = DocumentFont(body);
             var lines = WrapLines(box.Text, font, page.Width - margins.Left - margins.Right);
             var lineHeight = font.GetHeight(100);
             var perPage = Math.Max(1, (int)((page.Height - margins.Top - margins.Bottom) / lineHeight));
@@ -109,6 +109,24 @@ namespace TXTextControl
                 var bytes = Encoding.GetEncoding("ISO-8859-1").GetBytes(ps.ToString());
                 stream.Write(bytes, 0, bytes.Length);
             }
+        }
+
+        /// <summary>The font the document's text starts in; the pages are printed in it.</summary>
+        private static Font DocumentFont(DocumentBody body)
+        {
+            var box = body.Box;
+            if (box.TextLength == 0)
+                return box.Font;
+            Font font = null;
+            var start = box.SelectionStart;
+            var length = box.SelectionLength;
+            body.RunLoading(() =>
+            {
+                box.Select(0, 1);
+                font = box.SelectionFont;
+                box.Select(start, length);
+            });
+            return font ?? box.Font;
         }
 
         private static string AskFileName()

@@ -56,23 +56,30 @@ namespace prironor.Tests
         /// <summary>Types at the input position, as the user does.</summary>
         private void Type(string text) => Box.Selection.Text = text;
 
+        /// <summary>Picks a field in the field list, as FieldListView does: it goes in at the input position.</summary>
+        private DocumentFieldDto InsertField(string displayName)
+        {
+            var fields = _f.Init(new FieldListViewModel(_f.SvcPkg, _vm.ActiveDocument.WorkspaceType, DocumentFieldTypeEnum.Inserted));
+            var field = fields.Fields.Single(d => d.DisplayName == displayName);
+            fields.HandleClickedField(field);
+            return field;
+        }
+
         /// <summary>A new letter: text, the first-name field picked from the field list, more text.</summary>
         private DocumentFieldDto WriteLetter(string name)
         {
             _vm.AddDocument();
             Type("Dear ");
-            var fields = _f.Init(new FieldListViewModel(_f.SvcPkg, _vm.ActiveDocument.WorkspaceType, DocumentFieldTypeEnum.Inserted));
-            var firstName = fields.Fields.Single(d => d.DisplayName == "First Name");
-            fields.HandleClickedField(firstName);
+            var firstName = InsertField("First Name");
             Type(",\nwelcome to the club.");
             _vm.ActiveDocument.DocumentName = name;
             Assert.True(_vm.SaveDocument(), string.Join("\n", _f.Shown));
             return firstName;
         }
 
-        private MemberDto Member(string first, string last)
+        private MemberDto Member(string first, string last, string company = null)
         {
-            var member = new MemberDto { FirstName = first, LastName = last, StatusId = 1 };
+            var member = new MemberDto { FirstName = first, LastName = last, CompanyName = company, StatusId = 1 };
             Assert.True(_f.DataSvc.Update(member).IsOk);
             return member;
         }
@@ -118,15 +125,21 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void PrintPersonalized_PrintsEachMembersOwnFirstNameOnItsOwnPage()
+        public void PrintPersonalized_PrintsEachMembersOwnFirstNameOnItsOwnPage_WithoutTheLinesLeftBlank()
         {
             WriteLetter("Club letter");
-            var members = new[] { Member("Anna", "Ames"), Member("Bert", "Brook") };
+            Type("\n");
+            InsertField("Company");
+            Type("\nBye");
+            var members = new[] { Member("Anna", "Ames"), Member("Bert", "Brook", "Brook & Co") };
             _vm.ActiveDocument.SourceRecordList = new BindingList<WorkspaceListDto>(members
                 .Select(m => new WorkspaceListDto { RecordId = m.MemberId, SearchName = m.FirstName + " " + m.LastName }).ToList());
             var file = Path.Combine(Path.GetTempPath(), "prironor-letters-" + Guid.NewGuid() + ".ps");
             Messenger.Default.Send(new PrinterSettingsChangedMessage(new PrinterSettings { PrintToFile = true, PrintFileName = file }));
             _f.AnswerYes = true;
+            var removeBlankLines = _f.DataSvc.GetPreference(Preference.MergeRemoveBlankLines);
+            removeBlankLines.BoolValueDisplay = true;
+            Assert.True(_f.DataSvc.SetPreference(removeBlankLines).IsOk);
 
             // The first merged letter is previewed: choose Print All there.
             using (var timer = new Timer { Interval = 100 })
@@ -140,6 +153,8 @@ namespace prironor.Tests
                 timer.Start();
                 var print = _vm.PrintPersonalizedAsync((max, current, visible) => { });
                 ClientFixture.WaitFor(() => print.IsCompleted);
+                removeBlankLines.BoolValueDisplay = false;
+                _f.DataSvc.SetPreference(removeBlankLines);
                 Assert.True(print.Result.IsOk, print.Result.Message + string.Join("\n", _f.Shown));
             }
 
@@ -148,6 +163,9 @@ namespace prironor.Tests
             Assert.Equal(2, pages.Count);
             Assert.Contains("(Dear Anna,)", pages[0]);
             Assert.Contains("(Dear Bert,)", pages[1]);
+            // Anna has no company: as the preference says, her company line goes.
+            Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Bye\) show", pages[0]);
+            Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Brook & Co\) show\n[^\n]*\(Bye\) show", pages[1]);
         }
 
         [Fact]
