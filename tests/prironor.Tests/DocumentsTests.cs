@@ -142,12 +142,14 @@ namespace prironor.Tests
             Assert.True(_f.DataSvc.SetPreference(removeBlankLines).IsOk);
 
             // The first merged letter is previewed: choose Print All there.
+            PreviewView preview = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    var preview = Application.OpenForms.OfType<PreviewView>().FirstOrDefault();
-                    var button = preview?.Controls.Find("btnSendOptions", true).OfType<MtSplitButton>().FirstOrDefault();
+                    var open = Application.OpenForms.OfType<PreviewView>().FirstOrDefault();
+                    preview = open ?? preview;
+                    var button = open?.Controls.Find("btnSendOptions", true).OfType<MtSplitButton>().FirstOrDefault();
                     button?.Items.Cast<MtRadMenuItem>().Single(i => i.Text == "Print All").PerformClick();
                 };
                 timer.Start();
@@ -155,6 +157,8 @@ namespace prironor.Tests
                 ClientFixture.WaitFor(() => print.IsCompleted);
                 removeBlankLines.BoolValueDisplay = false;
                 _f.DataSvc.SetPreference(removeBlankLines);
+                // The closed preview keeps its messenger registrations (ViewBase never drops them).
+                Messenger.Default.Unregister(preview);
                 Assert.True(print.Result.IsOk, print.Result.Message + string.Join("\n", _f.Shown));
             }
 
