@@ -463,6 +463,7 @@ namespace prironor.Shared.Base
 		private void OnFormClosed(object sender, FormClosedEventArgs formClosedEventArgs)
 		{
 			Log.Debug(Name + " closed.");
+			Messenger.Default.Unregister<ShellKillBusyMessages>(this);
 
 			// Closes any open spy window together with the form.
 			_spyForm?.Close();
