@@ -81,8 +81,18 @@ namespace prironor.Tests
                 var groupId = int.Parse(Db($"SELECT id FROM {{db}}.clubs WHERE clubname = '{name}'"));
                 ClientFixture.WaitFor(() => vm.MainListData.Any(r => r.RecordId == groupId));
 
+                // Edit: the renamed group's row follows.
+                Select(list, groupId);
+                WhileOpen<GroupRecordView>(record =>
+                {
+                    Find<MtTextBoxControl>(record, "tbGroupName").Text = name + " A";
+                    SaveButton(record).PerformClick();
+                }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.GroupsWorkspace));
+                ClientFixture.WaitFor(() => vm.MainListData.Any(r => r.RecordId == groupId && r.SearchName == name + " A"));
+                name += " A";
+
                 // Copy under a new name.
-                vm.SelectedRecord = vm.MainListData.Single(r => r.RecordId == groupId);
+                Select(list, groupId);
                 WhileOpen<CopyGroupView>(copy =>
                 {
                     Find<MtTextBoxControl>(copy, "tbNewGroupName").Text = name + " 2";
