@@ -19,13 +19,14 @@ namespace prironor.Enum
 		Posting = PostingsForDepositSearch,
 		PostingsForDeposit = PostingsForDepositSearch,
 		SelectMultiple = MultiAttendeeSearch,
+		// The quick member search by name that picks one member (the member quick select button).
+		MemberName = SingleMemberSearch,
+		MemberForSelect = SingleMemberSearch,
 
 		Member = 6,
 		Major = 7,
 		Organization = 8,
 		Individual = 9,
-		MemberName = 10,
 		MemberMultiSelect = 11,
-		MemberForSelect = 12,
 	}
 }

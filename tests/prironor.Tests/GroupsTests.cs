@@ -172,8 +172,23 @@ namespace prironor.Tests
                 foreach (var member in new[] { ann, bob })
                 {
                     var editor = (GroupMembershipChildViewModel)AddRow(view, TabSectionEnum.GroupMembership);
-                    // What the member quick select hands back for the member chosen in it.
-                    editor.SetMember(_f.DataSvc.GetCollection<MemberQuickSearchResultDto>(member.FirstName, member.LastName, null, null, null, null, null).Single());
+                    if (member == ann)
+                    {
+                        // The member is found by name in the quick select and used.
+                        WhileOpen<Form>(search =>
+                        {
+                            Find<MtTextBoxControl>(search, "tbLastName").Text = member.LastName;
+                            Find<MtButton>(search, "btnSearch").PerformClick();
+                            Select(Find<MtGrid>(search), member.MemberId);
+                            Find<MtButton>(search, "btnUseSelected").PerformClick();
+                        }, () => Find<MemberQuickSelectButton>(view).PerformClick());
+                        Assert.Equal(member.MemberId, editor.RecordToEdit.MemberId);
+                    }
+                    else
+                    {
+                        // What the quick select hands back for the member chosen in it.
+                        editor.SetMember(_f.DataSvc.GetCollection<MemberQuickSearchResultDto>(member.FirstName, member.LastName, null, null, null, null, null).Single());
+                    }
                     editor.RecordToEdit.StartDate = new DateTime(2024, 1, 15);
                     SaveButton(view).PerformClick();
                 }
@@ -192,7 +207,7 @@ namespace prironor.Tests
             // The member's own Groups tab reads the same rows.
             WhileOpenMember(bob, view =>
             {
-                var tab = (Control)OpenTab(view, TabSectionEnum.SmallGroups);
+                var tab = (Control)OpenTab(view, TabSectionEnum.SmallGroups, MessageToken.Member);
                 var rel = ((IListMaintParentViewModel<MemberGroupRelDto>)FindI<IListMaintParentUserControl>(tab).GetSourceViewModel()).RecordList.Single();
                 Assert.Equal(group.GroupName, rel.ClubIdName);
                 Assert.Equal(new DateTime(2024, 1, 15), rel.RelStartDate);
@@ -353,16 +368,14 @@ namespace prironor.Tests
         private static MtButton SaveButton(Form view) => Find<SaveCloseUserControl>(view).btnSave;
 
         /// <summary>
-        /// What the record window's tab button does once the window is in front (no window
-        /// manager here makes it so).
+        /// Presses a record window's tab button: the tab it shows.
         /// </summary>
-        private IMtWorkspaceRecordTabSection OpenTab(WorkspaceRecordViewBase view, TabSectionEnum section)
+        private IMtWorkspaceRecordTabSection OpenTab(WorkspaceRecordViewBase view, TabSectionEnum section, MessageToken token = MessageToken.Group)
         {
-            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            var tab = (IMtWorkspaceRecordTabSection)view.GetType().GetMethod("GetControlToActivate", flags).Invoke(view, new object[] { section });
-            Assert.True(tab != null, section + ": " + string.Join("\n", _f.Shown));
-            typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
-            return tab;
+            Messenger.Default.Send(new ActionOpenTabMessage(section), token);
+            var tabs = (System.Collections.IDictionary)typeof(WorkspaceRecordViewBase).GetField("_tabs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            Assert.True(tabs.Contains(section), section + ": " + string.Join("\n", _f.Shown));
+            return (IMtWorkspaceRecordTabSection)tabs[section];
         }
 
         /// <summary>
@@ -406,11 +419,12 @@ namespace prironor.Tests
         /// <summary>
         /// Selects the list's row of a record, as a click on it does.
         /// </summary>
-        private static void Select(GroupListView list, params int[] recordIds)
+        private static void Select(GroupListView list, params int[] recordIds) => Select(Find<MtGrid>(list), recordIds);
+
+        private static void Select(MtGrid grid, params int[] recordIds)
         {
-            var grid = Find<MtGrid>(list);
             grid.ClearSelection();
-            foreach (var row in grid.Rows.Cast<Telerik.WinControls.UI.GridViewRowInfo>().Where(r => recordIds.Contains(((WorkspaceListDto)r.DataBoundItem).RecordId)))
+            foreach (var row in grid.Rows.Cast<Telerik.WinControls.UI.GridViewRowInfo>().Where(r => recordIds.Contains((int)r.DataBoundItem.GetType().GetProperty("RecordId").GetValue(r.DataBoundItem))))
                 row.IsSelected = true;
         }
 
@@ -431,7 +445,8 @@ namespace prironor.Tests
                 try { check(form); }
                 catch (Exception ex) { failure = ex; }
                 checkedForm = true;
-                if (!form.IsDisposed) form.Close();
+                // A window that gave its result closes itself.
+                if (!form.IsDisposed && form.DialogResult == DialogResult.None) form.Close();
             }
             Application.Idle += OnIdle;
             try { open(); }

@@ -160,8 +160,9 @@ namespace prironor.Shared.Base
 
         private void ProcessActionOpenTabMessage(ActionOpenTabMessage msg)
         {
-            // Only the window in front takes the click.
-            if (IgnoreCommandBarMessages || Form.ActiveForm != this)
+            // Only the window in front takes the click; with no window manager (Xvfb) no window
+            // is known to be in front, and the click is this window's own bar's.
+            if (IgnoreCommandBarMessages || (Form.ActiveForm != null && Form.ActiveForm != this))
                 return;
 
             if (_tabs.TryGetValue(msg.TabSection, out var tab))
