@@ -14,7 +14,8 @@ namespace prironor.Enum
         UserSelfChange = Change,
         Setup = New,
         UserDriven = Change,
-        Normal = Change,
+        // The users screen sets a user's password: a new one only, kept on the user until saved.
+        Normal = New,
         Update = Change,
         UserMaintenance = New,
     }

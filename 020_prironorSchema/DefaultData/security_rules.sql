@@ -1,17 +1,13 @@
 -- The areas a security rule belongs to: the ids are SecurityGroupFilter.Filter's entity categories
--- (Members 1 ... Lists 11), named as SecurityGroupFilter.GetDisplayText names them. Ids 1008-1018
--- are the module areas SecurityGroupFilterDataAccessService offers as filters when active; no
--- module of those exists here and GetDisplayText has no text for them, so they start inactive.
+-- (Members 1 ... Lists 11), named as SecurityGroupFilter.GetDisplayText names them; the rule grids
+-- offer an active area as a filter (SecurityGroupFilterDataAccessService).
 INSERT INTO `lst_security_group_areas` (`id`, `description`, `active_ind`, `updated_date`) VALUES
   (1, 'Member', 'Y', NOW()), (2, 'Group', 'Y', NOW()), (3, 'Activity', 'Y', NOW()), (4, 'Reports', 'Y', NOW()),
   (5, 'Database', 'Y', NOW()), (6, 'Miscellaneous', 'Y', NOW()), (7, 'Address', 'Y', NOW()), (8, 'Financials', 'Y', NOW()),
-  (9, 'Security', 'Y', NOW()), (10, 'System Preferences', 'Y', NOW()), (11, 'System Lists', 'Y', NOW()),
-  (1008, 'Member Access', 'N', NOW()), (1009, 'Member Posting', 'N', NOW()), (1010, 'Member Records', 'N', NOW()),
-  (1011, 'Member Reports', 'N', NOW()), (1012, 'Card Filing', 'N', NOW()), (1013, 'E-mail', 'N', NOW()),
-  (1014, 'Library', 'N', NOW()), (1015, 'Notes', 'N', NOW()), (1016, 'SMS', 'N', NOW()), (1017, 'Tasks', 'N', NOW()),
-  (1018, 'Telemarketing', 'N', NOW());
--- One rule keyword per SecurityKey permission (the id is the enum's value, the keyword its name, which
--- SecurityService compares with). action_type: A add, E edit, D delete, T tab/window, M misc action.
+  (9, 'Security', 'Y', NOW()), (10, 'System Preferences', 'Y', NOW()), (11, 'System Lists', 'Y', NOW());
+-- One rule keyword per SecurityKey permission (the id is the enum's value, the keyword its name;
+-- SecurityService compares by value, so the enum's aliases reach these rules).
+-- action_type: A add, E edit, D delete, T tab/window, M misc action.
 -- A group's rules are these keywords; only a denied one is stored (sys_security_group_rule), so the
 -- administrators (group 1) have no stored rule and every right.
 INSERT INTO `sys_security_keyword` (`id`, `keyword`, `keyword_description`, `area_id`, `action_type`) VALUES

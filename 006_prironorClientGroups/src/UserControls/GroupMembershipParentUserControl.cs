@@ -73,7 +73,7 @@ namespace prironor.Client.Groups.UserControls
                 AllowDelete = true,
                 AllowCopy = false,
                 AddSecurityKeyword = SecurityKey.GroupMembershipAddEdit,
-                EditSecurityKeyword = SecurityKey.GroupMembershipAddEdit,
+                EditSecurityKeyword = SecurityKey.CHG_GROUP_MEMBERS,
                 DeleteSecurityKeyword = SecurityKey.GroupMembershipDelete
             };
 

@@ -71,7 +71,7 @@ namespace prironor.Client.Groups.UserControls
                 AllowCopy = true,
                 AddSecurityKeyword = SecurityKey.GroupCreate,
                 EditSecurityKeyword = SecurityKey.GroupUpdate,
-                DeleteSecurityKeyword = SecurityKey.GroupDelete,
+                DeleteSecurityKeyword = SecurityKey.DEL_GROUP_TODO,
                 CopySecurityKeyword = SecurityKey.GroupCreate
             };
             SetVisibleButtons(pButtonSettings);

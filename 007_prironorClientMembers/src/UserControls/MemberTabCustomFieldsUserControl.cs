@@ -165,7 +165,7 @@ namespace prironor.Client.Members.UserControls
             
             // Edit rights are read once, when the controls are built, so a change in permission is
             // not reflected until the tab is created again.
-            bool IsEditAllowed = SecuritySvc.CheckAllowed(SecurityKey.MemberEdit, false);
+            bool IsEditAllowed = SecuritySvc.CheckAllowed(SecurityKey.CHG_MEM_CUSTOM, false);
 
             _customFieldControlList =
                 createService.CreateControls(_memberData.CustomFieldMetadataList, SourceVm.CustomFieldDataChanged, IsEditAllowed);

@@ -36,7 +36,7 @@ namespace prironor.Client.Members.Views
 		{
 			// Check Security First!
 			// Must have this code in ALL Workspaces!!!
-			var securityOk = base.SecuritySvc.CheckAllowed(SecurityKey.Members, true);
+			var securityOk = base.SecuritySvc.CheckAllowed(SecurityKey.WIN_MEM_LIST, true);
 			if (!securityOk) return new SecurityFail(null);
 
 			base.SetWorkspaceInfo(WorkspaceTypeEnum.Member, MessageToken.StatusDisplayMember);

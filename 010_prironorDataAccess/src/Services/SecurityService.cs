@@ -100,8 +100,9 @@ public class SecurityService : MtServiceBase, ISecurityService
             return true;
         }
 
-        // Determine if rule exists...
-        UserSecurityRulesDto rule = _userSecurityRules.FirstOrDefault(p => p.Keyword == ruleKeyword.ToString());
+        // Determine if rule exists... The rule's keyword is compared by value, so a name the
+        // callers use for an original keyword (an alias in SecurityKey) finds that keyword's rule.
+        UserSecurityRulesDto rule = _userSecurityRules.FirstOrDefault(p => System.Enum.TryParse(p.Keyword, out SecurityKey key) && key == ruleKeyword);
 
         // Lack of explict rule means permission allowed.
         bool allowed = rule is null || rule.IsAllowed;

@@ -23,7 +23,7 @@ namespace prironor.Shared.CustomControls
     /// from the DTO's shape or from a saved view; selection is read back as DTOs.
     /// </summary>
     [ToolboxItem(true)]
-    public class MtGrid : RadGridView, IMtGrid
+    public class MtGrid : RadGridView, IMtGrid, INotifyPropertyChanged
     {
         private readonly IContainer _components = new Container();
         private RadContextMenu _contextMenu;
@@ -35,7 +35,12 @@ namespace prironor.Shared.CustomControls
             // DataBindingComplete, so these two cover every change of the row count.
             SelectionChanged += (s, e) => CheckRowCount();
             DataBindingComplete += (s, e) => CheckRowCount();
+            // The list buttons bind their Enabled to the selection properties below, so a new
+            // selection tells the bindings that those properties changed.
+            SelectionChanged += (s, e) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         #region Properties
 

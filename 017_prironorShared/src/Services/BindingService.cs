@@ -3,6 +3,7 @@ namespace prironor.Shared.Services
     #region [ Using ]
 
     using System;
+    using System.Linq;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Drawing;
@@ -129,6 +130,14 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
+            // Mono keeps a removed binding hooked to its control's change events, so it would go on
+            // writing what the control shows into its old source (the record shown before): it is
+            // set to move no value either way before it goes.
+            foreach (Binding binding in control.DataBindings)
+            {
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
+            }
             control.DataBindings.Clear();
         }
 
@@ -176,7 +185,7 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                if (control == null || control.IsDisposed) return;
+                if (control == null || control.IsDisposed || !control.DataBindings.Cast<Binding>().Contains(binding)) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the

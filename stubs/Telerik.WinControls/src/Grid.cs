@@ -494,7 +494,9 @@ namespace Telerik.WinControls.UI
             MasterTemplate.SortDescriptors.CollectionChanged += (s, e) => RefreshRows();
             MasterTemplate.FilterDescriptors.CollectionChanged += (s, e) => RefreshRows();
 
-            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing) SelectionChanged?.Invoke(this, EventArgs.Empty); };
+            // Mono's grid clears its selection as it is disposed; a grid going away reports no
+            // change of selection (a dialog's choice is read after the dialog closes).
+            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing && !Disposing && !IsDisposed) SelectionChanged?.Invoke(this, EventArgs.Empty); };
             InnerGrid.CurrentCellChanged += (s, e) => { if (!_refreshing) CurrentRowChanged?.Invoke(this, EventArgs.Empty); };
             InnerGrid.CellClick += (s, e) => CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
             InnerGrid.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));

@@ -35,7 +35,7 @@ namespace prironor.Client.Activities.UserControls.FrontDesk
 
             gvLog.MultiSelect = true;
             gvLog.CreateColumns<UnattendedNotFoundLogDto>();
-            btnDelete.SetTarget(gvLog, SourceVm.DeleteRecord, SecurityKey.ActivityEdit);
+            btnDelete.SetTarget(gvLog, SourceVm.DeleteRecord, SecurityKey.DEL_ACT_NFLOG);
             return result;
         }
 

@@ -23,7 +23,7 @@ namespace prironor.Client.Common.CommandBars.Activity
                 MenuText = MenuTextEnum.Files,
                 ItemImage = Images.MenuAssociatedFiles20,
                 MsgToken = MessageToken.Activity,
-                SecurityKeyword = SecurityKey.Files,
+                SecurityKeyword = SecurityKey.WIN_ACT_FILE,
                 ClickAction = () => { Messenger.Default.Send(new ActionOpenTabMessage(TabSection), MsgToken); }
             };
 

@@ -8,8 +8,8 @@ using prironor.Shared.Messages.Menu;
 namespace prironor.Client.Common.Ribbon.Activities
 {
     /// <summary>
-    /// Ribbon tab that opens the front desk workspace; it shares the ActivityAccess key with the
-    /// activity tab.
+    /// Ribbon tab that opens the front desk workspace; it takes the front desk key, as the Home
+    /// and Activities front desk buttons do.
     /// </summary>
     public class TabFrontDeskSettings : MtRibbonMenuSettingsBase
     {
@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Activities
                 WorkspaceType = WorkspaceTypeEnum.FrontDesk,
                 ViewExportKey = "ActivityFrontDeskView",
                 MenuText = MenuTextEnum.FrontDesk,
-                SecurityKeyword = SecurityKey.ActivityAccess,
+                SecurityKeyword = SecurityKey.WIN_FRONT_DESK,
                 ClickAction = () =>
                 {
                     // ExportKey is read when the click happens and names the workspace view to

@@ -32,7 +32,8 @@ namespace prironor.Client.Common.UserControls.Frame
 			var securityFilterHelper = MefService.GetExportedValue<ISecurityGroupFilterHelper>();
 
 			SourceVm = new SecurityGroupDisplayViewModel(VmSvcPkg, securityFilterHelper);
-			return SourceVm.Initialize(this);
+			// A security group id, when the host passes one, goes on to the view model.
+			return SourceVm.Initialize(this, args);
 		}
 
 		protected override IResult InitializeDataBindings()

@@ -66,11 +66,11 @@ namespace prironor.Client.Common.UserControls.SystemLists
             vr.AllowDelete = true;
             vr.AllowCopy = true;
             vr.AllowMerge = true;
-            vr.AddSecurityKeyword = SecurityKey.Plugin_Picklists_002;
-            vr.EditSecurityKeyword = SecurityKey.Plugin_Picklists_003;
-            vr.DeleteSecurityKeyword = SecurityKey.Plugin_Picklists_004;
-            vr.CopySecurityKeyword = SecurityKey.Plugin_Picklists_002;
-            vr.MergeSecurityKeyword = SecurityKey.Plugin_Picklists_003;
+            vr.AddSecurityKeyword = SecurityKey.ADD_REFERENCE;
+            vr.EditSecurityKeyword = SecurityKey.CHG_REFERENCE;
+            vr.DeleteSecurityKeyword = SecurityKey.DEL_REFERENCE;
+            vr.CopySecurityKeyword = SecurityKey.ADD_REFERENCE;
+            vr.MergeSecurityKeyword = SecurityKey.CHG_REFERENCE;
             SetVisibleButtons(vr);
         }
 

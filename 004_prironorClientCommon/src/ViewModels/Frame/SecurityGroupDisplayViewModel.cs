@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using AgileObjects.AgileMapper;
 using Telerik.WinControls.Data;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
@@ -15,8 +16,8 @@ using prironor.Mvvm.Messenging;
 namespace prironor.Client.Common.ViewModels.Frame
 {
     /// <summary>
-    /// Read-only view of the current user's effective security rules. The view applies the chosen
-    /// filter to its grid through OnFilterApplied and OnFilterCleared.
+    /// Read-only view of the current user's effective security rules, or of one security group's.
+    /// The view applies the chosen filter to its grid through OnFilterApplied and OnFilterCleared.
     /// </summary>
     public class SecurityGroupDisplayViewModel : MtViewModelBase
     {
@@ -48,13 +49,18 @@ namespace prironor.Client.Common.ViewModels.Frame
 
         protected override IResult OnInitialize(object[] args)
         {
-            return LoadData();
+            // A security group id (from the users screen) shows that group's rules; without one
+            // the current user's rules are shown.
+            return LoadData(args != null && args.Length == 1 && args[0] is int groupId ? groupId : (int?)null);
         }
-        private IResult LoadData()
+        private IResult LoadData(int? securityGroupId)
         {
             try
             {
-                SecurityRulesList = DataSvc.GetCollection<UserSecurityRulesDto>(DataSvc.CurrentUserId, ApplicationService.IsProfessionalVersion, false);
+                SecurityRulesList = securityGroupId == null
+                    ? DataSvc.GetCollection<UserSecurityRulesDto>(DataSvc.CurrentUserId, ApplicationService.IsProfessionalVersion, false)
+                    : new BindingList<UserSecurityRulesDto>(DataSvc.GetCollection<SecurityGroupRulesDto>(securityGroupId.Value, (int)ApplicationService.ApplicationType)
+                        .Select(r => Mapper.Map(r).ToANew<UserSecurityRulesDto>()).ToList());
                 FilterList = DataSvc.GetCollection<SecurityGroupFilterDto>();
                 // First throws when the list has no AllRules entry, and the catch turns that into
                 // a DbError. Assigning SelectedFilter here also raises the filter event.

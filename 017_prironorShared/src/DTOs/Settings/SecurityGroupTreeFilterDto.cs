@@ -46,6 +46,7 @@ namespace prironor.Shared.DTOs.Settings
         /// Denied rules are the ones stored; an allowed rule has no row of its own.
         /// </summary>
         [DbColumn("allowed_ind", DbType = typeof(string))]
+        [DisplayName("Allowed")]
         public bool IsAllowed
         {
             get => _isAllowed;
