@@ -14,20 +14,22 @@ namespace prironor.Enum
         Legacy = 6,
         WrongVersion = 7,
 
-        // Other names the callers use for the members above.
+        // Other names the callers use for the members above: the licence checks
+        // (LicenseHelperService) set them and the notice (LicenseEntryViewModel) reads them, so a
+        // missing key is the unregistered state, a key that fails its checks is invalid.
         Ok = Valid,
-        InvalidLicense = Invalid,
+        InvalidLicense = None,
         OffsetNearMaximum = Expiring,
         Blacklisted = Rejected,
         Licensed = Valid,
 
-        InvalidOffset = 8,
-        WrongLicenseType = 9,
-        ItemNotAvailable = 10,
+        InvalidOffset = Invalid,
+        WrongLicenseType = WrongVersion,
+        ItemNotAvailable = Legacy,
         Grace = 11,
         Lifetime = 12,
-        Expirable = 13,
-        Disabled = 14,
-        BadVersion = 15,
+        Expirable = None,
+        Disabled = Rejected,
+        BadVersion = Legacy,
     }
 }

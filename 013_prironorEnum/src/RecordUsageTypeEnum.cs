@@ -24,8 +24,9 @@ namespace prironor.Enum
 		MemberGroup = MembersAndGroups,
 
 		Item = 15,
-		SPIMembership = 16,
-		CrmMember = 17,
+		// The group and member custom field lists (the custom fields' record usage, 2 and 1).
+		SPIMembership = Groups,
+		CrmMember = Members,
 		Load = 18,
 		Task = 19,
 	}

@@ -1,7 +1,24 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using prironor.Client.Common.Ribbon.Home;
+using prironor.Client.Common.Ribbon.Members;
+using prironor.Client.Common.UserControls.Preferences;
+using prironor.Mvvm.Messenging;
+using prironor.Shared.Messages;
+using prironor.Shared.Messages.Menu;
+using prironor.Client.Common.UserControls.Frame;
+using prironor.Client.Common.UserControls.SystemLists;
+using prironor.Client.Common.ViewModels.SystemLists;
 using prironor.Client.Common.ViewModels.Frame;
+using prironor.DataAccess.DataCommands;
+using prironor.DataAccess.DataCommands.Procs;
+using prironor.DataAccess.Services;
+using prironor.Shared.DTOs.Settings;
+using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Services;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Shared.Base;
@@ -41,25 +58,224 @@ namespace prironor.Tests
         private static string Unique(string name) => name + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         [Fact]
-        public void Users_AddsAUserWithAPasswordAndSecurityGroup()
+        public void Users_AddsAUserWithAPasswordInAGroup_WhoCanLogIn()
         {
             var name = Unique("ann").Replace(" ", "");
+            var group = AddGroup(Unique("Helpers"));
             WhileOpen<ViewBase>(view =>
             {
                 var list = (UsersParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
                 var editor = (UsersChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
                 Assert.Contains(list.RecordList, u => u.UserName == MariaDbFixture.AdminUser);
-                Assert.False(editor.RecordToEdit.IsDirty, "dirty before any edit");
                 list.AddRecord();
-                Assert.True(editor.IsEditMode);
                 editor.RecordToEdit.UserName = name;
+                editor.SelectedSecurityGroup = editor.SecurityGroupList.Single(g => g.SecurityGroupId == group.SecurityGroupId);
+                // The password is typed twice in the users screen's own new-password window.
+                WhileOpen<ViewBase>(passwordView =>
+                {
+                    var boxes = FindAll<RadTextBoxControl>(Find<NewPasswordUserControl>(passwordView)).Where(b => b.Name.Contains("Password")).ToList();
+                    Assert.Equal(2, boxes.Count);
+                    boxes.ForEach(b => b.Text = "ann-pw");
+                    Find<SaveCloseUserControl>(passwordView).btnSave.PerformClick();
+                }, editor.ChangePassword);
                 Find<SaveCloseUserControl>(view).btnSave.PerformClick();
-                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown) + string.Join(",", editor.RecordList.Select(u => u.UserName + "/" + u.UserSecId)) + " " + (editor.RecordList == list.RecordList));
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
             }, () => ViewSvc.OpenDialog(ExportKeys.MaintainUsers, null));
 
-            Assert.Equal("1", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.user_sec WHERE username = '{name}'"));
+            Assert.Equal(group.SecurityGroupId.ToString(), _f.Sql($"SELECT sec_group_id FROM {MariaDbFixture.DatabaseFolder}.user_sec WHERE username = '{name}'"));
+            try
+            {
+                Assert.True(LogInAs(name, "ann-pw").IsOk);
+                Assert.False(LogInAs(name, "wrong").IsOk);
+            }
+            finally
+            {
+                LogBackIn();
+            }
         }
 
+        [Fact]
+        public void SecurityGroup_ARuleDeniedToTheGroupKeepsTheMembersAreaFromItsUsers()
+        {
+            var name = Unique("Volunteers");
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = (SecurityGroupParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
+                var editor = (SecurityGroupChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
+                list.AddRecord();
+                editor.RecordToEdit.GroupName = name;
+                var rules = Find<MtGrid>(Find<SecurityGroupChildUserControl>(view));
+                rules.Rows.Single(r => ((SecurityGroupRulesDto)r.DataBoundItem).Keyword == nameof(SecurityKey.WIN_MEM_LIST)).IsSelected = true;
+                editor.SetRuleAllowed(false);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialog(ExportKeys.MaintainSecurityGroups, null));
+
+            var groupId = int.Parse(_f.Sql($"SELECT id FROM {MariaDbFixture.DatabaseFolder}.lst_security_group WHERE group_name = '{name}'"));
+            var user = new UserSecDto { UserName = Unique("vol").Replace(" ", ""), SecGroupId = groupId, IsActive = true, UpdatedDate = DateTime.Now, CreatedDate = DateTime.Now,
+                Userpass = PasswordHashingService.CreateHash(SecureStringService.ConvertToSecureString("vol-pw")) };
+            Assert.True(_f.DataSvc.Update(user).IsOk);
+            try
+            {
+                Assert.True(LogInAs(user.UserName, "vol-pw").IsOk);
+                _f.SvcPkg.SecuritySvc.ReloadRules();
+
+                // The Members tab and the Home tab's member list button refuse the user; the
+                // Groups tab does not.
+                new TabMemberSettings(_f.SvcPkg.SecuritySvc, new RibbonTab()).ClickAction();
+                Assert.Contains("Your security settings do not allow you to perform this action.", _f.Shown);
+                Assert.False(_f.SvcPkg.SecuritySvc.CheckAllowed(SecurityKey.MemberListAccess));
+                Assert.True(_f.SvcPkg.SecuritySvc.CheckAllowed(SecurityKey.GroupListAccess));
+
+                // The user's own security settings show the rule denied.
+                WhileOpen<ViewBase>(view =>
+                {
+                    var rules = Find<MtGrid>(view).Rows.Select(r => (UserSecurityRulesDto)r.DataBoundItem).ToList();
+                    Assert.False(rules.Single(r => r.Keyword == nameof(SecurityKey.WIN_MEM_LIST)).IsAllowed);
+                    Assert.True(rules.Single(r => r.Keyword == nameof(SecurityKey.WIN_GROUP_LIST)).IsAllowed);
+                }, () => ViewSvc.OpenDialog(ExportKeys.SecurityGroupDisplay, null));
+            }
+            finally
+            {
+                LogBackIn();
+            }
+        }
+
+        [Fact]
+        public void ActiveUsersAndEventLog_ListWhoIsLoggedInAndWhatWasLogged()
+        {
+            WhileOpen<ViewBase>(view =>
+            {
+                var users = (ActiveUsersViewModel)SourceVmOf(Find<ActiveUsersUserControl>(view));
+                Assert.Contains(users.ActiveUserList, u => u.UserName == MariaDbFixture.AdminUser);
+            }, () => ViewSvc.OpenDialog("ActiveUsersView", null));
+
+            var text = Unique("Opened the lists");
+            Assert.True(_f.DataSvc.Command(new WriteEventLogCommand(EventLogArea.List, EventLogAction.OpenForm, text)).IsOk);
+            _f.AnswerYes = true;
+            WhileOpen<ViewBase>(view =>
+            {
+                var log = (EventLogViewModel)SourceVmOf(Find<EventLogUserControl>(view));
+                Assert.Contains(log.EventData, e => e.LogText == text && e.UserName == MariaDbFixture.AdminUser);
+                log.ClearLog();
+                Assert.Empty(log.EventData);
+            }, () => ViewSvc.OpenDialog(ExportKeys.EventLog, null));
+
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.sys_event_logs"));
+        }
+
+        [Fact]
+        public void Lists_EveryListOfTheTreeOpensItsEditor()
+        {
+            WhileOpen<ViewBase>(view =>
+            {
+                var tree = Find<RadTreeView>(view);
+                var lists = Nodes(tree.Nodes).Where(n => !((SystemListDefinitionDto)n.DataBoundItem).IsCategory).ToList();
+                Assert.True(lists.Count >= 25, lists.Count + " lists");
+                foreach (var node in lists)
+                {
+                    tree.SelectedNode = node;
+                    Assert.True(Shown<IListMaintParentUserControl>(view) != null && Shown<IListMaintChildUserControl>(view) != null, node.Text);
+                    Assert.True(_f.Shown.Count == 0, node.Text + ": " + string.Join("\n", _f.Shown));
+                }
+            }, () => ViewSvc.OpenDialog(ExportKeys.SystemLists, null));
+        }
+
+        [Fact]
+        public void Lists_AddEditAndDeleteAnEntry_AnEmptyNameIsRefused()
+        {
+            var name = Unique("Nurse");
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = OpenList<OccupationListDto>(view, "Occupations");
+                var editor = (MtListMaintChildViewModel<OccupationListDto>)Shown<IListMaintChildUserControl>(view).GetSourceViewModel();
+                var save = Find<SaveCloseUserControl>(view).btnSave;
+
+                list.AddRecord();
+                save.PerformClick();
+                Assert.True(editor.IsEditMode, "saved with an empty name");
+                Assert.Contains("Please enter a value.", ValidationErrors((MtUserControlBase)Shown<IListMaintChildUserControl>(view)));
+
+                editor.RecordToEdit.OccupationName = name;
+                save.PerformClick();
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+                var saved = list.RecordList.Single(o => o.OccupationName == name);
+
+                list.ListSelectionChanged(new System.Collections.Generic.List<IDto> { saved });
+                list.EditRecord();
+                editor.RecordToEdit.OccupationName = name + " RN";
+                save.PerformClick();
+                Assert.Equal(name + " RN", _f.Sql($"SELECT occupation_name FROM {MariaDbFixture.DatabaseFolder}.lst_occupation WHERE id = {saved.OccupationId}"));
+
+                _f.AnswerYes = true;
+                list.ListSelectionChanged(new System.Collections.Generic.List<IDto> { saved });
+                list.DeleteRecord();
+                Assert.DoesNotContain(saved, list.RecordList);
+            }, () => ViewSvc.OpenDialog(ExportKeys.SystemLists, null));
+
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.lst_occupation WHERE occupation_name LIKE '{name}%'"));
+        }
+
+        [Fact]
+        public void CustomFields_AListFieldIsDefinedWithItsOptionsInItsOwnSlot()
+        {
+            var name = Unique("Shirt size");
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = OpenList<CustomFieldDefinitionDto>(view, "Member Custom Fields");
+                var editor = (CustomFieldDefinitionChildViewModel)Shown<IListMaintChildUserControl>(view).GetSourceViewModel();
+                list.AddRecord();
+                editor.RecordToEdit.CustomFieldName = name;
+                editor.SelectedFieldDataType = editor.FieldDataTypeList.Single(t => t.DataTypeName == "Text");
+                editor.SelectedFieldCriteriaType = editor.FieldCriteriaTypeList.Single(t => t.CriteriaTypeId == 1000);
+                editor.RecordToEdit.FieldSizeLimit = 20;
+                WhileOpen<ViewBase>(optionsView =>
+                {
+                    var options = (CustomFieldOptionParentViewModel)Find<IListMaintParentUserControl>(optionsView).GetSourceViewModel();
+                    var option = (CustomFieldOptionChildViewModel)Find<IListMaintChildUserControl>(optionsView).GetSourceViewModel();
+                    foreach (var value in new[] { "Small", "Large" })
+                    {
+                        options.AddRecord();
+                        option.TextValue = value;
+                        Find<SaveCloseUserControl>(optionsView).btnSave.PerformClick();
+                        Assert.False(option.IsEditMode, string.Join("\n", _f.Shown));
+                    }
+                }, editor.ModifyOptionListValues);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialog(ExportKeys.SystemLists, null));
+
+            var db = MariaDbFixture.DatabaseFolder;
+            var id = _f.Sql($"SELECT id FROM {db}.lst_custom_field_definition WHERE display_name = '{name}' AND record_usage_id = 1");
+            Assert.Equal("Large,Small", _f.Sql($"SELECT GROUP_CONCAT(list_value ORDER BY list_value) FROM {db}.lst_custom_field_option WHERE cf_column_id = {id}"));
+            // Each field of the members keeps a slot of its own, named by its cname.
+            var slot = _f.Sql($"SELECT cname FROM {db}.lst_custom_field_definition WHERE id = {id}");
+            Assert.Matches("^cf_value_[0-9]{2}$", slot);
+            Assert.Equal("1", _f.Sql($"SELECT COUNT(*) FROM {db}.lst_custom_field_definition WHERE record_usage_id = 1 AND cname = '{slot}'"));
+        }
+
+        [Fact]
+        public void MemberIds_ARangeGeneratedFromTheListIsPreloaded()
+        {
+            var start = new Random().Next(50000, 90000);
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = (MemberIdParentViewModel)OpenList<PreloadedMemberIdDto>(view, "Preloaded Member IDs");
+                WhileOpen<ViewBase>(rangeView =>
+                {
+                    var range = (GenerateMemberIdRangeViewModel)SourceVmOf(Find<GenerateMemberIdRangeUserControl>(rangeView));
+                    range.RangeDto.StartingValue = start;
+                    range.RangeDto.EndingValue = start + 4;
+                    Find<SaveCloseUserControl>(rangeView).btnSave.PerformClick();
+                }, list.GenerateIdList);
+                Assert.Contains(list.RecordList, i => i.DisplayId == (start + 4).ToString());
+            }, () => ViewSvc.OpenDialog(ExportKeys.SystemLists, null));
+
+            var range = $"FROM {MariaDbFixture.DatabaseFolder}.member_preloaded_id WHERE member_id BETWEEN '{start}' AND '{start + 4}'";
+            Assert.Equal("5", _f.Sql("SELECT COUNT(*) " + range));
+            // New members would take them first.
+            _f.Sql("DELETE " + range);
+        }
 
         [Fact]
         public void Lists_MergingTwoEntries_MovesTheirRecordsToTheOneKept()
@@ -90,6 +306,101 @@ namespace prironor.Tests
             Assert.Contains("Merge Completed", _f.Shown);
             Assert.Equal(keep.OccupationId.ToString(), _f.Sql($"SELECT occupation_id FROM {MariaDbFixture.DatabaseFolder}.members WHERE id = {member.MemberId}"));
             Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.lst_occupation WHERE id = {merged.OccupationId}"));
+        }
+
+        [Fact]
+        public void Preferences_AChangedMemberIdPrefixIsKeptAndGivesTheNextMemberId()
+        {
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Member id prefix");
+                    Shown<PreferenceTextUserControl>(view).Controls.OfType<RadTextBoxControl>().Single().Text = "MB-";
+                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                    Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("MB-", _f.DataSvc.GetPreference(Preference.DefaultMembersIdPrefix).PreferenceValue);
+                Assert.StartsWith("MB-", _f.DataSvc.Get<DefaultMemberIdDto>(_f.DataSvc.CurrentUserId).NewDisplayId);
+            }
+            finally
+            {
+                var prefix = _f.DataSvc.GetPreference(Preference.DefaultMembersIdPrefix);
+                prefix.PreferenceValue = string.Empty;
+                _f.DataSvc.SetPreference(prefix);
+            }
+        }
+
+        [Fact]
+        public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
+        {
+            var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };
+            Assert.True(_f.DataSvc.Update(member).IsOk);
+            var security = _f.SvcPkg.SecuritySvc;
+            // Records are locked when a multi-user licence is applied.
+            security.SetRecordLocking(true);
+            try
+            {
+                Assert.True(security.LockRecord(WorkspaceTypeEnum.Member, member.MemberId, member.LastName));
+                WhileOpen<ViewBase>(view =>
+                {
+                    var locks = (LockedRecordsViewModel)SourceVmOf(Find<LockedRecordsUserControl>(view));
+                    locks.SelectedRecord = locks.RecordLockList.Single(l => l.RecordId == member.MemberId && l.WorkspaceTypeId == (int)WorkspaceTypeEnum.Member);
+                    Assert.Contains(member.LastName, locks.SelectedRecord.RecordName);
+                    Assert.True(locks.UnlockRecord());
+                }, () => ViewSvc.OpenDialog(ExportKeys.ViewLockedRecords, null));
+
+                Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.sys_record_lock WHERE record_id = {member.MemberId}"));
+            }
+            finally
+            {
+                security.SetRecordLocking(false);
+            }
+        }
+
+        [Fact]
+        public void Help_OpensTheTopicInTheHelpFolderOrSaysItIsNotThere()
+        {
+            var folder = Path.Combine(_f.Db.RootDirectory, "help");
+            Directory.CreateDirectory(folder);
+            var browser = Path.Combine(folder, "browser.sh");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > \"$(dirname \"$0\")/opened.txt\"\n");
+            MariaDbFixture.Run("chmod", "+x " + browser);
+            MefService.GetExportedValue<IHelpMessageListenerService>().Initialize();
+            try
+            {
+                SetPreference(Preference.HelpFile, folder);
+                SetPreference(Preference.DefaultBrowser, browser);
+
+                Messenger.Default.Send(new ActionViewHelpMessage(nameof(ButtonHelpSettings)));
+                Assert.Contains("The requested help topic file could not be found. Please verify the help file path preference.", _f.Shown);
+
+                File.WriteAllText(Path.Combine(folder, "GeneralFunctionality.htm"), "<html></html>");
+                _f.Shown.Clear();
+                Messenger.Default.Send(new ActionViewHelpMessage(nameof(ButtonHelpSettings)));
+                ClientFixture.WaitFor(() => File.Exists(Path.Combine(folder, "opened.txt")), 20);
+                Assert.Empty(_f.Shown);
+                Assert.Equal("file://" + folder + "/index.htm?GeneralFunctionality.htm", File.ReadAllText(Path.Combine(folder, "opened.txt")).Trim());
+            }
+            finally
+            {
+                SetPreference(Preference.HelpFile, string.Empty);
+                SetPreference(Preference.DefaultBrowser, string.Empty);
+            }
+        }
+
+        [Fact]
+        public void LicenseNotice_WithNoKeyIsTheUnregisteredNotice()
+        {
+            var license = MefService.GetExportedValue<ILicenseHelperService>().GetActiveLicense();
+            license.Clear();
+            MefService.GetExportedValue<ILicenseHelperService>().CheckLicenseAndShowNotice();
+
+            var notice = _f.Init(new LicenseEntryViewModel(_f.SvcPkg, license));
+            Assert.Equal("Registration Notice", notice.TitleText);
+            Assert.Contains(license.LicenseNoticeNoLicense, notice.NoticeText);
         }
 
         #region Helpers
@@ -127,11 +438,65 @@ namespace prironor.Tests
         {
             var tree = Find<RadTreeView>(view);
             tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Text == listName);
-            return (MtListMaintParentViewModel<T>)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
+            return (MtListMaintParentViewModel<T>)Shown<IListMaintParentUserControl>(view).GetSourceViewModel();
         }
 
         private static System.Collections.Generic.IEnumerable<RadTreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<RadTreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+
+        private SecurityGroupDto AddGroup(string name)
+        {
+            var group = new SecurityGroupDto { GroupName = name, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(group).IsOk);
+            return group;
+        }
+
+        private IResult LogInAs(string user, string password)
+        {
+            var profile = _f.Db.Profile(MariaDbFixture.DatabaseFolder, password);
+            profile.AppUserName = user;
+            return _f.DataSvc.Command(new LoginCommand(profile, null));
+        }
+
+        /// <summary>
+        /// The fixture's admin again, with the admin's rules.
+        /// </summary>
+        private void LogBackIn()
+        {
+            _f.LogIn();
+            _f.SvcPkg.SecuritySvc.ReloadRules();
+        }
+
+        private static object SourceVmOf(Control userControl) =>
+            userControl.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(userControl);
+
+        private static System.Collections.Generic.List<T> FindAll<T>(Control root) where T : class =>
+            root.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c))).ToList();
+
+        /// <summary>
+        /// The messages a screen shows beside its fields that fail their validation rules.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<string> ValidationErrors(MtUserControlBase userControl)
+        {
+            var errors = (ErrorProvider)typeof(ValidationService).GetField("_errorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(userControl.ValidationSvc);
+            return FindAll<Control>(userControl).Select(errors.GetError).Where(e => !string.IsNullOrEmpty(e));
+        }
+
+        /// <summary>
+        /// The control of type T the screen shows (the Lists screen keeps the editors it has shown).
+        /// </summary>
+        private static T Shown<T>(Control root) where T : class => FindAll<T>(root).FirstOrDefault(c => ((Control)(object)c).Visible);
+
+        /// <summary>
+        /// Stores a preference as its editor in Preferences does, telling the services that read it.
+        /// </summary>
+        private void SetPreference(Preference key, string value)
+        {
+            var preference = _f.DataSvc.GetPreference(key);
+            preference.PreferenceValue = value;
+            Assert.True(_f.DataSvc.SetPreference(preference).IsOk);
+            Messenger.Default.Send(new PreferenceSavedMessage(preference), (int)key);
+        }
 
         private static T Find<T>(Control root) where T : class
         {

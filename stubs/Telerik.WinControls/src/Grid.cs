@@ -805,6 +805,9 @@ namespace Telerik.WinControls.UI
                 gridColumn.MinimumWidth = Math.Max(2, column.MinWidth);
                 gridColumn.FillWeight = Math.Max(1, column.Width);
                 if (column.Width > 0) gridColumn.Width = Math.Max(gridColumn.MinimumWidth, column.Width);
+                // A column with a maximum width keeps it when the columns fill the grid; the others
+                // share the rest.
+                if (column.MaxWidth > 0) gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 gridColumn.Visible = column.IsVisible;
                 gridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
                 gridColumn.DefaultCellStyle.Alignment = (DataGridViewContentAlignment)column.TextAlignment;
@@ -883,6 +886,8 @@ namespace Telerik.WinControls.UI
                 var rows = items != null ? items.Select(i => new GridViewRowInfo(this, i)).ToList() : _unboundRows.ToList();
                 rows = rows.Where(PassesFilters).ToList();
                 rows = Sort(rows);
+                // A grid whose columns are being made again shows its rows once it has columns.
+                if (InnerGrid.ColumnCount == 0) rows.Clear();
 
                 InnerGrid.SuspendLayout();
                 InnerGrid.Rows.Clear();
