@@ -1,5 +1,5 @@
 // Stand-in for the Telerik Reporting library (not available here): prints a report or renders it
-// to a document (text, CSV or HTML) without a viewer.
+// to a document (PDF, Excel, text, CSV or HTML) without a viewer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,7 +36,7 @@ namespace Telerik.Reporting.Processing
                 document.Print();
         }
 
-        /// <summary>Renders the report in the given format ("TXT", "CSV" or "HTML"); deviceInfo is not used.</summary>
+        /// <summary>Renders the report in the given format ("PDF", "XLSX", "TXT", "CSV" or "HTML"); deviceInfo is not used.</summary>
         public RenderingResult RenderReport(string format, ReportSource reportSource, Hashtable deviceInfo)
         {
             var report = ReportRenderer.GetReport(reportSource);
@@ -45,6 +45,16 @@ namespace Telerik.Reporting.Processing
             var result = new RenderingResult { DocumentName = string.IsNullOrEmpty(report.Name) ? "Report" : report.Name };
             switch ((format ?? string.Empty).ToUpperInvariant())
             {
+                case "PDF":
+                    result.DocumentBytes = PdfWriter.Write(report, rendered);
+                    result.MimeType = "application/pdf";
+                    result.Extension = "pdf";
+                    break;
+                case "XLSX":
+                    result.DocumentBytes = ExcelWriter.Write(report, rendered);
+                    result.MimeType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
+                    result.Extension = "xlsx";
+                    break;
                 case "TXT":
                     result.DocumentBytes = Encoding.UTF8.GetBytes(string.Join(Environment.NewLine, lines.Select(l => l.Text)));
                     result.MimeType = "text/plain";

@@ -247,13 +247,15 @@ namespace Telerik.Reporting.Processing
                 var y = top + item.Location.Y.Inches;
                 var column = (int)Math.Round(x * CharactersPerInch);
                 var width = Math.Max(1, (int)Math.Round(item.Width.Inches * CharactersPerInch));
-                var line = (int)Math.Round(y * LinesPerInch);
+                var line = (int)Math.Round(y * LinesPerInch, MidpointRounding.AwayFromZero);
                 switch (item)
                 {
                     case TextItemBase text:
                         var value = ExpressionEvaluator.EvaluateText(text.Value, context);
                         if (text is HtmlTextBox)
                             value = Regex.Replace(Regex.Replace(value, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", string.Empty);
+                        if (value.Length == 0)
+                            break; // an empty value takes no room on its line
                         placed.Add(new PlacedText { Line = line, Column = column, Width = width, Align = text.Style.TextAlign, Text = value });
                         break;
                     case Shape shape when shape.ShapeType is LineShape lineShape && lineShape.Direction == LineDirection.EW:

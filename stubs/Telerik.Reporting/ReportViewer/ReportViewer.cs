@@ -200,11 +200,12 @@ namespace Telerik.ReportViewer.WinForms
         {
             if (ReportSource == null)
                 return;
-            using (var dialog = new SaveFileDialog { Filter = "Text (*.txt)|*.txt|CSV (*.csv)|*.csv|Web page (*.html)|*.html", FileName = ReportRenderer.GetReport(ReportSource).Name })
+            var formats = new[] { "PDF", "XLSX", "TXT", "CSV", "HTML" };
+            using (var dialog = new SaveFileDialog { Filter = "PDF (*.pdf)|*.pdf|Excel (*.xlsx)|*.xlsx|Text (*.txt)|*.txt|CSV (*.csv)|*.csv|Web page (*.html)|*.html", FileName = ReportRenderer.GetReport(ReportSource).Name })
             {
                 if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
                     return;
-                var format = dialog.FilterIndex == 2 ? "CSV" : dialog.FilterIndex == 3 ? "HTML" : "TXT";
+                var format = formats[Math.Max(0, Math.Min(formats.Length, dialog.FilterIndex) - 1)];
                 var result = new ReportProcessor().RenderReport(format, ReportSource, null);
                 File.WriteAllBytes(dialog.FileName, result.DocumentBytes);
             }

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using prironor.Client.Reports.ViewModels;
+using prironor.Client.Reports.ViewModels.Settings;
+using prironor.Mef;
+using prironor.Shared.Base;
+using prironor.Shared.DTOs.Group;
+using prironor.Shared.DTOs.Members;
+using prironor.Shared.DTOs.Reports;
+using prironor.Shared.DTOs.ViewData;
+using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Interfaces.Services;
+using Telerik.Reporting;
+using Telerik.Reporting.Processing;
+using Telerik.ReportViewer.WinForms;
+using Xunit;
+
+namespace prironor.Tests
+{
+    /// <summary>
+    /// The Reports workspace's jobs through ReportsViewModel, the report factory and the settings and
+    /// user report view models as the client's MEF composition joins them, on the fixture's database.
+    /// </summary>
+    [Collection("Client")]
+    public class ReportsTests
+    {
+        private readonly ClientFixture _f;
+        private readonly ReportViewer _viewer = new ReportViewer();
+        private readonly ReportsViewModel _vm;
+
+        public ReportsTests(ClientFixture fixture)
+        {
+            _f = fixture;
+            _f.LogIn();
+            _f.Shown.Clear();
+            _vm = _f.Init(new ReportsViewModel(_f.SvcPkg, MefService.GetExportedValue<IReportFactory>(), _viewer));
+        }
+
+        private void Save<T>(T dto) where T : DtoBase, new()
+        {
+            IResult result = _f.DataSvc.Update(dto);
+            Assert.True(result.IsOk, result.Message + " " + result.Ex);
+        }
+
+        private ReportDto Report(string className) => _vm.ReportList.Single(r => r.ClassName == className);
+
+        /// <summary>Runs the report as the search's request does and gives its export in the format, as text.</summary>
+        private string Run(ReportDto report, string format = "TXT")
+        {
+            _vm.CurrentReport = report;
+            _vm.RunReportForCriteriaKey(Guid.NewGuid().ToString("N"), false);
+            Assert.True(_vm.IsReportLoaded && !_f.Shown.Any(), string.Join("\n", _f.Shown));
+            var document = new ReportProcessor().RenderReport(format, _viewer.ReportSource, null);
+            Assert.Equal(format.ToLowerInvariant(), document.Extension);
+            return Encoding.GetEncoding("iso-8859-1").GetString(document.DocumentBytes);
+        }
+
+        [Fact]
+        public void MemberList_OverThreeMembers_ExportsTheirNamesToPdf()
+        {
+            foreach (var name in new[] { "Ada Lovegood", "Brook Tanner", "Cyd Marsh" })
+            {
+                Save(new MemberDto { FirstName = name.Split(' ')[0], LastName = name.Split(' ')[1], StatusId = 1 });
+            }
+
+            var pdf = Run(Report("RptMemList"), "PDF");
+
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("(             Member List)", pdf);
+            Assert.Contains("Lovegood", pdf);
+            Assert.Contains("Tanner", pdf);
+            Assert.Contains("Marsh", pdf);
+            Assert.Contains("from members", MefService.GetExportedValue<IReportFactory>().GetReportSpyData().SelectStmt);
+        }
+
+        /// <summary>
+        /// Every report of a new database's catalogue is built from its class with its settings and
+        /// its statement runs, over a record of each kind.
+        /// </summary>
+        [Fact]
+        public void EveryCatalogueReport_BuildsWithItsSettingsAndRuns()
+        {
+            var db = MariaDbFixture.DatabaseFolder;
+            foreach (var sql in new[]
+            {
+                $"insert into {db}.members (fname, lname, display_id, status_id) values ('Dora', 'Seed', 'S-1', 1)",
+                $"insert into {db}.clubs (clubname) values ('Seed Club')",
+                $"insert into {db}.sys_address (record_id, workspace_type_id, address, current_ind) select max(id), 1, '1 Seed Road', 'Y' from {db}.members",
+                $"insert into {db}.sys_address (record_id, workspace_type_id, address, current_ind) select max(id), 2, '2 Club Lane', 'Y' from {db}.clubs",
+                $"insert into {db}.postings (posting_type_id, date_posted, amount, member_id) select 1, '2024-02-01', 25, max(id) from {db}.members",
+                $"insert into {db}.postings (posting_type_id, date_posted, amount, group_id) select 1, '2024-02-01', 40, max(id) from {db}.clubs",
+                $"insert into {db}.e_activity (act_name) values ('Seed Walk')",
+                $"insert into {db}.act_attendance (attend_act_id, attend_member_id) select (select max(id) from {db}.e_activity), max(id) from {db}.members",
+                $"insert into {db}.todo (record_type, description, due_date, assigned_user_id) values (3, 'Seed the reports', curdate(), 1)"
+            })
+            {
+                _f.Sql(sql);
+            }
+            var expected = new Dictionary<int, string> { { 104, "Seed" }, { 105, "Seed Club" }, { 106, "Seed Walk" } };
+
+            var failed = new List<string>();
+            foreach (var report in _vm.ReportList.Where(r => r.IsSystemReport).ToList())
+            {
+                try
+                {
+                    var text = Run(report);
+                    if (expected.TryGetValue(report.WorkspaceTypeId, out var name) && report.ClassName != "RptMemStats" && !text.Contains(name))
+                    {
+                        failed.Add(report.ClassName + " shows no " + name);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failed.Add(report.ClassName + ": " + ex.GetBaseException().Message);
+                    _f.Shown.Clear();
+                }
+            }
+
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+            Assert.Contains("Seed the reports", Run(Report("RptGenToDoList")));
+        }
+
+        [Fact]
+        public void MemberSummary_GroupsTurnedOffOnItsSettingsScreen_AreLeftOut()
+        {
+            var member = new MemberDto { FirstName = "Gus", LastName = "Grouper", StatusId = 1 };
+            Save(member);
+            var group = new GroupDto { GroupName = "Chess Circle" };
+            Save(group);
+            Save(new MemberGroupRelDto { MemberId = member.MemberId, ClubId = group.GroupId, RelStartDate = DateTime.Today });
+            var report = Report("RptMemSummary");
+            Assert.Contains("Chess Circle", Run(report));
+
+            var settings = _f.Init(new MemberSummaryViewModel(_f.SvcPkg, report));
+            settings.MaintDto.ShowGroups = false;
+            Assert.True(settings.SaveChanges());
+
+            Assert.DoesNotContain("Chess Circle", Run(report));
+            Assert.False(_f.Init(new MemberSummaryViewModel(_f.SvcPkg, report)).MaintDto.ShowGroups);
+        }
+
+        [Fact]
+        public void Favorites_AreAddedAndRemovedOnTheChooseReportDialog()
+        {
+            var choose = _f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null)));
+            var waiver = choose.ActivityReportsList.Single(r => r.ClassName == "RptActLiabilityWaiver");
+            choose.ListSelectionChanged(new List<ReportDto> { waiver });
+
+            choose.SetFavorite();
+            Assert.Contains(_f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null))).FavoritesList, r => r.ReportId == waiver.ReportId);
+
+            choose.SetFavorite();
+            Assert.DoesNotContain(_f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null))).FavoritesList, r => r.ReportId == waiver.ReportId);
+        }
+
+        [Fact]
+        public void Margins_SavedForAReport_ApplyToItsNextRunUntilReset()
+        {
+            var factory = MefService.GetExportedValue<IReportFactory>();
+            var report = Report("RptMemNameIdList");
+            var rpt = (Report)factory.CreateReport(report, null).ReportDocument;
+            var margins = factory.GetActiveMarginSettings();
+            margins.MarginLeft = 1.5;
+
+            Assert.True(factory.SetActiveMarginSettings(margins, rpt).IsOk);
+            var again = (Report)factory.CreateReport(report, null).ReportDocument;
+            Assert.Equal(1.5, again.PageSettings.Margins.Left.Value, 3);
+
+            Assert.True(factory.ResetMarginsToDefault(factory.GetActiveMarginSettings(), again).IsOk);
+            Assert.Equal(0.25, ((Report)factory.CreateReport(report, null).ReportDocument).PageSettings.Margins.Left.Value, 3);
+        }
+    }
+}
