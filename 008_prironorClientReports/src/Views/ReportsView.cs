@@ -27,6 +27,8 @@ namespace prironor.Client.Reports.Views
             // The caption tracks whichever report was last loaded; each loaded-state message
             // replaces the whole title.
             Messenger.Default.Register<ReportLoadedStateMessage>(this, ProcessReportLoadedStateMessage);
+            // The form sees the keys first, whichever control has the focus.
+            KeyPreview = true;
             KeyDown += ReportsView_KeyDown;
         }
 
@@ -65,14 +67,14 @@ namespace prironor.Client.Reports.Views
         private void ReportsView_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+Shift+F12 opens report inspection; Ctrl+Shift+B broadcasts a detail-border
-            // toggle on the Reports token to all listeners.
+            // toggle on the token the report viewer's commands use.
             if (e.Control && e.Shift && e.KeyCode == Keys.F12)
             {
                 ucMain.ReportSpy();
             } 
             else if (e.Control && e.Shift && e.KeyCode == Keys.B)
             {
-                Messenger.Default.Send(new ActionShowDetailBordersMessage(), MessageToken.Reports);
+                Messenger.Default.Send(new ActionShowDetailBordersMessage(), MessageToken.CommandsPreview);
             }
         }
     }

@@ -132,6 +132,8 @@ namespace Telerik.Reporting.Processing
                     var rowContext = context.ForRow(row);
                     rowContext.ScopeRows = rows;
                     output.AddRange(RenderSection(report, detail, rowContext));
+                    if (detail.Style.BorderStyle.Default != BorderType.None)
+                        output.Add(new RenderedLine { Text = new string('-', (int)Math.Round(report.Width.Inches * CharactersPerInch)) }); // the detail's border
                 }
                 return;
             }
