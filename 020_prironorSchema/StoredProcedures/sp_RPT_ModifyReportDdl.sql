@@ -4,6 +4,11 @@ BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;
   IF pvAction = 1 THEN
+    -- A run of a report saves its statements from the first on: the statements saved under the
+    -- same criteria key by an earlier run (a reload, another report on the same search) go.
+    IF `pvseq` = 1 THEN
+      DELETE FROM `rpt_report_ddl` WHERE `criteria_key` = `pvcriteria_key`;
+    END IF;
     INSERT INTO `rpt_report_ddl` (`criteria_key`, `seq`, `union_type`, `select_stmt`, `from_stmt`, `where_stmt`, `group_by_stmt`, `order_by_stmt`, `protected_ind`) VALUES (`pvcriteria_key`, `pvseq`, `pvunion_type`, `pvselect_stmt`, `pvfrom_stmt`, `pvwhere_stmt`, `pvgroup_by_stmt`, `pvorder_by_stmt`, `pvprotected_ind`);
     SET vId = LAST_INSERT_ID();
   ELSEIF pvAction = 2 THEN

@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using prironor.Client.Members.ViewModels;
 using prironor.Client.Reports.ViewModels;
 using prironor.Client.Reports.ViewModels.Settings;
+using prironor.Enum;
 using prironor.Mef;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Members;
@@ -12,6 +15,7 @@ using prironor.Shared.DTOs.Reports;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Messages;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Telerik.ReportViewer.WinForms;
@@ -46,11 +50,17 @@ namespace prironor.Tests
 
         private ReportDto Report(string className) => _vm.ReportList.Single(r => r.ClassName == className);
 
-        /// <summary>Runs the report as the search's request does and gives its export in the format, as text.</summary>
-        private string Run(ReportDto report, string format = "TXT")
+        /// <summary>Runs the report for the search staged under the key (by default, one that selects every record) and gives its text.</summary>
+        private string Run(ReportDto report, string criteriaKey = null)
         {
             _vm.CurrentReport = report;
-            _vm.RunReportForCriteriaKey(Guid.NewGuid().ToString("N"), false);
+            _vm.RunReportForCriteriaKey(criteriaKey ?? Guid.NewGuid().ToString("N"), false);
+            return Export("TXT");
+        }
+
+        /// <summary>The shown report exported in the format, as text.</summary>
+        private string Export(string format)
+        {
             Assert.True(_vm.IsReportLoaded && !_f.Shown.Any(), string.Join("\n", _f.Shown));
             var document = new ReportProcessor().RenderReport(format, _viewer.ReportSource, null);
             Assert.Equal(format.ToLowerInvariant(), document.Extension);
@@ -58,26 +68,44 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void MemberList_OverThreeMembers_ExportsTheirNamesToPdf()
+        public void MemberList_OverThreeMembersTheSearchSelects_ExportsTheirNamesToPdf()
         {
-            foreach (var name in new[] { "Ada Lovegood", "Brook Tanner", "Cyd Marsh" })
+            foreach (var name in new[] { "Ada Lovegood", "Brook Tanner", "Cyd Marsh", "Dee Outsider" })
             {
-                Save(new MemberDto { FirstName = name.Split(' ')[0], LastName = name.Split(' ')[1], StatusId = 1 });
+                var company = name.StartsWith("Dee") ? "Elsewhere" : "Reportco";
+                Save(new MemberDto { FirstName = name.Split(' ')[0], LastName = name.Split(' ')[1], CompanyName = company, StatusId = 1 });
             }
+            _vm.CurrentReport = Report("RptMemList");
+            string criteriaKey = null;
+            Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, WorkspaceTypeEnum.MemberReports, m => criteriaKey = m.SearchRequest.CriteriaKey);
+            var search = _f.Init(new MembershipListSearchBasicViewModel(_f.SvcPkg, MefService.GetExportedValue<ISearchCriteriaService>(),
+                new ViewDataReportSettingsDto(_vm.CurrentReport)));
+            search.CompanyName = "Reportco";
+            search.Search(true);
+            Messenger.Default.Unregister(this);
 
-            var pdf = Run(Report("RptMemList"), "PDF");
+            _vm.RunReportForCriteriaKey(criteriaKey, false);
+            var pdf = Export("PDF");
 
             Assert.StartsWith("%PDF", pdf);
             Assert.Contains("(             Member List)", pdf);
             Assert.Contains("Lovegood", pdf);
             Assert.Contains("Tanner", pdf);
             Assert.Contains("Marsh", pdf);
+            Assert.DoesNotContain("Outsider", pdf);
             Assert.Contains("from members", MefService.GetExportedValue<IReportFactory>().GetReportSpyData().SelectStmt);
+
+            // Reload builds it again for the same search.
+            _vm.ReloadReport();
+            var reloaded = Export("TXT");
+            Assert.Contains("Marsh", reloaded);
+            Assert.DoesNotContain("Outsider", reloaded);
         }
 
         /// <summary>
         /// Every report of a new database's catalogue is built from its class with its settings and
-        /// its statement runs, over a record of each kind.
+        /// its statement runs, over a record of each kind, with a search on the members' last name
+        /// (which restricts nothing where the report's records are not members).
         /// </summary>
         [Fact]
         public void EveryCatalogueReport_BuildsWithItsSettingsAndRuns()
@@ -87,6 +115,7 @@ namespace prironor.Tests
             {
                 $"insert into {db}.members (fname, lname, display_id, status_id) values ('Dora', 'Seed', 'S-1', 1)",
                 $"insert into {db}.clubs (clubname) values ('Seed Club')",
+                $"insert into {db}.mem_club_rel (club_id, member_id) select (select max(id) from {db}.clubs), max(id) from {db}.members",
                 $"insert into {db}.sys_address (record_id, workspace_type_id, address, current_ind) select max(id), 1, '1 Seed Road', 'Y' from {db}.members",
                 $"insert into {db}.sys_address (record_id, workspace_type_id, address, current_ind) select max(id), 2, '2 Club Lane', 'Y' from {db}.clubs",
                 $"insert into {db}.postings (posting_type_id, date_posted, amount, member_id) select 1, '2024-02-01', 25, max(id) from {db}.members",
@@ -98,6 +127,8 @@ namespace prironor.Tests
             {
                 _f.Sql(sql);
             }
+            var key = Guid.NewGuid().ToString("N");
+            _f.Sql($"insert into {db}.sys_user_criteria (CriteriaKey, ColumnId, Sequence, Operator, DataValue) select '{key}', min(id), 1, 'LIKE', 'Se%' from {db}.sys_column_meta_data where tname = 'members' and cname = 'lname'");
             var expected = new Dictionary<int, string> { { 104, "Seed" }, { 105, "Seed Club" }, { 106, "Seed Walk" } };
 
             var failed = new List<string>();
@@ -105,7 +136,7 @@ namespace prironor.Tests
             {
                 try
                 {
-                    var text = Run(report);
+                    var text = Run(report, key);
                     if (expected.TryGetValue(report.WorkspaceTypeId, out var name) && report.ClassName != "RptMemStats" && !text.Contains(name))
                     {
                         failed.Add(report.ClassName + " shows no " + name);
