@@ -6,13 +6,13 @@ namespace prironor.Enum
     /// </summary>
     public enum ReportTypes
     {
-        MultilineCustomUser = (int)ReportTypeEnum.Report,
+        MultilineCustomUser = (int)ReportTypeEnum.Roster,
         BusinessCardUser = (int)ReportTypeEnum.BusinessCard,
         PhotoCardUser = (int)ReportTypeEnum.PhotoCard,
         LabelCustomUser = (int)ReportTypeEnum.Label,
         PostCardUser = (int)ReportTypeEnum.PostCard,
         LogoCardUser = (int)ReportTypeEnum.LogoCard,
-        FolderCustomUser = (int)ReportTypeEnum.Roster,
+        FolderCustomUser = (int)ReportTypeEnum.Report,
         GenericReturnAddress = (int)ReportTypeEnum.AddressGeneral
     }
 }

@@ -20,7 +20,7 @@ INSERT INTO `rpt_report` (`id`, `report_name`, `active_title`, `report_type_id`,
   (15, 'Activity Detail', 'Activity Detail', 1, 106, 1, 'RptActDetail', 'Y', 'N', 'N', 'N', 'RptSetActDetail'),
   (16, 'Activity Statistics by Gender', 'Activity Statistics by Gender', 1, 106, 1, 'RptActStatsByGender', 'Y', 'N', 'N', 'N', 'RptSetActStatsByGender'),
   (17, 'Liability Waiver', 'Liability Waiver', 1, 106, 1, 'RptActLiabilityWaiver', 'Y', 'N', 'N', 'N', 'RptSetLiabilityWaiver'),
-  (18, 'Return Address Labels', 'Return Address Labels', 11, 107, 1, 'RptGenReturnAddress', 'Y', 'N', 'N', 'N', 'RptSetFormat'),
+  (18, 'Return Address Labels', 'Return Address Labels', 5, 107, 1, 'RptGenReturnAddress', 'Y', 'N', 'N', 'N', 'RptSetFormat'),
   (19, 'To-Do List', 'To-Do List', 1, 107, 1, 'RptGenToDoList', 'Y', 'N', 'N', 'N', 'RptToDoList'),
   (20, 'My To-Do List', 'My To-Do List', 1, 107, 1, 'RptGenToDoUser', 'Y', 'N', 'N', 'N', 'RptToDoList');
 

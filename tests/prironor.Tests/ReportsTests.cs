@@ -13,6 +13,7 @@ using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.DTOs.ViewData;
+using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
@@ -201,6 +202,73 @@ namespace prironor.Tests
 
             Assert.True(factory.ResetMarginsToDefault(factory.GetActiveMarginSettings(), again).IsOk);
             Assert.Equal(0.25, ((Report)factory.CreateReport(report, null).ReportDocument).PageSettings.Margins.Left.Value, 3);
+        }
+
+        /// <summary>
+        /// A new user report on the user report list, with its columns picked from their areas on
+        /// the columns screen, saved.
+        /// </summary>
+        private (UdfReportListParentViewModel list, UdfReportListChildViewModel edit) NewUserReport(string name, params string[] fields)
+        {
+            var list = _f.Init(new UdfReportListParentViewModel(_f.SvcPkg, MefService.GetExportedValue<IDirectoryService>(), null));
+            var edit = _f.Init(new UdfReportListChildViewModel(_f.SvcPkg));
+            list.SetChildViewModelReference(edit);
+            edit.SetParentViewModelReference(list);
+            list.AddRecord();
+            edit.RecordToEdit.ReportName = name;
+            edit.SelectedReportType = edit.ReportTypeList.Single(t => t.DataValueProperty == (int)UdfReportTypesEnum.List);
+            edit.SelectedReportWorkspaceType = edit.ReportWorkspaceTypeList.Single(t => t.DataValueProperty == (int)WorkspaceTypeEnum.MemberReports);
+
+            var columnList = _f.Init(new UdfColumnsParentViewModel(_f.SvcPkg, edit.RecordToEdit));
+            var column = _f.Init(new UdfColumnsChildViewModel(_f.SvcPkg, edit.RecordToEdit));
+            columnList.SetChildViewModelReference(column);
+            column.SetParentViewModelReference(columnList);
+            foreach (var field in fields)
+            {
+                columnList.AddRecord();
+                column.SelectedFieldArea = column.FieldAreaList.First(a => a.AssociatedColumnDtos.Any(c => c.ColumnName == field));
+                column.SelectedField = column.FieldList.First(c => c.ColumnName == field);
+                Assert.True(column.SaveChanges());
+            }
+            Assert.True(edit.SaveChanges(), string.Join("\n", _f.Shown));
+            _vm.RefreshReportList();
+            return (list, edit);
+        }
+
+        [Fact]
+        public void UserReport_BuiltWithTwoColumns_ShowsThoseColumnsOfEachMember()
+        {
+            Save(new MemberDto { FirstName = "Uma", LastName = "Udfson", CompanyName = "Udf Works", StatusId = 1 });
+
+            NewUserReport("Names and companies", "lname", "company_name");
+            var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and companies"));
+
+            Assert.Contains("Last Name", text);
+            Assert.Contains("Company", text);
+            Assert.Contains(text.Split('\n'), l => l.Contains("Udfson") && l.Contains("Udf Works"));
+        }
+
+        [Fact]
+        public void UserReport_CopiedWithItsColumnsAndDeleted()
+        {
+            Save(new MemberDto { FirstName = "Cal", LastName = "Copyer", Email = "cal@example.org", StatusId = 1 });
+            var (list, edit) = NewUserReport("E-mail list", "email");
+
+            list.CopyRecord();
+            edit.RecordToEdit.ReportName = "E-mail list copy";
+            Assert.True(edit.SaveChanges(), string.Join("\n", _f.Shown));
+            _vm.RefreshReportList();
+            var copy = _vm.ReportList.Single(r => r.ReportName == "E-mail list copy");
+            var copiedColumn = Assert.Single(_f.DataSvc.GetCollection<UserReportColumnDto>(copy.ReportId));
+            Assert.Equal("members.email", copiedColumn.TableColumnName);
+            Assert.Contains("cal@example.org", Run(copy));
+
+            list.ListSelectionChanged(new List<IDto> { list.RecordList.Single(r => r.ReportId == copy.ReportId) });
+            _f.AnswerYes = true;
+            list.DeleteRecord();
+            _vm.RefreshReportList();
+            Assert.DoesNotContain(_vm.ReportList, r => r.ReportId == copy.ReportId);
+            Assert.Contains(_vm.ReportList, r => r.ReportName == "E-mail list");
         }
     }
 }
