@@ -210,7 +210,7 @@ namespace prironor.Tests
         /// </summary>
         private (UdfReportListParentViewModel list, UdfReportListChildViewModel edit) NewUserReport(string name, params string[] fields)
         {
-            var list = _f.Init(new UdfReportListParentViewModel(_f.SvcPkg, MefService.GetExportedValue<IDirectoryService>(), null));
+            var list = _f.Init(new UdfReportListParentViewModel(_f.SvcPkg, MefService.GetExportedValue<IDirectoryService>(), MefService.GetExportedValue<IExportService>()));
             var edit = _f.Init(new UdfReportListChildViewModel(_f.SvcPkg));
             list.SetChildViewModelReference(edit);
             edit.SetParentViewModelReference(list);
@@ -230,6 +230,11 @@ namespace prironor.Tests
                 column.SelectedField = column.FieldList.First(c => c.ColumnName == field);
                 Assert.True(column.SaveChanges());
             }
+            // The first column edited again: its width.
+            columnList.ListSelectionChanged(new List<IDto> { columnList.RecordList[0] });
+            columnList.EditRecord();
+            column.RecordToEdit.ColumnWidth = 2.5;
+            Assert.True(column.SaveChanges());
             Assert.True(edit.SaveChanges(), string.Join("\n", _f.Shown));
             _vm.RefreshReportList();
             return (list, edit);
@@ -240,9 +245,11 @@ namespace prironor.Tests
         {
             Save(new MemberDto { FirstName = "Uma", LastName = "Udfson", CompanyName = "Udf Works", StatusId = 1 });
 
-            NewUserReport("Names and companies", "lname", "company_name");
+            var (_, edit) = NewUserReport("Names and companies", "lname", "company_name");
             var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and companies"));
 
+            Assert.Equal(new[] { "Last Name", "Company" }, edit.RecordToEdit.ColumnList.Select(c => c.HeadingName));
+            Assert.Equal(2.5, edit.RecordToEdit.ColumnList[0].ColumnWidth, 3);
             Assert.Contains("Last Name", text);
             Assert.Contains("Company", text);
             Assert.Contains(text.Split('\n'), l => l.Contains("Udfson") && l.Contains("Udf Works"));

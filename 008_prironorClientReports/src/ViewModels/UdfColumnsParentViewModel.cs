@@ -48,6 +48,8 @@ namespace prironor.Client.Reports.ViewModels
             // The copy goes after the current last column, e.g. orders 1..4 give 5.
             copy.ColumnOrder = GetMaxColumnOrder() + 1;
             copy.IsLinkedToDatabase = false;
+            // A copy is a new row: it must not find its source in the report's column list.
+            copy.PlaceholderGuid = System.Guid.NewGuid();
             copy.HeadingName = "*" + copy.HeadingName;
             return copy;
         }

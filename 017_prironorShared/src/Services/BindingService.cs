@@ -129,6 +129,10 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
+            // Mono keeps a removed binding listening to its control, so it would go on writing
+            // the control's value to its old source: it is made one-way first.
+            foreach (Binding binding in control.DataBindings)
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             control.DataBindings.Clear();
         }
 
@@ -176,7 +180,7 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                if (control == null || control.IsDisposed) return;
+                if (control == null || control.IsDisposed || control.DataBindings[binding.PropertyName] != binding) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the

@@ -223,6 +223,7 @@ namespace Telerik.WinControls.UI
             _tabStrip = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false, Padding = new Padding(2, 2, 2, 0) };
             Controls.Add(_content);
             Controls.Add(_tabStrip);
+            Dock = DockStyle.Top; // as Telerik's ribbon: a form's other docked controls and MDI windows start below it
         }
 
         public RadRibbonBarElement RibbonBarElement { get; }

@@ -33,6 +33,9 @@ namespace prironor.Client.Common.Ribbon.Reports
             // CanPrintThroughRibbonButtons gates only this setup button. The print and preview
             // buttons use EmptyKey instead.
             Initialize(settings);
+            // Nothing is selected in the report viewer, so the button is not left waiting for a row
+            // selection.
+            MenuItem.Enabled = true;
         }
     }
 }

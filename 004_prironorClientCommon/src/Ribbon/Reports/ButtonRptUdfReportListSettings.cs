@@ -35,6 +35,9 @@ namespace prironor.Client.Common.Ribbon.Reports
             // This button registers for no loaded-state message, so it stays usable even when no
             // report is open.
             Initialize(settings);
+            // Nothing is selected in the report viewer, so the button is not left waiting for a row
+            // selection.
+            MenuItem.Enabled = true;
         }
     }
 }

@@ -354,12 +354,13 @@ namespace prironor.Shared.DTOs.Reports
 
         /// <summary>
         /// Tells rows apart before they have an id, for example while they are moved in the grid;
-        /// not a column.
+        /// a clone keeps it, so an edited clone finds its row in the list it came from; not a
+        /// column.
         /// </summary>
         [Browsable(false)]
         [XmlIgnore]
         [JsonIgnore]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
 
         [Browsable(false)]
         public bool IsTextData => ColumnDisplayTypeId == (int)ColumnDisplayTypeEnum.Text;
