@@ -6,13 +6,15 @@ BEGIN
   -- report's workspace (104 members, 105 groups, 106 activities). A catalogue table that has the
   -- record's key (member_id, club_id, act_id) is joined on it, its current row only where it keeps
   -- one; a list table the base table points to (lst_system_list_column) is joined on that column.
+  -- A post card also gives its return address (return_address).
   -- A column of any other table comes back NULL. Sort levels give the order.
   DECLARE vWs INT;
+  DECLARE vType INT;
   DECLARE vBase VARCHAR(64);
   DECLARE vKey VARCHAR(64);
   DECLARE vFrom TEXT;
   SET SESSION group_concat_max_len = 1000000;
-  SELECT `workspace_type_id` INTO vWs FROM `rpt_user_report` WHERE `id` = `pvReport_Id`;
+  SELECT `workspace_type_id`, `report_type_id` INTO vWs, vType FROM `rpt_user_report` WHERE `id` = `pvReport_Id`;
   SET vBase = CASE WHEN vWs IN (2, 105) THEN 'clubs' WHEN vWs IN (3, 106) THEN 'e_activity' ELSE 'members' END;
   SET vKey = CASE vBase WHEN 'clubs' THEN 'club_id' WHEN 'e_activity' THEN 'act_id' ELSE 'member_id' END;
 
@@ -41,7 +43,9 @@ BEGIN
   SELECT CONCAT('select `', vBase, '`.`id` AS `record_id`',
                 IFNULL(GROUP_CONCAT(CONCAT(', ', IF(t.`join_clause` IS NOT NULL AND i.`column_name` IS NOT NULL, CONCAT('`', m.`tname`, '`.`', m.`cname`, '`'), 'NULL'),
                                            ' AS `', m.`tname`, '_', m.`cname`, '`')
-                                    ORDER BY c.`column_level`, c.`column_order`, c.`id` SEPARATOR ''), '')) AS `select_stmt`,
+                                    ORDER BY c.`column_level`, c.`column_order`, c.`id` SEPARATOR ''), ''),
+                -- A post card (ReportTypeEnum 5) prints the return address beside its fields.
+                IF(vType = 5, ', fn_GetReportReturnAddress() AS `return_address`', '')) AS `select_stmt`,
          vFrom AS `from_stmt`,
          CONCAT('order by ', IFNULL(GROUP_CONCAT(IF(c.`sort_level_id` > 0 AND t.`join_clause` IS NOT NULL AND i.`column_name` IS NOT NULL,
                                                     CONCAT('`', m.`tname`, '`.`', m.`cname`, '`', IF(c.`sort_descending_ind` = 'Y', ' desc', '')), NULL)

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using prironor.Client.Members.ViewModels;
+using prironor.Client.Reports.UserControls;
 using prironor.Client.Reports.ViewModels;
 using prironor.Client.Reports.ViewModels.Settings;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
+using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Reports;
@@ -17,6 +19,7 @@ using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
+using prironor.Shared.UserControls;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Telerik.ReportViewer.WinForms;
@@ -94,6 +97,7 @@ namespace prironor.Tests
             Assert.Contains("Tanner", pdf);
             Assert.Contains("Marsh", pdf);
             Assert.DoesNotContain("Outsider", pdf);
+            Assert.StartsWith("PK", Export("XLSX"));
             Assert.Contains("from members", MefService.GetExportedValue<IReportFactory>().GetReportSpyData().SelectStmt);
 
             // Reload builds it again for the same search.
@@ -246,6 +250,18 @@ namespace prironor.Tests
             Save(new MemberDto { FirstName = "Uma", LastName = "Udfson", CompanyName = "Udf Works", StatusId = 1 });
 
             var (_, edit) = NewUserReport("Names and companies", "lname", "company_name");
+            // The layout preview shows the columns with sample values.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var preview = new UdfReportPreviewUserControl();
+                form.Controls.Add(preview);
+                form.Show();
+                var shown = preview.Initialize(new ViewDataTDto<UserReportDto>(edit.RecordToEdit), new SaveCloseUserControl());
+                Assert.True(shown.IsOk, shown.Message + " " + shown.Ex);
+                var grid = form.Controls.Find("gvMain", true).OfType<MtGrid>().Single();
+                Assert.Equal(new[] { "Company", "Last Name" }, grid.Columns.Select(c => c.HeaderText).OrderBy(h => h));
+            }
+
             var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and companies"));
 
             Assert.Equal(new[] { "Last Name", "Company" }, edit.RecordToEdit.ColumnList.Select(c => c.HeadingName));

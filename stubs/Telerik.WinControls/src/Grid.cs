@@ -881,6 +881,7 @@ namespace Telerik.WinControls.UI
                 var rows = items != null ? items.Select(i => new GridViewRowInfo(this, i)).ToList() : _unboundRows.ToList();
                 rows = rows.Where(PassesFilters).ToList();
                 rows = Sort(rows);
+                if (InnerGrid.Columns.Count == 0) rows.Clear(); // the inner grid takes no rows until it has columns again
 
                 InnerGrid.SuspendLayout();
                 InnerGrid.Rows.Clear();
