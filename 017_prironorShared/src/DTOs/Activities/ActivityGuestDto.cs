@@ -123,6 +123,6 @@ namespace prironor.Shared.DTOs.Activities
         public bool IsDeleted { get; set; }
 
         [Browsable(false)]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
     }
 }

@@ -51,7 +51,7 @@ namespace prironor.Shared.DTOs.Activities
         }
 
         [Browsable(false)]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
     }
 }
 

@@ -82,6 +82,6 @@ namespace prironor.Shared.DTOs.General
 
         public bool IsDeleted { get; set; }
 
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
     }
 }

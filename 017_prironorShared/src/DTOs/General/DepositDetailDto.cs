@@ -134,6 +134,6 @@ namespace prironor.Shared.DTOs.General
         public bool IsDeleted { get; set; }
 
         [Browsable(false)]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
     }
 }

@@ -88,7 +88,7 @@ namespace prironor.Shared.DTOs.Picklists
         [Browsable(false)]
         [XmlIgnore]
         [JsonIgnore]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
 
         #region IComboBoxStringDto Members
 

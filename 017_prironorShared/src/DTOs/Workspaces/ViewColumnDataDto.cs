@@ -287,7 +287,7 @@ namespace prironor.Shared.DTOs.Workspaces
         [Browsable(false)]
         [XmlIgnore]
         [JsonIgnore]
-        public Guid PlaceholderGuid { get; } = Guid.NewGuid();
+        public Guid PlaceholderGuid { get; set; } = Guid.NewGuid();
 
         [Browsable(false)]
         public bool IsPrePostTextEnabled => ColumnTypeId == (int)WindowFieldTypeEnum.Text;
