@@ -3,7 +3,6 @@ namespace prironor.Shared.Services
     #region [ Using ]
 
     using System;
-    using System.Linq;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Drawing;
@@ -185,7 +184,7 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                if (control == null || control.IsDisposed || !control.DataBindings.Cast<Binding>().Contains(binding)) return;
+                if (control == null || control.IsDisposed || control.DataBindings[binding.PropertyName] != binding) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the
