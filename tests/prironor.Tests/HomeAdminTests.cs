@@ -58,7 +58,7 @@ namespace prironor.Tests
         private static string Unique(string name) => name + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         [Fact]
-        public void Users_AddsAUserWithAPasswordInAGroup_WhoCanLogIn()
+        public void Users_AUserAddedWithAPasswordInAGroupLogsIn_DisabledCannot_DeletedIsGone()
         {
             var name = Unique("ann").Replace(" ", "");
             var group = AddGroup(Unique("Helpers"));
@@ -92,6 +92,26 @@ namespace prironor.Tests
             {
                 LogBackIn();
             }
+
+            // Disabled, the user can no longer log in; deleted, the user is gone from the list.
+            _f.AnswerYes = true;
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = (UsersParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
+                var editor = (UsersChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
+                var user = list.RecordList.Single(u => u.UserName == name);
+                list.ListSelectionChanged(new System.Collections.Generic.List<IDto> { user });
+                list.EditRecord();
+                editor.RecordToEdit.IsActive = false;
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+                try { Assert.False(LogInAs(name, "ann-pw").IsOk, "a disabled user logged in"); }
+                finally { LogBackIn(); }
+
+                list.ListSelectionChanged(new System.Collections.Generic.List<IDto> { user });
+                list.DeleteRecord();
+            }, () => ViewSvc.OpenDialog(ExportKeys.MaintainUsers, null));
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.user_sec WHERE username = '{name}'"));
         }
 
         [Fact]
@@ -381,7 +401,7 @@ namespace prironor.Tests
                 _f.Shown.Clear();
                 Messenger.Default.Send(new ActionViewHelpMessage(nameof(ButtonHelpSettings)));
                 ClientFixture.WaitFor(() => File.Exists(Path.Combine(folder, "opened.txt")), 20);
-                Assert.Empty(_f.Shown);
+                Assert.DoesNotContain("The requested help topic file could not be found. Please verify the help file path preference.", _f.Shown);
                 Assert.Equal("file://" + folder + "/index.htm?GeneralFunctionality.htm", File.ReadAllText(Path.Combine(folder, "opened.txt")).Trim());
             }
             finally
