@@ -35,10 +35,12 @@ namespace prironor.Shared.CustomControls
             // DataBindingComplete, so these two cover every change of the row count.
             SelectionChanged += (s, e) => CheckRowCount();
             DataBindingComplete += (s, e) => CheckRowCount();
-            // Buttons bind their Enabled to the selection flags below, so these are read again
-            // after each selection change.
+            // The list buttons bind their Enabled to the selection properties below, so a new
+            // selection tells the bindings that those properties changed.
             SelectionChanged += (s, e) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         #region Properties
 
@@ -68,8 +70,6 @@ namespace prironor.Shared.CustomControls
         /// Raised when the number of rows shown changes, including to zero.
         /// </summary>
         public event EventHandler<GridRowCountEventArgs> OnRowCountChanged;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
 

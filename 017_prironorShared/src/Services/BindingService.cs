@@ -7,7 +7,6 @@ namespace prironor.Shared.Services
     using System.ComponentModel.DataAnnotations;
     using System.Drawing;
     using System.Windows.Forms;
-    using System.Linq;
     using System.Linq.Expressions;
     using System.Reflection;
     using CustomControls;
@@ -130,13 +129,14 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
-            // Mono's Binding keeps writing the control's changes to its source after it is
-            // removed, so a removed binding is first set to write nothing.
+            // Mono keeps a removed binding hooked to its control's change events, so it would go on
+            // writing what the control shows into its old source (the record shown before): it is
+            // set to move no value either way before it goes.
             foreach (Binding binding in control.DataBindings)
             {
                 binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
             }
-
             control.DataBindings.Clear();
         }
 
@@ -184,8 +184,7 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                // A removed binding no longer shows its source.
-                if (control == null || control.IsDisposed || !control.DataBindings.Cast<Binding>().Contains(binding)) return;
+                if (control == null || control.IsDisposed || control.DataBindings[binding.PropertyName] != binding) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the
