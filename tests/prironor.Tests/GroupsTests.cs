@@ -151,9 +151,18 @@ namespace prironor.Tests
                 SaveButton(view).PerformClick();
             });
 
+            // A stored posting edited on the Dues tab keeps its amount.
+            WhileOpenGroup(group, view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.GroupDues);
+                FindI<IListMaintParentUserControl>(tab).GetSourceViewModel().EditRecord();
+                ((GroupPostingDto)FindI<IListMaintChildUserControl>(tab).GetSourceViewModel().GetActiveRecord()).Comments = "Paid late";
+                SaveButton(view).PerformClick();
+            });
+
             Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
             Assert.Equal("Ms Tabs", Db($"SELECT contactname FROM {{db}}.clubs WHERE id = {group.GroupId}"));
-            Assert.Equal(-30m, _f.DataSvc.GetCollection<GroupPostingDto>(group.GroupId, (int)PostingAvailabilityType.GroupDues).Single().Amount);
+            Assert.Equal("-30.0000 Paid late", Db($"SELECT CONCAT(amount, ' ', comments) FROM {{db}}.postings WHERE group_id = {group.GroupId}"));
             Assert.Equal(item.ItemId, _f.DataSvc.GetCollection<GroupItemUsageDto>(group.GroupId).Single().ItemId);
             Assert.Equal("Book the hall", _f.DataSvc.GetCollection<GroupToDoDto>(ToDoTypeEnum.Group, group.GroupId).Single().Description);
             var data = _f.DataSvc.Get<CustomFieldDataDto>(2, group.GroupId);
