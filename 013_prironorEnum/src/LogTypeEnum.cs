@@ -1,10 +1,10 @@
 namespace prironor.Enum
 {
     /// <summary>
-    /// Logging level of an email profile; 2 is the detailed log.
+    /// Logging level of an email profile, as the log types list (EmailLogTypeEnum) numbers it.
     /// </summary>
     public enum LogTypeEnum
     {
-        Detailed = 2
+        Detailed = (int)EmailLogTypeEnum.Detailed
     }
 }

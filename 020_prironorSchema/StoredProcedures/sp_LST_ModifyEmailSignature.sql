@@ -3,10 +3,8 @@ CREATE PROCEDURE `sp_LST_ModifyEmailSignature`(IN `pvAction` INT, IN `pvCurrentU
 BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvprofile_id`;
-  IF pvAction = 1 THEN
-    INSERT INTO `lst_email_signature` (`text_signature`, `html_signature`) VALUES (`pvtext_signature`, `pvhtml_signature`);
-    SET vId = LAST_INSERT_ID();
-  ELSEIF pvAction = 2 THEN
+  -- A signature is kept under its profile's id, which the caller stamps on a new one too.
+  IF pvAction IN (1, 2) THEN
     INSERT INTO `lst_email_signature` (`profile_id`, `text_signature`, `html_signature`) VALUES (`pvprofile_id`, `pvtext_signature`, `pvhtml_signature`)
       ON DUPLICATE KEY UPDATE `text_signature` = VALUES(`text_signature`), `html_signature` = VALUES(`html_signature`);
   ELSEIF pvAction = 3 THEN

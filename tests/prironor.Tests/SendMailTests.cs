@@ -168,7 +168,7 @@ namespace prironor.Tests
         /// python3 -m aiosmtpd on a port of this machine; its debugging handler prints every
         /// message it receives.
         /// </summary>
-        private sealed class SmtpReceiver : IDisposable
+        internal sealed class SmtpReceiver : IDisposable
         {
             private readonly Process _process;
             private readonly StringBuilder _output = new StringBuilder();

@@ -160,9 +160,9 @@ namespace prironor.Shared.Base
         }
 
         /// <summary>
-        /// Enabling follows the selected row count: Always means always enabled, AllSelected means
-        /// one or more rows, OneSelected means exactly one, and None means no rows. Any other value
-        /// disables the item.
+        /// Enabling follows the selected row count: Always means always enabled, AllSelected and the
+        /// edition settings mean one or more rows, OneSelected means exactly one, and None means no
+        /// rows. Any other value disables the item.
         /// </summary>
         protected void ProcessWorkspaceRowSelectionChangedMessage(WorkspaceRowSelectionChangedMessage msg)
         {
@@ -176,6 +176,11 @@ namespace prironor.Shared.Base
                 }
 
                 case MenuDisplayEnum.AllSelected:
+                // The edition settings (the edition itself is IsProfessionalOnly's) act on the
+                // selected records.
+                case MenuDisplayEnum.StandardOrProfessional:
+                case MenuDisplayEnum.ProfessionalOnly:
+                case MenuDisplayEnum.StandardOnly:
                 {
                     enabled = msg.SelectedRecordCount >= 1;
                     break;

@@ -158,7 +158,7 @@ namespace prironor.Shared.Services
 
             try
             {
-                profile = _dataSvc.GetCollection<EmailProfileDto>().FirstOrDefault(p => p.IsDefault && !p.IsDeleted);
+                profile = _dataSvc.GetCollection<EmailProfileDto>((object)null).FirstOrDefault(p => p.IsDefault && !p.IsDeleted);
             }
             catch (Exception ex)
             {

@@ -222,6 +222,13 @@ namespace Telerik.WinControls.UI
             _header.ResumeLayout();
         }
 
+        /// <summary>Designer code resumes layout without performing it: the pages are laid when shown.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
