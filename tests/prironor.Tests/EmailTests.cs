@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
+using prironor.Client.Common.Helpers;
 using prironor.Client.Common.Ribbon.Members;
 using prironor.Client.Common.UserControls.Email;
 using prironor.Client.Common.UserControls.TextControl;
@@ -13,11 +19,17 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.UserControls;
+using prironor.Shared.Base;
+using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Documents;
 using prironor.Shared.DTOs.Email;
+using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Members;
+using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
+using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.DesktopAlert;
 using prironor.Shared.Services;
@@ -42,6 +54,57 @@ namespace prironor.Tests
             _f.Shown.Clear();
             _f.AnswerYes = true;
             _f.LogIn();
+        }
+
+        [Fact]
+        public void Profiles_AreAddedEditedAndDeletedOnTheirScreen_TheirTestMessageGoesThroughTheirServer_AndNoServerIsRefused()
+        {
+            var name = "Office " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var smtp = new SendMailTests.SmtpReceiver(MariaDbFixture.GetFreePort()))
+            {
+                WhileOpen<EmailProfileMaintView>(view =>
+                {
+                    var list = (EmailProfileParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
+                    var editor = (EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel();
+                    var save = Find<SaveCloseUserControl>(view).btnSave;
+                    list.AddRecord();
+                    Control<TextBox>(view, "tbProfileName").Text = name;
+                    Control<TextBox>(view, "tbFromName").Text = "Club Office";
+                    Control<TextBox>(view, "tbFromAddress").Text = "office@example.org";
+                    Control<TextBox>(view, "tbReplyToAddress").Text = "office@example.org";
+                    Control<TextBox>(view, "tbSmtpUserName").Text = "office";
+                    Control<TextBox>(view, "tbSmtpPassword").Text = "office-pw";
+                    editor.RecordToEdit.SmtpServerPort = smtp.Port;
+
+                    save.PerformClick();
+                    Assert.True(editor.IsEditMode);
+                    Assert.Equal("Please enter a value.", ErrorOf(Control<TextBox>(view, "tbSmtpServerName")));
+
+                    Control<TextBox>(view, "tbSmtpServerName").Text = "127.0.0.1";
+                    Control<RadButton>(view, "btnTestSmtp").PerformClick();
+                    Assert.Contains("Connected Successfully!", _f.Shown);
+                    var pages = Control<RadPageView>(view, "PageView");
+                    pages.SelectedPage = PageOf<EmailProfileSignaturePageUserControl>(view);
+                    Control<TextBox>(view, "tbTextSig").Text = "Regards, the office";
+                    save.PerformClick();
+                    Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+                    var saved = _f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId).Single(p => p.ProfileName == name);
+                    Assert.Equal(smtp.Port, saved.SmtpServerPort);
+                    Assert.Equal("Regards, the office", _f.DataSvc.Get<EmailSignatureDto>(saved.EmailProfileId).TextSignature);
+
+                    Control<RadGridView>(view, "gvList").Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).ProfileName == name).IsSelected = true;
+                    list.EditRecord();
+                    Assert.True(editor.IsEditMode);
+                    Control<TextBox>(view, "tbFromName").Text = "Club Secretary";
+                    save.PerformClick();
+                    Assert.Equal("Club Secretary", _f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId).Single(p => p.ProfileName == name).FromName);
+
+                    list.DeleteRecord();
+                    Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), p => p.ProfileName == name);
+                }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+
+                Assert.Contains("Subject: Test message", Assert.Single(smtp.WaitForMessages(1)));
+            }
         }
 
         [Fact]
@@ -135,6 +198,131 @@ namespace prironor.Tests
             }
         }
 
+        [Fact]
+        public void Queue_ARecipientTheServerRefusesStaysQueuedWithItsError_AndANewMessageGoesToTheUnsentRecipient()
+        {
+            var ann = AddMember("Ann", "Able", "ann@example.org");
+            var cy = AddMember("Cy", "Cole", "cy@bounce.example");
+            using (var server = new RefusingSmtpServer("bounce.example"))
+            {
+                // Another user's global profile, which this user's queue is sent through.
+                var profile = AddProfile(server.Port);
+                _f.Sql($"UPDATE {MariaDbFixture.DatabaseFolder}.lst_email_profile SET user_sec_id = 1, global_ind = 'Y' WHERE id = {profile.EmailProfileId}");
+                var emailSvc = MefService.GetExportedValue<IEmailService>();
+                emailSvc.Reset();
+                var queueId = (int)emailSvc.SetupQueue(new EmailQueueSetupDto { ProfileId = profile.EmailProfileId, FormatId = 1, PriorityId = 2, Subject = "AGM", RawMessage = "The AGM is on Friday.", IsPersonalized = true, WorkspaceTypeId = (int)WorkspaceTypeEnum.Membership, AttachmentList = new EmailAttachmentDto[0] }).OkReturnValue;
+                foreach (var member in new[] { ann, cy })
+                {
+                    emailSvc.QueuePersonalizedEmail(new MergedTextControlDocumentDto { RecordId = member.MemberId, RecordName = member.FirstName, ToAddress = member.Email, Document = "The AGM is on Friday." }, false);
+                }
+
+                EmailCompletedDesktopMessage done = null;
+                var sending = false;
+                Messenger.Default.Register<EmailQueueStartedMessage>(this, m => sending = true);
+                Messenger.Default.Register<EmailQueueFinishedMessage>(this, m => sending = false);
+                Messenger.Default.Register<EmailCompletedDesktopMessage>(this, m => done = m);
+                emailSvc.SendActiveQueueMail();
+                Assert.True(sending);
+                ClientFixture.WaitFor(() => done != null);
+                Messenger.Default.Unregister(this);
+                Assert.False(sending);
+                Assert.Contains("1 message(s) sent, 1 failed.", done.AlertText);
+                Assert.Contains("ERROR Cy <cy@bounce.example>: the server refused the recipient (MailboxUnavailable, 550).", File.ReadAllText(done.LogFile));
+                Assert.Contains(server.Received, m => m.Contains("<ann@example.org>"));
+
+                // The queue window, as a workspace's Email Queue button opens it.
+                WhileOpen<EmailQueueView>(view =>
+                {
+                    var queue = Find<EmailQueueUserControl>(view);
+                    var queues = Control<MtGrid>(queue, "gvQueues");
+                    var row = queues.Rows.Single(r => ((EmailQueueViewDto)r.DataBoundItem).QueueId == queueId);
+                    row.IsSelected = true;
+                    var listed = (EmailQueueViewDto)row.DataBoundItem;
+                    Assert.Equal(("Partially Sent", 2, 1), (listed.EmailQueueStatusName, listed.MessageCount, listed.SentCount));
+                    Control<RadToggleSwitch>(queue, "tgShowSent").Value = false;
+                    Control<RadButton>(queue, "btnShowEmail").PerformClick();
+                    var unsent = (EmailQueueViewMessageDto)Assert.Single(Control<RadGridView>(queue, "gvMessages").Rows).DataBoundItem;
+                    Assert.Equal(("cy@bounce.example", "Failed"), (unsent.RecipientEmail, unsent.EmailQueueStatusName));
+
+                    WhileOpen<EmailView>(email => Assert.Equal("Addresses (1)", PageOf<EmailAddressPageUserControl>(email).Text),
+                        ((RadMenuItem)queues.GetContextMenu().Items.Single()).PerformClick);
+                }, () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm("EmailQueueView", new ViewDataTDto<WorkspaceTypeEnum>(WorkspaceTypeEnum.Membership), null));
+            }
+        }
+
+        [Fact]
+        public void SentMail_ListsAMailWithItsRecipients_ReloadsItIntoANewMessage_AndItsBouncedAddressIsRemovedFromTheMember()
+        {
+            var ann = AddMember("Ann", "Able", "ann@example.org");
+            var cy = AddMember("Cy", "Cole", "Cy@Bounce.example; cy.cole@example.org");
+            var profile = AddProfile(25);
+            var attachment = Path.Combine(Path.GetTempPath(), "agm-agenda.txt");
+            File.WriteAllText(attachment, "the agenda");
+            var subject = "AGM " + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+            // Written as the compose window writes it when its profile keeps sent mail.
+            var container = new EmailContainer(new[] { ann, cy }.Select(m => new EmailRecipientDto { RecordId = m.MemberId, ToName = m.FirstName, ToAddress = m.Email }).ToList(),
+                WorkspaceTypeEnum.Membership, _f.DataSvc, MefService.GetExportedValue<IExceptionService>())
+            {
+                EmailType = new EmailTypeDto { EmailTypeId = 1 },
+                AttachmentList = new BindingList<EmailAttachmentDto> { new EmailAttachmentDto { FileName = attachment, AttachmentContentId = Guid.NewGuid().ToString() } }
+            };
+            var written = MefService.GetExportedValue<ISentMailWriterService>().WriteSentMail(container, "<html><body>The AGM is on Friday.</body></html>", subject, 1, profile.EmailProfileId);
+            Assert.True(written.IsOk, written.Message);
+
+            WhileOpen<EmailView>(view =>
+            {
+                var page = Find<EmailMessagePageUserControl>(view);
+                WhileOpen<Form>(sent =>
+                {
+                    Control<RadGridView>(sent, "gvList").Rows.Single(r => ((SentMailListDto)r.DataBoundItem).Subject == subject).IsSelected = true;
+                    var mail = (SentMailChildViewModel)Find<SentMailChildUserControl>(sent).GetSourceViewModel();
+                    Assert.Equal("Recipients: 2", mail.RecipientText);
+                    Assert.Equal(new[] { "ann@example.org", "Cy@Bounce.example; cy.cole@example.org" }, mail.RecipientList.Select(r => r.SentToAddress));
+                    Assert.Equal(attachment, Assert.Single(mail.AttachmentList).AttachmentName);
+                    Control<RadButton>(sent, "btnReloadEmail").PerformClick();
+                }, () => Control<RadButton>(view, "btnSentMail").PerformClick(), true);
+
+                Assert.Equal(subject, Control<TextBox>(page, "tbSubject").Text);
+                Assert.Equal("High", ((EmailPriorityDto)Control<RadDropDownList>(page, "ddPriority").SelectedValue).Description);
+                Assert.Equal("The AGM is on Friday.", Find<TextControlUserControl>(page).GetDocumentText(false).Trim());
+                Assert.Equal("Attachments (1)", PageOf<EmailAttachmentPageUserControl>(view).Text);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm("EmailView", new ViewDataTDto<IEnumerable<EmailRecipientDto>>(new List<EmailRecipientDto>(), WorkspaceTypeEnum.Membership), null));
+
+            // Remove Address on the Members tab, moving the address to the member's comments.
+            WhileOpen<RemoveEmailAddressView>(view =>
+            {
+                Control<TextBox>(view, "tbEmailAddress").Text = "cy@bounce.example";
+                Control<RadToggleSwitch>(view, "tgMoveToComments").Value = true;
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.Equal("Updated: 1", Control<Control>(view, "lblResultText").Text);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EmailRemoveAddress, null));
+            var member = _f.DataSvc.Get<MemberDto>(cy.MemberId);
+            Assert.Equal("cy.cole@example.org", member.Email);
+            Assert.Contains("Not Valid: Cy@Bounce.example", member.Comments);
+        }
+
+        [Fact]
+        public void ProgramMail_APasswordResetGoesThroughTheDefaultProfile_WhicheverUserItBelongsTo()
+        {
+            using (var smtp = new SendMailTests.SmtpReceiver(MariaDbFixture.GetFreePort()))
+            {
+                var profile = AddProfile(smtp.Port);
+                _f.Sql($"UPDATE {MariaDbFixture.DatabaseFolder}.lst_email_profile SET user_sec_id = 1 WHERE id = {profile.EmailProfileId}");
+
+                // As the login window sends it.
+                var result = new SupportEmailService(_f.DataSvc).SendPasswordResetEmail(new ForgotPwdDto
+                {
+                    UserName = "ann", UserEmail = "ann@example.org", SecurePass = SecureStringService.ConvertToSecureString("temp-pw")
+                });
+
+                Assert.True(result.IsOk, result.Message);
+                var mail = Assert.Single(smtp.WaitForMessages(1));
+                Assert.Contains("To: ann@example.org", mail);
+                Assert.Contains("Temporary password: temp-pw", mail);
+            }
+        }
+
         #region Helpers
 
         private MemberDto AddMember(string first, string last, string email)
@@ -145,8 +333,12 @@ namespace prironor.Tests
             return member;
         }
 
+        /// <summary>
+        /// Stores a profile for a server on this machine as the only default one.
+        /// </summary>
         private EmailProfileDto AddProfile(int port)
         {
+            _f.Sql($"UPDATE {MariaDbFixture.DatabaseFolder}.lst_email_profile SET default_ind = 'N'");
             var profile = new EmailProfileDto
             {
                 ProfileName = "Local " + port, FromName = "Club Office", FromAddress = "office@example.org", ReplyToAddress = "office@example.org",
@@ -160,6 +352,15 @@ namespace prironor.Tests
         {
             Console.WriteLine(ind + c.GetType().FullName + " '" + c.Text + "' " + c.Name);
             foreach (Control x in c.Controls) Dump(x, ind + "  ");
+        }
+
+        private static string ErrorOf(Control control)
+        {
+            var owner = control.Parent;
+            while (!(owner is MtUserControlBase)) owner = owner.Parent;
+            var validation = ((MtUserControlBase)owner).ValidationSvc;
+            var provider = (ErrorProvider)validation.GetType().GetField("_errorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(validation);
+            return provider.GetError(control);
         }
 
         private static RadPageViewPage PageOf<T>(Control view) where T : Control => (RadPageViewPage)Find<T>(view).Parent;
@@ -181,12 +382,12 @@ namespace prironor.Tests
         /// puts on screen, then closes that window, as its user would; a window that closes itself
         /// (leavesOpen) is closed after a minute if it has not.
         /// </summary>
-        private static void WhileOpen<TForm>(Action<TForm> check, Action open, bool leavesOpen = false) where TForm : Form
+        private void WhileOpen<TForm>(Action<TForm> check, Action open, bool leavesOpen = false) where TForm : Form
         {
             var openBefore = Application.OpenForms.Cast<Form>().ToList();
             var checkedForm = false;
             Exception failure = null;
-            var timer = new Timer { Interval = 60000 };
+            var timer = new System.Windows.Forms.Timer { Interval = 60000 };
             void OnIdle(object sender, EventArgs e)
             {
                 var form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => !openBefore.Contains(f) && f.Visible);
@@ -207,8 +408,61 @@ namespace prironor.Tests
             Application.Idle += OnIdle;
             try { open(); }
             finally { Application.Idle -= OnIdle; timer.Dispose(); }
-            if (failure != null) throw new Exception(failure.Message, failure);
+            if (failure != null) throw new Exception(failure.Message + string.Join("\n", _f.Shown), failure);
             Assert.True(checkedForm, typeof(TForm).Name + " did not open.");
+        }
+
+        /// <summary>
+        /// A mail server on a port of this machine that accepts every message except to the given
+        /// domain, whose recipients it refuses as a mailbox that is not there.
+        /// </summary>
+        private sealed class RefusingSmtpServer : IDisposable
+        {
+            private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+
+            public RefusingSmtpServer(string refusedDomain)
+            {
+                _listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            using (var client = _listener.AcceptTcpClient())
+                            using (var reader = new StreamReader(client.GetStream()))
+                            using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                            {
+                                writer.WriteLine("220 localhost");
+                                string line;
+                                while ((line = reader.ReadLine()) != null)
+                                {
+                                    var command = line.ToUpperInvariant();
+                                    if (command.StartsWith("DATA"))
+                                    {
+                                        writer.WriteLine("354 go ahead");
+                                        var message = new StringBuilder();
+                                        while ((line = reader.ReadLine()) != null && line != ".") message.AppendLine(line);
+                                        lock (Received) Received.Add(message.ToString());
+                                    }
+
+                                    writer.WriteLine(command.StartsWith("QUIT") ? "221 bye"
+                                        : command.StartsWith("RCPT") && command.Contains("@" + refusedDomain.ToUpperInvariant()) ? "550 Mailbox unavailable" : "250 OK");
+                                    if (command.StartsWith("QUIT")) break;
+                                }
+                            }
+                        }
+                    }
+                    catch (SocketException) { }
+                    catch (ObjectDisposedException) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
+
+            public List<string> Received { get; } = new List<string>();
+
+            public void Dispose() => _listener.Stop();
         }
 
         #endregion

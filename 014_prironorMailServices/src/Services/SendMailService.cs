@@ -199,9 +199,12 @@ namespace prironor.Mail.Services
                         catch (SmtpFailedRecipientException ex)
                         {
                             // The server refused this message's recipient: the message fails and
-                            // the rest are still sent.
+                            // the rest are still sent. The server's answer is its status code (Mono's
+                            // messages for it are not the server's; its several-recipient form holds
+                            // one exception per recipient).
                             failedCount++;
-                            log.AppendLine($"{DateTime.Now}: ERROR {Recipient(message)}: {ex.Message}");
+                            var refused = (ex as SmtpFailedRecipientsException)?.InnerExceptions.FirstOrDefault() ?? ex;
+                            log.AppendLine($"{DateTime.Now}: ERROR {Recipient(message)}: the server refused the recipient ({refused.StatusCode}, {(int)refused.StatusCode}).");
                             CheckResult(DataSvc.Command(new SetEmailQueueMessageStatusDataCommand(message, queueId, EmailQueueStatus.Failed)));
                             continue;
                         }

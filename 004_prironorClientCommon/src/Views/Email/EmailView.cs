@@ -108,8 +108,10 @@ namespace prironor.Client.Common.Views.Email
             btnSentMail.ToolTipText =
                 "Open the list of all sent email messages for viewing or reloading as a new message.";
 
-            // The designer gives this button DialogResult.Cancel, which would close the dialog;
+            // The designer gives this button DialogResult.Cancel, which would close the dialog
+            // (under Mono as soon as the button sets it, before the sent-mail list opens);
             // resetting it to None keeps it open after the sent-mail list is shown.
+            btnSentMail.DialogResult = DialogResult.None;
             void goSentMail(object o, EventArgs e)
             {
                 ucMessage.OpenSentMail();
