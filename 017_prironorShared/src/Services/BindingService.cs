@@ -129,10 +129,14 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
-            // Mono keeps a removed binding listening to its control, so it would go on writing
-            // the control's value to its old source: it is made one-way first.
+            // Mono keeps a removed binding hooked to its control's change events, so it would go on
+            // writing what the control shows into its old source (the record shown before): it is
+            // set to move no value either way before it goes.
             foreach (Binding binding in control.DataBindings)
+            {
                 binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
+            }
             control.DataBindings.Clear();
         }
 
