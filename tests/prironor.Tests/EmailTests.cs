@@ -199,6 +199,17 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Compose_WithoutAProfileOfTheUser_SaysOneMustBeMadeFirst()
+        {
+            _f.Sql($"UPDATE {MariaDbFixture.DatabaseFolder}.lst_email_profile SET user_sec_id = 1, global_ind = 'N'");
+
+            WhileOpen<EmailView>(view => Assert.Null(Control<RadDropDownList>(view, "ddProfile").SelectedValue),
+                () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm("EmailView", new ViewDataTDto<IEnumerable<EmailRecipientDto>>(new List<EmailRecipientDto>(), WorkspaceTypeEnum.Membership), null));
+
+            Assert.Contains(_f.Shown, m => m.Contains("No email profiles have been defined. At least one email profile must be created before you will be able to send email."));
+        }
+
+        [Fact]
         public void Queue_ARecipientTheServerRefusesStaysQueuedWithItsError_AndANewMessageGoesToTheUnsentRecipient()
         {
             var ann = AddMember("Ann", "Able", "ann@example.org");

@@ -60,11 +60,14 @@ namespace prironor.Client.Common.UserControls.Email
             SourceVm = new EmailMessagePageViewModel(this.VmSvcPkg, 
                 _emailContainer, emailService, sentMailWriter, ucTextControl);
 
+            // Subscribed before the view model loads its profiles, so a database without any
+            // profile gets the notice when the window opens.
+            SubscribeToEvents();
+
             r2 = SourceVm.Initialize(this);
             if (r2.IsError) return r2;
 
             SetupButtons();
-            SubscribeToEvents();
 
             // Messenger registrations follow view model setup because their handlers use SourceVm.
             Messenger.Default.Register<EmailTypeChangedMessage>(this, ProcessEmailTypeChangedMessage);
