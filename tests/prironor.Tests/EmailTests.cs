@@ -18,7 +18,6 @@ using prironor.Client.Common.Views.Email;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
-using prironor.Shared.UserControls;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Documents;
@@ -29,10 +28,10 @@ using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
-using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.DesktopAlert;
 using prironor.Shared.Services;
+using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -64,10 +63,9 @@ namespace prironor.Tests
             {
                 WhileOpen<EmailProfileMaintView>(view =>
                 {
-                    var list = (EmailProfileParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
                     var editor = (EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel();
                     var save = Find<SaveCloseUserControl>(view).btnSave;
-                    list.AddRecord();
+                    Control<RadButton>(view, "pbAdd").PerformClick();
                     Control<TextBox>(view, "tbProfileName").Text = name;
                     Control<TextBox>(view, "tbFromName").Text = "Club Office";
                     Control<TextBox>(view, "tbFromAddress").Text = "office@example.org";
@@ -93,13 +91,13 @@ namespace prironor.Tests
                     Assert.Equal("Regards, the office", _f.DataSvc.Get<EmailSignatureDto>(saved.EmailProfileId).TextSignature);
 
                     Control<RadGridView>(view, "gvList").Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).ProfileName == name).IsSelected = true;
-                    list.EditRecord();
+                    Control<RadButton>(view, "pbEdit").PerformClick();
                     Assert.True(editor.IsEditMode);
                     Control<TextBox>(view, "tbFromName").Text = "Club Secretary";
                     save.PerformClick();
                     Assert.Equal("Club Secretary", _f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId).Single(p => p.ProfileName == name).FromName);
 
-                    list.DeleteRecord();
+                    Control<RadButton>(view, "pbDelete").PerformClick();
                     Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), p => p.ProfileName == name);
                 }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
 
@@ -357,12 +355,6 @@ namespace prironor.Tests
             };
             Assert.True(_f.DataSvc.Update(profile).IsOk);
             return profile;
-        }
-
-        private static void Dump(Control c, string ind)
-        {
-            Console.WriteLine(ind + c.GetType().FullName + " '" + c.Text + "' " + c.Name);
-            foreach (Control x in c.Controls) Dump(x, ind + "  ");
         }
 
         private static string ErrorOf(Control control)
