@@ -11,7 +11,7 @@ namespace prironor.Enum
 		Edit = 2,
 		Tagged = Document,
 		View = 4,
-		DefaultSingleDocument = 5,
+		DefaultSingleDocument = Email,
 	}
 
 	public enum TextControlOutputAction

@@ -15,6 +15,7 @@ using prironor.Client.Common.UserControls.Email;
 using prironor.Client.Common.UserControls.TextControl;
 using prironor.Client.Common.ViewModels.Email;
 using prironor.Client.Common.Views.Email;
+using prironor.Client.Common.Views.TextControl;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
@@ -118,6 +119,7 @@ namespace prironor.Tests
                 var profile = AddProfile(smtp.Port);
                 Assert.True(_f.DataSvc.Update(new EmailSignatureDto { EmailProfileId = profile.EmailProfileId, TextSignature = "The office", HtmlSignature = Encoding.UTF8.GetBytes("<html><body>Regards, the club office</body></html>") }).IsOk);
                 EmailCompletedDesktopMessage done = null;
+                string previewed = null;
                 Messenger.Default.Register<EmailCompletedDesktopMessage>(this, m => done = m);
                 // The Professional edition's Send Email button on the Members tab.
                 var sendButton = new RadButtonElement();
@@ -174,8 +176,20 @@ namespace prironor.Tests
                         }, () => Control<RadButton>(page, "btnLoadMessage").PerformClick(), true);
                         Assert.Equal("Club news", Control<TextBox>(page, "tbSubject").Text);
 
+                        // Previewed before sending: the first merged message is shown, then Send All.
+                        Control<RadToggleSwitch>(page, "tgPreview").Value = true;
+                        void Preview(object sender, EventArgs e)
+                        {
+                            var preview = Application.OpenForms.OfType<PreviewView>().FirstOrDefault(f => f.Visible);
+                            if (preview == null) return;
+                            Application.Idle -= Preview;
+                            previewed = Find<TXTextControl.TextControl>(preview).Text;
+                            ((RadMenuItem)Control<RadSplitButton>(preview, "btnSendOptions").Items[1]).PerformClick();
+                        }
+                        Application.Idle += Preview;
                         ((RadMenuItem)Control<RadSplitButton>(page, "btnSend").Items[0]).PerformClick();
                     }, sendButton.PerformClick, true);
+                    Assert.Contains("Ann, the news.", previewed);
                     GC.KeepAlive(settings);
                 }
 
