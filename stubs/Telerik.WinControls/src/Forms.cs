@@ -223,6 +223,8 @@ namespace Telerik.WinControls.UI
             _tabStrip = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false, Padding = new Padding(2, 2, 2, 0) };
             Controls.Add(_content);
             Controls.Add(_tabStrip);
+            // Telerik's ribbon docks to the top of its form, so the workspaces open below it.
+            Dock = DockStyle.Top;
         }
 
         public RadRibbonBarElement RibbonBarElement { get; }
