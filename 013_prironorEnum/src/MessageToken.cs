@@ -53,9 +53,10 @@ namespace prironor.Enum
         WorkorderBase = 33,
         ActivitySearch = 34,
         ActivityWorkspace = MainToken,
-        SearchList = 36,
+        // The group and member lists tell their ribbon tab's buttons of the selection under these.
+        SearchList = GroupsWorkspace,
         UpdatePanelTitle = 37,
-        WorkspaceList = 38,
+        WorkspaceList = StatusDisplayMember,
         MemberButtonPressed = 39,
         GroupButtonPressed = 40,
         ActivityButtonPressed = 41,
