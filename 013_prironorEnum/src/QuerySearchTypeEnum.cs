@@ -12,8 +12,9 @@ namespace prironor.Enum
 		// Other names the callers use for the members above.
 		Adv = Advanced,
 		SearchBasic = Basic,
+		// The member list's basic search.
+		Workspace = Basic,
 
 		Postings_Search = 3,
-		Workspace = 4,
 	}
 }

@@ -99,7 +99,8 @@ namespace prironor.Client.Members.UserControls
 			// Reload runs before OnQueryReloaded is attached, so this first reload never reaches
 			// SourceVm_OnQueryReloaded. The range controls get the reloaded dates when
 			// InitializeStartDateRange and InitializeEndDateRange read them from the view model.
-			if (dto.LastCriteriaType == EnumSearchCriteriaType.Query)
+			// The last search is reloaded when it was this panel's, staged under its search type.
+			if (dto.LastCriteriaType == (int)QuerySearchTypeEnum.Workspace)
 			{
 				SourceVm.ReloadQuery(dto.LastCriteriaList);
 			}

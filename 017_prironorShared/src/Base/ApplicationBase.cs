@@ -181,7 +181,7 @@ namespace prironor.Shared.Base {
             // level and above is written.
             FileTarget targetFile = new FileTarget(projectName) {
                 FileName = logFilePath,
-                Layout = "${longdate} [${threadid}] ${uppercase:${level}} - ${message}",
+                Layout = "${longdate} [${threadid}] ${uppercase:${level}} - ${message}${onexception:${newline}${exception:format=tostring}}",
                 ArchiveAboveSize = 1000000,
                 ArchiveNumbering = NLog.Targets.ArchiveNumberingMode.Rolling,
                 MaxArchiveFiles = 10

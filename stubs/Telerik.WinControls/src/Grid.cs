@@ -801,7 +801,8 @@ namespace Telerik.WinControls.UI
                 gridColumn.Name = column.Name ?? column.FieldName ?? ("Column" + i);
                 gridColumn.HeaderText = column.HeaderText;
                 gridColumn.MinimumWidth = Math.Max(2, column.MinWidth);
-                gridColumn.FillWeight = Math.Max(1, column.Width);
+                // A column given no width (0) fills as a DataGridView column does by default.
+                gridColumn.FillWeight = column.Width > 0 ? column.Width : 100;
                 if (column.Width > 0) gridColumn.Width = Math.Max(gridColumn.MinimumWidth, column.Width);
                 gridColumn.Visible = column.IsVisible;
                 gridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -885,6 +886,8 @@ namespace Telerik.WinControls.UI
                 InnerGrid.SuspendLayout();
                 InnerGrid.Rows.Clear();
                 _viewRows.Clear();
+                // Between clearing a grid's columns and adding the new ones it shows no rows.
+                if (InnerGrid.ColumnCount == 0) rows.Clear();
                 foreach (var row in rows)
                 {
                     var index = InnerGrid.Rows.Add();

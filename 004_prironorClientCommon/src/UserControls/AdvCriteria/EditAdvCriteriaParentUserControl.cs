@@ -40,8 +40,8 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
 
         /// <summary>
         /// Expects a ViewDataOpenSearchDto as the first argument and returns an invalid-argument
-        /// error otherwise. A previous query's conditions are reloaded only when the last criteria
-        /// type was Query.
+        /// error otherwise. A previous query's conditions are reloaded only when the last search
+        /// was an advanced one, the type this panel stages its criteria under.
         /// </summary>
         protected override IResult InitializeStart(params object[] args)
         {
@@ -59,7 +59,7 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
                 return result;
 
             SetSourceViewModel(SourceVm);
-            if (viewData.LastCriteriaType == CriteriaTypeEnum.Query)
+            if (viewData.LastCriteriaType == (int)QuerySearchTypeEnum.Adv)
                 SourceVm.ReloadQuery(viewData.LastCriteriaList);
 
             // Row order decides which row is last and how operators and parentheses chain, so

@@ -65,10 +65,13 @@ namespace prironor.Client.Common.UserControls.Search
             if (SourceVm.SelectedRecord != null)
             {
                 _viewData.SelectedQuery = SourceVm.SelectedRecord;
-                if (ParentForm != null)
+                // The form is read once: setting a modal form's result can take this control off
+                // it before Close is called.
+                var parentForm = ParentForm;
+                if (parentForm != null)
                 {
-                    ParentForm.DialogResult = DialogResult.OK;
-                    ParentForm.Close();
+                    parentForm.DialogResult = DialogResult.OK;
+                    parentForm.Close();
                 }
             }
         }

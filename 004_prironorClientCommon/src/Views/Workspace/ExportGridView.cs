@@ -49,8 +49,9 @@ namespace prironor.Client.Common.Views.Workspace {
                 return new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
             }
 
-            // This dialog has an "Close" style button bar, not the normal "OKCancel"
-            SetOkCancelMode(OkCancelMode.Close);
+            // Save keeps the choices and closes with OK, which starts the export; Cancel closes
+            // without exporting.
+            SetOkCancelMode(OkCancelMode.OkCancel);
 
             // Setup this dialog's single UC
             var rslt = ucMain.Initialize(dtoErr, MainButtonBar);
