@@ -7,6 +7,7 @@ namespace prironor.Shared.Services
     using System.ComponentModel.DataAnnotations;
     using System.Drawing;
     using System.Windows.Forms;
+    using System.Linq;
     using System.Linq.Expressions;
     using System.Reflection;
     using CustomControls;
@@ -129,6 +130,13 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
+            // Mono's Binding keeps writing the control's changes to its source after it is
+            // removed, so a removed binding is first set to write nothing.
+            foreach (Binding binding in control.DataBindings)
+            {
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            }
+
             control.DataBindings.Clear();
         }
 
@@ -176,7 +184,8 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                if (control == null || control.IsDisposed) return;
+                // A removed binding no longer shows its source.
+                if (control == null || control.IsDisposed || !control.DataBindings.Cast<Binding>().Contains(binding)) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the

@@ -130,6 +130,7 @@ namespace Telerik.WinControls.UI
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
             AutoCompleteSource = AutoCompleteSource.ListItems;
+            FormattingEnabled = true;
             // A cleared list writes null to its bound value: the binding's own null, DBNull, fits
             // no object property.
             DataBindings.CollectionChanged += (s, e) =>
@@ -227,6 +228,17 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedValueChanged(EventArgs e)
         {
             if (!_quiet) base.OnSelectedValueChanged(e);
+        }
+
+        /// <summary>
+        /// Items show their DisplayMember even when it is not browsable, as Telerik's do; the
+        /// WinForms list looks among browsable properties only.
+        /// </summary>
+        protected override void OnFormat(ListControlConvertEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(DisplayMember) && e.ListItem != null)
+                e.Value = Convert.ToString(ListBinding.Member(e.ListItem, DisplayMember), CultureInfo.CurrentCulture);
+            base.OnFormat(e);
         }
 
         /// <summary>With nothing selected, the list shows its NullText.</summary>
