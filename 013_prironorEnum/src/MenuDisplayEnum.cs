@@ -22,10 +22,13 @@ namespace prironor.Enum
         OneSelected = WhenExactlyOneRowSelected,
         None = WhenNoRowsSelected,
 
+        // The edition a ribbon item belongs to (IsProfessionalOnly hides it in the other one); it
+        // needs no row selection.
+        StandardOrProfessional = Always,
+        ProfessionalOnly = Always,
+        StandardOnly = Always,
+
         Cond01_WhenRecordIsCurrent = 4,
-        StandardOrProfessional = 5,
-        ProfessionalOnly = 6,
-        StandardOnly = 7,
         Cond02_WhenNoDialogOpen = 8,
     }
 }

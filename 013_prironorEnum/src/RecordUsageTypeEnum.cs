@@ -26,7 +26,8 @@ namespace prironor.Enum
 		Item = 15,
 		SPIMembership = 16,
 		CrmMember = 17,
-		Load = 18,
-		Task = 19,
+		// The flags of member records and of group records (ToggleFlagDataAccessService).
+		Load = MembersAndGroups,
+		Task = Item,
 	}
 }

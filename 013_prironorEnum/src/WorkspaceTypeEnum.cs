@@ -93,8 +93,9 @@ namespace prironor.Enum
 		RestorationWork = 136,
 		BillingQueue = 137,
 		Alumni = 138,
-		LoadType = 139,
-		Task = 140,
+		// The workspaces whose records take flags (Toggle Flag): members and groups.
+		LoadType = MembershipList,
+		Task = GroupList,
 		HomeWorkspace = 141,
 		Estimating = 142,
 		WordDocument = 143,

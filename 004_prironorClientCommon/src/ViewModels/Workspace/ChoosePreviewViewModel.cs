@@ -306,19 +306,20 @@ namespace prironor.Client.Common.ViewModels.Workspace
         private void SendReloadPreviewMessage()
         {
             // Workspace types without a case keep None, and no reload message is sent for them
-            // after saving.
+            // after saving. The member, group and activity lists reload their previews under their
+            // workspace's token.
             MessageToken token = MessageToken.None;
 
             switch (WorkspaceType)
             {
-                case WorkspaceTypeEnum.Estimating:
-                    token = MessageToken.EstimatingPreviewReload;
+                case WorkspaceTypeEnum.MembershipList:
+                    token = MessageToken.StatusDisplayMember;
                     break;
-                case WorkspaceTypeEnum.Documents:
-                    token = MessageToken.DocumentsPreviewReload;
+                case WorkspaceTypeEnum.GroupList:
+                    token = MessageToken.GroupsWorkspace;
                     break;
-                case WorkspaceTypeEnum.Mailings:
-                    token = MessageToken.MailingsPreviewReload;
+                case WorkspaceTypeEnum.ActivityList:
+                    token = MessageToken.ActivityWorkspace;
                     break;
             }
 
