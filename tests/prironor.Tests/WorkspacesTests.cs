@@ -104,6 +104,7 @@ namespace prironor.Tests
                 var grid = Grid(form);
                 WhileOpen<ViewBase>(search =>
                 {
+                    ShowBasicSearch(search);
                     Find<MtTextBoxControl>(search, "tbLastName").Text = "Find" + tag;
                     Bar(search, "btnSearch").PerformClick();
                     ClientFixture.WaitFor(() => grid.InnerGrid.Rows.Count == 1);
@@ -351,13 +352,24 @@ namespace prironor.Tests
         {
             WhileOpen<ViewBase>(search =>
             {
+                ShowBasicSearch(search);
                 Find<MtTextBoxControl>(search, "tbLastName").Text = lastName;
                 Bar(search, "btnSearch").PerformClick();
-                ClientFixture.WaitFor(() => Cells(grid).All(c => c == null || !c.Contains(", ") || c.StartsWith(lastName)));
+                ClientFixture.WaitFor(() => grid.InnerGrid.Rows.Count > 0 && grid.InnerGrid.Rows.Cast<DataGridViewRow>().All(r => Cells(r).Any(c => c != null && c.StartsWith(lastName))));
             }, () => Messenger.Default.Send(new ActionSearchListMessage(), MembersTab));
         }
 
         private static MtGrid Grid(Control form) => Find<MtGrid>(form, "gvMain");
+
+        /// <summary>
+        /// The search window opens on the panel of the last search; its link goes back to the basic one.
+        /// </summary>
+        private static void ShowBasicSearch(Control search)
+        {
+            var link = Find<LinkLabel>(search, "lblSearchType");
+            if (link.Text.Contains("Basic"))
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+        }
 
         /// <summary>A button of the search window's own button bar.</summary>
         private static MtButton Bar(Control search, string name) => Find<MtButton>(Find<WorkspaceSearchButtonBar>(search), name);
