@@ -28,7 +28,7 @@ namespace prironor.Enum
         ProfessionalOnly = Always,
         StandardOnly = Always,
 
-        Cond01_WhenRecordIsCurrent = 4,
+        Cond01_WhenRecordIsCurrent = Always,
         Cond02_WhenNoDialogOpen = 8,
     }
 }

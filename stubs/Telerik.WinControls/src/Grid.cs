@@ -494,7 +494,9 @@ namespace Telerik.WinControls.UI
             MasterTemplate.SortDescriptors.CollectionChanged += (s, e) => RefreshRows();
             MasterTemplate.FilterDescriptors.CollectionChanged += (s, e) => RefreshRows();
 
-            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing) SelectionChanged?.Invoke(this, EventArgs.Empty); };
+            // Mono's grid clears its selection as it is disposed; a grid going away reports no
+            // change of selection (a dialog's choice is read after the dialog closes).
+            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing && !Disposing && !IsDisposed) SelectionChanged?.Invoke(this, EventArgs.Empty); };
             InnerGrid.CurrentCellChanged += (s, e) => { if (!_refreshing) CurrentRowChanged?.Invoke(this, EventArgs.Empty); };
             InnerGrid.CellClick += (s, e) => CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
             InnerGrid.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
@@ -801,9 +803,11 @@ namespace Telerik.WinControls.UI
                 gridColumn.Name = column.Name ?? column.FieldName ?? ("Column" + i);
                 gridColumn.HeaderText = column.HeaderText;
                 gridColumn.MinimumWidth = Math.Max(2, column.MinWidth);
-                // A column given no width (0) fills as a DataGridView column does by default.
-                gridColumn.FillWeight = column.Width > 0 ? column.Width : 100;
+                gridColumn.FillWeight = Math.Max(1, column.Width);
                 if (column.Width > 0) gridColumn.Width = Math.Max(gridColumn.MinimumWidth, column.Width);
+                // A column with a maximum width keeps it when the columns fill the grid; the others
+                // share the rest.
+                if (column.MaxWidth > 0) gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 gridColumn.Visible = column.IsVisible;
                 gridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
                 gridColumn.DefaultCellStyle.Alignment = (DataGridViewContentAlignment)column.TextAlignment;
@@ -882,12 +886,11 @@ namespace Telerik.WinControls.UI
                 var rows = items != null ? items.Select(i => new GridViewRowInfo(this, i)).ToList() : _unboundRows.ToList();
                 rows = rows.Where(PassesFilters).ToList();
                 rows = Sort(rows);
+                if (InnerGrid.Columns.Count == 0) rows.Clear(); // the inner grid takes no rows until it has columns again
 
                 InnerGrid.SuspendLayout();
                 InnerGrid.Rows.Clear();
                 _viewRows.Clear();
-                // Between clearing a grid's columns and adding the new ones it shows no rows.
-                if (InnerGrid.ColumnCount == 0) rows.Clear();
                 foreach (var row in rows)
                 {
                     var index = InnerGrid.Rows.Add();
