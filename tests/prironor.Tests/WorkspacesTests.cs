@@ -24,6 +24,7 @@ using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.Menu;
+using prironor.Shared.UserControls;
 using prironor.Client.Common.UserControls.Previews;
 using prironor.Client.Common.UserControls.Search;
 using Xunit;
@@ -70,12 +71,26 @@ namespace prironor.Tests
             {
                 var grid = Grid(form);
                 Assert.Contains("List" + tag + ", Ann", Cells(grid));
+                // The status strip counts the records once the list has finished loading.
+                ClientFixture.WaitFor(() => Totals(form).StartsWith("Total"));
                 Assert.Equal($"Total Records: {grid.InnerGrid.Rows.Count}   Selected: 1", Totals(form));
 
                 // Refresh shows a member added since the list was opened.
                 AddMember("Bea", "List" + tag);
                 Messenger.Default.Send(new ActionRefreshWorkspaceListMessage(), MembersTab);
                 ClientFixture.WaitFor(() => Cells(grid).Contains("List" + tag + ", Bea"));
+
+                // An add whose record is never saved leaves no row behind.
+                var rows = grid.InnerGrid.Rows.Count;
+                WhileOpen<WorkspaceRecordViewBase>(record =>
+                    {
+                        // A first name alone is not saved by the record's Save.
+                        Find<MtTextBoxControl>(record, "tbFirstName").Text = "Nameless";
+                        Find<SaveCloseUserControl>(record).btnSave.PerformClick();
+                        Find<SaveCloseUserControl>(record).btnCancel.PerformClick();
+                    },
+                    () => Messenger.Default.Send(new ActionAddRecordMessage(), MembersTab));
+                Assert.Equal(rows, grid.InnerGrid.Rows.Count);
 
                 // The tab's buttons hear the selection count under the tab's token.
                 var counts = new System.Collections.Generic.List<int>();

@@ -74,8 +74,9 @@ namespace prironor.Client.Common.Helpers
                 var refreshedWorkspaceRecord = DataSvc.Get<WorkspaceListDto>((int)WorkspaceType, criteria.CriteriaKey, 
                     WorkspaceRecord.ViewId, (int)DataViewMode.LineView, 0, DataSvc.CurrentUserId);
 
-                // A missing result is only logged, not shown to the user.
-                if (refreshedWorkspaceRecord == null)
+                // A missing result is only logged, not shown to the user. A Get finding no row
+                // gives a blank record not linked to the database (a record never saved has none).
+                if (refreshedWorkspaceRecord == null || !refreshedWorkspaceRecord.IsLinkedToDatabase)
                 {
                     Log.Error($@"Unable to retrieve updated workspace record for RecordId: {WorkspaceRecord.RecordId} ViewId: {WorkspaceRecord.ViewId}");
                     return false;
