@@ -24,7 +24,6 @@ using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.Menu;
-using prironor.Shared.UserControls;
 using prironor.Client.Common.UserControls.Previews;
 using prironor.Client.Common.UserControls.Search;
 using Xunit;
@@ -55,7 +54,7 @@ namespace prironor.Tests
         public void Lists_ShowTheRecordsOfTheDefaultViews_RefreshAndCountTheSelection()
         {
             var tag = Tag();
-            AddMember("Ann", "List" + tag);
+            var ann = AddMember("Ann", "List" + tag);
             Assert.True(_f.DataSvc.Update(new GroupDto { GroupName = "Club " + tag }).IsOk);
             Assert.True(_f.DataSvc.Update(new ActivityDto { ActivityName = "Dinner " + tag, Capacity = 12 }).IsOk);
 
@@ -80,17 +79,16 @@ namespace prironor.Tests
                 Messenger.Default.Send(new ActionRefreshWorkspaceListMessage(), MembersTab);
                 ClientFixture.WaitFor(() => Cells(grid).Contains("List" + tag + ", Bea"));
 
-                // An add whose record is never saved leaves no row behind.
-                var rows = grid.InnerGrid.Rows.Count;
-                WhileOpen<WorkspaceRecordViewBase>(record =>
-                    {
-                        // A first name alone is not saved by the record's Save.
-                        Find<MtTextBoxControl>(record, "tbFirstName").Text = "Nameless";
-                        Find<SaveCloseUserControl>(record).btnSave.PerformClick();
-                        Find<SaveCloseUserControl>(record).btnCancel.PerformClick();
-                    },
-                    () => Messenger.Default.Send(new ActionAddRecordMessage(), MembersTab));
-                Assert.Equal(rows, grid.InnerGrid.Rows.Count);
+                // A row refreshed after its record's Save comes back into the list; one whose record
+                // was never saved (an add the record refused) leaves no row behind.
+                var refresh = MefService.GetExportedValue<IWorkspaceRefreshHelper>();
+                var rows = new BindingList<WorkspaceListDto>();
+                foreach (var id in new[] { 0, ann.MemberId })
+                {
+                    refresh.Initialize(new WorkspaceListDto { RecordId = id, ViewId = 1 }, rows, WorkspaceTypeEnum.Members);
+                    refresh.RefreshWorkspaceRecord();
+                }
+                Assert.Equal(new[] { ann.MemberId }, rows.Select(r => r.RecordId));
 
                 // The tab's buttons hear the selection count under the tab's token.
                 var counts = new System.Collections.Generic.List<int>();
