@@ -53,9 +53,10 @@ namespace prironor.Enum
         WorkorderBase = DocumentsGroupSearchAction,
         ActivitySearch = 34,
         ActivityWorkspace = MainToken,
-        SearchList = SelectedRibbonMenu,
+        // The group and member lists tell their ribbon tab's buttons of the selection under these.
+        SearchList = GroupsWorkspace,
         UpdatePanelTitle = 37,
-        WorkspaceList = SelectedRibbonMenu,
+        WorkspaceList = StatusDisplayMember,
         MemberButtonPressed = 39,
         GroupButtonPressed = 40,
         ActivityButtonPressed = 41,
