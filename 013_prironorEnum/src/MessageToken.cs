@@ -35,7 +35,7 @@ namespace prironor.Enum
         ActiveWorkspaceScreenUpdated = 15,
         SelectedRibbonMenu = 16,
         MainToken = 17,
-        MemberMaint = 18,
+        MemberMaint = MemberAction,
         Primary = SelectedRibbonMenu,
         DocumentWorkspace = DocumentsAction,
         DocumentControl = 21,

@@ -7,3 +7,7 @@ INSERT INTO `lst_group_type` (`club_type_name`, `default_ind`) VALUES
   ('General', 'Y'),
   ('Committee', 'N'),
   ('Family', 'N');
+INSERT INTO `lst_occupation` (`occupation_name`, `default_ind`) VALUES
+  ('Unknown', 'Y');
+INSERT INTO `lst_reference` (`reference_name`, `default_ind`) VALUES
+  ('Unknown', 'Y');

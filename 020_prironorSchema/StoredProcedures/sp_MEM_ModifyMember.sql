@@ -2,7 +2,8 @@ DROP PROCEDURE IF EXISTS `sp_MEM_ModifyMember`;
 CREATE PROCEDURE `sp_MEM_ModifyMember`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvdisplay_id` VARCHAR(255), IN `pvname_prefix` VARCHAR(255), IN `pvfname` VARCHAR(255), IN `pvmi` VARCHAR(255), IN `pvlname` VARCHAR(255), IN `pvname_suffix` VARCHAR(255), IN `pvalt_name` VARCHAR(255), IN `pvcompany_name` VARCHAR(255), IN `pvtitle` VARCHAR(255), IN `pvemail` VARCHAR(255), IN `pvwebsite` VARCHAR(255), IN `pvwkphone` VARCHAR(255), IN `pvwkext` VARCHAR(255), IN `pvwkphcd` INT, IN `pvothphone` VARCHAR(255), IN `pvothphcd` INT, IN `pvstatus_id` INT, IN `pvjoindate` DATETIME, IN `pvexpiredate` DATETIME, IN `pvreference_id` INT, IN `pvoccupation_id` INT, IN `pvgender_id` INT, IN `pvmailings_ind` CHAR(1), IN `pvhead_of_household_ind` CHAR(1), IN `pvreports_ind` CHAR(1), IN `pvflag` CHAR(1), IN `pvcomments` TEXT, IN `pvupdated_by_id` INT, IN `pvbirthdate` DATETIME, IN `pvanniversary` DATETIME, IN `pvupdated_date` DATETIME)
 BEGIN
   -- Saves the member, keeps fullname in the system's name format, and adds a status history
-  -- row when a new member gets a status or a member's status changes.
+  -- row when a new member gets a status or a member's status changes; a new member also gets the
+  -- postings its status makes on a new record's save (lst_status_auto_post type 4).
   DECLARE vId INT DEFAULT NULL;
   DECLARE vOldStatus INT DEFAULT (SELECT `status_id` FROM `members` WHERE `id` = `pvid`);
   SET vId = `pvid`;
@@ -19,6 +20,13 @@ BEGIN
     UPDATE `members` SET `fullname` = fn_GetMemberName(`id`, fn_GetDefaultNameFormat()) WHERE `id` = vId;
     IF `pvstatus_id` IS NOT NULL AND NOT (`pvstatus_id` <=> vOldStatus) THEN
       CALL sp_MEM_AddStatusHistory(vId, `pvstatus_id`, NULL, `pvCurrentUserId`);
+      IF pvAction = 1 THEN
+        INSERT INTO `postings` (`posting_type_id`, `date_posted`, `date_recognized`, `amount`, `comments`, `gen_receipt_ind`, `updated_date`, `member_id`, `status_id`)
+        SELECT a.`posting_type_id`, NOW(), CURDATE(), fn_GetSignedPostingAmount(IFNULL(a.`amount`, 0), a.`posting_type_id`, `pvCurrentUserId`), a.`comments`, t.`gen_receipt_ind`, NOW(), vId, `pvstatus_id`
+          FROM `lst_status_auto_post` a
+          JOIN `posting_type` t ON t.`id` = a.`posting_type_id`
+         WHERE a.`status_id` = `pvstatus_id` AND a.`autopost_type_id` = 4;
+      END IF;
     END IF;
   END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;

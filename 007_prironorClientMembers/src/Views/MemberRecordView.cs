@@ -90,7 +90,7 @@ namespace prironor.Client.Members.Views
 			};
 
 			base.DefaultWindowTitle = "Member";
-			base.SetActiveTab(TabSectionEnum.General, this.ucMemberGeneral);
+			base.SetActiveTab(TabSectionEnum.MemberGeneral, this.ucMemberGeneral);
 			base.SetupCommandBar(WorkspaceTypeEnum.Member, MessageToken.UpdatePanelTitle);
 
 			// Log Open
@@ -127,11 +127,11 @@ namespace prironor.Client.Members.Views
 			IMtWorkspaceRecordTabSection control;
 			switch (tabSection)
 			{
-				case TabSectionEnum.General:
+				case TabSectionEnum.MemberGeneral:
 					return null;			// This is already created during startup, just needs to be displayed
 				// Both the Professional and the standard dues controls are initialised with the
 				// same arguments.
-				case TabSectionEnum.Dues:
+				case TabSectionEnum.MemberDues:
 					// Check License - full Dues tab only if Professional license
 					if (ApplicationService.IsProfessionalVersion)
 					{
@@ -145,39 +145,39 @@ namespace prironor.Client.Members.Views
 					}
 					break;
 
-				case TabSectionEnum.Donations:
+				case TabSectionEnum.MemberDonations:
 					control = MefService.GetExportedValue<MemberTabDonationsUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.Stuff:
+				case TabSectionEnum.MbrItem:
 					control = MefService.GetExportedValue<MemberTabItemsUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.FriendsAndFamily:
+				case TabSectionEnum.MbrPer:
 					control = MefService.GetExportedValue<MemberTabFriendsFamilyUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.SmallGroups:
+				case TabSectionEnum.MbrGrp:
 					control = MefService.GetExportedValue<MemberTabGroupRelUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.TodoList:
+				case TabSectionEnum.MbrToDo:
 					control = MefService.GetExportedValue<MemberTabToDoUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.ImportantRecords:
+				case TabSectionEnum.MbrFile:
 					control = MefService.GetExportedValue<MemberTabFilesUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.Relationships:
+				case TabSectionEnum.MbrMbr:
 					control = MefService.GetExportedValue<MemberTabMemberRelUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.Activities:
+				case TabSectionEnum.MbrAct:
 					control = MefService.GetExportedValue<MemberTabActivitiesUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;
-				case TabSectionEnum.ExtendedInfo:
+				case TabSectionEnum.MbrCus:
 					control = MefService.GetExportedValue<MemberTabCustomFieldsUserControl>();
 					initResult = control.Initialize(base.WorkspaceData, this.MainButtonBar);
 					break;

@@ -130,6 +130,7 @@ namespace Telerik.WinControls.UI
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
             AutoCompleteSource = AutoCompleteSource.ListItems;
+            FormattingEnabled = true;
             // A cleared list writes null to its bound value: the binding's own null, DBNull, fits
             // no object property.
             DataBindings.CollectionChanged += (s, e) =>
@@ -227,6 +228,16 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedValueChanged(EventArgs e)
         {
             if (!_quiet) base.OnSelectedValueChanged(e);
+        }
+
+        /// <summary>
+        /// DisplayMember names any public property of the items, [Browsable(false)] ones too (a
+        /// plain ComboBox finds browsable ones only and shows the item's type name).
+        /// </summary>
+        protected override void OnFormat(ListControlConvertEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(DisplayMember) && e.ListItem != null) e.Value = Convert.ToString(ListBinding.Member(e.ListItem, DisplayMember), CultureInfo.CurrentCulture);
+            base.OnFormat(e);
         }
 
         /// <summary>With nothing selected, the list shows its NullText.</summary>
