@@ -5,12 +5,13 @@ proc: BEGIN
   -- adds the value on a new line, else the value replaces it. Target 1 is members (the general
   -- panel's dob, mail_flag, report_flag and head_of_house_ind name birthdate, mailings_ind,
   -- reports_ind and head_of_household_ind), 2 the member's address of the address type (the
-  -- current address without one; a member without such an address gets one), 3 the member's
+  -- current address without one, or with the blank type 0; a member without such an address gets one), 3 the member's
   -- custom field slot (cf_value_NN) in sys_custom_field_data. The column must be one of the
   -- target table's own columns (information_schema) before it is written into the statement.
   DECLARE vTable VARCHAR(64) DEFAULT ELT(`pvupdate_target_id`, 'members', 'sys_address', 'sys_custom_field_data');
   DECLARE vColumn VARCHAR(64) DEFAULT CASE `pvcolumn_name` WHEN 'dob' THEN 'birthdate' WHEN 'mail_flag' THEN 'mailings_ind'
                                          WHEN 'report_flag' THEN 'reports_ind' WHEN 'head_of_house_ind' THEN 'head_of_household_ind' ELSE `pvcolumn_name` END;
+  DECLARE vType INT DEFAULT NULLIF(`pvaddress_type_id`, 0);
   DECLARE vSet TEXT;
   DECLARE vWhere TEXT;
   IF vTable IS NULL OR vColumn IN ('id', 'record_id', 'workspace_type_id')
@@ -19,14 +20,14 @@ proc: BEGIN
     SELECT 1 AS ReturnValue, CONCAT('Unknown column ', IFNULL(`pvcolumn_name`, ''), ' for a bulk update.') AS ErrorMessage;
     LEAVE proc;
   END IF;
-  SET @bulkList = REPLACE(IFNULL(`pvmember_id_list`, ''), ' ', ''), @bulkValue = `pvcolumn_value`, @bulkType = `pvaddress_type_id`, @bulkColumn = `pvcolumn_name`;
+  SET @bulkList = REPLACE(IFNULL(`pvmember_id_list`, ''), ' ', ''), @bulkValue = `pvcolumn_value`, @bulkType = vType, @bulkColumn = `pvcolumn_name`;
   IF `pvupdate_target_id` = 2 THEN
     INSERT INTO `sys_address` (`record_id`, `workspace_type_id`, `address_type_id`, `current_ind`, `updated_date`)
-    SELECT m.`id`, 1, `pvaddress_type_id`, IF(EXISTS (SELECT 1 FROM `sys_address` c WHERE c.`record_id` = m.`id` AND c.`workspace_type_id` = 1 AND c.`current_ind` = 'Y'), 'N', 'Y'), NOW()
+    SELECT m.`id`, 1, vType, IF(EXISTS (SELECT 1 FROM `sys_address` c WHERE c.`record_id` = m.`id` AND c.`workspace_type_id` = 1 AND c.`current_ind` = 'Y'), 'N', 'Y'), NOW()
       FROM `members` m
      WHERE FIND_IN_SET(m.`id`, @bulkList) > 0
        AND NOT EXISTS (SELECT 1 FROM `sys_address` a WHERE a.`record_id` = m.`id` AND a.`workspace_type_id` = 1
-                          AND IF(`pvaddress_type_id` IS NULL, a.`current_ind` = 'Y', a.`address_type_id` = `pvaddress_type_id`));
+                          AND IF(vType IS NULL, a.`current_ind` = 'Y', a.`address_type_id` = vType));
     SET vWhere = ' WHERE `workspace_type_id` = 1 AND FIND_IN_SET(`record_id`, ?) > 0 AND IF(? IS NULL, `current_ind` = ''Y'', `address_type_id` = ?)';
   ELSEIF `pvupdate_target_id` = 3 THEN
     INSERT IGNORE INTO `sys_custom_field_data` (`record_id`, `workspace_type_id`, `updated_date`)

@@ -2,7 +2,7 @@ DROP PROCEDURE IF EXISTS `sp_MEM_CopyMember`;
 CREATE PROCEDURE `sp_MEM_CopyMember`(IN `pvOldMemberID` INT, IN `pvNewFName` VARCHAR(255), IN `pvNewMI` VARCHAR(255), IN `pvNewLName` VARCHAR(255), IN `pvNewDisplayId` VARCHAR(255), IN `pvCopyCurrentAddressOnly` TINYINT, IN `pvCopyRelationships` TINYINT, IN `pvCopyNewRecordPostings` TINYINT, IN `pvCurrentUserId` INT)
 BEGIN
   -- A new member under the new name and display id with the old member's data, addresses (only
-  -- the current one when asked) and custom fields; with the flags, the group memberships and the
+  -- the current one when asked) and custom fields; with the flags, the associated members and the
   -- postings the status makes on a new record's save (lst_status_auto_post type 4).
   DECLARE vId INT;
   DECLARE vColumns TEXT;
@@ -28,8 +28,8 @@ BEGIN
   EXECUTE copyStmt USING @copyNewId, @copyOldId;
   DEALLOCATE PREPARE copyStmt;
   IF pvCopyRelationships THEN
-    INSERT INTO mem_club_rel (club_id, club_id_name, member_id, cr_start_date, cr_end_date, updated_date)
-    SELECT club_id, club_id_name, vId, cr_start_date, cr_end_date, NOW() FROM mem_club_rel WHERE member_id = pvOldMemberID;
+    INSERT INTO mem_member_rel (member_id, rel_type_id, member_id_rel, rel_type_id_rel, rel_date, rel_comments, rel_date_rel, rel_comments_rel)
+    SELECT vId, rel_type_id, member_id_rel, rel_type_id_rel, rel_date, rel_comments, rel_date_rel, rel_comments_rel FROM mem_member_rel WHERE member_id = pvOldMemberID;
   END IF;
   IF pvCopyNewRecordPostings THEN
     INSERT INTO postings (posting_type_id, date_posted, date_recognized, amount, comments, gen_receipt_ind, updated_date, member_id, status_id)

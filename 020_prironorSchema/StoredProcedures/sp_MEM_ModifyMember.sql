@@ -14,6 +14,20 @@ BEGIN
     INSERT INTO `members` (`id`, `display_id`, `name_prefix`, `fname`, `mi`, `lname`, `name_suffix`, `alt_name`, `company_name`, `title`, `email`, `website`, `wkphone`, `wkext`, `wkphcd`, `othphone`, `othphcd`, `status_id`, `joindate`, `expiredate`, `reference_id`, `occupation_id`, `gender_id`, `mailings_ind`, `head_of_household_ind`, `reports_ind`, `flag`, `comments`, `updated_by_id`, `birthdate`, `anniversary`, `updated_date`) VALUES (`pvid`, `pvdisplay_id`, `pvname_prefix`, `pvfname`, `pvmi`, `pvlname`, `pvname_suffix`, `pvalt_name`, `pvcompany_name`, `pvtitle`, `pvemail`, `pvwebsite`, `pvwkphone`, `pvwkext`, `pvwkphcd`, `pvothphone`, `pvothphcd`, `pvstatus_id`, `pvjoindate`, `pvexpiredate`, `pvreference_id`, `pvoccupation_id`, `pvgender_id`, `pvmailings_ind`, `pvhead_of_household_ind`, `pvreports_ind`, `pvflag`, `pvcomments`, `pvupdated_by_id`, `pvbirthdate`, `pvanniversary`, `pvupdated_date`)
       ON DUPLICATE KEY UPDATE `display_id` = VALUES(`display_id`), `name_prefix` = VALUES(`name_prefix`), `fname` = VALUES(`fname`), `mi` = VALUES(`mi`), `lname` = VALUES(`lname`), `name_suffix` = VALUES(`name_suffix`), `alt_name` = VALUES(`alt_name`), `company_name` = VALUES(`company_name`), `title` = VALUES(`title`), `email` = VALUES(`email`), `website` = VALUES(`website`), `wkphone` = VALUES(`wkphone`), `wkext` = VALUES(`wkext`), `wkphcd` = VALUES(`wkphcd`), `othphone` = VALUES(`othphone`), `othphcd` = VALUES(`othphcd`), `status_id` = VALUES(`status_id`), `joindate` = VALUES(`joindate`), `expiredate` = VALUES(`expiredate`), `reference_id` = VALUES(`reference_id`), `occupation_id` = VALUES(`occupation_id`), `gender_id` = VALUES(`gender_id`), `mailings_ind` = VALUES(`mailings_ind`), `head_of_household_ind` = VALUES(`head_of_household_ind`), `reports_ind` = VALUES(`reports_ind`), `flag` = VALUES(`flag`), `comments` = VALUES(`comments`), `updated_by_id` = VALUES(`updated_by_id`), `birthdate` = VALUES(`birthdate`), `anniversary` = VALUES(`anniversary`), `updated_date` = VALUES(`updated_date`);
   ELSEIF pvAction = 3 THEN
+    -- The member's own rows go with it, as sp_MEM_DeleteDeleteStatusMembers deletes them.
+    DELETE FROM `act_guest` WHERE `guest_of_attendance_id` IN (SELECT `id` FROM `act_attendance` WHERE `attend_member_id` = `pvid`);
+    DELETE FROM `act_attendance` WHERE `attend_member_id` = `pvid`;
+    DELETE FROM `persons` WHERE `member_id` = `pvid`;
+    DELETE FROM `sys_address` WHERE `record_id` = `pvid` AND `workspace_type_id` = 1;
+    DELETE FROM `sys_custom_field_data` WHERE `record_id` = `pvid` AND `workspace_type_id` = 1;
+    DELETE FROM `postings` WHERE `member_id` = `pvid`;
+    DELETE FROM `mem_club_rel` WHERE `member_id` = `pvid`;
+    DELETE FROM `mem_member_rel` WHERE `member_id` = `pvid` OR `member_id_rel` = `pvid`;
+    DELETE FROM `mem_item_usage` WHERE `assigned_member_id` = `pvid`;
+    DELETE FROM `mem_status_history` WHERE `member_id` = `pvid`;
+    DELETE FROM `mem_private_field_data` WHERE `id` = `pvid`;
+    DELETE FROM `mem_photo` WHERE `record_id` = `pvid` AND `btype_id` = 1;
+    DELETE FROM `todo` WHERE `record_id` = `pvid` AND `record_type` = 1;
     DELETE FROM `members` WHERE `id` = `pvid`;
   END IF;
   IF pvAction IN (1, 2) THEN

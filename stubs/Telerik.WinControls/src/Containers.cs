@@ -222,6 +222,13 @@ namespace Telerik.WinControls.UI
             _header.ResumeLayout();
         }
 
+        /// <summary>A designer's page view (its layout suspended while it was sized) lays out its header and pages when shown.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
