@@ -128,7 +128,7 @@ namespace prironor.Client.Members.Services
             if (photoLocationPref.PreferenceValue == "D")
             {
                 // Get Image
-                var photoData = _dataSvc.Get<MemberPhotoDto>(recordId, BlobDataType.UserImage);
+                var photoData = _dataSvc.Get<MemberPhotoDto>(recordId, BlobDataType.MemberPhoto);
                 if (photoData != null)
                 {
                     memberPhoto = _imageSvc.GetPhotoImageFromBlobData(photoData);

@@ -173,7 +173,8 @@ namespace prironor.Client.Members.ViewModels
                 _photoViewData.PhotoDto.RecordId = memberId;
                 var isDeleted = _photoViewData.PhotoDto.IsDeleted;
 
-                var result = DataSvc.Update(_photoViewData.PhotoDto);
+                // A removed photo is deleted as it is (IsDeleted alone does not mark it changed).
+                var result = isDeleted ? DataSvc.Delete(_photoViewData.PhotoDto) : DataSvc.Update(_photoViewData.PhotoDto);
                 if (result.IsError)
                 {
                     ExceptionSvc.HandleErrorResult(result);

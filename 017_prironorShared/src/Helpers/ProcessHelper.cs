@@ -33,11 +33,14 @@ namespace prironor.Shared.Helpers {
         }
 
         /// <summary>
-        /// A process, not yet started, that opens the address in the default browser.
+        /// A process, not yet started, that opens the address in the default browser (on Linux
+        /// through the desktop's xdg-open, which Mono's shell execute does not start).
         /// </summary>
         public static Process CreateUriOpenProcess(string uri) {
             return new Process {
-                StartInfo = new ProcessStartInfo(uri) { UseShellExecute = true }
+                StartInfo = Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + uri + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(uri) { UseShellExecute = true }
             };
         }
 

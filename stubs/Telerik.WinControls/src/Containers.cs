@@ -222,7 +222,7 @@ namespace Telerik.WinControls.UI
             _header.ResumeLayout();
         }
 
-        /// <summary>A designer's page view (its layout suspended while it was sized) lays out its header and pages when shown.</summary>
+        /// <summary>Designer code resumes layout without performing it: the pages are laid when shown.</summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
