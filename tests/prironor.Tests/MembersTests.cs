@@ -64,6 +64,7 @@ namespace prironor.Tests
             _f.Sql($"DELETE FROM {Db}.clubs WHERE clubname LIKE 'Members %'");
             _f.Sql($"DELETE FROM {Db}.e_activity WHERE act_name LIKE 'Members %'");
             _f.Sql($"DELETE FROM {Db}.lst_city WHERE city_name LIKE 'Members %'");
+            _f.Sql($"DELETE FROM {Db}.lst_status_auto_post");
         }
 
         [Fact]
@@ -164,9 +165,11 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void Edit_ChangesAddressAndStatus_TheStatusHistoryFollows()
+        public void Edit_ChangesAddressAndStatus_TheStatusHistoryAndTheStatusesPostingsFollow()
         {
             var member = AddMember("Ida", "Moss");
+            // The status left posts its End Date rules, the status entered its Start Date rules.
+            _f.Sql($"INSERT INTO {Db}.lst_status_auto_post (status_id, autopost_type_id, posting_type_id, amount, comments) VALUES (1, 3, 1, 5, 'Leaving'), (2, 2, 1, 7, 'Entering'), (2, 3, 1, 9, 'Not yet')");
             _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Old Road 1', 'Y')");
             using (var tab = OpenTab())
             {
@@ -187,6 +190,7 @@ namespace prironor.Tests
             Assert.Equal("2", _f.Sql($"SELECT status_id FROM {Db}.members WHERE id = {member.MemberId}"));
             Assert.Equal("1,2", _f.Sql($"SELECT GROUP_CONCAT(status_id ORDER BY id) FROM {Db}.mem_status_history WHERE member_id = {member.MemberId}"));
             Assert.Equal("1", _f.Sql($"SELECT COUNT(*) FROM {Db}.mem_status_history WHERE member_id = {member.MemberId} AND to_date IS NULL AND status_id = 2"));
+            Assert.Equal("Leaving:1,Entering:2", _f.Sql($"SELECT GROUP_CONCAT(CONCAT(comments, ':', status_id) ORDER BY id) FROM {Db}.postings WHERE member_id = {member.MemberId}"));
         }
 
         [Fact]
