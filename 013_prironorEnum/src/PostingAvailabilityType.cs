@@ -24,7 +24,8 @@ namespace prironor.Enum
         GroupDuesAndPayment = GroupDues,
         DonationOnly = Donations,
         MemberFees = Dues,
-        Memberonly = Dues,
+        // The member record's donations tab.
+        Memberonly = Donations,
 
         Both = 5,
         AvailablePostings = 6,
@@ -33,7 +34,8 @@ namespace prironor.Enum
         HealthInsuranceClaims = 9,
         AddressChargeCalculations = 10,
         DuesRemittanceReport = 11,
-        Active = 12,
+        // The member record's dues posting editor.
+        Active = Dues,
         Member = Dues,
         FrontDesk = Activities,
     }

@@ -122,7 +122,7 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void Add_BeyondTheUnregisteredLimit_IsRefusedWithTheLicenceNotice()
+        public void AddAndCopy_BeyondTheUnregisteredLimit_AreRefusedWithTheLicenceNotice()
         {
             for (var i = 0; i < LicenseDto.MaxUnregisteredRecords; i++)
             {
@@ -132,6 +132,8 @@ namespace prironor.Tests
             using (var tab = OpenTab())
             {
                 Assert.False(AnyWindowOpens(tab.Vm.AddRecord));
+                tab.Select(int.Parse(_f.Sql($"SELECT MIN(id) FROM {Db}.members")));
+                Assert.False(AnyWindowOpens(tab.Vm.CopySelectedRecord));
             }
 
             Assert.True(_licenseNotice);
@@ -230,6 +232,33 @@ namespace prironor.Tests
             Assert.Equal(new[] { "Member - General Info", "Member - Dues Postings" }, opened.Take(2));
             Assert.Contains("Member - Groups", opened);
             Assert.True("Members Tab Group" == _f.Sql($"SELECT club_id_name FROM {Db}.mem_club_rel WHERE member_id = {member.MemberId}"), string.Join("\n", _f.Shown));
+        }
+
+        [Fact]
+        public void DuesTab_EditsAStoredPostingFromItsAmountStatusAndType()
+        {
+            var member = AddMember("Dee", "Payer");
+            _f.Sql($"INSERT INTO {Db}.postings (member_id, posting_type_id, status_id, amount, date_posted) VALUES ({member.MemberId}, 1, 1, 5, NOW())");
+            MemberPostingDto edited = null;
+            using (var tab = OpenTab())
+            {
+                tab.Select(member.MemberId);
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    OpenTab(view, TabSectionEnum.MemberDues);
+                    var child = Find<prironor.Client.Members.UserControls.MemberDuesChildStdUserControl>(view, null);
+                    var vm = (MemberPostingsChildViewModel)child.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(child);
+                    Find<IListMaintParentUserControl>(view, null).GetSourceViewModel().EditRecord();
+                    edited = vm.RecordToEdit;
+                    Assert.Equal("Active", vm.SelectedStatus?.DisplayValueProperty);
+                    Assert.Contains(vm.PostingTypeList, t => t.PostingTypeId == 1);
+                    Assert.Equal(5m, edited.AmountEdit);
+                    edited.Comments = "Checked";
+                    Save(view);
+                }, tab.Vm.EditSelectedRecord);
+            }
+
+            Assert.True("5.0000 Checked" == _f.Sql($"SELECT CONCAT(amount, ' ', comments) FROM {Db}.postings WHERE member_id = {member.MemberId}"), string.Join("\n", _f.Shown));
         }
 
         [Fact]

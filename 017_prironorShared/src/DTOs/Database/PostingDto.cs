@@ -62,7 +62,8 @@ namespace prironor.Shared.DTOs.Database
         public decimal Amount
         {
             get => _amount;
-            set => SetValue(ref _amount, value, nameof(Amount));
+            // A loaded or signed amount is edited unsigned.
+            set { SetValue(ref _amount, value, nameof(Amount)); _amountEdit = Math.Abs(value); }
         }
 
         private decimal _amountEdit;
