@@ -1,9 +1,11 @@
 DROP PROCEDURE IF EXISTS `sp_MEM_ModifyPosting`;
-CREATE PROCEDURE `sp_MEM_ModifyPosting`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvposting_type_id` INT, IN `pvdate_posted` DATETIME, IN `pvdate_recognized` DATETIME, IN `pvamount` DECIMAL(14,4), IN `pvmethod_id` INT, IN `pvcheck_number` VARCHAR(255), IN `pvcomments` TEXT, IN `pvprivate_comments` TEXT, IN `pvprint_receipt` VARCHAR(255), IN `pvreceipt_nbr` INT, IN `pvreceipt_book` VARCHAR(255), IN `pvupdated_date` DATETIME, IN `pvmember_id` INT, IN `pvstatus_id` INT)
+CREATE PROCEDURE `sp_MEM_ModifyPosting`(IN `pvAction` INT, IN `pvCurrentUserId` INT, IN `pvid` INT, IN `pvposting_type_id` INT, IN `pvdate_posted` DATETIME, IN `pvdate_recognized` DATETIME, IN `pvamount` DECIMAL(14,4), IN `pvmethod_id` INT, IN `pvcheck_number` VARCHAR(255), IN `pvcomments` TEXT, IN `pvprivate_comments` TEXT, IN `pvprint_receipt` VARCHAR(255), IN `pvreceipt_nbr` INT, IN `pvreceipt_book` VARCHAR(255), IN `pvupdated_date` DATETIME, IN `pvmember_id` INT, IN `pvstatus_id` INT, IN `pvupdate_status_ind` CHAR(1), IN `pvnew_start_date` DATETIME, IN `pvnew_end_date` DATETIME)
 BEGIN
   -- Saves a member posting in postings; gen_receipt_ind, which the DTO does not send, follows the
-  -- posting type.
+  -- posting type. A saved posting may update its member: with update_status_ind 'Y' the member
+  -- gets the posting's status (with its status history), and the new start and end dates given.
   DECLARE vId INT DEFAULT NULL;
+  DECLARE vOldStatus INT DEFAULT (SELECT `status_id` FROM `members` WHERE `id` = `pvmember_id`);
   SET vId = `pvid`;
   IF pvAction = 1 THEN
     INSERT INTO `postings` (`posting_type_id`, `date_posted`, `date_recognized`, `amount`, `method_id`, `check_number`, `comments`, `private_comments`, `print_receipt`, `receipt_nbr`, `receipt_book`, `gen_receipt_ind`, `updated_date`, `member_id`, `status_id`) VALUES (`pvposting_type_id`, `pvdate_posted`, `pvdate_recognized`, `pvamount`, `pvmethod_id`, `pvcheck_number`, `pvcomments`, `pvprivate_comments`, `pvprint_receipt`, `pvreceipt_nbr`, `pvreceipt_book`, (SELECT `gen_receipt_ind` FROM `posting_type` WHERE `id` = `pvposting_type_id`), `pvupdated_date`, `pvmember_id`, `pvstatus_id`);
@@ -13,6 +15,14 @@ BEGIN
       ON DUPLICATE KEY UPDATE `posting_type_id` = VALUES(`posting_type_id`), `date_posted` = VALUES(`date_posted`), `date_recognized` = VALUES(`date_recognized`), `amount` = VALUES(`amount`), `method_id` = VALUES(`method_id`), `check_number` = VALUES(`check_number`), `comments` = VALUES(`comments`), `private_comments` = VALUES(`private_comments`), `print_receipt` = VALUES(`print_receipt`), `receipt_nbr` = VALUES(`receipt_nbr`), `receipt_book` = VALUES(`receipt_book`), `gen_receipt_ind` = VALUES(`gen_receipt_ind`), `updated_date` = VALUES(`updated_date`), `member_id` = VALUES(`member_id`), `status_id` = VALUES(`status_id`);
   ELSEIF pvAction = 3 THEN
     DELETE FROM `postings` WHERE `id` = `pvid`;
+  END IF;
+  IF pvAction IN (1, 2) AND (`pvupdate_status_ind` = 'Y' OR `pvnew_start_date` IS NOT NULL OR `pvnew_end_date` IS NOT NULL) THEN
+    UPDATE `members` SET `status_id` = IF(`pvupdate_status_ind` = 'Y', IFNULL(`pvstatus_id`, `status_id`), `status_id`),
+           `joindate` = IFNULL(`pvnew_start_date`, `joindate`), `expiredate` = IFNULL(`pvnew_end_date`, `expiredate`), `updated_date` = NOW(), `updated_by_id` = `pvCurrentUserId`
+     WHERE `id` = `pvmember_id`;
+    IF `pvupdate_status_ind` = 'Y' AND `pvstatus_id` IS NOT NULL AND NOT (`pvstatus_id` <=> vOldStatus) THEN
+      CALL sp_MEM_AddStatusHistory(`pvmember_id`, `pvstatus_id`, `pvnew_start_date`, `pvCurrentUserId`);
+    END IF;
   END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

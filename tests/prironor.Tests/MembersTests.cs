@@ -235,7 +235,7 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void DuesTab_EditsAStoredPostingFromItsAmountStatusAndType()
+        public void DuesTab_EditsAStoredPosting_AndANewOneUpdatesTheMembersStatusAndEndDate()
         {
             var member = AddMember("Dee", "Payer");
             _f.Sql($"INSERT INTO {Db}.postings (member_id, posting_type_id, status_id, amount, date_posted) VALUES ({member.MemberId}, 1, 1, 5, NOW())");
@@ -255,10 +255,21 @@ namespace prironor.Tests
                     Assert.Equal(5m, edited.AmountEdit);
                     edited.Comments = "Checked";
                     Save(view);
+
+                    // A new posting that updates the member's status and end date.
+                    Find<IListMaintParentUserControl>(view, null).GetSourceViewModel().AddRecord();
+                    vm.SelectedStatus = vm.StatusCodesList.Single(c => c.StatusId == 2);
+                    vm.RecordToEdit.AmountEdit = 12;
+                    vm.RecordToEdit.IsUpdateRecordStatus = true;
+                    vm.RecordToEdit.UpdateRecordEndDate = new DateTime(2030, 1, 31);
+                    Save(view);
+                    Assert.Equal(2, DataOf(view).GeneralData.StatusId);
                 }, tab.Vm.EditSelectedRecord);
             }
 
-            Assert.True("5.0000 Checked" == _f.Sql($"SELECT CONCAT(amount, ' ', comments) FROM {Db}.postings WHERE member_id = {member.MemberId}"), string.Join("\n", _f.Shown));
+            Assert.Equal("5.0000 Checked,12.0000 2", _f.Sql($"SELECT GROUP_CONCAT(CONCAT(amount, ' ', IFNULL(NULLIF(comments, ''), status_id)) ORDER BY id) FROM {Db}.postings WHERE member_id = {member.MemberId}"));
+            Assert.Equal("2 2030-01-31", _f.Sql($"SELECT CONCAT(status_id, ' ', DATE(expiredate)) FROM {Db}.members WHERE id = {member.MemberId}"));
+            Assert.Equal("1,2", _f.Sql($"SELECT GROUP_CONCAT(status_id ORDER BY id) FROM {Db}.mem_status_history WHERE member_id = {member.MemberId}"));
         }
 
         [Fact]

@@ -51,9 +51,10 @@ namespace prironor.Shared.DTOs.Members
             set { SetValue(ref _statusName, value); }
         }
 
-        // These three values have no database column; DirtyCheck makes changing them mark the
-        // record as modified, so the save still runs when only they change.
-        [DirtyCheck]
+        // These three values are sent to the save only, which applies them to the member; as
+        // columns (DbColumn is a DirtyCheck) changing them marks the record as modified, so the
+        // save still runs when only they change.
+        [DbColumn("update_status_ind", PropertyName = "IsUpdateRecordStatus", DbType = typeof(string))]
         [Browsable(false)]
         public bool IsUpdateRecordStatus
         {
@@ -61,7 +62,7 @@ namespace prironor.Shared.DTOs.Members
             set { SetValue(ref _isUpdateRecordStatus, value); }
         }
 
-        [DirtyCheck]
+        [DbColumn("new_start_date", PropertyName = "UpdateRecordStartDate")]
         [Browsable(false)]
         public DateTime? UpdateRecordStartDate
         {
@@ -69,7 +70,7 @@ namespace prironor.Shared.DTOs.Members
             set { SetValue(ref _updateRecordStartDate, value); }
         }
 
-        [DirtyCheck]
+        [DbColumn("new_end_date", PropertyName = "UpdateRecordEndDate")]
         [Browsable(false)]
         public DateTime? UpdateRecordEndDate
         {
