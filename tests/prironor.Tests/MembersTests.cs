@@ -221,6 +221,7 @@ namespace prironor.Tests
                         {
                             var groupsTab = Find<prironor.Client.Members.UserControls.MemberTabGroupRelUserControl>(view, null);
                             Find<IListMaintParentUserControl>(groupsTab, null).GetSourceViewModel().AddRecord();
+                            Pick(Find<ComboBox>(groupsTab, "ddGroupName"), "Members Tab Group");
                             Find<MtDateBox>(groupsTab, "dtStartDate").NullableValue = DateTime.Today;
                             Save(view);
                         }
@@ -329,6 +330,7 @@ namespace prironor.Tests
                 tab.Select(a.MemberId, b.MemberId);
                 WhileOpen<AssignGroupView>(dialog =>
                 {
+                    Pick(Find<ComboBox>(dialog, "ddGroup"), "Members Quick Group");
                     Find<MtDateBox>(dialog, "dtStartDate").NullableValue = DateTime.Today;
                     Save(dialog);
                 }, () => Messenger.Default.Send(new ActionAssignMemberToMessage(AssignMemberToEnum.UdfGroup)));
