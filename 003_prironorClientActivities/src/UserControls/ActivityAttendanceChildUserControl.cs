@@ -68,7 +68,8 @@ namespace prironor.Client.Activities.UserControls
             SourceVm.OnRecordToEditChanged += SourceVm_OnRecordToEditChanged;
 
             SourceVm.OnChildRecordEditModeChanged += (sender, e) => _saveCloseButtons.SetListMaintCancelText(e.IsEditMode);
-            btnMemberQuickSelect.SetTargetForSingle(SourceVm.SetMember, "Choose the attending member.");
+            btnMemberQuickSelect.SetTargetForSingle(SourceVm.SetMember);
+            btnGuests.Click += (s, e) => SourceVm.ManageGuests();
 
             return result;
         }
@@ -91,7 +92,7 @@ namespace prironor.Client.Activities.UserControls
             rules.Add(new ValidationRule
             {
                 TargetControl = tbAttendee,
-                ErrorMessage = "Please choose a member.",
+                ErrorMessage = "Please choose an attendee.",
                 ValidationTest = () => (SourceVm?.RecordToEdit?.AttendanceMemberId ?? 0) != 0
             });
             rules.Add(new ValidationRule
@@ -123,7 +124,8 @@ namespace prironor.Client.Activities.UserControls
         private IContainer components;
         private MtLabel lblAttendee;
         private MtTextBoxControl tbAttendee;
-        private MemberQuickSelectButton btnMemberQuickSelect;
+        private AttendeeQuickSelectButton btnMemberQuickSelect;
+        private MtButton btnGuests;
         private MtLabel lblStatus;
         private MtComboBox ddStatus;
         private MtLabel lblRole;
@@ -149,7 +151,8 @@ namespace prironor.Client.Activities.UserControls
             components = new Container();
             lblAttendee = new MtLabel();
             tbAttendee = new MtTextBoxControl();
-            btnMemberQuickSelect = new MemberQuickSelectButton();
+            btnMemberQuickSelect = new AttendeeQuickSelectButton();
+            btnGuests = new MtButton();
             lblStatus = new MtLabel();
             ddStatus = new MtComboBox();
             lblRole = new MtLabel();
@@ -171,6 +174,11 @@ namespace prironor.Client.Activities.UserControls
             btnMemberQuickSelect.Name = "btnMemberQuickSelect";
             btnMemberQuickSelect.Size = new Size(24, 24);
             btnMemberQuickSelect.TabIndex = 1;
+            btnGuests.Location = new Point(400, 6);
+            btnGuests.Name = "btnGuests";
+            btnGuests.Size = new Size(80, 24);
+            btnGuests.TabIndex = 7;
+            btnGuests.Text = "Guests...";
             SetLabel(lblStatus, "lblStatus", "Status", 34);
             ddStatus.Location = new Point(115, 34);
             ddStatus.Name = "ddStatus";
@@ -202,7 +210,7 @@ namespace prironor.Client.Activities.UserControls
             AutoScaleMode = AutoScaleMode.None;
             Controls.AddRange(new Control[]
             {
-                lblAttendee, tbAttendee, btnMemberQuickSelect, lblStatus, ddStatus, lblRole, ddRole,
+                lblAttendee, tbAttendee, btnMemberQuickSelect, btnGuests, lblStatus, ddStatus, lblRole, ddRole,
                 lblStartDate, dtStartDate, lblEndDate, dtEndDate, lblComments, tbComments
             });
             Name = "ActivityAttendanceChildUserControl";

@@ -46,7 +46,7 @@ namespace prironor.Client.Activities.UserControls
          // it to the list.
          SetSourceViewModel(SourceVm);
 
-         WindowTitle = MenuTextEnum.MemberDues.Text;
+         WindowTitle = MenuTextEnum.ActivityPostings.Text;
 
          SetupButtons();
          SetupContextMenu();

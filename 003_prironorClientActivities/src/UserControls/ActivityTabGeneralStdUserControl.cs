@@ -69,6 +69,7 @@ namespace prironor.Client.Activities.UserControls
             BindingService.Set(tgEnforceDates, nameof(MtToggle.Value), activity, () => activity.IsEnforceDates);
             BindingService.Set(tgOverbook, nameof(MtToggle.Value), activity, () => activity.IsOverbookAllowed);
             BindingService.Set(tgAttendanceExempt, nameof(MtToggle.Value), activity, () => activity.IsAttendanceExempt);
+            BindingService.SetOneWay(lblSummary, nameof(MtLabel.Text), SourceVm, () => SourceVm.SummaryText);
             return new Ok();
         }
 
@@ -129,6 +130,8 @@ namespace prironor.Client.Activities.UserControls
 
         public void Activate()
         {
+            // The other tabs may have recorded attendance or postings meanwhile.
+            SourceVm.LoadTotals();
             BindingService.Remove((Control)_saveCloseButtons.SaveButton);
             BindingService.SetOneWay((Control)_saveCloseButtons.SaveButton, nameof(Enabled), ActivityData, () => ActivityData.IsAnyDirty);
         }
@@ -155,6 +158,7 @@ namespace prironor.Client.Activities.UserControls
         private MtToggle tgOverbook;
         private MtLabel lblAttendanceExempt;
         private MtToggle tgAttendanceExempt;
+        private MtLabel lblSummary;
 
         protected override void Dispose(bool disposing)
         {
@@ -182,6 +186,7 @@ namespace prironor.Client.Activities.UserControls
             tgOverbook = new MtToggle();
             lblAttendanceExempt = new MtLabel();
             tgAttendanceExempt = new MtToggle();
+            lblSummary = new MtLabel();
             SuspendLayout();
             SetLabel(lblName, "lblName", "Activity Name", 10);
             tbName.Location = new Point(135, 10);
@@ -212,12 +217,16 @@ namespace prironor.Client.Activities.UserControls
             SetToggle(tgOverbook, "tgOverbook", 180, 5);
             SetLabel(lblAttendanceExempt, "lblAttendanceExempt", "Exempt from Limits", 206);
             SetToggle(tgAttendanceExempt, "tgAttendanceExempt", 206, 6);
+            lblSummary.AutoSize = false;
+            lblSummary.Location = new Point(135, 236);
+            lblSummary.Name = "lblSummary";
+            lblSummary.Size = new Size(540, 40);
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.None;
             Controls.AddRange(new Control[]
             {
                 lblName, tbName, lblDescription, tbDescription, lblActivityType, ddActivityType, lblCapacity, spCapacity,
-                lblEnforceDates, tgEnforceDates, lblOverbook, tgOverbook, lblAttendanceExempt, tgAttendanceExempt
+                lblEnforceDates, tgEnforceDates, lblOverbook, tgOverbook, lblAttendanceExempt, tgAttendanceExempt, lblSummary
             });
             Name = "ActivityTabGeneralStdUserControl";
             Size = new Size(682, 293);

@@ -1,13 +1,19 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
 using prironor.Client.Activities.Services;
+using prironor.Enum;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 
 namespace prironor.Client.Activities.ViewModels
@@ -79,7 +85,8 @@ namespace prironor.Client.Activities.ViewModels
         }
 
         /// <summary>
-        /// Takes the member chosen in the quick search as the attendee.
+        /// Takes the member, or the member's friend or family person (a guest attendee), chosen in
+        /// the attendee quick search as the attendee.
         /// </summary>
         public void SetMember(IQuickSearchResultDto resultDto)
         {
@@ -89,6 +96,52 @@ namespace prironor.Client.Activities.ViewModels
             {
                 RecordToEdit.AttendanceMemberId = memberDto.RecordId;
                 RecordToEdit.AttendeeName = memberDto.FullName;
+            }
+            else if (resultDto is AttendeeQuickSearchResultDto attendee)
+            {
+                var isGuest = attendee.AttendeeType == AttendeeTypeEnum.Guest;
+                RecordToEdit.AttendanceMemberId = isGuest ? attendee.ParentMemberId : attendee.RecordId;
+                RecordToEdit.AttendancePersonId = isGuest ? attendee.RecordId : 0;
+                RecordToEdit.AttendeeName = attendee.FullName;
+            }
+        }
+
+        /// <summary>
+        /// The guests an attendee brought: edited in the guests window and saved on its OK.
+        /// </summary>
+        public void ManageGuests()
+        {
+            if (RecordToEdit == null || !RecordToEdit.IsLinkedToDatabase)
+            {
+                Messenger.Default.Send(new NotificationSaveParentFirstMessage());
+                return;
+            }
+
+            BindingList<ActivityGuestDto> guests;
+            try
+            {
+                guests = DataSvc.GetCollection<ActivityGuestDto>(RecordToEdit.AttendanceActivityId, RecordToEdit.AttendanceId);
+            }
+            catch (Exception ex)
+            {
+                ExceptionSvc.HandleException(ex);
+                return;
+            }
+
+            var viewData = new ViewDataAttendeeGuestMaintDto(RecordToEdit.AttendanceActivityId, RecordToEdit.AttendanceId, RecordToEdit.AttendeeName, guests);
+            if (ViewSvc.OpenDialogWithParm(ExportKeys.EditActivityAttendanceGuests, viewData, ParentForm) != DialogResult.OK)
+                return;
+
+            foreach (var guest in guests.Where(p => p.IsDirty || p.IsDeleted).ToList())
+            {
+                guest.ActivityId = RecordToEdit.AttendanceActivityId;
+                guest.GuestOfAttendanceId = RecordToEdit.AttendanceId;
+                var result = guest.IsDeleted ? DataSvc.Delete(guest) : DataSvc.Update(guest);
+                if (result.IsError)
+                {
+                    ExceptionSvc.HandleErrorResult(result);
+                    return;
+                }
             }
         }
 

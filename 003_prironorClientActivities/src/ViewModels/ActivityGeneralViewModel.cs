@@ -25,6 +25,7 @@ namespace prironor.Client.Activities.ViewModels
         private bool _listSetupInProgress;
         private BindingList<ActivityTypeListDto> _activityTypeList;
         private ActivityTypeListDto _selectedActivityType;
+        private ActivityTotalsDto _totals;
 
         #endregion
 
@@ -68,6 +69,24 @@ namespace prironor.Client.Activities.ViewModels
             }
         }
 
+        /// <summary>
+        /// The activity's summary: what its attendance and postings come to (null for a new one).
+        /// </summary>
+        public ActivityTotalsDto Totals
+        {
+            get => _totals;
+            private set
+            {
+                SetValue(ref _totals, value);
+                RaisePropertyChanged(nameof(SummaryText));
+            }
+        }
+
+        public string SummaryText => Totals == null ? string.Empty :
+            $"Attendance: {Totals.MemberCount}   Guests: {Totals.GuestCount}   Total: {Totals.TotalCount}" +
+            (Totals.Capacity > 0 ? $"   Remaining capacity: {Totals.RemainingCapacityCount}" : string.Empty) + Environment.NewLine +
+            $"Income: {Totals.IncomeTotal:C}   Expenses: {Totals.ExpenseTotal:C}   Balance: {Totals.Balance:C}";
+
         #endregion
 
         #region Methods
@@ -103,6 +122,7 @@ namespace prironor.Client.Activities.ViewModels
 
             ActivityData.RefreshGeneralData();
             _originalActivityDto = _activityDto.DeepClone();
+            LoadTotals();
             return true;
         }
 
@@ -157,6 +177,26 @@ namespace prironor.Client.Activities.ViewModels
 
             _originalActivityDto = _activityDto.DeepClone();
             ActivityData.SetActivityGeneralData(_activityDto);
+            return LoadTotals();
+        }
+
+        /// <summary>
+        /// Reads the summary of a saved activity.
+        /// </summary>
+        public IResult LoadTotals()
+        {
+            if (_activityDto.ActivityId == 0)
+                return new Ok();
+
+            try
+            {
+                Totals = DataSvc.Get<ActivityTotalsDto>(_activityDto.ActivityId);
+            }
+            catch (Exception e)
+            {
+                return new DbError(e);
+            }
+
             return new Ok();
         }
 
