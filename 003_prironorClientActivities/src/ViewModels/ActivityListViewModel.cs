@@ -10,18 +10,16 @@ using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
-using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;
-using prironor.Shared.Messages.Menu;
 using prironor.Shared.Notifications;
 using prironor.Shared.Services;
 
 namespace prironor.Client.Activities.ViewModels
 {
     /// <summary>
-    /// The activity list's jobs behind the Activities tab: add, edit, copy and delete an activity
-    /// and the current attendance of the selected one. NonShared: every list keeps its own
+    /// The activity list's jobs behind the Activities tab: add, edit, copy and delete an activity.
+    /// NonShared: every list keeps its own
     /// selection and criteria.
     /// </summary>
     [Export("ActivityListView", typeof(IWorkspaceListViewModel))]
@@ -40,22 +38,6 @@ namespace prironor.Client.Activities.ViewModels
         #endregion
 
         #region Methods
-
-        /// <summary>
-        /// The list also takes the Current Attendance button of the Activities tab, sent on the
-        /// workspace's token, for as long as its control lives.
-        /// </summary>
-        protected override IResult OnInitialize(object[] args)
-        {
-            var result = base.OnInitialize(args);
-            if (result.IsError)
-                return result;
-
-            Messenger.Default.Register<ActionOpenCurrentAttendanceMessage>(this, MessageToken.ActivityWorkspace, m => OpenCurrentAttendance());
-            if (ParentControl is Control control)
-                control.Disposed += (s, e) => Messenger.Default.Unregister(this);
-            return result;
-        }
 
         /// <summary>
         /// The record window of the edition: all its tabs in the Professional edition, the general
@@ -115,7 +97,6 @@ namespace prironor.Client.Activities.ViewModels
             }
 
             var copyData = new CopyActivityDto { OldActivityId = SelectedRecord.RecordId, NewName = "Copy of " + SelectedRecord.SearchName };
-            copyData.SetClean();
             if (ViewSvc.OpenDialogWithParm(ExportKeys.CopyActivityView, new ViewDataTDto<CopyActivityDto>(copyData), ParentForm) == DialogResult.Cancel)
                 return;
 
@@ -164,20 +145,6 @@ namespace prironor.Client.Activities.ViewModels
             }
 
             return count;
-        }
-
-        /// <summary>
-        /// The Current Attendance button: who is checked in and out of the selected activity.
-        /// </summary>
-        public void OpenCurrentAttendance()
-        {
-            if (SelectedRecord == null)
-            {
-                Messenger.Default.Send(new NotificationOkMessage(CommonStrings.ValNoActivitySelected));
-                return;
-            }
-
-            ViewSvc.OpenDialogWithParm(ExportKeys.FrontDeskActivitySummaryDetailView, new ViewDataTDto<int>(SelectedRecord.RecordId), ParentForm);
         }
 
         #endregion

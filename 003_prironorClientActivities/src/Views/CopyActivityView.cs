@@ -66,6 +66,7 @@ namespace prironor.Client.Activities.Views
     public class CopyActivityUserControl : MtUserControlBase
     {
         private CopyActivityDto _copySettings;
+        private SaveCloseUserControl _buttonBar;
         private MtTextBoxControl tbNewName;
         private MtToggle tgCopyAttendance;
         private MtToggle tgCopyPostings;
@@ -90,6 +91,7 @@ namespace prironor.Client.Activities.Views
                 return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
 
             _copySettings = ((ViewDataTDto<CopyActivityDto>)args[0]).Value;
+            _buttonBar = (SaveCloseUserControl)args[1];
             return new Ok();
         }
 
@@ -98,6 +100,8 @@ namespace prironor.Client.Activities.Views
             BindingService.Set(tbNewName, nameof(tbNewName.Text), _copySettings, () => _copySettings.NewName, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(tgCopyAttendance, nameof(tgCopyAttendance.Value), _copySettings, () => _copySettings.IsCopyAttendance, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(tgCopyPostings, nameof(tgCopyPostings.Value), _copySettings, () => _copySettings.IsCopyPostings, DataSourceUpdateMode.OnPropertyChanged, true);
+            // OK is offered once the copy has a name (the list proposes one).
+            BindingService.SetOneWay(_buttonBar.SaveButton, nameof(Enabled), _copySettings, () => _copySettings.IsDirty);
             return new Ok();
         }
 

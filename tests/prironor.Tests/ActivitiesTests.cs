@@ -1,0 +1,347 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using prironor.Client.Activities.Services;
+using prironor.Client.Activities.ViewModels;
+using prironor.Client.Activities.ViewModels.FrontDesk;
+using prironor.Client.Activities.Views;
+using prironor.Client.Common.ViewModels.Workspace;
+using prironor.Enum;
+using prironor.Mef;
+using prironor.Mvvm.Messenging;
+using prironor.Shared.Base;
+using prironor.Shared.CustomControls;
+using prironor.Shared.DTOs.Activities;
+using prironor.Shared.DTOs.Members;
+using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.DTOs.ViewData;
+using prironor.Shared.DTOs.Workspaces;
+using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Interfaces.UserControls;
+using prironor.Shared.Interfaces.ViewModels;
+using prironor.Shared.Messages;
+using prironor.Shared.Messages.FrontDesk;
+using prironor.Shared.Services;
+using prironor.Shared.UserControls;
+using Xunit;
+
+namespace prironor.Tests
+{
+    /// <summary>
+    /// The Activities tab and the Front Desk: the activity list's jobs, the activity record and its
+    /// tabs, attendance with its limits and automatic postings, and the front desk attended and
+    /// unattended, through their view models and windows as the client joins them, on the
+    /// fixture's private MariaDB.
+    /// </summary>
+    [Collection("Client")]
+    public class ActivitiesTests : IDisposable
+    {
+        private readonly ClientFixture _f;
+        private readonly ApplicationTypeEnum _edition = ApplicationService.ApplicationType;
+
+        public ActivitiesTests(ClientFixture fixture)
+        {
+            _f = fixture;
+            _f.Shown.Clear();
+            _f.AnswerYes = false;
+            _f.LogIn();
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+        }
+
+        public void Dispose() => ApplicationService.ApplicationType = _edition;
+
+        private static string Db => MariaDbFixture.DatabaseFolder;
+
+        private IViewService ViewSvc => MefService.GetExportedValue<IViewService>();
+
+        [Fact]
+        public void ActivityList_AddsCopiesAndDeletesAnActivity()
+        {
+            var name = Unique("Yoga");
+            WorkspaceListLoadedMessage loaded = null;
+            Messenger.Default.Register<WorkspaceListLoadedMessage>(this, (int)WorkspaceTypeEnum.Activity, m => loaded = m);
+            var list = (WorkspaceListViewModel)MefService.GetExportedValue<IWorkspaceListViewModel>(ExportKeys.ActivityList);
+            _f.Init(list, new MtGrid());
+            ClientFixture.WaitFor(() => loaded != null);
+            Messenger.Default.Unregister(this);
+
+            // Add opens the Professional record window; its Save stores the activity.
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                Find<MtTextBoxControl>(view).Text = name;
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, list.AddRecord);
+            var id = int.Parse(_f.Sql($"SELECT id FROM {Db}.e_activity WHERE act_name = '{name}'") ?? "0");
+            Assert.True(id > 0, string.Join("\n", _f.Shown));
+            Assert.True(_f.DataSvc.Update(new ActivityStatusAttendanceLimitDto { ActivityId = id, StatusId = 1, AttendanceLimit = 3 }).IsOk);
+
+            var row = new WorkspaceListDto { RecordId = id, SearchName = name };
+            list.SelectedRecord = row;
+            WhileOpen<CopyActivityView>(view =>
+            {
+                Find<MtTextBoxControl>(view).Text = name + " copy";
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, list.CopySelectedRecord);
+            Assert.Equal("3", _f.Sql($"SELECT l.attendance_limit FROM {Db}.e_activity e JOIN {Db}.act_attendance_limit l ON l.act_id = e.id WHERE e.act_name = '{name} copy'"));
+
+            var grid = new MtGrid { DataSource = new BindingList<WorkspaceListDto> { row } };
+            grid.Rows[0].IsSelected = true;
+            list.OnListSelectionChanged(grid.SelectedRows);
+            _f.AnswerYes = true;
+            Assert.Equal(1, list.DeleteSelectedRecords());
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.e_activity WHERE id = {id}"));
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.act_attendance_limit WHERE act_id = {id}"));
+        }
+
+        [Fact]
+        public void ActivityRecord_EveryTabLoads_AndTheLimitsAndAutoPostsSave()
+        {
+            var activity = Activity(Unique("Swim"));
+            var fee = PostingType(Unique("Swim fee"));
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                foreach (var section in new[] { TabSectionEnum.ActivityAttendance, TabSectionEnum.ActivityPostings, TabSectionEnum.ActivityAdvancedSettings })
+                {
+                    Assert.True(OpenTab(view, section) != null, section + ": " + string.Join("\n", _f.Shown));
+                    if (section == TabSectionEnum.ActivityPostings)
+                        Assert.Equal("Activity - Income & Expense", view.Text);
+                }
+
+                var limits = _f.Init(new SubGridAttendanceLimitViewModel(_f.SvcPkg, Data(view)));
+                WhileOpen<ActivityAttendanceLimitMaintView>(maint =>
+                {
+                    Select<AttendanceStatusListDto>(Find<MtComboBox>(maint), p => p.AttendanceStatusName == "Registered");
+                    Find<MtSpinControl>(maint).Value = 2;
+                    Find<SaveCloseUserControl>(maint).btnSave.PerformClick();
+                }, limits.AddRecord);
+                Assert.True(limits.SaveChanges(), string.Join("\n", _f.Shown));
+
+                var autoPosts = _f.Init(new SubGridAttendanceAutoPostViewModel(_f.SvcPkg, Data(view)));
+                WhileOpen<ActivityAttendanceAutoPostMaintView>(maint =>
+                {
+                    var lists = FindAll<MtComboBox>(maint);
+                    Select<AttendanceStatusListDto>(lists[0], p => p.AttendanceStatusName == "Registered");
+                    Select<PostingTypeListDto>(lists[1], p => p.PostingTypeId == fee.PostingTypeId);
+                    lists[2].SelectedIndex = 0;
+                    Find<SaveCloseUserControl>(maint).btnSave.PerformClick();
+                }, autoPosts.AddRecord);
+                Assert.True(autoPosts.SaveChanges(), string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+
+            var limit = _f.DataSvc.GetCollection<ActivityStatusAttendanceLimitDto>(activity.ActivityId).Single();
+            Assert.Equal((2, "Registered"), (limit.AttendanceLimit, limit.StatusName));
+            var autoPost = _f.DataSvc.GetCollection<ActivityAttendanceAutoPostDto>(activity.ActivityId).Single();
+            Assert.Equal((fee.PostingTypeId, 15m, true), (autoPost.PostingTypeId, autoPost.Amount, autoPost.IsActive));
+        }
+
+        [Fact]
+        public void Attendance_ALimitOnAStatusCapsItsAttendees_AndAutoPostsPostWhenRecorded()
+        {
+            var activity = Activity(Unique("Karate"));
+            var fee = PostingType(Unique("Karate fee"));
+            var status = _f.DataSvc.GetCollection<AttendanceStatusListDto>().First(s => s.AttendanceStatusName == "Registered");
+            Assert.True(_f.DataSvc.Update(new ActivityStatusAttendanceLimitDto { ActivityId = activity.ActivityId, StatusId = status.AttendanceStatusId, AttendanceLimit = 2 }).IsOk);
+            Assert.True(_f.DataSvc.Update(new ActivityAttendanceAutoPostDto { ActivityId = activity.ActivityId, StatusId = status.AttendanceStatusId, PostingTypeId = fee.PostingTypeId, Amount = 15m, IsActive = true }).IsOk);
+            var ann = Member("Ann", Unique("Ito"));
+            var ben = Member("Ben", Unique("Ito"));
+            var cid = Member("Cid", Unique("Ito"));
+            var pip = new PersonDto { MemberId = ben.MemberId, FirstName = "Pip", LastName = ben.LastName, IsCheckinAllowed = true };
+            Assert.True(_f.DataSvc.Update(pip).IsOk);
+
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.ActivityAttendance);
+                var list = Find<IListMaintParentUserControl>(tab).GetSourceViewModel();
+                var editor = (ActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                void Record(string source, int recordId, int parentMemberId = 0)
+                {
+                    list.AddRecord();
+                    editor.SetMember(new AttendeeQuickSearchResultDto { RecordId = recordId, ParentMemberId = parentMemberId, Source = source, FullName = "attendee" });
+                    editor.SelectedStatus = editor.StatusList.Single(s => s.AttendanceStatusId == status.AttendanceStatusId);
+                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                }
+
+                Record("Member", ann.MemberId);
+                Record("Person", pip.PersonId, ben.MemberId);
+                Assert.Empty(_f.Shown);
+                Record("Member", cid.MemberId);
+                Assert.Contains("The attendance limit of 2 for the status \"Registered\" has been reached for this activity.", _f.Shown);
+                editor.CancelChanges();
+                // Another check-in of an attendee already counted takes no place.
+                Record("Member", ann.MemberId);
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+
+            var attendance = _f.DataSvc.GetCollection<ActivityAttendanceDto>(activity.ActivityId);
+            Assert.Equal(new[] { ann.MemberId, ben.MemberId, ann.MemberId }, attendance.Select(a => a.AttendanceMemberId));
+            Assert.Equal(pip.PersonId, attendance[1].AttendancePersonId);
+            var postings = _f.DataSvc.GetCollection<ActivityPostingDto>(activity.ActivityId, null);
+            Assert.Equal(new[] { 15m, 15m, 15m }, postings.Select(p => p.Amount));
+            var totals = _f.DataSvc.Get<ActivityTotalsDto>(activity.ActivityId);
+            Assert.Equal((3, 45m), (totals.MemberCount, totals.IncomeTotal));
+        }
+
+        [Fact]
+        public void FrontDesk_FindsAMemberByLastNameAndId_ChecksThemInAndOut_AndSummarizes()
+        {
+            var activity = Activity(Unique("Gym"));
+            var last = Unique("Okafor");
+            var dee = Member("Dee", last, Unique("D"));
+            var desk = FrontDesk(activity);
+
+            desk.Criteria.LastName = last;
+            Assert.True(desk.Search().IsOk);
+            Assert.Equal(dee.MemberId, desk.SelectedResult.MemberId);
+            Assert.True(desk.CheckIn(), string.Join("\n", _f.Shown));
+            Assert.Null(Assert.Single(desk.AttendanceList).AttendanceEndDate);
+
+            desk.ClearSearch();
+            desk.Criteria.DisplayId = dee.DisplayId;
+            Assert.True(desk.Search().IsOk);
+            Assert.Equal(dee.MemberId, desk.SelectedResult.MemberId);
+            Assert.True(desk.CheckOut());
+            Assert.NotNull(Assert.Single(desk.AttendanceList).AttendanceEndDate);
+
+            var summary = _f.Init(new FrontDeskActivitySummaryViewModel(_f.SvcPkg, activity.ActivityId));
+            Assert.Equal((1L, 1L), (summary.SummaryDto.UniqueAttendanceCount, summary.SummaryDto.TotalAttendanceCount));
+            var detail = _f.Init(new FrontDeskActivitySummaryDetailViewModel(_f.SvcPkg, activity.ActivityId));
+            Assert.Equal((0, 1), (detail.CheckInList.Count, detail.CheckOutList.Count));
+
+            desk.ClearSearch();
+            desk.Criteria.LastName = Unique("Nobody");
+            Assert.True(desk.Search().IsOk);
+            Assert.Contains("No matching records were found.", _f.Shown);
+        }
+
+        [Fact]
+        public void FrontDesk_UnattendedMode_ChecksInByIdAlone_AndLogsAnIdNotFound()
+        {
+            var activity = Activity(Unique("Pool"));
+            var eve = Member("Eve", Unique("Marsh"), Unique("E"));
+            var desk = FrontDesk(activity);
+            desk.UnattendedSettings.IsLogNotFound = true;
+            desk.UnattendedSettings.OperatingModeId = (int)UnattendedOperatingMode.SmartMode;
+            bool? active = null;
+            Messenger.Default.Register<UnattendedModeActiveStateChangedMessage>(this, m => active = m.IsActive);
+
+            // As the Front Desk tab's buttons send them.
+            Messenger.Default.Send(new ActionUnattendedModeOpenMessage());
+            Assert.True(desk.IsUnattendedMode && active == true);
+            Assert.True(desk.ProcessScan(eve.DisplayId), desk.ScanMessage);
+            Assert.Contains("checked in", desk.ScanMessage);
+            Assert.True(desk.ProcessScan(eve.DisplayId), desk.ScanMessage);
+            Assert.Contains("checked out", desk.ScanMessage);
+            var missing = Unique("NO-");
+            Assert.False(desk.ProcessScan(missing));
+            Assert.Equal($"ID {missing} was not found.", desk.ScanMessage);
+            Messenger.Default.Send(new ActionUnattendedModeCloseMessage(), MessageToken.FdeUnattended);
+            Messenger.Default.Unregister(this);
+            Assert.False(desk.IsUnattendedMode || active == true);
+
+            var attendance = _f.DataSvc.GetCollection<ActivityAttendanceDto>(activity.ActivityId).Single();
+            Assert.Equal(eve.MemberId, attendance.AttendanceMemberId);
+            Assert.NotNull(attendance.AttendanceEndDate);
+            var log = _f.Init(new UnattendedNotFoundLogViewModel(_f.SvcPkg));
+            var entry = log.LogList.Single(l => l.SearchValue == missing);
+            Assert.Equal(activity.ActivityName, entry.ActivityName);
+        }
+
+        #region Helpers
+
+        private static string Unique(string text) => text + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        private ActivityDto Activity(string name)
+        {
+            var activity = new ActivityDto { ActivityName = name, ActivityTypeId = 1, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(activity).IsOk);
+            return activity;
+        }
+
+        private MemberDto Member(string first, string last, string displayId = null)
+        {
+            var member = new MemberDto { FirstName = first, LastName = last, DisplayId = displayId, StatusId = 1, StartDate = DateTime.Today, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(member).IsOk);
+            return member;
+        }
+
+        private PostingTypeListDto PostingType(string name)
+        {
+            var type = new PostingTypeListDto { PostingTypeName = name, DebitCreditType = "C", AvailabilityId = (int)PostingAvailabilityType.Activities, DefaultAmount = 15m, IsActive = true, UpdatedDateTime = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(type).IsOk);
+            return type;
+        }
+
+        private FrontDeskViewModel FrontDesk(ActivityDto activity)
+        {
+            var desk = _f.Init(new FrontDeskViewModel(_f.SvcPkg, MefService.GetExportedValue<ILicenseHelperService>()));
+            desk.SelectedActivity = desk.ActivityList.Single(a => a.ActivityId == activity.ActivityId);
+            return desk;
+        }
+
+        private static ViewDataEditDto<WorkspaceListDto> EditData(ActivityDto activity)
+        {
+            var record = new WorkspaceListDto { RecordId = activity.ActivityId, SearchName = activity.ActivityName };
+            return new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record });
+        }
+
+        /// <summary>
+        /// Opens a modal window as the program does and runs check on the window of type TForm it
+        /// puts on screen, then closes that window, as its user would.
+        /// </summary>
+        private static void WhileOpen<TForm>(Action<TForm> check, Action open) where TForm : Form
+        {
+            var openBefore = Application.OpenForms.Cast<Form>().ToList();
+            var checkedForm = false;
+            Exception failure = null;
+            void OnIdle(object sender, EventArgs e)
+            {
+                var form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => !openBefore.Contains(f) && f.Visible);
+                if (form == null) return;
+                Application.Idle -= OnIdle;
+                try { check(form); }
+                catch (Exception ex) { failure = ex; }
+                checkedForm = true;
+                form.Close();
+            }
+            Application.Idle += OnIdle;
+            try { open(); }
+            finally { Application.Idle -= OnIdle; }
+            if (failure != null) throw new Exception(failure.Message, failure);
+            Assert.True(checkedForm, typeof(TForm).Name + " did not open.");
+        }
+
+        private static T Find<T>(Control root) where T : class => FindAll<T>(root).FirstOrDefault();
+
+        private static System.Collections.Generic.List<T> FindAll<T>(Control root) where T : class
+        {
+            var found = new System.Collections.Generic.List<T>();
+            foreach (Control control in root.Controls)
+            {
+                if (control is T match) found.Add(match);
+                found.AddRange(FindAll<T>(control));
+            }
+            return found;
+        }
+
+        private static ActivityDataContainer Data(WorkspaceRecordViewBase view) =>
+            (ActivityDataContainer)typeof(WorkspaceRecordViewBase).GetProperty("WorkspaceData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        /// <summary>
+        /// What the record window's tab button does once the window is in front.
+        /// </summary>
+        private static IMtWorkspaceRecordTabSection OpenTab(WorkspaceRecordViewBase view, TabSectionEnum section)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var tab = (IMtWorkspaceRecordTabSection)view.GetType().GetMethod("GetControlToActivate", flags).Invoke(view, new object[] { section });
+            if (tab != null)
+                typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
+            return tab;
+        }
+
+        private static void Select<T>(MtComboBox list, Func<T, bool> match) =>
+            list.SelectedIndex = list.Items.Cast<T>().ToList().FindIndex(i => match(i));
+
+        #endregion
+    }
+}
