@@ -166,6 +166,8 @@ namespace prironor.Client.Activities.ViewModels.FrontDesk
             if (ParentControl is Control control)
                 control.Disposed += (s, e) => Messenger.Default.Unregister(this);
 
+            // The desk opens attended: the Front Desk tab's buttons follow this state.
+            Messenger.Default.Send(new UnattendedModeActiveStateChangedMessage(false));
             return new Ok();
         }
 
