@@ -78,7 +78,7 @@ namespace prironor.Client.Activities.ViewModels.FrontDesk
             }
         }
 
-        public string ActivityText => $"{UnattendedSettings?.ActivitySelectionMessage ?? "Activity"}: {SelectedActivity?.ActivityName}";
+        public string ActivityText => $"{(string.IsNullOrEmpty(UnattendedSettings?.ActivitySelectionMessage) ? "Activity" : UnattendedSettings.ActivitySelectionMessage)}: {SelectedActivity?.ActivityName}";
 
         public BindingList<FrontDeskSearchResultDto> SearchResults
         {
