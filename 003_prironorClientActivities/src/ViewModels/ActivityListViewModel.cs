@@ -18,9 +18,8 @@ using prironor.Shared.Services;
 namespace prironor.Client.Activities.ViewModels
 {
     /// <summary>
-    /// The activity list's jobs behind the Activities tab: add, edit, copy and delete an activity.
-    /// NonShared: every list keeps its own
-    /// selection and criteria.
+    /// The activity list workspace, as the member and group lists have theirs. NonShared: every
+    /// opened list keeps its own selection and criteria.
     /// </summary>
     [Export("ActivityListView", typeof(IWorkspaceListViewModel))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
@@ -45,25 +44,41 @@ namespace prironor.Client.Activities.ViewModels
         /// </summary>
         private static string RecordViewKey => ApplicationService.IsProfessionalVersion ? ExportKeys.EditActivity : ExportKeys.EditActivityStd;
 
-        public override void AddRecord()
+        /// <summary>
+        /// Copies the selected activity as the copy dialog sets it and shows the new one in the list.
+        /// </summary>
+        public override void CopySelectedRecord()
         {
-            if (ActiveView == null)
+            if (SelectedRecord == null)
             {
-                Messenger.Default.Send(new NotificationWarningMessage("No view exists for displaying data. Please create a new view or contact support."));
+                Messenger.Default.Send(new NotificationNothingSelected("record"));
                 return;
             }
 
-            var workData = new WorkspaceListDto { CriteriaKey = CurrentCriteriaKey, ViewId = ActiveView.ViewId };
-            var res = ViewSvc.OpenDialogWithParm(RecordViewKey, new ViewDataEditDto<WorkspaceListDto>(workData, MainListData), ParentForm);
+            var workData = new CopyActivityDto { OldActivityId = SelectedRecord.RecordId, NewName = SelectedRecord.SearchName };
+            if (ViewSvc.OpenDialogWithParm(ExportKeys.CopyActivityView, new ViewDataTDto<CopyActivityDto>(workData), ParentForm) == DialogResult.Cancel)
+                return;
 
-            if (workData.IsWorkspaceListRowRefreshNeeded)
-                RefreshListRecord(workData);
+            var result = DataSvc.Command(new CopyActivityCommand(workData));
+            if (result.IsError)
+            {
+                ExceptionSvc.HandleErrorResult(result);
+                return;
+            }
 
-            // Retry means save and add another.
-            if (res == DialogResult.Retry)
-                AddRecord();
+            // The new row reuses the key column and view of the activity it was copied from.
+            RefreshListRecord(new WorkspaceListDto
+            {
+                PkColumnId = SelectedRecord.PkColumnId,
+                RecordId = (int)result.OkReturnValue,
+                ViewId = SelectedRecord.ViewId,
+                IsLinkedToDatabase = true
+            });
         }
 
+        /// <summary>
+        /// Opens the selected activity, locked for other users while it is open.
+        /// </summary>
         public override void EditSelectedRecord()
         {
             if (SelectedRecord == null)
@@ -76,6 +91,7 @@ namespace prironor.Client.Activities.ViewModels
                 return;
 
             var res = ViewSvc.OpenDialogWithParm(RecordViewKey, new ViewDataEditDto<WorkspaceListDto>(SelectedRecord, MainListData), ParentForm);
+
             UnlockRecord(CurrentRecordId);
 
             if (SelectedRecord.IsWorkspaceListRowRefreshNeeded)
@@ -86,34 +102,30 @@ namespace prironor.Client.Activities.ViewModels
         }
 
         /// <summary>
-        /// Asks for the new name and what to take along, copies the activity and lists the copy.
+        /// Opens a new activity; a saved one is shown in the list.
         /// </summary>
-        public override void CopySelectedRecord()
+        public override void AddRecord()
         {
-            if (SelectedRecord == null)
+            if (ActiveView == null)
             {
-                Messenger.Default.Send(new NotificationNothingSelected("record"));
+                Messenger.Default.Send(new NotificationWarningMessage("No view exists for displaying data. Please create a new view or contact support."));
                 return;
             }
 
-            var copyData = new CopyActivityDto { OldActivityId = SelectedRecord.RecordId, NewName = "Copy of " + SelectedRecord.SearchName };
-            if (ViewSvc.OpenDialogWithParm(ExportKeys.CopyActivityView, new ViewDataTDto<CopyActivityDto>(copyData), ParentForm) == DialogResult.Cancel)
-                return;
-
-            var result = DataSvc.Command(new CopyActivityCommand(copyData));
-            if (result.IsError)
+            var workData = new WorkspaceListDto
             {
-                ExceptionSvc.HandleErrorResult(result);
-                return;
-            }
+                CriteriaKey = CurrentCriteriaKey,
+                ViewId = ActiveView.ViewId
+            };
 
-            RefreshListRecord(new WorkspaceListDto
-            {
-                PkColumnId = SelectedRecord.PkColumnId,
-                RecordId = (int)result.OkReturnValue,
-                ViewId = SelectedRecord.ViewId,
-                IsLinkedToDatabase = true
-            });
+            var res = ViewSvc.OpenDialogWithParm(RecordViewKey, new ViewDataEditDto<WorkspaceListDto>(workData, MainListData), ParentForm);
+
+            if (workData.IsWorkspaceListRowRefreshNeeded)
+                RefreshListRecord(workData);
+
+            // Retry means add another activity.
+            if (res == DialogResult.Retry)
+                AddRecord();
         }
 
         /// <summary>
