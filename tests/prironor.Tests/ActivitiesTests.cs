@@ -168,7 +168,9 @@ namespace prironor.Tests
                 Assert.Empty(_f.Shown);
                 Record("Member", cid.MemberId);
                 Assert.Contains("The attendance limit of 2 for the status \"Registered\" has been reached for this activity.", _f.Shown);
-                editor.CancelChanges();
+                // The refused attendee stays in the editor until the user cancels it.
+                Assert.True(editor.IsEditMode);
+                Find<SaveCloseUserControl>(view).btnCancel.PerformClick();
                 // Another check-in of an attendee already counted takes no place.
                 Record("Member", ann.MemberId);
             }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));

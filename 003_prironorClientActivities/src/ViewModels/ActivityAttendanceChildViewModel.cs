@@ -154,6 +154,15 @@ namespace prironor.Client.Activities.ViewModels
             // finished.
             IsEditMode = false;
             NotifySaveReady();
+
+            // A record the parent could not write (its status's attendance limit reached) stays
+            // unsaved and in edit, so it can be changed or cancelled.
+            if (RecordToEdit != null && RecordToEdit.IsDirty)
+            {
+                IsEditMode = true;
+                return false;
+            }
+
             return true;
         }
 

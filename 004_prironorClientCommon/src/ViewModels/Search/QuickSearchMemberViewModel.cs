@@ -174,6 +174,8 @@ namespace prironor.Client.Common.ViewModels.Search
                 switch (QuickSelectType)
                 {
                     case QuickSelectTypeEnum.MemberName:
+                    case QuickSelectTypeEnum.SingleAttendeeSearch:
+                    case QuickSelectTypeEnum.MultiAttendeeSearch:
                         foreach (var item in DataSvc.GetCollection<T>(firstName, lastName, companyName, cityId, stateId, 
                             postalCode, countyId))
                         {
