@@ -7,6 +7,7 @@ using prironor.Client.Activities.Services;
 using prironor.Client.Activities.ViewModels;
 using prironor.Client.Activities.ViewModels.FrontDesk;
 using prironor.Client.Activities.Views;
+using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Workspace;
 using prironor.Enum;
 using prironor.Mef;
@@ -149,6 +150,12 @@ namespace prironor.Tests
             var cid = Member("Cid", Unique("Ito"));
             var pip = new PersonDto { MemberId = ben.MemberId, FirstName = "Pip", LastName = ben.LastName, IsCheckinAllowed = true };
             Assert.True(_f.DataSvc.Update(pip).IsOk);
+
+            // The attendee search of the attendance editor finds a member by last name.
+            var search = _f.Init(new QuickSearchAttendeeViewModel<AttendeeQuickSearchResultDto>(_f.SvcPkg, QuickSelectTypeEnum.SingleAttendee));
+            search.LastName = ann.LastName;
+            search.Search();
+            Assert.Equal(ann.MemberId, search.RecordList.Single().RecordId);
 
             WhileOpen<ActivityRecordView>(view =>
             {
