@@ -160,9 +160,8 @@ namespace prironor.Shared.Base
 
         private void ProcessActionOpenTabMessage(ActionOpenTabMessage msg)
         {
-            // Only the window in front takes the click (the one holding the focus where no window
-            // manager reports the active window, as under a bare X server).
-            if (IgnoreCommandBarMessages || (Form.ActiveForm != this && !ContainsFocus))
+            // Only the window in front takes the click.
+            if (IgnoreCommandBarMessages || Form.ActiveForm != this)
                 return;
 
             if (_tabs.TryGetValue(msg.TabSection, out var tab))
