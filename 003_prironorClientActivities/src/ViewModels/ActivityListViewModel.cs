@@ -1,4 +1,5 @@
 using System.ComponentModel.Composition;
+using System.Linq;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.Workspace;
 using prironor.DataAccess.DataCommands.Procs;
@@ -36,6 +37,12 @@ namespace prironor.Client.Activities.ViewModels
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// The record window of the edition: all its tabs in the Professional edition, the general
+        /// tab in the Standard one.
+        /// </summary>
+        private static string RecordViewKey => ApplicationService.IsProfessionalVersion ? ExportKeys.EditActivity : ExportKeys.EditActivityStd;
 
         /// <summary>
         /// Copies the selected activity as the copy dialog sets it and shows the new one in the list.
@@ -83,7 +90,7 @@ namespace prironor.Client.Activities.ViewModels
             if (!LockRecord(CurrentRecordId, SelectedRecord.SearchName))
                 return;
 
-            var res = ViewSvc.OpenDialogWithParm(ExportKeys.EditActivityStd, new ViewDataEditDto<WorkspaceListDto>(SelectedRecord, MainListData), ParentForm);
+            var res = ViewSvc.OpenDialogWithParm(RecordViewKey, new ViewDataEditDto<WorkspaceListDto>(SelectedRecord, MainListData), ParentForm);
 
             UnlockRecord(CurrentRecordId);
 
@@ -111,7 +118,7 @@ namespace prironor.Client.Activities.ViewModels
                 ViewId = ActiveView.ViewId
             };
 
-            var res = ViewSvc.OpenDialogWithParm(ExportKeys.EditActivityStd, new ViewDataEditDto<WorkspaceListDto>(workData, MainListData), ParentForm);
+            var res = ViewSvc.OpenDialogWithParm(RecordViewKey, new ViewDataEditDto<WorkspaceListDto>(workData, MainListData), ParentForm);
 
             if (workData.IsWorkspaceListRowRefreshNeeded)
                 RefreshListRecord(workData);
@@ -119,6 +126,37 @@ namespace prironor.Client.Activities.ViewModels
             // Retry means add another activity.
             if (res == DialogResult.Retry)
                 AddRecord();
+        }
+
+        /// <summary>
+        /// Deletes the selected activities (with their attendance) after one confirmation.
+        /// </summary>
+        public override int DeleteSelectedRecords()
+        {
+            if (SelectedRecords == null || !SelectedRecords.Any())
+            {
+                Messenger.Default.Send(new NotificationNothingSelected("record"));
+                return 0;
+            }
+
+            if (!InputSvc.DeleteRecords(SelectedRecords.Count))
+                return 0;
+
+            var count = 0;
+            foreach (var record in SelectedRecords.ToList())
+            {
+                var result = DataSvc.Delete(new ActivityDto { ActivityId = record.RecordId });
+                if (result.IsError)
+                {
+                    ExceptionSvc.HandleErrorResult(result);
+                    break;
+                }
+
+                count++;
+                MainListData.Remove(record);
+            }
+
+            return count;
         }
 
         #endregion
