@@ -342,7 +342,7 @@ namespace prironor.Tests
             }
 
             Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(member_id ORDER BY member_id) FROM {Db}.mem_club_rel WHERE club_id_name = 'Members Quick Group'"), string.Join("\n", _f.Shown));
-            Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(attend_member_id ORDER BY attend_member_id) FROM {Db}.act_attendance"), string.Join("\n", _f.Shown));
+            Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(attend_member_id ORDER BY attend_member_id) FROM {Db}.act_attendance WHERE attend_act_id = (SELECT id FROM {Db}.e_activity WHERE act_name = 'Members Picnic')"), string.Join("\n", _f.Shown));
         }
 
         [Fact]
