@@ -27,7 +27,8 @@ namespace prironor.Enum
 		// The group and member custom field lists (the custom fields' record usage, 2 and 1).
 		SPIMembership = Groups,
 		CrmMember = Members,
-		Load = 18,
-		Task = 19,
+		// The flags of member records and of group records (ToggleFlagDataAccessService).
+		Load = MembersAndGroups,
+		Task = Item,
 	}
 }
