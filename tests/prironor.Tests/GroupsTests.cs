@@ -216,7 +216,7 @@ namespace prironor.Tests
             // The member's own Groups tab reads the same rows.
             WhileOpenMember(bob, view =>
             {
-                var tab = (Control)OpenTab(view, TabSectionEnum.SmallGroups, MessageToken.Member);
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrGrp, MessageToken.MemberMaint);
                 var rel = ((IListMaintParentViewModel<MemberGroupRelDto>)FindI<IListMaintParentUserControl>(tab).GetSourceViewModel()).RecordList.Single();
                 Assert.Equal(group.GroupName, rel.ClubIdName);
                 Assert.Equal(new DateTime(2024, 1, 15), rel.RelStartDate);

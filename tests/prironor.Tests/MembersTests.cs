@@ -239,7 +239,7 @@ namespace prironor.Tests
         public void DuesTab_EditsAStoredPosting_AndANewOneUpdatesTheMembersStatusAndEndDate()
         {
             var member = AddMember("Dee", "Payer");
-            _f.Sql($"INSERT INTO {Db}.postings (member_id, posting_type_id, status_id, amount, date_posted) VALUES ({member.MemberId}, 1, 1, 5, NOW())");
+            _f.Sql($"INSERT INTO {Db}.postings (member_id, posting_type_id, status_id, amount, date_posted, date_recognized) VALUES ({member.MemberId}, 1, 1, 5, NOW(), NOW())");
             MemberPostingDto edited = null;
             using (var tab = OpenTab())
             {
