@@ -32,8 +32,7 @@ namespace prironor.Enum
         MemberItems = MemberAssignedItems,
         MemberRel = MemberAssociatedMembers,
         MemberDonation = MemberDonations,
-
-        MemberPrimaryDemographics = 14,
-        GroupPrimaryDemographics = 15,
+        MemberPrimaryDemographics = Members,
+        GroupPrimaryDemographics = Groups,
     }
 }

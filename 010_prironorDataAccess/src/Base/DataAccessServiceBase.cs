@@ -268,8 +268,9 @@ namespace prironor.DataAccess.Base
             {
                 // Any saved change to a cachable type drops the cached entry so later reads go
                 // back to the database. The cache is keyed by the collection's Get procedure; a
-                // queued message tells the other computers' caches to drop it too.
-                var cacheKey = classMetadata.GetMultipleStoredProcedure?.StoredProcedureName ?? storedProcName;
+                // queued message tells the other computers' caches to drop it too. A type with no
+                // Get procedure for collections is keyed by its Update procedure.
+                var cacheKey = classMetadata.ClassAttributes.OfType<StoredProcedureAttribute>().FirstOrDefault(a => a.StoredProcedureType == StoredProcedureTypeEnum.GetMultiple)?.StoredProcedureName ?? storedProcName;
                 _cachingService.RemoveCollectionFromCache(cacheKey);
                 MefService.GetExportedValue<IDataService>()?.Update(new MessageQueueDto { MessageTypeId = 1, MessageKey = cacheKey, MessageDate = DateTime.Now });
             }

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using prironor.Shared.Attributes;
+using prironor.Shared.Attributes.GridViewColumns;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Database;
 
@@ -18,6 +20,8 @@ namespace prironor.Shared.DTOs.Import
         }
 
         private string _columnName;
+        [DisplayName("Source Field")]
+        [GridColumnWidthAuto]
         public string ColumnName
         {
             get => _columnName;
@@ -29,7 +33,18 @@ namespace prironor.Shared.DTOs.Import
         public ColumnDetailDto TargetColumnDetailDto
         {
             get => _targetColumnDetailDto;
-            set => SetValue(ref _targetColumnDetailDto, value, nameof(TargetColumnDetailDto));
+            set
+            {
+                SetValue(ref _targetColumnDetailDto, value, nameof(TargetColumnDetailDto));
+                RaisePropertyChanged(nameof(TargetColumnName));
+            }
         }
+
+        /// <summary>
+        /// The mapped column's name, as the map grid shows it beside the source value.
+        /// </summary>
+        [DisplayName("Target Field")]
+        [GridColumnWidthAuto]
+        public string TargetColumnName => TargetColumnDetailDto?.ColumnDisplayName;
     }
 }
