@@ -1,14 +1,29 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using prironor.Client.Common.UserControls.Import;
+using prironor.Client.Common.UserControls.Search;
+using prironor.Client.Common.ViewModels.Frame;
+using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Import;
+using prironor.Client.Common.ViewModels.ToDo;
+using prironor.Client.Members.ViewModels;
+using prironor.Enum;
+using prironor.Shared.DTOs.General;
+using prironor.Shared.DTOs.Members;
+using prironor.Shared.DTOs.Picklists;
+using prironor.Shared.DTOs.ViewData;
+using prironor.Shared.DTOs.Workspaces;
+using prironor.Shared.Interfaces.Controls;
+using prironor.Shared.Interfaces.UserControls;
 using prironor.Mef;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.CustomControls;
+using prironor.Shared.Services;
 using Xunit;
 
 namespace prironor.Tests
@@ -86,6 +101,108 @@ namespace prironor.Tests
             Assert.Contains("Row: 3 - Record Not Imported", log);
         }
 
+        [Fact]
+        public void ToDoList_AddsAnItemToAnEmptyListThenMarksItDone()
+        {
+            _f.Sql($"DELETE FROM {Db}.todo");
+            var description = "Renew the hall booking " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            WhileOpen<ViewBase>(view =>
+            {
+                var editor = (GeneralToDoChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
+                Click(view, "pbAdd");
+                Find<Control>(view, "tbDescription").Text = description;
+                Click(view, "btnSave");
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+
+                // The list had no row when it opened: its edit button follows the new selection.
+                Click(view, "pbEdit");
+                Assert.True(editor.IsEditMode);
+                Find<MtToggle>(view, "tgCompleted").Value = true;
+                Click(view, "btnSave");
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialog(ExportKeys.GeneralToDoList, null));
+
+            Assert.Equal("Y", _f.Sql($"SELECT complete_ind FROM {Db}.todo WHERE description = '{description}'"));
+            Assert.Equal(_f.DataSvc.CurrentUserId.ToString(), _f.Sql($"SELECT completed_by_user_id FROM {Db}.todo WHERE description = '{description}' AND completed_date IS NOT NULL"));
+        }
+
+        [Fact]
+        public void ToDoListSettings_LeaveOutDoneItems_AndAMembersToDoTabListsTheMembersItems()
+        {
+            var member = AddMember("Ruth", "Baker");
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var open = new MemberToDoDto { AssignedMemberId = member.MemberId, Description = "Send the minutes " + tag, DueDate = DateTime.Today, CreatedDate = DateTime.Now, CreatedByUserId = _f.DataSvc.CurrentUserId, UpdatedDate = DateTime.Now };
+            var done = new MemberToDoDto { AssignedMemberId = member.MemberId, Description = "Book the hall " + tag, DueDate = DateTime.Today, CreatedDate = DateTime.Now, CreatedByUserId = _f.DataSvc.CurrentUserId, UpdatedDate = DateTime.Now, IsComplete = true, CompletedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(open).IsOk);
+            Assert.True(_f.DataSvc.Update(done).IsOk);
+
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var list = (GeneralToDoParentViewModel)Find<IListMaintParentUserControl>(view).GetSourceViewModel();
+                    Assert.Contains(list.RecordList, t => t.Description == done.Description);
+                    WhileOpen<ViewBase>(settings =>
+                    {
+                        Find<MtToggle>(settings, "tgIncludeCompleted").Value = false;
+                        Click(settings, "btnSave");
+                    }, list.OpenListSettings);
+
+                    Assert.Contains(list.RecordList, t => t.Description == open.Description && t.AssignedTo == "Baker, Ruth");
+                    Assert.DoesNotContain(list.RecordList, t => t.Description == done.Description);
+                }, () => ViewSvc.OpenDialog(ExportKeys.GeneralToDoList, null));
+            }
+            finally
+            {
+                var pref = _f.DataSvc.GetPreference(Preference.TodIncludeComplete);
+                pref.PreferenceValue = "Y";
+                _f.DataSvc.SetPreference(pref);
+            }
+
+            var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = "Baker, Ruth" };
+            WhileOpen<WorkspaceRecordViewBase>(memberView =>
+            {
+                var tab = OpenTab(memberView, TabSectionEnum.TodoList);
+                var items = (MemberToDoParentViewModel)Find<IListMaintParentUserControl>((Control)tab).GetSourceViewModel();
+                Assert.Equal(new[] { done.Description, open.Description }.OrderBy(d => d), items.RecordList.Select(t => t.Description).OrderBy(d => d));
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
+                new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+        }
+
+        [Fact]
+        public void Deposits_AddADepositOfThePostingsChosenInItsSearch()
+        {
+            var member = AddMember("Otto", "Meyer");
+            var type = new PostingTypeListDto { PostingTypeName = "Deposit Gift", DebitCreditType = "C", AvailabilityId = 2, IsActive = true };
+            Assert.True(_f.DataSvc.Update(type).IsOk);
+            var gift = new MemberPostingDto { MemberId = member.MemberId, PostingTypeId = type.PostingTypeId, Amount = 42.5m, DatePosted = DateTime.Today, DateRecognized = DateTime.Today };
+            Assert.True(_f.DataSvc.Update(gift).IsOk);
+
+            DepositDto deposit = null;
+            WhileOpen<ViewBase>(view =>
+            {
+                var editor = (DepositsChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
+                Click(view, "pbAdd");
+                WhileOpen<ViewBase>(search =>
+                {
+                    var postings = VmOf<QuickSearchPostingViewModel<PostingQuickSearchResultDto>>(Find<QuickSearchPostingUserControl>(search));
+                    postings.FromDate = DateTime.Today;
+                    postings.Search();
+                    var grid = Find<MtGrid>(search);
+                    grid.Rows.Single(r => ((PostingQuickSearchResultDto)r.DataBoundItem).RecordId == gift.PostingId).IsSelected = true;
+                    Click(search, "btnUseSelected");
+                }, () => Click(view, "btnSearch"));
+
+                deposit = editor.RecordToEdit;
+                Assert.Equal(42.5m, deposit.Amount);
+                Click(view, "btnSave");
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialog(ExportKeys.Deposits, null));
+
+            Assert.Equal("42.50", _f.Sql($"SELECT ROUND(amount, 2) FROM {Db}.sys_deposit WHERE id = {deposit.DepositId}"));
+            Assert.Equal(gift.PostingId.ToString(), _f.Sql($"SELECT posting_id FROM {Db}.sys_deposit_detail WHERE deposit_id = {deposit.DepositId}"));
+        }
+
         #region Helpers
 
         private static T VmOf<T>(Control control) =>
@@ -111,13 +228,37 @@ namespace prironor.Tests
                 try { check(form); }
                 catch (Exception ex) { failure = ex; }
                 checkedForm = true;
-                form.Close();
+                if (form.DialogResult == DialogResult.None) form.Close();
             }
             Application.Idle += OnIdle;
             try { open(); }
             finally { Application.Idle -= OnIdle; }
             if (failure != null) throw new Exception(failure.Message, failure);
             Assert.True(checkedForm, typeof(TForm).Name + " did not open.");
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control =>
+            root.Controls.Find(name, true).OfType<T>().First();
+
+        private MemberDto AddMember(string first, string last)
+        {
+            var member = new MemberDto { FirstName = first, LastName = last, StatusId = 1, StartDate = DateTime.Today };
+            var result = _f.DataSvc.Update(member);
+            Assert.True(result.IsOk, result.Message);
+            return member;
+        }
+
+        /// <summary>
+        /// What the record window's tab button does once the window is in front (no window
+        /// manager here makes it so).
+        /// </summary>
+        private static IMtWorkspaceRecordTabSection OpenTab(WorkspaceRecordViewBase view, TabSectionEnum section)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var tab = (IMtWorkspaceRecordTabSection)view.GetType().GetMethod("GetControlToActivate", flags).Invoke(view, new object[] { section });
+            Assert.NotNull(tab);
+            typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
+            return tab;
         }
 
         private static T Find<T>(Control root) where T : class

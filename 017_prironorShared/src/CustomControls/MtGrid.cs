@@ -23,7 +23,7 @@ namespace prironor.Shared.CustomControls
     /// from the DTO's shape or from a saved view; selection is read back as DTOs.
     /// </summary>
     [ToolboxItem(true)]
-    public class MtGrid : RadGridView, IMtGrid
+    public class MtGrid : RadGridView, IMtGrid, INotifyPropertyChanged
     {
         private readonly IContainer _components = new Container();
         private RadContextMenu _contextMenu;
@@ -35,6 +35,9 @@ namespace prironor.Shared.CustomControls
             // DataBindingComplete, so these two cover every change of the row count.
             SelectionChanged += (s, e) => CheckRowCount();
             DataBindingComplete += (s, e) => CheckRowCount();
+            // The selection properties below change with the selection: the list buttons bound
+            // to them (edit, copy, delete) follow it.
+            SelectionChanged += (s, e) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
 
         #region Properties
@@ -65,6 +68,8 @@ namespace prironor.Shared.CustomControls
         /// Raised when the number of rows shown changes, including to zero.
         /// </summary>
         public event EventHandler<GridRowCountEventArgs> OnRowCountChanged;
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
 

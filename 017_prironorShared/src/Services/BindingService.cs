@@ -129,6 +129,10 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
+            // Mono leaves a removed binding listening to the control: it would write the next
+            // record's value into the record it was bound to.
+            foreach (Binding binding in control.DataBindings)
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             control.DataBindings.Clear();
         }
 

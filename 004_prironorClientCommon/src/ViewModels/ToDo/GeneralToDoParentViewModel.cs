@@ -167,12 +167,13 @@ namespace prironor.Client.Common.ViewModels.ToDo
 
       private void LoadSettingsDictionary()
       {
+         // The preferences the grid settings window sets; the list is read by them.
          var prefList = new List<Preference>
          {
-            Preference.ToDoHideCompleted,
-            Preference.ToDoHighlightOverdue,
-            Preference.ToDoHighlightDueToday,
-            Preference.ToDoHighlightPending
+            Preference.TodIncludeMembers,
+            Preference.TodIncludeGroups,
+            Preference.TodIncludeFuture,
+            Preference.TodIncludeComplete
          };
 
          var userPreferenceList = new List<Shared.DTOs.Picklists.UserPreferenceDto>();

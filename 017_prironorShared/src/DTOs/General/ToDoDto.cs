@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using prironor.Enum;
 using prironor.Shared.Attributes;
+using prironor.Shared.Attributes.GridViewColumns;
 using prironor.Shared.Base;
 
 namespace prironor.Shared.DTOs.General
@@ -56,6 +58,7 @@ namespace prironor.Shared.DTOs.General
         private DateTime _dueDate;
         [DbColumn("due_date")]
         [DisplayName("Due")]
+        [GridColumnDisplayType(ColumnDisplayTypeEnum.Date)]
         public DateTime DueDate
         {
             get => _dueDate;
@@ -137,6 +140,7 @@ namespace prironor.Shared.DTOs.General
         private bool _isComplete;
         [DbColumn("complete_ind", DbType = typeof(string))]
         [DisplayName("Done")]
+        [GridColumnDisplayType(ColumnDisplayTypeEnum.Bool)]
         public bool IsComplete
         {
             get => _isComplete;
