@@ -12,5 +12,7 @@ BEGIN
   ELSEIF pvAction = 3 THEN
     DELETE FROM `sys_address` WHERE `id` = `pvid`;
   END IF;
+  -- A record with seasonal addresses keeps the one whose date range holds today as its current one.
+  CALL sp_SYS_SetSeasonalAddresses(NOW(), vId);
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

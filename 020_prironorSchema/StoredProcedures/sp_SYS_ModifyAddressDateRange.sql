@@ -12,5 +12,7 @@ BEGIN
   ELSEIF pvAction = 3 THEN
     DELETE FROM `sys_address_date_range` WHERE `id` = `pvid`;
   END IF;
+  -- The ranges decide the current address of the address's record from today on.
+  CALL sp_SYS_SetSeasonalAddresses(NOW(), `pvaddress_id`);
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

@@ -40,5 +40,8 @@ BEGIN
   --    every few minutes, so they have been read.
   DELETE FROM `sys_message_queue` WHERE `message_date` < `pvToday` - INTERVAL 1 DAY;
 
+  -- 4. Seasonal addresses: the address whose date range holds today is its record's current one.
+  CALL sp_SYS_SetSeasonalAddresses(`pvToday`, NULL);
+
   SELECT 0 AS ReturnValue, '' AS ErrorMessage;
 END;

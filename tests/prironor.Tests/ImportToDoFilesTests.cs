@@ -4,8 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using prironor.Client.Common.UserControls.Address;
 using prironor.Client.Common.UserControls.Import;
 using prironor.Client.Common.UserControls.Search;
+using prironor.Client.Common.ViewModels.Address;
 using prironor.Client.Common.ViewModels.Frame;
 using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Import;
@@ -24,6 +26,8 @@ using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.CustomControls;
 using prironor.Shared.Services;
+using prironor.Shared.UserControls;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -203,6 +207,109 @@ namespace prironor.Tests
             Assert.Equal(gift.PostingId.ToString(), _f.Sql($"SELECT posting_id FROM {Db}.sys_deposit_detail WHERE deposit_id = {deposit.DepositId}"));
         }
 
+        [Fact]
+        public void StoredComments_AStoredCommentIsAddedAndThenLoadedIntoACommentField()
+        {
+            var text = "Thank you for your gift " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            WhileOpen<ViewBase>(view =>
+            {
+                Click(view, "pbAdd");
+                Find<Control>(view, "tbComments").Text = text;
+                Click(view, "btnSave");
+            }, () => ViewSvc.OpenDialog(ExportKeys.EditStoredComments, null));
+            Assert.Equal("1", _f.Sql($"SELECT COUNT(*) FROM {Db}.lst_stored_comment WHERE comment_text = '{text}'"));
+
+            // The comment button is offered in the Professional edition.
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            using (var form = new Form())
+            {
+                var field = new MtTextBoxControl { Text = "Dear Ann. ", MaxLength = 500 };
+                var button = new LoadStoredCommentButton();
+                form.Controls.Add(field);
+                form.Controls.Add(button);
+                button.SetTargetTextBox(field);
+                form.Show();
+                // The user puts the caret after the text.
+                field.Select(field.Text.Length, 0);
+                try
+                {
+                    WhileOpen<ViewBase>(chooser =>
+                    {
+                        var grid = Find<MtGrid>(chooser);
+                        grid.Rows.Single(r => ((StoredCommentListDto)r.DataBoundItem).CommentText == text).IsSelected = true;
+                        Click(chooser, "btnSave");
+                    }, button.PerformClick);
+                }
+                finally
+                {
+                    ApplicationService.ApplicationType = edition;
+                }
+
+                Assert.Equal("Dear Ann. " + text, field.Text);
+            }
+        }
+
+        [Fact]
+        public void SeasonalAddress_SetOnTheAddress_IsTheCurrentAddressWithinItsDates()
+        {
+            var member = AddMember("Vera", "Winter");
+            var addressType = _f.DataSvc.Get<AddressDefaultsDto>().AddressTypeId;
+            var home = new AddressDto { RecordId = member.MemberId, WorkspaceTypeId = 1, AddressTypeId = addressType, Address = "1 Home Street", IsCurrentAddress = true };
+            var south = new AddressDto { RecordId = member.MemberId, WorkspaceTypeId = 1, AddressTypeId = addressType, Address = "9 Palm Avenue", IsCurrentAddress = false };
+            Assert.True(_f.DataSvc.Update(home).IsOk);
+            Assert.True(_f.DataSvc.Update(south).IsOk);
+            // Days as the day list numbers them (a leap year): the south address holds today and
+            // the next 29 days, the home address the rest of the year.
+            var today = new DateTime(2000, DateTime.Today.Month, DateTime.Today.Day).DayOfYear;
+            short Day(int offset) => (short)((today - 1 + offset + 366) % 366 + 1);
+
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = "Winter, Vera" };
+                WhileOpen<WorkspaceRecordViewBase>(memberView =>
+                {
+                    SetDateRange(memberView, south.Address, Day(0), Day(29));
+                    SetDateRange(memberView, home.Address, Day(30), Day(-1));
+                    Click(memberView, "btnSave");
+                }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
+                    new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+
+            Assert.Equal("2", _f.Sql($"SELECT COUNT(*) FROM {Db}.sys_address_date_range WHERE address_id = {home.AddressId}"));
+            Assert.Equal("9 Palm Avenue", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {member.MemberId} AND workspace_type_id = 1 AND current_ind = 'Y'"));
+            // At a login 40 days on, the home address is the current one again.
+            _f.Sql($"CALL {Db}.sp_SYS_StartupProcessDriver(NOW() + INTERVAL 40 DAY, {_f.DataSvc.CurrentUserId})");
+            Assert.Equal("1 Home Street", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {member.MemberId} AND workspace_type_id = 1 AND current_ind = 'Y'"));
+        }
+
+        /// <summary>
+        /// The address's date range button and its window, as the user sets one range.
+        /// </summary>
+        private void SetDateRange(Control recordView, string address, short from, short to)
+        {
+            var addressControl = FindAll<AddressMaintUserControl>(recordView).Single(c => VmOf<AddressMaintViewModel>(c).AddressRecord.Address == address);
+            // The user picks the address's page first.
+            var page = addressControl.Parent;
+            while (!(page is RadPageViewPage)) page = page.Parent;
+            ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
+            WhileOpen<ViewBase>(ranges =>
+            {
+                Click(ranges, "pbAdd");
+                var range = VmOf<AddressDateRangeChildViewModel>(Find<AddressDateRangeChildUserControl>(ranges));
+                range.SelectedFromDayOfYearDto = range.FromDayOfYearList.Single(d => d.DayOfYear == from);
+                range.SelectedToDayOfYearDto = range.ToDayOfYearList.Single(d => d.DayOfYear == to);
+                Click(ranges, "btnSave");
+                Assert.True(range.IsEditMode == false, string.Join("\n", _f.Shown));
+            }, () => Click(addressControl, "btnEditDateRange"));
+        }
+
         #region Helpers
 
         private static T VmOf<T>(Control control) =>
@@ -259,6 +366,15 @@ namespace prironor.Tests
             Assert.NotNull(tab);
             typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
             return tab;
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control root) where T : class
+        {
+            foreach (Control control in root.Controls)
+            {
+                if (control is T found) yield return found;
+                foreach (var inner in FindAll<T>(control)) yield return inner;
+            }
         }
 
         private static T Find<T>(Control root) where T : class

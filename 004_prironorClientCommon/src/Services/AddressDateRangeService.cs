@@ -51,9 +51,8 @@ namespace prironor.Client.Common.Services
                 $"receive an enumerable list of {nameof(AddressDateRangeDto)}", nameof(recordList));
 
             var rl = ((IEnumerable<AddressDateRangeDto>)recordList).ToList();
-            // Checks days 1 to 365 only; day 366 is never tested, so it can be uncovered or
-            // overlapped without an error.
-            for (short i = 1; i < 366; i++)
+            // Checks every day of the list (1 to 366: it numbers the days of a leap year).
+            for (short i = 1; i <= _dayOfYearList.Count; i++)
             {
                 var j = i; // Local copy or the next expression blows up
                 // Deleted rows are skipped. A range whose From is greater than its To covers no

@@ -43,8 +43,9 @@ namespace prironor.Client.Common.UserControls.StoredComments
 
         protected override IResult InitializeStart(object[] args)
         {
-            // args[1] must be the save/close button control; both handlers hooked below use it.
-            _saveCloseButtons = (ISaveCloseButtonControl)args[1];
+            // args[0] must be the save/close button control (StoredCommentsView passes its button
+            // bar alone); both handlers hooked below use it.
+            _saveCloseButtons = (ISaveCloseButtonControl)args[0];
             SourceVm = new StoredCommentsChildViewModel(VmSvcPkg);
             var result = ((MtViewModelBase)SourceVm).Initialize(this);
             if (result.IsError)

@@ -96,9 +96,9 @@ namespace prironor.Client.Common.ViewModels.Address
 
             if (_dayOfYearList == null) _dayOfYearList = DataSvc.GetCollection<DTOs.Picklists.DayOfYearListDto>();
             var firstDay = _dayOfYearList.First(p => p.DayOfYear == wrappedRecord.FromDayOfYear);
-            // Day 365 is always used as the year's last day. First throws if that day or the start
-            // day is missing from the list.
-            var lastDay = _dayOfYearList.First(p => p.DayOfYear == 365);
+            // The list's last day (31 December, day 366 of the leap year the list numbers) ends the
+            // first part. First throws if the start day is missing from the list.
+            var lastDay = _dayOfYearList.First(p => p.DayOfYear == _dayOfYearList.Max(d => d.DayOfYear));
             var unwrappedRecord = new AddressDateRangeDto
             {
                 AddressId = _addressData.AddressId,

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Dtos;
@@ -53,6 +54,7 @@ namespace prironor.Shared.DTOs.General
         }
 
         private string _fromDisplayValue;
+        [DisplayName("From")]
         public string FromDisplayValue
         {
             get => _fromDisplayValue;
@@ -67,6 +69,7 @@ namespace prironor.Shared.DTOs.General
         }
 
         private string _toDisplayValue;
+        [DisplayName("To")]
         public string ToDisplayValue
         {
             get => _toDisplayValue;
