@@ -129,10 +129,14 @@ namespace prironor.Shared.Services
 
         public static void Remove(Control control)
         {
-            // Mono leaves a removed binding listening to the control: it would write the next
-            // record's value into the record it was bound to.
+            // Mono keeps a removed binding hooked to its control's change events, so it would go on
+            // writing what the control shows into its old source (the record shown before): it is
+            // set to move no value either way before it goes.
             foreach (Binding binding in control.DataBindings)
+            {
                 binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.ControlUpdateMode = ControlUpdateMode.Never;
+            }
             control.DataBindings.Clear();
         }
 
@@ -180,7 +184,7 @@ namespace prironor.Shared.Services
             {
                 var control = binding.Control;
                 if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != propertyName) return;
-                if (control == null || control.IsDisposed) return;
+                if (control == null || control.IsDisposed || control.DataBindings[binding.PropertyName] != binding) return;
                 if (binding.DataSourceUpdateMode != DataSourceUpdateMode.Never && binding.PropertyName != "DataSource" && control.ContainsFocus) return;
 
                 // Mono writes the control's new value back to the source while reading it, so the
