@@ -83,7 +83,6 @@ namespace prironor.Tests
                     map.SelectedSourceField = source;
                     map.SelectedTargetColumn = map.TargetColumnList.Single(t => t.ColumnDisplayName == targets[source.ColumnNumber]);
                 }
-                map.StartImportRow = 2;
                 Click(mapControl, "btnNext");
 
                 var results = Find<ImportResultsUserControl>(view);

@@ -45,9 +45,9 @@ namespace prironor.Client.Common.UserControls.Files
         #region Methods Overridden
 
         /// <summary>
-        /// The only argument accepted is the workspace data container. Only Freight, Fund and
-        /// Credit workspaces are accepted, because SetupButtons has security keys for just these
-        /// three.
+        /// The only argument accepted is the workspace data container. Only member, group and
+        /// activity records are accepted (the record windows' Files tabs), because SetupButtons
+        /// has security keys for just these three.
         /// </summary>
         protected override IResult InitializeStart(object[] args)
         {
@@ -62,9 +62,9 @@ namespace prironor.Client.Common.UserControls.Files
             // This check has to stay in step with the switch in SetupButtons. A workspace let
             // through here without a case there would keep SecurityKey.Zero for add, edit and
             // delete.
-            if ((_workspaceType != WorkspaceTypeEnum.Freight)
-                && (_workspaceType != WorkspaceTypeEnum.Fund)
-                && (_workspaceType != WorkspaceTypeEnum.Credit))
+            if ((_workspaceType != WorkspaceTypeEnum.Member)
+                && (_workspaceType != WorkspaceTypeEnum.Group)
+                && (_workspaceType != WorkspaceTypeEnum.Activity))
             {
                 return new AppErrorInvalidArg(this.GetType().Name, "Unsupported workspace.");
             }
@@ -114,21 +114,21 @@ namespace prironor.Client.Common.UserControls.Files
             SecurityKey deleteSecurityKey = SecurityKey.Zero;
             switch (_workspaceType)
             {
-                case WorkspaceTypeEnum.Freight:
+                case WorkspaceTypeEnum.Member:
                 {
                     addSecurityKey = SecurityKey.AllowAddTabFilesFreightInquire;
                     editSecurityKey = SecurityKey.AllowEditTabFilesFreightInquire;
                     deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFreightInquire;
                     break;
                 }
-                case WorkspaceTypeEnum.Fund:
+                case WorkspaceTypeEnum.Group:
                 {
                     addSecurityKey = SecurityKey.AllowAddTabFilesFundInquire;
                     editSecurityKey = SecurityKey.AllowEditTabFilesFundInquire;
                     deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFundInquire;
                     break;
                 }
-                case WorkspaceTypeEnum.Credit:
+                case WorkspaceTypeEnum.Activity:
                 {
                     addSecurityKey = SecurityKey.AllowAddTabFilesCreditInquire;
                     editSecurityKey = SecurityKey.AllowEditTabFilesCreditInquire;

@@ -67,7 +67,7 @@ namespace prironor.Client.Common.UserControls.Import
             var settings = (ImportGeneralSettingsDto)args[0];
 
             // This ensures the user can't set the first data row back to the headers row (#1).
-            scStartRow.Minimum = 1;
+            scStartRow.Minimum = 2;
 
             // Columns are built from the DTO type before the view model is created, so that the
             // grid has its columns when SourceFieldList is bound.
@@ -137,7 +137,7 @@ namespace prironor.Client.Common.UserControls.Import
                 SourceVm.SelectedMapFileName);
 
 
-            // Two-way binding, so the Minimum of 1 set in InitializeStart also limits what the
+            // Two-way binding, so the Minimum of 2 set in InitializeStart also limits what the
             // view model can receive from this spinner.
             BindingService.Set(scStartRow,
                 nameof(scStartRow.Value),

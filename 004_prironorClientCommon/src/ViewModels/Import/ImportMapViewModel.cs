@@ -146,11 +146,11 @@ namespace prironor.Client.Common.ViewModels.Import
             get => _startImportRow;
             set
             {
-                // Row 0 is treated as 1, so the start row stored in the settings is never below 1
-                // for that input.
-                if (value == 0)
+                // Row 1 holds the column names: a start row before the first data row (row 2),
+                // unset or from a map without one, is taken as 2.
+                if (value < 2)
                 {
-                    value = 1;
+                    value = 2;
                 }
                 SetValue(ref _startImportRow, value);
                 _generalSettings.StartingImportRow = value;
@@ -442,6 +442,9 @@ namespace prironor.Client.Common.ViewModels.Import
                 IsInitializing = false;
                 SetBusyOff();
             }
+
+            // The import starts at the first data row unless the user or a map chose another.
+            if (_startImportRow < 2) StartImportRow = 2;
 
             // An existing map file is applied only after the target list exists, because LoadMap
             // looks targets up in it. It runs silently, so a map of another type is skipped
@@ -747,8 +750,8 @@ namespace prironor.Client.Common.ViewModels.Import
             var startImportLine = mapFileContents.FirstOrDefault(p => p.StartsWith(MapStartRowPrefix));
             var startImportRowValid = int.TryParse(startImportLine?.Replace(MapStartRowPrefix, string.Empty), out var startImportRow);
 
-            // A missing or unreadable start row falls back to 1.
-            StartImportRow = startImportRowValid ? startImportRow : 1;
+            // A missing or unreadable start row falls back to the first data row.
+            StartImportRow = startImportRowValid ? startImportRow : 2;
             return true;
         }
 
