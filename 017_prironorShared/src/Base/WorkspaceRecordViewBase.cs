@@ -141,6 +141,10 @@ namespace prironor.Shared.Base
             // The tab buttons send their section with the token of the record type.
             Messenger.Default.Unregister<ActionOpenTabMessage>(this);
             Messenger.Default.Register<ActionOpenTabMessage>(this, GetButtonToken(workspaceTypeEnum), ProcessActionOpenTabMessage);
+            // Most of the member tab buttons (MemberFilesButtonSettings and the others) send the
+            // member maintenance token.
+            if (GetButtonToken(workspaceTypeEnum) == MessageToken.Member)
+                Messenger.Default.Register<ActionOpenTabMessage>(this, MessageToken.MemberMaint, ProcessActionOpenTabMessage);
 
             return new Ok();
         }
