@@ -19,6 +19,10 @@ namespace prironor.Shared.Helpers {
         /// it, when it is a program).
         /// </summary>
         public static Process CreateFileOpenProcess(string file) {
+            // On Linux Mono's shell execute runs the file itself: a document (not a program) opens
+            // through the desktop's xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !string.Equals(Path.GetExtension(file), ".exe", StringComparison.OrdinalIgnoreCase))
+                return new Process { StartInfo = new ProcessStartInfo("xdg-open", "\"" + file + "\"") { UseShellExecute = false } };
             return CreateFileOpenProcess(file, null);
         }
 
