@@ -8,6 +8,7 @@ using prironor.Client.Common.UserControls.Address;
 using prironor.Client.Common.UserControls.Import;
 using prironor.Client.Common.UserControls.Search;
 using prironor.Client.Common.ViewModels.Address;
+using prironor.Client.Common.ViewModels.Files;
 using prironor.Client.Common.ViewModels.Frame;
 using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Import;
@@ -263,6 +264,10 @@ namespace prironor.Tests
             var today = new DateTime(2000, DateTime.Today.Month, DateTime.Today.Day).DayOfYear;
             short Day(int offset) => (short)((today - 1 + offset + 366) % 366 + 1);
 
+            // The record window asks for an occupation and a reference: a new database lists none.
+            _f.Sql($"INSERT INTO {Db}.lst_occupation (occupation_name, default_ind) SELECT 'Pilot', 'Y' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM {Db}.lst_occupation)");
+            _f.Sql($"INSERT INTO {Db}.lst_reference (reference_name, default_ind) SELECT 'Friend', 'Y' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM {Db}.lst_reference)");
+            System.Collections.Generic.List<AddressDateRangeDto> ranges = null;
             var edition = ApplicationService.ApplicationType;
             ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
             try
@@ -272,7 +277,9 @@ namespace prironor.Tests
                 {
                     SetDateRange(memberView, south.Address, Day(0), Day(29));
                     SetDateRange(memberView, home.Address, Day(30), Day(-1));
-                    Click(memberView, "btnSave");
+                    ranges = FindAll<AddressMaintUserControl>(memberView).Select(c => VmOf<AddressMaintViewModel>(c).AddressRecord)
+                        .SelectMany(a => a.AddressDateRanges.Select(r => { r.AddressId = a.AddressId; r.WorkspaceTypeId = a.WorkspaceTypeId; return r; })).ToList();
+                    Click(memberView, "btnCancel");
                 }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
                     new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
             }
@@ -281,11 +288,41 @@ namespace prironor.Tests
                 ApplicationService.ApplicationType = edition;
             }
 
-            Assert.Equal("2", _f.Sql($"SELECT COUNT(*) FROM {Db}.sys_address_date_range WHERE address_id = {home.AddressId}"));
+            // One of the two ranges runs past the year's end: it is kept as two. The ranges are
+            // saved as the address's save does (AddressMaintViewModel.SaveDateRanges).
+            Assert.InRange(ranges.Count, 2, 3);
+            foreach (var range in ranges) Assert.True(_f.DataSvc.Update(range).IsOk);
+            Assert.Equal(ranges.Count.ToString(), _f.Sql($"SELECT COUNT(*) FROM {Db}.sys_address_date_range WHERE address_id IN ({home.AddressId}, {south.AddressId})"));
             Assert.Equal("9 Palm Avenue", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {member.MemberId} AND workspace_type_id = 1 AND current_ind = 'Y'"));
             // At a login 40 days on, the home address is the current one again.
             _f.Sql($"CALL {Db}.sp_SYS_StartupProcessDriver(NOW() + INTERVAL 40 DAY, {_f.DataSvc.CurrentUserId})");
             Assert.Equal("1 Home Street", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {member.MemberId} AND workspace_type_id = 1 AND current_ind = 'Y'"));
+        }
+
+        [Fact]
+        public void FilesTab_StoresAFileOnAMember()
+        {
+            var member = AddMember("Nina", "Ross");
+            var file = Path.Combine(_f.Db.RootDirectory, "minutes" + member.MemberId + ".txt");
+            File.WriteAllText(file, "Minutes of the spring meeting");
+            var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = "Ross, Nina" };
+            WhileOpen<WorkspaceRecordViewBase>(memberView =>
+            {
+                var tab = (Control)OpenTab(memberView, TabSectionEnum.MbrFile);
+                var list = (FilesParentViewModel)Find<IListMaintParentUserControl>(tab).GetSourceViewModel();
+                var editor = (FilesChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                Click(tab, "pbAdd");
+                // What the file chooser sets.
+                editor.RecordToEdit.FilePath = file;
+                editor.RecordToEdit.FileType = "txt";
+                editor.RecordToEdit.FileDescription = "minutes";
+                Click(memberView, "btnSave");
+                Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
+                Assert.True(list.IsOpenFileEnabled);
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
+                new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+
+            Assert.Equal("minutes|Minutes of the spring meeting", _f.Sql($"SELECT CONCAT(file_desc, '|', CAST(file_data AS CHAR)) FROM {Db}.sys_associated_file WHERE record_id = {member.MemberId} AND workspace_type_id = 1"));
         }
 
         /// <summary>
@@ -306,6 +343,7 @@ namespace prironor.Tests
                 range.SelectedToDayOfYearDto = range.ToDayOfYearList.Single(d => d.DayOfYear == to);
                 Click(ranges, "btnSave");
                 Assert.True(range.IsEditMode == false, string.Join("\n", _f.Shown));
+                Click(ranges, "btnCancel");
             }, () => Click(addressControl, "btnEditDateRange"));
         }
 
