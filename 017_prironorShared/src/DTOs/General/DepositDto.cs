@@ -61,6 +61,6 @@ namespace prironor.Shared.DTOs.General
         /// The postings of this deposit, loaded on demand.
         /// </summary>
         [Browsable(false)]
-        public BindingList<DepositDetailDto> DetailList { get; set; } = new BindingList<DepositDetailDto>();
+        public BindingList<DepositDetailDto> DetailList { get; set; }
     }
 }
