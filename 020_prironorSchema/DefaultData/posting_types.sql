@@ -1,8 +1,9 @@
 -- Starting posting types.
 INSERT INTO `posting_type` (`post_type`, `debit_credit_ind`, `avail_id`, `gen_receipt_ind`, `default_ind`, `active_ind`, `updated_date`) VALUES
   ('Dues', 'C', 1, 'Y', 'Y', 'Y', NOW()),
-  ('Donation', 'C', 1, 'Y', 'N', 'Y', NOW()),
-  ('Activity Fee', 'D', 3, 'N', 'N', 'Y', NOW());
+  ('Donation', 'C', 2, 'Y', 'N', 'Y', NOW()),
+  ('Activity Fee', 'D', 3, 'N', 'N', 'Y', NOW()),
+  ('Group Dues', 'C', 4, 'Y', 'N', 'Y', NOW());
 -- Where a posting type is offered: ids are the PostingAvailabilityType values.
 INSERT INTO `lst_posting_availability_types` (`id`, `description`, `display_name`) VALUES
   (1, 'Member dues and payments', 'Dues'),

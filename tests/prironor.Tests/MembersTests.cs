@@ -7,6 +7,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using prironor.Client.Common.UserControls.Workspace;
+using prironor.Client.Common.ViewModels.Workspace;
+using prironor.Client.Common.Views.Workspace;
 using prironor.Client.Members.Services;
 using prironor.Client.Members.ViewModels;
 using prironor.Client.Members.Views;
@@ -343,6 +345,31 @@ namespace prironor.Tests
 
             Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(member_id ORDER BY member_id) FROM {Db}.mem_club_rel WHERE club_id_name = 'Members Quick Group'"), string.Join("\n", _f.Shown));
             Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(attend_member_id ORDER BY attend_member_id) FROM {Db}.act_attendance WHERE attend_act_id = (SELECT id FROM {Db}.e_activity WHERE act_name = 'Members Picnic')"), string.Join("\n", _f.Shown));
+        }
+
+        [Fact]
+        public void AddPostings_PostsTheDuesToEachSelectedMembersRecord()
+        {
+            var a = AddMember("Flo", "Posted");
+            var b = AddMember("Gus", "Posted");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId, b.MemberId);
+                WhileOpen<MassPostingView>(dialog =>
+                {
+                    var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(Find<MassPostingUserControl>(dialog, null));
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeName == "Dues");
+                    vm.SettingsDto.AmountEdit = 25;
+                    Save(dialog);
+                }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
+            }
+
+            Assert.Contains("Posted to 2 members.\n\nWould you like to open the log file?", _f.Shown);
+            foreach (var member in new[] { a, b })
+            {
+                Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Active).Single().Amount);
+            }
         }
 
         [Fact]

@@ -62,12 +62,13 @@ namespace prironor.Shared.Base
             ListMaintView,
             CloseOnly,
             ReadOnly,
+            // No preset: the view's user control drives the button bar itself.
+            None,
 
             // Other names the callers use for the members above.
             OkCancel = PopupDialog,
             Save = PopupDialog,
             CancelOnly = PopupDialog,
-            None = CloseOnly,
             Ok = PopupDialog,
             Cancel = PopupDialog,
             SaveCancel = PopupDialog,
