@@ -326,6 +326,42 @@ namespace prironor.Tests
             Assert.Equal("minutes|Minutes of the spring meeting", _f.Sql($"SELECT CONCAT(file_desc, '|', CAST(file_data AS CHAR)) FROM {Db}.sys_associated_file WHERE record_id = {member.MemberId} AND workspace_type_id = 1"));
         }
 
+        [Fact]
+        public void PhotoEditor_RotatesAndResizesTheMembersPhotoAndTheRecordStoresIt()
+        {
+            var member = new MemberDto { FirstName = "Ida", LastName = "Lens", StatusId = 1, StartDate = DateTime.Today, DisplayId = Guid.NewGuid().ToString("N").Substring(0, 8) };
+            Assert.True(_f.DataSvc.Update(member).IsOk);
+            byte[] png;
+            using (var bitmap = new System.Drawing.Bitmap(40, 20))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            Assert.True(_f.DataSvc.Update(new MemberPhotoDto { RecordId = member.MemberId, FileType = "png", BlobData = png, BlobDataTypeId = (sbyte)BlobDataType.Member }).IsOk);
+            var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = "Lens, Ida" };
+            WhileOpen<WorkspaceRecordViewBase>(memberView =>
+            {
+                WhileOpen<ViewBase>(editor =>
+                {
+                    FindAll<Button>(editor).First(b => b.Text == "Rotate 90°").PerformClick();
+                    // The resize window keeps the aspect ratio: 20 x 40 at width 10 is 10 x 20.
+                    WhileOpen<Form>(resize =>
+                    {
+                        Find<NumericUpDown>(resize, "radSpinEditorWidth").Value = 10;
+                        Click(resize, "radButtonSave");
+                    }, () => FindAll<Button>(editor).First(b => b.Text == "Resize").PerformClick());
+                    Find<MtSplitButton>(editor, "btnSave").DefaultItem.PerformClick();
+                }, () => Find<Button>(memberView, "btnEditPhoto").PerformClick());
+                Click(memberView, "btnSave");
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight),
+                new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+
+            var saved = _f.DataSvc.Get<MemberPhotoDto>(member.MemberId, BlobDataType.Member);
+            using (var image = System.Drawing.Image.FromStream(new MemoryStream(saved.BlobData)))
+                Assert.Equal(new System.Drawing.Size(10, 20), image.Size);
+        }
+
         /// <summary>
         /// The address's date range button and its window, as the user sets one range.
         /// </summary>
