@@ -178,9 +178,10 @@ namespace prironor.Tests
 
                         // Previewed before sending: the first merged message is shown, then Send All.
                         Control<RadToggleSwitch>(page, "tgPreview").Value = true;
+                        var previewsBefore = Application.OpenForms.OfType<PreviewView>().ToList();
                         void Preview(object sender, EventArgs e)
                         {
-                            var preview = Application.OpenForms.OfType<PreviewView>().FirstOrDefault(f => f.Visible);
+                            var preview = Application.OpenForms.OfType<PreviewView>().FirstOrDefault(f => f.Visible && !previewsBefore.Contains(f));
                             if (preview == null) return;
                             Application.Idle -= Preview;
                             previewed = Find<TXTextControl.TextControl>(preview).Text;

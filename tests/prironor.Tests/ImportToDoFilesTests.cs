@@ -193,7 +193,8 @@ namespace prironor.Tests
                     postings.FromDate = DateTime.Today;
                     postings.Search();
                     var grid = Find<MtGrid>(search);
-                    grid.Rows.Single(r => ((PostingQuickSearchResultDto)r.DataBoundItem).RecordId == gift.PostingId).IsSelected = true;
+                    Assert.Single(grid.Rows, r => ((PostingQuickSearchResultDto)r.DataBoundItem).RecordId == gift.PostingId);
+                    foreach (var row in grid.Rows) row.IsSelected = ((PostingQuickSearchResultDto)row.DataBoundItem).RecordId == gift.PostingId;
                     Click(search, "btnUseSelected");
                 }, () => Click(view, "btnSearch"));
 
