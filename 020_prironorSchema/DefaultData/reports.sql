@@ -43,7 +43,7 @@ INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_nam
   (4, 0, 'ShowDuesTotals', 2, 4, 'True', 4), (4, 0, 'ShowAgeBrackets', 2, 4, 'True', 5),
   (5, 0, 'PhotosOnly', 2, 4, 'False', 1),
   (8, 0, 'StartPosition', 5, 2, '1', 1), (9, 0, 'StartPosition', 5, 2, '1', 1), (10, 0, 'StartPosition', 5, 2, '1', 1),
-  (11, 0, 'ShowTagLine', 2, 4, 'True', 1), (11, 0, 'ReturnAddress', 2, 1, 'Return address', 2),
+  (11, 0, 'ShowTagLine', 2, 4, 'True', 1),
   (12, 0, 'ShowComments', 2, 4, 'True', 1), (12, 0, 'ShowMembers', 2, 4, 'True', 2), (12, 0, 'ShowCategoryItem', 2, 4, 'True', 3),
   (12, 0, 'ShowCustom', 2, 4, 'False', 4), (12, 0, 'ShowDues', 2, 4, 'True', 5),
   (15, 0, 'ShowAbsentees', 2, 4, 'False', 1), (15, 0, 'ShowAttendance', 2, 4, 'True', 2), (15, 0, 'ShowPostings', 2, 4, 'False', 3),
@@ -67,7 +67,7 @@ INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_nam
 
 -- The label reports: the format (the default one of the label type), then the start position
 -- (it needs the format), the postal code sort; the return address labels print a sheet of the
--- format's size and the return address last entered in a report's settings.
+-- format's size and the return address of the preferences (Preference 1105), as the receipts do.
 INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_name`, `report_object_type_id`, `report_object_datatype_id`, `current_value`, `order_by`)
 SELECT r.`id`, 0, 'FormatId', 1, 2, f.`id`, 1
   FROM `rpt_report` r JOIN `rpt_report_format` f ON f.`label_type_id` = IF(r.`id` = 18, 12, 10) AND f.`default_ind` = 'Y'
@@ -80,5 +80,5 @@ INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_nam
 SELECT 18, 0, 'NumAcross', 2, 2, `column_count`, 5 FROM `rpt_report_format` WHERE `label_type_id` = 12 AND `default_ind` = 'Y'
 UNION ALL SELECT 18, 0, 'NumDown', 2, 2, `row_count`, 6 FROM `rpt_report_format` WHERE `label_type_id` = 12 AND `default_ind` = 'Y';
 INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_name`, `report_object_type_id`, `report_object_datatype_id`, `current_value`, `sql_statement`, `order_by`) VALUES
-  (18, 0, 'ReturnAddress', 2, 1, NULL,
-   'select ifnull((select current_value from rpt_report_setting where report_object_name = ''ReturnAddress'' and report_id <> 18 and current_value <> '''' order by user_sec_id = 0, updated_date desc limit 1), '''')', 7);
+  (11, 0, 'ReturnAddress', 2, 1, 'Return address', 'select ifnull(fn_GetUserPreferenceValue(1105, 0), '''')', 2),
+  (18, 0, 'ReturnAddress', 2, 1, NULL, 'select ifnull(fn_GetUserPreferenceValue(1105, 0), '''')', 7);

@@ -108,6 +108,39 @@ namespace prironor.Tests
         }
 
         /// <summary>
+        /// A Misc report opens the postings search on its settings screen; Receipts prints the
+        /// postings it selects (those flagged for a receipt) under the return address of the
+        /// preferences, which the Return Address Labels print too.
+        /// </summary>
+        [Fact]
+        public void Receipts_ForThePostingsTheirSearchSelects_UnderThePreferencesReturnAddress()
+        {
+            var member = new MemberDto { FirstName = "Rita", LastName = "Receiver", StatusId = 1 };
+            Save(member);
+            _f.Sql($"insert into {MariaDbFixture.DatabaseFolder}.postings (posting_type_id, date_posted, amount, member_id, print_receipt_ind) values (1, curdate(), 31, {member.MemberId}, 'Y'), (2, curdate(), 17.5, {member.MemberId}, 'N')");
+            var address = _f.DataSvc.GetPreference(Preference.ReportReturnAddr);
+            address.PreferenceValue = "Riverside Club\n12 Mill Lane";
+            Assert.True(_f.DataSvc.SetPreference(address).IsOk);
+            _vm.CurrentReport = Report("RptPostReceipt");
+            string criteriaKey = null;
+            Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, WorkspaceTypeEnum.PostingReports, m => criteriaKey = m.SearchRequest.CriteriaKey);
+            var search = _f.Init(new PostingsSearchBasicViewModel(_f.SvcPkg, MefService.GetExportedValue<ISearchCriteriaService>(),
+                new ViewDataReportSettingsDto(_vm.CurrentReport)));
+            search.LastName = "Receiver";
+            search.SelectedReceipt = search.ReceiptList.Single(r => r.DisplayName == "Selected");
+            search.Search(true);
+            Messenger.Default.Unregister(this);
+
+            _vm.RunReportForCriteriaKey(criteriaKey, false);
+            var text = Export("TXT");
+
+            Assert.Contains("Amount: 31.00", text);
+            Assert.DoesNotContain("17.50", text);
+            Assert.Contains("12 Mill Lane", text);
+            Assert.Contains("12 Mill Lane", Run(Report("RptGenReturnAddress")));
+        }
+
+        /// <summary>
         /// Every report of a new database's catalogue is built from its class with its settings and
         /// its statement runs, over a record of each kind, with a search on the members' last name
         /// (which restricts nothing where the report's records are not members).

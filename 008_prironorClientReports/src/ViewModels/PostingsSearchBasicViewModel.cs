@@ -342,13 +342,13 @@ namespace prironor.Client.Reports.ViewModels
             this.GroupList = this.DataSvc.GetCollection<GroupNameListDto>();
             this.AmountOperatorList = this.DataSvc.GetCollection<OperatorListSimpleDto>();
 
-            // The "(Any)" entries with value 0 are added after loading. Receipts and amount
-            // operators get no such entry.
-            this.DropDownSvc.AddListItem(this.PostingTypeList, "(Any)", 0);
-            this.DropDownSvc.AddListItem(this.PaymentMethodList, "(Any)", 0);
-            this.DropDownSvc.AddListItem(this.AvailabilityList, "(Any)", 0);
-            this.DropDownSvc.AddListItem(this.ActivityList, "(Any)", 0);
-            this.DropDownSvc.AddListItem(this.GroupList, "(Any)", 0);
+            // The "(Any)" entries with value 0 are added after loading, each as its list's query
+            // default. Receipts and amount operators get no such entry.
+            this.DropDownSvc.AddListItem(this.PostingTypeList, "(Any)", 0, true);
+            this.DropDownSvc.AddListItem(this.PaymentMethodList, "(Any)", 0, true);
+            this.DropDownSvc.AddListItem(this.AvailabilityList, "(Any)", 0, true);
+            this.DropDownSvc.AddListItem(this.ActivityList, "(Any)", 0, true);
+            this.DropDownSvc.AddListItem(this.GroupList, "(Any)", 0, true);
         }
 
         #endregion
