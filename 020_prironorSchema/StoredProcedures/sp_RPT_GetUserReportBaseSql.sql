@@ -6,8 +6,9 @@ BEGIN
   -- report's workspace (104 members, 105 groups, 106 activities). A catalogue table that has the
   -- record's key (member_id, club_id, act_id) is joined on it, its current row only where it keeps
   -- one; a list table the base table points to (lst_system_list_column) is joined on that column.
-  -- A post card also gives its return address (return_address).
-  -- A column of any other table comes back NULL. Sort levels give the order.
+  -- A post card also gives its return address (return_address). A computed column gives its
+  -- catalogue expression (col_expr). A column of any other table comes back NULL. Sort levels
+  -- give the order.
   DECLARE vWs INT;
   DECLARE vType INT;
   DECLARE vBase VARCHAR(64);
@@ -41,14 +42,14 @@ BEGIN
   SELECT CONCAT('from `', vBase, '`', IFNULL(GROUP_CONCAT(`join_clause` ORDER BY `tname` SEPARATOR ''), '')) INTO vFrom FROM `tmp_rpt_tables`;
 
   SELECT CONCAT('select `', vBase, '`.`id` AS `record_id`',
-                IFNULL(GROUP_CONCAT(CONCAT(', ', IF(t.`join_clause` IS NOT NULL AND i.`column_name` IS NOT NULL, CONCAT('`', m.`tname`, '`.`', m.`cname`, '`'), 'NULL'),
+                IFNULL(GROUP_CONCAT(CONCAT(', ', IF(t.`join_clause` IS NOT NULL AND (i.`column_name` IS NOT NULL OR m.`col_expr` IS NOT NULL), IFNULL(m.`col_expr`, CONCAT('`', m.`tname`, '`.`', m.`cname`, '`')), 'NULL'),
                                            ' AS `', m.`tname`, '_', m.`cname`, '`')
                                     ORDER BY c.`column_level`, c.`column_order`, c.`id` SEPARATOR ''), ''),
                 -- A post card (ReportTypeEnum 5) prints the return address beside its fields.
                 IF(vType = 5, ', fn_GetReportReturnAddress() AS `return_address`', '')) AS `select_stmt`,
          vFrom AS `from_stmt`,
-         CONCAT('order by ', IFNULL(GROUP_CONCAT(IF(c.`sort_level_id` > 0 AND t.`join_clause` IS NOT NULL AND i.`column_name` IS NOT NULL,
-                                                    CONCAT('`', m.`tname`, '`.`', m.`cname`, '`', IF(c.`sort_descending_ind` = 'Y', ' desc', '')), NULL)
+         CONCAT('order by ', IFNULL(GROUP_CONCAT(IF(c.`sort_level_id` > 0 AND t.`join_clause` IS NOT NULL AND (i.`column_name` IS NOT NULL OR m.`col_expr` IS NOT NULL),
+                                                    CONCAT(IFNULL(m.`col_expr`, CONCAT('`', m.`tname`, '`.`', m.`cname`, '`')), IF(c.`sort_descending_ind` = 'Y', ' desc', '')), NULL)
                                                  ORDER BY c.`sort_level_id` SEPARATOR ', '), CONCAT('`', vBase, '`.`id`'))) AS `order_by_stmt`
     FROM `rpt_user_report_column` c
     JOIN `sys_column_meta_data` m ON m.`id` = c.`column_id`

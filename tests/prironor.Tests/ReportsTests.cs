@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
+using NPOI.XSSF.UserModel;
 using prironor.Client.Members.ViewModels;
 using prironor.Client.Reports.UserControls;
 using prironor.Client.Reports.ViewModels;
@@ -325,6 +327,22 @@ namespace prironor.Tests
             _vm.RefreshReportList();
             Assert.DoesNotContain(_vm.ReportList, r => r.ReportId == copy.ReportId);
             Assert.Contains(_vm.ReportList, r => r.ReportName == "E-mail list");
+        }
+
+        [Fact]
+        public void UserReport_NameThenEmail_PrintsAndExportsThemInThatOrderWithTheNames()
+        {
+            Save(new MemberDto { FirstName = "Nell", LastName = "Namer", Email = "nell@example.org", StatusId = 1 });
+            NewUserReport("Names and e-mails", "name", "email");
+
+            var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and e-mails"));
+            var line = text.Split('\n').Single(l => l.Contains("nell@example.org"));
+            Assert.True(line.IndexOf("Namer, Nell") >= 0 && line.IndexOf("Namer, Nell") < line.IndexOf("nell@example.org"), line);
+
+            var sheet = new XSSFWorkbook(new MemoryStream(new ReportProcessor().RenderReport("XLSX", _viewer.ReportSource, null).DocumentBytes)).GetSheetAt(0);
+            var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow)
+                .Select(r => r?.Cells.Select(c => c.StringCellValue).ToList()).Single(r => r != null && r.Contains("nell@example.org"));
+            Assert.Equal(new[] { "Namer, Nell", "nell@example.org" }, cells.Where(c => c.Length > 0));
         }
     }
 }

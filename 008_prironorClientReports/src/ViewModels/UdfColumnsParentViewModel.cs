@@ -22,6 +22,8 @@ namespace prironor.Client.Reports.ViewModels
         public UdfColumnsParentViewModel(VmServicePkg svcPkg, UserReportDto parentReport) : base(svcPkg)
         {
             _parentReport = parentReport;
+            // A new column goes after the last one, so the report prints it last.
+            SetNewRowPosition(NewGridRowPosition.Bottom);
         }
 
         protected override IResult OnInitialize(object[] args)
