@@ -25,6 +25,7 @@ using prironor.Shared.UserControls;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Telerik.ReportViewer.WinForms;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -224,6 +225,22 @@ namespace prironor.Tests
 
             choose.SetFavorite();
             Assert.DoesNotContain(_f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null))).FavoritesList, r => r.ReportId == waiver.ReportId);
+        }
+
+        [Fact]
+        public void ChooseReport_UseOnTheRowHighlightedAsItOpens_ChoosesThatReport()
+        {
+            var viewData = new ViewDataOpenReportDto(_vm.ReportList);
+            using (var view = (ViewBase)MefService.GetExportedValue<System.Windows.Forms.Form>("LoadReportView"))
+            {
+                view.SetParm(viewData);
+                view.Show();
+                var highlighted = ((RadGridView)view.Controls.Find("gvMember", true).Single()).CurrentRow.DataBoundItem;
+
+                ((System.Windows.Forms.Button)view.Controls.Find("btnSave", true).Single()).PerformClick();
+
+                Assert.Same(highlighted, viewData.SelectedRecord);
+            }
         }
 
         [Fact]

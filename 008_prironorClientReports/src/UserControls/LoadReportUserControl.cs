@@ -106,7 +106,9 @@ namespace prironor.Client.Reports.UserControls
             grid.CreateColumns<ReportDto>();
 
             // set events
-            grid.SelectionChanged += (e, p) => { SourceVm.ListSelectionChanged(grid.SelectedRows); };
+            // Only the shown tab's grid gives the choice: a grid on a hidden tab also selects its
+            // first row as it binds, and changes its selection as its list changes.
+            grid.SelectionChanged += (e, p) => { if (GetGridForPage(stripView.SelectedPage) == grid) SourceVm.ListSelectionChanged(grid.SelectedRows); };
 
             grid.CellDoubleClick += (e, p) =>
             {
