@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
+using NPOI.XSSF.UserModel;
 using prironor.Client.Members.ViewModels;
 using prironor.Client.Reports.UserControls;
 using prironor.Client.Reports.ViewModels;
@@ -23,6 +25,7 @@ using prironor.Shared.UserControls;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Telerik.ReportViewer.WinForms;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -108,6 +111,39 @@ namespace prironor.Tests
         }
 
         /// <summary>
+        /// A Misc report opens the postings search on its settings screen; Receipts prints the
+        /// postings it selects (those flagged for a receipt) under the return address of the
+        /// preferences, which the Return Address Labels print too.
+        /// </summary>
+        [Fact]
+        public void Receipts_ForThePostingsTheirSearchSelects_UnderThePreferencesReturnAddress()
+        {
+            var member = new MemberDto { FirstName = "Rita", LastName = "Receiver", StatusId = 1 };
+            Save(member);
+            _f.Sql($"insert into {MariaDbFixture.DatabaseFolder}.postings (posting_type_id, date_posted, amount, member_id, print_receipt_ind) values (1, curdate(), 31, {member.MemberId}, 'Y'), (2, curdate(), 17.5, {member.MemberId}, 'N')");
+            var address = _f.DataSvc.GetPreference(Preference.ReportReturnAddr);
+            address.PreferenceValue = "Riverside Club\n12 Mill Lane";
+            Assert.True(_f.DataSvc.SetPreference(address).IsOk);
+            _vm.CurrentReport = Report("RptPostReceipt");
+            string criteriaKey = null;
+            Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, WorkspaceTypeEnum.PostingReports, m => criteriaKey = m.SearchRequest.CriteriaKey);
+            var search = _f.Init(new PostingsSearchBasicViewModel(_f.SvcPkg, MefService.GetExportedValue<ISearchCriteriaService>(),
+                new ViewDataReportSettingsDto(_vm.CurrentReport)));
+            search.LastName = "Receiver";
+            search.SelectedReceipt = search.ReceiptList.Single(r => r.DisplayName == "Selected");
+            search.Search(true);
+            Messenger.Default.Unregister(this);
+
+            _vm.RunReportForCriteriaKey(criteriaKey, false);
+            var text = Export("TXT");
+
+            Assert.Contains("Amount: 31.00", text);
+            Assert.DoesNotContain("17.50", text);
+            Assert.Contains("12 Mill Lane", text);
+            Assert.Contains("12 Mill Lane", Run(Report("RptGenReturnAddress")));
+        }
+
+        /// <summary>
         /// Every report of a new database's catalogue is built from its class with its settings and
         /// its statement runs, over a record of each kind, with a search on the members' last name
         /// (which restricts nothing where the report's records are not members).
@@ -189,6 +225,22 @@ namespace prironor.Tests
 
             choose.SetFavorite();
             Assert.DoesNotContain(_f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null))).FavoritesList, r => r.ReportId == waiver.ReportId);
+        }
+
+        [Fact]
+        public void ChooseReport_UseOnTheRowHighlightedAsItOpens_ChoosesThatReport()
+        {
+            var viewData = new ViewDataOpenReportDto(_vm.ReportList);
+            using (var view = (ViewBase)MefService.GetExportedValue<System.Windows.Forms.Form>("LoadReportView"))
+            {
+                view.SetParm(viewData);
+                view.Show();
+                var highlighted = ((RadGridView)view.Controls.Find("gvMember", true).Single()).CurrentRow.DataBoundItem;
+
+                ((System.Windows.Forms.Button)view.Controls.Find("btnSave", true).Single()).PerformClick();
+
+                Assert.Same(highlighted, viewData.SelectedRecord);
+            }
         }
 
         [Fact]
@@ -292,6 +344,22 @@ namespace prironor.Tests
             _vm.RefreshReportList();
             Assert.DoesNotContain(_vm.ReportList, r => r.ReportId == copy.ReportId);
             Assert.Contains(_vm.ReportList, r => r.ReportName == "E-mail list");
+        }
+
+        [Fact]
+        public void UserReport_NameThenEmail_PrintsAndExportsThemInThatOrderWithTheNames()
+        {
+            Save(new MemberDto { FirstName = "Nell", LastName = "Namer", Email = "nell@example.org", StatusId = 1 });
+            NewUserReport("Names and e-mails", "name", "email");
+
+            var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and e-mails"));
+            var line = text.Split('\n').Single(l => l.Contains("nell@example.org"));
+            Assert.True(line.IndexOf("Namer, Nell") >= 0 && line.IndexOf("Namer, Nell") < line.IndexOf("nell@example.org"), line);
+
+            var sheet = new XSSFWorkbook(new MemoryStream(new ReportProcessor().RenderReport("XLSX", _viewer.ReportSource, null).DocumentBytes)).GetSheetAt(0);
+            var cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow)
+                .Select(r => r?.Cells.Select(c => c.StringCellValue).ToList()).Single(r => r != null && r.Contains("nell@example.org"));
+            Assert.Equal(new[] { "Namer, Nell", "nell@example.org" }, cells.Where(c => c.Length > 0));
         }
     }
 }
