@@ -107,6 +107,21 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Profiles_DeletingOneOfTwo_SelectsTheOtherWithoutAnError()
+        {
+            AddProfile(26);
+            var profile = AddProfile(25);
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                var grid = Control<RadGridView>(view, "gvList");
+                grid.CurrentRow = grid.Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == profile.EmailProfileId);
+                Control<RadButton>(view, "pbDelete").PerformClick();
+                Assert.NotEqual(profile.EmailProfileId, ((EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel()).RecordToEdit.EmailProfileId);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+            Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), p => p.EmailProfileId == profile.EmailProfileId);
+        }
+
+        [Fact]
         public void Compose_ToTwoSelectedMembers_WithFieldAttachmentSignatureAndSavedMessage_QueuesAndSendsEach()
         {
             var ann = AddMember("Ann", "Able", "ann@example.org");

@@ -121,7 +121,8 @@ namespace prironor.Client.Common.UserControls.Email
 
         private void ChildVm_OnRecordToEditChanged(object sender, EventArgs e)
         {
-            if (_initializing)
+            // The list clears the record before it selects the same row again (as after a delete).
+            if (_initializing || ChildVm.RecordToEdit == null)
                 return;
             
             // Each new record reinitializes the signature view model from that record; on error

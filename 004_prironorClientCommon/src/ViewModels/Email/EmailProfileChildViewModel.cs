@@ -143,6 +143,12 @@ namespace prironor.Client.Common.ViewModels.Email
 
         private void RecordToEditChanged()
         {
+            // The list clears the record before it selects the same row again (as after a delete).
+            if (this.RecordToEdit is null)
+            {
+                return;
+            }
+
             // Removing before adding keeps a single subscription when the same record is loaded
             // more than once.
             this.RecordToEdit.PropertyChanged -= RecordToEdit_PropertyChanged;
