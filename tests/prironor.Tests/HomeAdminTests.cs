@@ -22,6 +22,7 @@ using prironor.Shared.Services;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Shared.Base;
+using prironor.Shared.DTOs.Database;
 using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
@@ -171,12 +172,22 @@ namespace prironor.Tests
             }, () => ViewSvc.OpenDialog("ActiveUsersView", null));
 
             var text = Unique("Opened the lists");
+            var deleted = Unique("Opened the lists");
             Assert.True(_f.DataSvc.Command(new WriteEventLogCommand(EventLogArea.List, EventLogAction.OpenForm, text)).IsOk);
+            Assert.True(_f.DataSvc.Command(new WriteEventLogCommand(EventLogArea.List, EventLogAction.OpenForm, deleted)).IsOk);
             _f.AnswerYes = true;
             WhileOpen<ViewBase>(view =>
             {
                 var log = (EventLogViewModel)SourceVmOf(Find<EventLogUserControl>(view));
                 Assert.Contains(log.EventData, e => e.LogText == text && e.UserName == MariaDbFixture.AdminUser);
+                // One entry selected and deleted with the list's delete button.
+                var grid = Find<RadGridView>(view);
+                grid.CurrentRow = grid.Rows.Single(r => ((EventLogDto)r.DataBoundItem).LogText == deleted);
+                _f.Shown.Clear();
+                Find<ListDeleteButton>(view).PerformClick();
+                ClientFixture.WaitFor(() => log.EventData.All(e => e.LogText != deleted) || _f.Shown.Count > 1, 20);
+                Assert.Equal(new[] { "This record will be permanently deleted." }, _f.Shown);
+                Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {MariaDbFixture.DatabaseFolder}.sys_event_logs WHERE log_text = '{deleted}'"));
                 log.ClearLog();
                 Assert.Empty(log.EventData);
             }, () => ViewSvc.OpenDialog(ExportKeys.EventLog, null));

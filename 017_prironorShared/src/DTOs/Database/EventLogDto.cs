@@ -9,6 +9,7 @@ namespace prironor.Shared.DTOs.Database
     /// One entry of the event log: when it was written, by whom, in which area and what it says.
     /// </summary>
     [StoredProcedureGetMultiple("sp_SYS_GetEventLogs")]
+    [StoredProcedureUpdate("sp_SYS_ModifyEventLog")]
     public class EventLogDto : DtoBase
     {
         private int _eventLogId;
