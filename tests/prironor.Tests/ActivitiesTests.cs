@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using prironor.Client.Activities.Services;
+using prironor.Client.Activities.UserControls;
 using prironor.Client.Activities.ViewModels;
 using prironor.Client.Activities.ViewModels.FrontDesk;
 using prironor.Client.Activities.Views;
@@ -135,6 +136,25 @@ namespace prironor.Tests
             Assert.Equal((2, "Registered"), (limit.AttendanceLimit, limit.StatusName));
             var autoPost = _f.DataSvc.GetCollection<ActivityAttendanceAutoPostDto>(activity.ActivityId).Single();
             Assert.Equal((fee.PostingTypeId, 15m, true), (autoPost.PostingTypeId, autoPost.Amount, autoPost.IsActive));
+        }
+
+        [Fact]
+        public void ActivityRecord_TheSummaryBalanceIsIncomeLessExpenses()
+        {
+            // Two attendees each take the shipped Activity Fee (a debit) by an automatic posting.
+            var activity = Activity(Unique("Hike"));
+            var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
+            var status = _f.DataSvc.GetCollection<AttendanceStatusListDto>().First();
+            Assert.True(_f.DataSvc.Update(new ActivityAttendanceAutoPostDto { ActivityId = activity.ActivityId, StatusId = status.AttendanceStatusId, PostingTypeId = fee.PostingTypeId, Amount = 12m, IsActive = true }).IsOk);
+            foreach (var member in new[] { Member("Ivy", Unique("Oak")), Member("Jon", Unique("Oak")) })
+                Assert.True(_f.DataSvc.Update(new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = member.MemberId, AttendanceStatusId = status.AttendanceStatusId, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now }).IsOk);
+
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                var totals = ((ActivityGeneralViewModel)typeof(ActivityTabGeneralStdUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(Find<ActivityTabGeneralStdUserControl>(view))).Totals;
+                Assert.Equal((0m, -24m, -24m), (totals.IncomeTotal, totals.ExpenseTotal, totals.Balance));
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
         }
 
         [Fact]
