@@ -6,11 +6,11 @@ BEGIN
   SET vId = `pvid`;
   IF pvAction = 1 THEN
     INSERT INTO `mem_club_rel` (`club_id`, `club_id_name`, `member_id`, `cr_start_date`, `cr_end_date`, `updated_date`)
-    SELECT `pvgroup_id`, (SELECT `clubname` FROM `clubs` WHERE `id` = `pvgroup_id`), `pvmember_id`, `pvstart_date`, `pvend_date`, IFNULL(`pvupdated_date`, NOW());
+    SELECT `pvgroup_id`, (SELECT `clubname` FROM `clubs` WHERE `id` = `pvgroup_id`), `pvmember_id`, `pvstart_date`, `pvend_date`, NOW();
     SET vId = LAST_INSERT_ID();
   ELSEIF pvAction = 2 THEN
     UPDATE `mem_club_rel` SET `club_id` = `pvgroup_id`, `club_id_name` = (SELECT `clubname` FROM `clubs` WHERE `id` = `pvgroup_id`), `member_id` = `pvmember_id`,
-           `cr_start_date` = `pvstart_date`, `cr_end_date` = `pvend_date`, `updated_date` = IFNULL(`pvupdated_date`, NOW())
+           `cr_start_date` = `pvstart_date`, `cr_end_date` = `pvend_date`, `updated_date` = NOW()
      WHERE `id` = `pvid`;
   ELSEIF pvAction = 3 THEN
     DELETE FROM `mem_club_rel` WHERE `id` = `pvid`;

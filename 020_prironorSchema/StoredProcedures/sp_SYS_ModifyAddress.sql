@@ -4,10 +4,10 @@ BEGIN
   DECLARE vId INT DEFAULT NULL;
   SET vId = `pvid`;
   IF pvAction = 1 THEN
-    INSERT INTO `sys_address` (`record_id`, `workspace_type_id`, `address_type_id`, `address`, `city_id`, `state_id`, `county_id`, `country_id`, `zip`, `hmphone`, `hmphcd`, `current_ind`, `updated_date`) VALUES (`pvrecord_id`, `pvworkspace_type_id`, `pvaddress_type_id`, `pvaddress`, `pvcity_id`, `pvstate_id`, `pvcounty_id`, `pvcountry_id`, `pvzip`, `pvhmphone`, `pvhmphcd`, `pvcurrent_ind`, `pvupdated_date`);
+    INSERT INTO `sys_address` (`record_id`, `workspace_type_id`, `address_type_id`, `address`, `city_id`, `state_id`, `county_id`, `country_id`, `zip`, `hmphone`, `hmphcd`, `current_ind`, `updated_date`) VALUES (`pvrecord_id`, `pvworkspace_type_id`, `pvaddress_type_id`, `pvaddress`, `pvcity_id`, `pvstate_id`, `pvcounty_id`, `pvcountry_id`, `pvzip`, `pvhmphone`, `pvhmphcd`, `pvcurrent_ind`, NOW());
     SET vId = LAST_INSERT_ID();
   ELSEIF pvAction = 2 THEN
-    INSERT INTO `sys_address` (`id`, `record_id`, `workspace_type_id`, `address_type_id`, `address`, `city_id`, `state_id`, `county_id`, `country_id`, `zip`, `hmphone`, `hmphcd`, `current_ind`, `updated_date`) VALUES (`pvid`, `pvrecord_id`, `pvworkspace_type_id`, `pvaddress_type_id`, `pvaddress`, `pvcity_id`, `pvstate_id`, `pvcounty_id`, `pvcountry_id`, `pvzip`, `pvhmphone`, `pvhmphcd`, `pvcurrent_ind`, `pvupdated_date`)
+    INSERT INTO `sys_address` (`id`, `record_id`, `workspace_type_id`, `address_type_id`, `address`, `city_id`, `state_id`, `county_id`, `country_id`, `zip`, `hmphone`, `hmphcd`, `current_ind`, `updated_date`) VALUES (`pvid`, `pvrecord_id`, `pvworkspace_type_id`, `pvaddress_type_id`, `pvaddress`, `pvcity_id`, `pvstate_id`, `pvcounty_id`, `pvcountry_id`, `pvzip`, `pvhmphone`, `pvhmphcd`, `pvcurrent_ind`, NOW())
       ON DUPLICATE KEY UPDATE `record_id` = VALUES(`record_id`), `workspace_type_id` = VALUES(`workspace_type_id`), `address_type_id` = VALUES(`address_type_id`), `address` = VALUES(`address`), `city_id` = VALUES(`city_id`), `state_id` = VALUES(`state_id`), `county_id` = VALUES(`county_id`), `country_id` = VALUES(`country_id`), `zip` = VALUES(`zip`), `hmphone` = VALUES(`hmphone`), `hmphcd` = VALUES(`hmphcd`), `current_ind` = VALUES(`current_ind`), `updated_date` = VALUES(`updated_date`);
   ELSEIF pvAction = 3 THEN
     DELETE FROM `sys_address` WHERE `id` = `pvid`;

@@ -213,6 +213,8 @@ namespace prironor.Tests
             });
 
             Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+            // Each membership keeps the time it was last written.
+            Assert.Equal("2", Db($"SELECT COUNT(*) FROM {{db}}.mem_club_rel WHERE club_id = {group.GroupId} AND TIMESTAMPDIFF(MINUTE, updated_date, NOW()) < 10"));
             // The member's own Groups tab reads the same rows.
             WhileOpenMember(bob, view =>
             {

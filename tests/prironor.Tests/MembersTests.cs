@@ -90,6 +90,8 @@ namespace prironor.Tests
                     var id = _f.Sql($"SELECT id FROM {Db}.members WHERE lname = 'Quill'");
                     Assert.True(id != null, string.Join("\n", _f.Shown));
                     Assert.Equal("3 Mill Lane", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {id} AND workspace_type_id = 1 AND current_ind = 'Y'"));
+                    // The address keeps the time it was written.
+                    Assert.Equal("1", _f.Sql($"SELECT TIMESTAMPDIFF(MINUTE, updated_date, NOW()) < 10 FROM {Db}.member_address WHERE member_id = {id}"));
                     Assert.Equal("1", _f.Sql($"SELECT status_id FROM {Db}.mem_status_history WHERE member_id = {id} AND to_date IS NULL"));
                     Assert.Equal("Joining fee", _f.Sql($"SELECT comments FROM {Db}.postings WHERE member_id = {id} AND status_id = 1"));
                     // The list shows the new member.
