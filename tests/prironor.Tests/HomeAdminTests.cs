@@ -434,6 +434,28 @@ namespace prironor.Tests
             Assert.Contains(license.LicenseNoticeNoLicense, notice.NoticeText);
         }
 
+        [Fact]
+        public void LicenseInfo_WithNoKeyShowsTheUnregisteredStateTheCheckComputed()
+        {
+            // Logged in by the login window with no key stored, then checked as the main window does.
+            LoginResultMessage loggedIn = null;
+            Messenger.Default.Register<LoginResultMessage>(this, m => loggedIn = m);
+            var login = _f.Init(new LoginViewModel(_f.SvcPkg, MefService.GetExportedValue<LicenseDto>(), _f.DataSvc.Get<LoginDto>()));
+            login.SelectedDatabaseProfile = login.DatabaseProfileList.Single(p => p.DatabaseFolder == MariaDbFixture.DatabaseFolder);
+            login.UserName = MariaDbFixture.AdminUser;
+            login.Password = MariaDbFixture.AdminPassword;
+            login.Login();
+            ClientFixture.WaitFor(() => loggedIn != null);
+            Messenger.Default.Unregister(this);
+            MefService.GetExportedValue<ILicenseHelperService>().CheckLicenseAndShowNotice();
+
+            WhileOpen<ViewBase>(view =>
+            {
+                Assert.Equal("Unregistered", view.Controls.Find("tbLicenseStatus", true).Single().Text);
+                Assert.Equal(string.Empty, view.Controls.Find("tbExpiryDate", true).Single().Text);
+            }, () => ViewSvc.OpenDialog("LicenseInfoView", null));
+        }
+
         #region Helpers
 
         /// <summary>

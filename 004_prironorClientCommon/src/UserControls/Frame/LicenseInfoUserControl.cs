@@ -47,7 +47,7 @@ namespace prironor.Client.Common.UserControls.Frame
             //----------------------------------------------------
             // TEXT BINDINGS
             //----------------------------------------------------
-            BindingService.SetOneWay(tbLicenseStatus, "Text", SourceVm.LicenseInfo, () => SourceVm.LicenseInfo.CurrentStatus);
+            BindingService.SetOneWay(tbLicenseStatus, "Text", SourceVm, () => SourceVm.LicenseStatus);
             BindingService.SetOneWay(tbLicenseStatus, "ToolTipText", SourceVm.LicenseInfo, () => SourceVm.LicenseInfo.LicenseStatusToolTip);
             BindingService.SetOneWay(tbLicenseNumber, "Text", SourceVm, () => SourceVm.LicenseNumber);
             BindingService.SetOneWay(tbLicensee, "Text", SourceVm.LicenseInfo, () => SourceVm.LicenseInfo.Licensee);

@@ -29,6 +29,7 @@ namespace prironor.Client.Common.ViewModels.Frame
         public string CopyrightInfo => ApplicationService.CopyrightStatement;
         public string LicenseNumber { get; private set; }
         public string ExpiryDate { get; private set; }
+        public string LicenseStatus { get; private set; }
         public bool IsResetVisible { get; }
 
         protected override IResult OnInitialize(object[] args)
@@ -36,11 +37,30 @@ namespace prironor.Client.Common.ViewModels.Frame
             // The license key is held as a SecureString and becomes plain text here for display.
             LicenseNumber = SecureStringService.ConvertSecureStringToString(LicenseInfo.LicenseKey);
 
-            // Lifetime shows no date and Legacy shows a label. Other statuses show the expiry in
-            // the culture's short date format, or nothing when no expiry is set.
+            // The state the licence check computed, by its value: several names of
+            // LicenseStatusEnum share one (None, InvalidLicense and Expirable are the unregistered
+            // state the notice tells of), so the enum's own name is not shown.
+            LicenseStatus = LicenseInfo.CurrentStatus switch
+            {
+                LicenseStatusEnum.Valid => "Valid",
+                LicenseStatusEnum.Invalid => "Invalid",
+                LicenseStatusEnum.Rejected => "Rejected",
+                LicenseStatusEnum.Expired => "Expired",
+                LicenseStatusEnum.Expiring => "Expiring",
+                LicenseStatusEnum.Legacy => "Legacy",
+                LicenseStatusEnum.WrongVersion => "Wrong Version",
+                LicenseStatusEnum.Grace => "Grace",
+                LicenseStatusEnum.Lifetime => "Lifetime",
+                _ => "Unregistered"
+            };
+
+            // Lifetime and an unregistered copy show no date and Legacy shows a label. Other
+            // statuses show the expiry in the culture's short date format, or nothing when no
+            // expiry is set.
             switch (LicenseInfo.CurrentStatus)
             {
                 case LicenseStatusEnum.Lifetime:
+                case LicenseStatusEnum.None:
                     ExpiryDate = string.Empty;
                     break;
                 case LicenseStatusEnum.Legacy:
