@@ -4,7 +4,7 @@
 -- ColumnDisplayTypeEnum and AdvCriteriaType ids and the features that offer each: import_ind
 -- (import), email_ind (e-mail and document merge fields), report_ind (reports), query_ind (views
 -- and searches).
-INSERT INTO `sys_column_areas` (`id`, `area_name`, `workspace_list`) VALUES
+REPLACE INTO `sys_column_areas` (`id`, `area_name`, `workspace_list`) VALUES
   (1, 'Activity', '3,1,107'),
   (2, 'Activity Attendance', '3,1'),
   (3, 'Activity Location', '3'),
@@ -21,7 +21,7 @@ INSERT INTO `sys_column_areas` (`id`, `area_name`, `workspace_list`) VALUES
   (38, 'Member Address', '1,107'),
   (50, 'Friends and Family', '1'),
   (60, 'Postings', '107,1,2,3');
-INSERT INTO `sys_column_meta_data` (`id`, `tname`, `cname`, `ColumnDisplayName`, `column_type_id`, `column_display_type_id`, `data_length`, `width_px`, `allow_null_ind`, `record_usage_id`, `criteria_type_id`, `area_id`, `col_expr`, `import_ind`, `email_ind`, `report_ind`, `query_ind`, `sample_data`) VALUES
+REPLACE INTO `sys_column_meta_data` (`id`, `tname`, `cname`, `ColumnDisplayName`, `column_type_id`, `column_display_type_id`, `data_length`, `width_px`, `allow_null_ind`, `record_usage_id`, `criteria_type_id`, `area_id`, `col_expr`, `import_ind`, `email_ind`, `report_ind`, `query_ind`, `sample_data`) VALUES
   (101, 'members', 'id', 'Member Record Id', 5, 203, NULL, 70, 'Y', 1, 126, 30, NULL, 'N', 'N', 'Y', 'Y', '1024'),
   (102, 'members', 'display_id', 'Member ID', 1, 101, 255, 70, 'Y', 1, 1, 30, NULL, 'Y', 'Y', 'Y', 'Y', 'M1024'),
   (103, 'members', 'name', 'Name', 1, 101, 255, 180, 'Y', 1, 1, 30, 'fn_GetMemberName(`members`.`id`, fn_GetDefaultNameFormat())', 'N', 'Y', 'Y', 'Y', 'Mary Smith'),

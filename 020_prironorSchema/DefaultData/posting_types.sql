@@ -4,12 +4,6 @@ INSERT INTO `posting_type` (`post_type`, `debit_credit_ind`, `avail_id`, `gen_re
   ('Donation', 'C', 2, 'Y', 'N', 'Y', NOW()),
   ('Activity Fee', 'D', 3, 'N', 'N', 'Y', NOW()),
   ('Group Dues', 'C', 4, 'Y', 'N', 'Y', NOW());
--- Where a posting type is offered: ids are the PostingAvailabilityType values.
-INSERT INTO `lst_posting_availability_types` (`id`, `description`, `display_name`) VALUES
-  (1, 'Member dues and payments', 'Dues'),
-  (2, 'Donations', 'Donations'),
-  (3, 'Activity fees and payments', 'Activities'),
-  (4, 'Group dues and payments', 'Group Dues');
 -- How a posting is paid.
 INSERT INTO `lst_payment_method_type` (`method_name`, `method_abbr`, `default_ind`) VALUES
   ('Cash', 'CA', 'Y'),

@@ -1,5 +1,5 @@
 -- The preferences window's categories (the tree's first level).
-INSERT INTO `sys_preference_categories` (`id`, `display_name`, `category_name`, `description`) VALUES
+REPLACE INTO `sys_preference_categories` (`id`, `display_name`, `category_name`, `description`) VALUES
   (1, 'Front Desk', 'FrontDesk', 'Check-in at the front desk, attended and unattended.'),
   (2, 'Activities', 'Activities', 'Activities and their postings.'),
   (3, 'Addresses', 'Address', 'New addresses.'),
@@ -19,7 +19,7 @@ INSERT INTO `sys_preference_categories` (`id`, `display_name`, `category_name`, 
 -- 2 folder, 11 file, 5 option list, 99 an editor of its own, 100 kept by the program and not
 -- shown, 101 a heading over its children, 102 decimal). A preference is its own parent unless it
 -- sits under a heading (the private field labels under 1501).
-INSERT INTO `sys_preference_definitions` (`id`, `category_id`, `parent_preference_id`, `display_label`, `display_type_id`, `max_length`, `min_value`, `max_value`, `default_value`, `description`, `scope_id`, `visible_ind`, `storage_id`) VALUES
+REPLACE INTO `sys_preference_definitions` (`id`, `category_id`, `parent_preference_id`, `display_label`, `display_type_id`, `max_length`, `min_value`, `max_value`, `default_value`, `description`, `scope_id`, `visible_ind`, `storage_id`) VALUES
   (3, 1, 3, 'Allow new dues at the front desk', 3, 0, 0, 0, 'N', 'Lets the front desk post new dues for a member who checks in.', 1, 'Y', NULL),
   (4, 1, 4, 'Short member synopsis', 3, 0, 0, 0, 'N', 'Shows only the member''s name and status in the front desk synopsis.', 1, 'Y', NULL),
   (5, 1, 5, 'Check end dates at check-in', 3, 0, 0, 0, 'N', 'Warns when a member''s end date has passed at check-in.', 1, 'Y', NULL),
@@ -180,7 +180,9 @@ INSERT INTO `sys_preference_definitions` (`id`, `category_id`, `parent_preferenc
   (1507, 14, 1501, 'Private field 6', 1, 50, 0, 0, 'Private 6', 'The label of private field 6.', 1, 'Y', NULL),
   (1508, 14, 1501, 'Private field 7', 1, 50, 0, 0, 'Private 7', 'The label of private field 7.', 1, 'Y', NULL),
   (1509, 14, 1501, 'Private field 8', 1, 50, 0, 0, 'Private 8', 'The label of private field 8.', 1, 'Y', NULL);
--- The choices of the option-list preferences, in the values the code compares with.
+-- The choices of the option-list preferences, in the values the code compares with (all shipped,
+-- so a reload replaces them).
+DELETE FROM `sys_preference_options`;
 INSERT INTO `sys_preference_options` (`preference_id`, `display_name`, `data_value`, `sort_order`) VALUES
   (11, 'Member id', 'DisplayId', 1), (11, 'Last name', 'LastName', 2), (11, 'First name', 'FirstName', 3),
   (11, 'Company name', 'CompanyName', 4), (11, 'Home phone', 'HomePhone', 5), (11, 'E-mail', 'Email', 6),

@@ -1,6 +1,6 @@
 -- The preview panes a workspace offers; the ids are the ones MemberPreviewService (workspace 1,
 -- members) and ActivityPreviewService (workspace 3, activities) switch on. GroupPreviewService defines none.
-INSERT INTO `lst_previews` (`id`, `workspace_type_id`, `display_name`) VALUES
+REPLACE INTO `lst_previews` (`id`, `workspace_type_id`, `display_name`) VALUES
   (100, 1, 'Activity Postings'), (101, 1, 'Address'), (102, 1, 'Address (City and Country)'),
   (103, 1, 'Contact Information'), (104, 1, 'Donations'), (105, 1, 'Dues'),
   (106, 1, 'E-mail Sent (Low Priority)'), (107, 1, 'E-mail Sent (High Priority)'), (108, 1, 'Assigned Items'),

@@ -1,7 +1,7 @@
 -- The relative dates a date criterion can name (AdvCriteriaDateViewModel): the codes
 -- sp_SYS_BuildCriteriaWhere turns into dates; "REL" takes a day offset ("REL +5"), and a code
 -- marked date_range_ind stands for its first to its last day.
-INSERT INTO `lst_relative_dates` (`id`, `relative_date_code`, `relative_date_name`, `date_range_ind`) VALUES
+REPLACE INTO `lst_relative_dates` (`id`, `relative_date_code`, `relative_date_name`, `date_range_ind`) VALUES
   (1, 'CD', 'Today', 'N'),
   (2, 'REL', 'Today plus or minus days', 'N'),
   (3, 'FDM', 'First day of this month', 'N'),

@@ -1,7 +1,7 @@
 -- The areas a security rule belongs to: the ids are SecurityGroupFilter.Filter's entity categories
 -- (Members 1 ... Lists 11), named as SecurityGroupFilter.GetDisplayText names them; the rule grids
 -- offer an active area as a filter (SecurityGroupFilterDataAccessService).
-INSERT INTO `lst_security_group_areas` (`id`, `description`, `active_ind`, `updated_date`) VALUES
+REPLACE INTO `lst_security_group_areas` (`id`, `description`, `active_ind`, `updated_date`) VALUES
   (1, 'Member', 'Y', NOW()), (2, 'Group', 'Y', NOW()), (3, 'Activity', 'Y', NOW()), (4, 'Reports', 'Y', NOW()),
   (5, 'Database', 'Y', NOW()), (6, 'Miscellaneous', 'Y', NOW()), (7, 'Address', 'Y', NOW()), (8, 'Financials', 'Y', NOW()),
   (9, 'Security', 'Y', NOW()), (10, 'System Preferences', 'Y', NOW()), (11, 'System Lists', 'Y', NOW());
@@ -10,7 +10,7 @@ INSERT INTO `lst_security_group_areas` (`id`, `description`, `active_ind`, `upda
 -- action_type: A add, E edit, D delete, T tab/window, M misc action.
 -- A group's rules are these keywords; only a denied one is stored (sys_security_group_rule), so the
 -- administrators (group 1) have no stored rule and every right.
-INSERT INTO `sys_security_keyword` (`id`, `keyword`, `keyword_description`, `area_id`, `action_type`) VALUES
+REPLACE INTO `sys_security_keyword` (`id`, `keyword`, `keyword_description`, `area_id`, `action_type`) VALUES
   (1, 'ADD_MEM', 'Add member', 1, 'A'),
   (2, 'CHG_MEM', 'Change member', 1, 'E'),
   (3, 'DEL_MEM', 'Delete member', 1, 'D'),

@@ -1,6 +1,6 @@
 -- The System Lists tree: ids are the SystemListEnum values; a heading, and a list with no heading,
 -- is its own parent. table_name is the list's table, which a merge deletes the old entry from.
-INSERT INTO `lst_system_list_definitions` (`id`, `parent_list_id`, `display_name`, `category_ind`, `sort_order`, `table_name`, `column_name`) VALUES
+REPLACE INTO `lst_system_list_definitions` (`id`, `parent_list_id`, `display_name`, `category_ind`, `sort_order`, `table_name`, `column_name`) VALUES
   (100, 100, 'Activities', 'Y', 1, NULL, NULL),
   (110, 100, 'Attendance Statuses', 'N', 2, 'lst_attendance_status', 'attend_status_id'),
   (120, 100, 'Attendance Roles', 'N', 3, 'lst_attendance_role', 'attend_role_id'),
@@ -35,7 +35,9 @@ INSERT INTO `lst_system_list_definitions` (`id`, `parent_list_id`, `display_name
   (1520, 1500, 'Status Interest', 'N', 32, 'lst_status_interest', NULL),
   (1530, 1500, 'Status Auto Posts', 'N', 33, 'lst_status_auto_post', NULL),
   (1600, 1600, 'Stored Comments', 'N', 34, 'lst_stored_comment', NULL);
--- Every column that holds an entry of a list, which a merge of two entries repoints.
+-- Every column that holds an entry of a list, which a merge of two entries repoints (all shipped,
+-- so a reload replaces them).
+DELETE FROM `lst_system_list_column`;
 INSERT INTO `lst_system_list_column` (`list_id`, `table_name`, `column_name`) VALUES
   (110, 'act_attendance', 'attend_status_id'), (110, 'act_attendance_defaults', 'attend_status_id'),
   (120, 'act_attendance', 'attend_role_id'), (120, 'act_attendance_defaults', 'attend_role_id'),

@@ -2,18 +2,18 @@
 -- GridColumnFactory.GetContentAlignmentFromId and ReportAlignmentEnum read it (1 left, 2 centre,
 -- 3 right), letter case as sp_SYS_GetWorkspaceList applies it, and sort levels (0 none, 1-9 the
 -- order GridColumnFactory sorts by).
-INSERT INTO `lst_alignments` (`id`, `display_name`, `default_ind`) VALUES
+REPLACE INTO `lst_alignments` (`id`, `display_name`, `default_ind`) VALUES
   (1, 'Left', 'Y'),
   (2, 'Center', 'N'),
   (3, 'Right', 'N');
-INSERT INTO `lst_cases` (`id`, `display_name`, `default_ind`) VALUES
+REPLACE INTO `lst_cases` (`id`, `display_name`, `default_ind`) VALUES
   (1, 'As Entered', 'Y'),
   (2, 'UPPER CASE', 'N'),
   (3, 'lower case', 'N'),
   (4, 'First letter capital', 'N');
 SET @saved_sql_mode = @@SESSION.sql_mode;
 SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
-INSERT INTO `lst_sort_levels` (`id`, `display_name`, `default_ind`) VALUES
+REPLACE INTO `lst_sort_levels` (`id`, `display_name`, `default_ind`) VALUES
   (0, 'None', 'Y'),
   (1, '1', 'N'),
   (2, '2', 'N'),

@@ -1,7 +1,7 @@
 -- The record tabs of each workspace; the ids are the ones CommandBarService switches on (members
 -- 1-11, groups 20-26, activities 30-34). app_type_id 3 = ApplicationTypeEnum.Both. A General tab
 -- can't be hidden. A user's own order and visibility are kept in sys_user_tab.
-INSERT INTO `sys_workspace_tab` (`id`, `workspace_type_id`, `app_type_id`, `tab_name`, `hideable_ind`, `default_visible_ind`, `sort_order`) VALUES
+REPLACE INTO `sys_workspace_tab` (`id`, `workspace_type_id`, `app_type_id`, `tab_name`, `hideable_ind`, `default_visible_ind`, `sort_order`) VALUES
   (1, 1, 3, 'General', 'N', 'Y', 1), (2, 1, 3, 'Dues', 'Y', 'Y', 2), (3, 1, 3, 'Donations', 'Y', 'Y', 3),
   (4, 1, 3, 'Friends & Family', 'Y', 'Y', 4), (5, 1, 3, 'Associations', 'Y', 'Y', 5), (6, 1, 3, 'Groups', 'Y', 'Y', 6),
   (7, 1, 3, 'Items', 'Y', 'Y', 7), (8, 1, 3, 'To-Do', 'Y', 'Y', 8), (9, 1, 3, 'Files', 'Y', 'Y', 9),

@@ -168,14 +168,24 @@ namespace prironor.Tests
         public void ReloadSystemTables_ReloadsTheMarkedObjects()
         {
             _tk.CreateDatabase("tkreload", "tkowner", "Secret#1");
+            var options = Scalar<long>("select count(*) from tkreload.sys_preference_options");
+            // A shipped row lost and another changed; the user's own list entry and preference value.
+            Scalar<string>("delete from tkreload.lst_relative_dates where id = 13; update tkreload.sys_workspace_tab set tab_name = 'Fees' where id = 2;" +
+                           "insert into tkreload.lst_status (statusname) values ('Mine'); insert into tkreload.sys_user_preference (preference_id, preference_value, user_sec_id) values (1003, '-C', 0)");
 
             var uc = _tk.OpenPage("pageReloadSystemTables", "ddDatabaseProfile");
             dynamic vm = uc.GetToolViewModel();
             _tk.PickProfile(uc, "tkreload");
+            Assert.False(vm.ReloadSettings.IncludeRoutines);
             IToolkitViewModel result = _tk.Run(uc);
 
             Assert.True(result.IsResultsVisible);
-            Assert.DoesNotContain("Fail", result.ResultMessage);
+            Assert.Equal("Reload Completed", result.ResultMessage);
+            Assert.Equal("Next year", Scalar<string>("select relative_date_name from tkreload.lst_relative_dates where id = 13"));
+            Assert.Equal("Dues", Scalar<string>("select tab_name from tkreload.sys_workspace_tab where id = 2"));
+            Assert.Equal(options, Scalar<long>("select count(*) from tkreload.sys_preference_options"));
+            Assert.Equal("Mine", Scalar<string>("select group_concat(statusname) from tkreload.lst_status where statusname = 'Mine'"));
+            Assert.Equal("-C", Scalar<string>("select preference_value from tkreload.sys_user_preference where preference_id = 1003"));
         }
 
         [Fact]
