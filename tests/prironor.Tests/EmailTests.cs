@@ -109,7 +109,7 @@ namespace prironor.Tests
         [Fact]
         public void Profiles_DeletingOneOfTwo_SelectsTheOtherWithoutAnError()
         {
-            AddProfile(26);
+            var other = AddProfile(26);
             var profile = AddProfile(25);
             WhileOpen<EmailProfileMaintView>(view =>
             {
@@ -119,6 +119,7 @@ namespace prironor.Tests
                 Assert.NotEqual(profile.EmailProfileId, ((EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel()).RecordToEdit.EmailProfileId);
             }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
             Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), p => p.EmailProfileId == profile.EmailProfileId);
+            _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.lst_email_profile WHERE id = {other.EmailProfileId}");
         }
 
         [Fact]
