@@ -274,6 +274,41 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ExportList_SelectedRecords_WritesOnlyTheSelectedRows_AndTheListStays()
+        {
+            var tag = Tag();
+            foreach (var first in new[] { "Hal", "Ida", "Jo" }) AddMember(first, "Sel" + tag);
+            var file = Path.Combine(_f.Db.RootDirectory, $"selected{tag}.csv");
+
+            using (var form = OpenList("MembershipListView"))
+            {
+                var grid = Grid(form);
+                SearchLastName(grid, "Sel" + tag);
+                grid.InnerGrid.ClearSelection();
+                foreach (var first in new[] { "Hal", "Jo" })
+                    grid.InnerGrid.Rows.Cast<DataGridViewRow>().Single(r => Cells(r).Contains("Sel" + tag + ", " + first)).Selected = true;
+                WhileOpen<ViewBase>(export =>
+                {
+                    var format = Find<MtComboBox>(export, "ddFormat");
+                    format.SelectedItem = format.Items.Cast<object>().Single(i => format.GetItemText(i) == "CSV");
+                    var rows = Find<MtComboBox>(export, "ddExportRows");
+                    rows.SelectedItem = rows.Items.Cast<object>().Single(i => rows.GetItemText(i) == "Selected Records");
+                    AnswerSaveFileDialog(file);
+                    Find<MtButton>(export, "btnSave").PerformClick();
+                }, () => Messenger.Default.Send(new ActionExportListMessage(), MembersTab));
+                ClientFixture.WaitFor(() => File.Exists(file) && !form.UseWaitCursor);
+
+                Assert.Equal(3, grid.InnerGrid.Rows.Count);
+                Assert.StartsWith("Total Records: 3", Totals(form));
+            }
+
+            var lines = File.ReadAllLines(file);
+            Assert.Equal(3, lines.Length);
+            Assert.Contains("Sel" + tag + ", Hal", lines[1] + lines[2]);
+            Assert.Contains("Sel" + tag + ", Jo", lines[1] + lines[2]);
+        }
+
+        [Fact]
         public void ToggleFlag_SetsAndClearsTheFlagOfTheSelectedRecords()
         {
             var tag = Tag();

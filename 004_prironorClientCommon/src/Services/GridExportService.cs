@@ -69,6 +69,7 @@ namespace prironor.Client.Common.Services
             var exportSelectedRowsOnly = exportSettings.SelectedExportRows.IsSelectedRowsOnly;
 
             //get all data and selected data
+            var dataSource = grid.DataSource;
             var allDtos = grid.GetAllDtos<WorkspaceListDto>();
             var selectedDtos = allDtos;
             if (exportSelectedRowsOnly)
@@ -84,7 +85,9 @@ namespace prironor.Client.Common.Services
             //add selected data to grid
             if (exportSelectedRowsOnly)
             {
-                grid.DataSource = selectedDtos;
+                // The grid's DataSource is bound both ways to the list's rows, so the rows it is
+                // given go back to the view model: a plain list would reach it as no list at all.
+                grid.DataSource = new BindingList<WorkspaceListDto>(selectedDtos);
             }
 
             // Runs asynchronously for spreadsheet and PDF formats, so the completion callback can
@@ -95,9 +98,9 @@ namespace prironor.Client.Common.Services
             //if selected only, put all dtos back in grid
             if (exportSelectedRowsOnly)
             {
-                // Restores the full list that was read before the grid was narrowed. Without this
+                // Restores the list the grid was showing before it was narrowed. Without this
                 // the workspace would keep showing only the selected rows after the export.
-                grid.DataSource = allDtos;
+                grid.DataSource = dataSource;
             }
         }
 
