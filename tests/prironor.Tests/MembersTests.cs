@@ -404,6 +404,25 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ChangeData_SavesAGeneralFieldChangedAlone()
+        {
+            var a = AddMember("Ty", "Able");
+            var b = AddMember("Uma", "Baker");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId, b.MemberId);
+                WhileOpen<MemberMassChangeView>(dialog =>
+                {
+                    Find<TextBox>(dialog, "tbTitle").Text = "Dr";
+                    Save(dialog);
+                }, () => Messenger.Default.Send(new ActionChangeDataBulkMessage()));
+            }
+
+            Assert.Contains("Update complete. Total members updated: 2", _f.Shown);
+            Assert.Equal("Dr,Dr", _f.Sql($"SELECT GROUP_CONCAT(title) FROM {Db}.members WHERE id IN ({a.MemberId}, {b.MemberId})"));
+        }
+
+        [Fact]
         public void Random_PicksTheAskedNumberFromTheList()
         {
             var ids = new[] { AddMember("R", "One").MemberId, AddMember("R", "Two").MemberId, AddMember("R", "Three").MemberId };

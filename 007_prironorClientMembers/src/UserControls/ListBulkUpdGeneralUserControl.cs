@@ -275,6 +275,11 @@ namespace prironor.Client.Members.UserControls
             // Clear is on.
             BindingService.Set(tgAppendComments, "Value", SourceVm.SettingsDto, () => SourceVm.SettingsDto.IsAppendComments, DataSourceUpdateMode.OnPropertyChanged, true);
 
+            // Binding an empty box writes its empty text back over the settings' null, which marks
+            // them dirty before any edit, and a first real edit then reports no change: what the
+            // boxes show once bound is the clean state.
+            SourceVm.SettingsDto.SetClean();
+
             // Runs last, after every binding exists, so the Save button binding is added only once
             // the panel is fully wired.
             SetupDirtyChecking();
