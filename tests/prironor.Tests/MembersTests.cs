@@ -294,6 +294,8 @@ namespace prironor.Tests
                 Assert.True(id != null, string.Join("\n", _f.Shown));
                 Assert.Equal("Copy Street 9", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {id} AND workspace_type_id = 1"));
                 Assert.Contains(tab.Vm.MainListData, r => r.RecordId == int.Parse(id) && r.SearchName == "Vale, Dora");
+                // The totals count the new row with the one it was copied from.
+                Assert.StartsWith("Total Records: 2 ", tab.Vm.GridTotalsText);
             }
         }
 

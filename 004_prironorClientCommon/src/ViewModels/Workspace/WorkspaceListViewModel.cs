@@ -117,7 +117,11 @@ namespace prironor.Client.Common.ViewModels.Workspace
             get => _mainListData;
             set
             {
+                // Rows added to or removed from the list later (a saved Add or Copy) change the
+                // totals too.
+                if (_mainListData != null) _mainListData.ListChanged -= MainListData_ListChanged;
                 SetValue(ref _mainListData, value, false, nameof(MainListData));
+                if (_mainListData != null) _mainListData.ListChanged += MainListData_ListChanged;
                 // Any replacement of the list, including each batch swap in LoadData, refreshes
                 // the totals text.
                 SetGridTotals();
@@ -483,6 +487,11 @@ namespace prironor.Client.Common.ViewModels.Workspace
                 }
             });
         }
+        void MainListData_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged) SetGridTotals();
+        }
+
         void SetGridTotals()
         {
             // Example output: "Retrieving: 1000...   Selected: 0" while loading, "Total Records:
