@@ -89,7 +89,8 @@ namespace prironor.Enum
 		RecordMaintenance = 132,
 		DocumentTemplateMaintenance = 133,
 		MonitorMaintenance = 134,
-		Clubs = 135,
+		// The group list, whose records are the clubs table's rows (the website lookup).
+		Clubs = GroupList,
 		RestorationWork = 136,
 		BillingQueue = 137,
 		Alumni = 138,

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -295,6 +296,35 @@ namespace prironor.Tests
             Assert.Contains("Include email addresses for all group members?\n\nChoose Yes for all members, or No to use the contact email for the group.", _f.Shown);
             Assert.Equal(new[] { "ann@example.org", "bob@example.org" }, recipients.Select(r => r.ToAddress).OrderBy(a => a));
             Assert.Equal(new[] { ann.MemberId, bob.MemberId }, recipients.Select(r => r.RecordId).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void Website_OpensTheGroupsAddressThroughTheDesktopsOpener()
+        {
+            var group = Save(new GroupDto { GroupName = "Web " + Guid.NewGuid().ToString("N").Substring(0, 6), Website = "https://club.example/group" });
+            var folder = Path.Combine(_f.Db.RootDirectory, "group-opener");
+            Directory.CreateDirectory(folder);
+            var log = Path.Combine(folder, "opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {log}\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                WhileOpen<GroupListView>(list =>
+                {
+                    ListVm(list);
+                    Select(list, group.GroupId);
+                    Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.GroupsWorkspace);
+                }, () => ViewSvc.OpenDialog("GroupListView", null));
+
+                ClientFixture.WaitFor(() => File.Exists(log), 20);
+                Assert.Equal("https://club.example/group", File.ReadAllText(log).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]
