@@ -28,7 +28,9 @@ namespace prironor.Enum
         ProfessionalOnly = Always,
         StandardOnly = Always,
 
+        // Conditions on the screen rather than on its rows: a ribbon item can only be clicked
+        // while no dialog is open.
         Cond01_WhenRecordIsCurrent = Always,
-        Cond02_WhenNoDialogOpen = 8,
+        Cond02_WhenNoDialogOpen = Always,
     }
 }

@@ -7,6 +7,7 @@ using prironor.Client.Activities.Services;
 using prironor.Client.Activities.ViewModels;
 using prironor.Client.Activities.ViewModels.FrontDesk;
 using prironor.Client.Activities.Views;
+using prironor.Client.Common.Ribbon.Activities;
 using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Workspace;
 using prironor.Enum;
@@ -26,6 +27,7 @@ using prironor.Shared.Messages;
 using prironor.Shared.Messages.FrontDesk;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -94,6 +96,28 @@ namespace prironor.Tests
             Assert.Equal(1, list.DeleteSelectedRecords());
             Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.e_activity WHERE id = {id}"));
             Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.act_attendance_limit WHERE act_id = {id}"));
+        }
+
+        [Fact]
+        public void Attendees_TheTabsButtonOpensTheSelectedActivitysCurrentAttendance()
+        {
+            var activity = Activity(Unique("Hall"));
+            // The Professional edition's Attendees button on the Activities tab.
+            var button = new RadButtonElement();
+            new ButtonActivityCurrentAttendanceSettings(MefService.GetExportedValue<ISecurityService>(), button);
+            // The tab's listener is one shared service, registered again by each list form.
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
+                grid.ClearSelection();
+                grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId).IsSelected = true;
+
+                Assert.True(button.Enabled);
+                WhileOpen<FrontDeskActivitySummaryView>(view => Assert.Equal(activity.ActivityName, view.Controls.Find("tbActivity", true).Single().Text), button.PerformClick);
+            }
         }
 
         [Fact]
