@@ -46,13 +46,16 @@ namespace prironor.Client.Activities.Services
         /// </summary>
         private void ProcessActionOpenCurrentAttendanceMessage(ActionOpenCurrentAttendanceMessage msg)
         {
-            if (!_mainGrid.IsOneRowSelected || !(_mainGrid.CurrentRowDto is WorkspaceListDto activity))
+            // The selected row, which need not be the current one (a Ctrl+click moves the current
+            // row without selecting it).
+            var selected = _mainGrid.GetSelectedDtos<WorkspaceListDto>();
+            if (selected.Count != 1)
             {
                 Messenger.Default.Send(new NotificationNothingSelected("activity"));
                 return;
             }
 
-            _viewSvc.OpenDialogWithParm(ExportKeys.FrontDeskActivitySummaryView, new ViewDataTDto<int>(activity.RecordId), _parentForm);
+            _viewSvc.OpenDialogWithParm(ExportKeys.FrontDeskActivitySummaryView, new ViewDataTDto<int>(selected[0].RecordId), _parentForm);
         }
     }
 }
