@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -10,12 +11,14 @@ using prironor.Client.Activities.Views;
 using prironor.Client.Common.Ribbon.Activities;
 using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Workspace;
+using prironor.Client.Common.Views.Email;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Activities;
+using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.DTOs.ViewData;
@@ -25,6 +28,7 @@ using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.FrontDesk;
+using prironor.Shared.Messages.Menu;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
@@ -118,6 +122,46 @@ namespace prironor.Tests
                 Assert.True(button.Enabled);
                 WhileOpen<FrontDeskActivitySummaryView>(view => Assert.Equal(activity.ActivityName, view.Controls.Find("tbActivity", true).Single().Text), button.PerformClick);
             }
+        }
+
+        [Fact]
+        public void SendEmailAndBuildEmailList_AddressTheSelectedActivitysAttendees()
+        {
+            var activity = Activity(Unique("Choir"));
+            var ann = Member("Ann", Unique("Singer"));
+            var bob = Member("Bob", Unique("Singer"));
+            _f.Sql($"UPDATE {Db}.members SET email = CONCAT(LOWER(fname), '@example.org') WHERE id IN ({ann.MemberId}, {bob.MemberId})");
+            var cleo = new PersonDto { MemberId = bob.MemberId, FirstName = "Cleo", LastName = bob.LastName, Email = "cleo@example.org" };
+            Assert.True(_f.DataSvc.Update(cleo).IsOk);
+            // Ann came twice, and Bob's daughter Cleo; Bob himself did not.
+            foreach (var (member, person) in new[] { (ann.MemberId, 0), (ann.MemberId, 0), (bob.MemberId, cleo.PersonId) })
+                Assert.True(_f.DataSvc.Update(new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = member, AttendancePersonId = person, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now }).IsOk);
+
+            List<EmailRecipientDto> recipients = null;
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
+                grid.ClearSelection();
+                grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId).IsSelected = true;
+
+                // As the tab's Send Email and Build Email List buttons send them.
+                WhileOpen<EmailView>(email =>
+                    recipients = ((IEmailContainer)email.GetType().GetField("_emailContainer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(email)).RecipientList,
+                    () => Messenger.Default.Send(new ActionEmailSendMessage(), MessageToken.MainToken));
+                WhileOpen<BuildEmailListView>(build =>
+                {
+                    Select<EmailListDelimiterDto>(build.Controls.Find("ddDelimiter", true).OfType<MtComboBox>().Single(), d => d.Delimiter == ",");
+                    Select<EmailListOutputDto>(build.Controls.Find("ddOutput", true).OfType<MtComboBox>().Single(), o => o.IsClipboard);
+                    Find<SaveCloseUserControl>(build).btnSave.PerformClick();
+                }, () => Messenger.Default.Send(new ActionEmailBuildListMessage(), MessageToken.MainToken));
+            }
+
+            Assert.Equal(new[] { "ann@example.org", "cleo@example.org" }, recipients.Select(r => r.ToAddress));
+            Assert.Equal(new[] { ann.MemberId, bob.MemberId }, recipients.Select(r => r.RecordId));
+            Assert.Equal("ann@example.org,cleo@example.org,", Clipboard.GetText());
         }
 
         [Fact]

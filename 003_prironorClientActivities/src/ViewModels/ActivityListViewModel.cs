@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,6 +9,7 @@ using prironor.Enum;
 using prironor.Mvvm.Messenging;
 using prironor.Resources;
 using prironor.Shared.DTOs.Activities;
+using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
@@ -157,6 +160,46 @@ namespace prironor.Client.Activities.ViewModels
             }
 
             return count;
+        }
+
+        /// <summary>
+        /// E-mails the attendees of the selected activities, as the group list e-mails a group's
+        /// members.
+        /// </summary>
+        public override void SendEmail()
+        {
+            if (SelectedRecords == null)
+            {
+                Messenger.Default.Send(new NotificationNothingSelected("record"));
+                return;
+            }
+
+            var recipients = GetEmailListRecords().Select(a => new EmailRecipientDto { RecordId = a.RecordId, ToName = a.SearchName, ToAddress = a.EmailAddress, IsError = false }).ToList();
+            ViewSvc.OpenDialogWithParm("EmailView", new ViewDataTDto<IEnumerable<EmailRecipientDto>>(recipients, WorkspaceTypeEnum.Membership), ParentForm);
+        }
+
+        /// <summary>
+        /// The attendees of the selected activities, each once: the member, or the member's friend or
+        /// family member who attended, at the attendee's own address.
+        /// </summary>
+        public override List<WorkspaceListDto> GetEmailListRecords()
+        {
+            var attendees = new List<WorkspaceListDto>();
+            try
+            {
+                foreach (var attendance in (SelectedRecords ?? new List<WorkspaceListDto>())
+                    .SelectMany(a => DataSvc.GetCollection<ActivityAttendanceDto>(a.RecordId))
+                    .GroupBy(a => new { a.AttendanceMemberId, a.AttendancePersonId }).Select(g => g.First()))
+                {
+                    attendees.Add(new WorkspaceListDto { RecordId = attendance.AttendanceMemberId, SearchName = attendance.AttendeeName, EmailAddress = attendance.AttendeeEmail });
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionSvc.HandleException(ex);
+            }
+
+            return attendees;
         }
 
         #endregion

@@ -212,8 +212,9 @@ namespace prironor.Client.Common.Services
 
             // Create Input Data For Dialog
             EmailListSettingsDto emailSettings = new EmailListSettingsDto();
-            // Only the rows selected in the grid are offered to the mailing-list dialog.
-            emailSettings.WorkspaceList = this.GvMain.GetSelectedDtos<WorkspaceListDto>();
+            // The rows selected in the grid, or whom their e-mail goes to, are offered to the
+            // mailing-list dialog.
+            emailSettings.WorkspaceList = this.SourceVm.GetEmailListRecords();
             ViewDataTDto<EmailListSettingsDto> viewParm = new ViewDataTDto<EmailListSettingsDto>(emailSettings);
             this._viewSvc.OpenDialogWithParm("BuildEmailListView", viewParm, this._parentForm);
         }

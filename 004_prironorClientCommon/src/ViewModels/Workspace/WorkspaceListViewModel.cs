@@ -218,6 +218,10 @@ namespace prironor.Client.Common.ViewModels.Workspace
         {
             throw new NotImplementedException($"{nameof(SendEmail)} is not implemented on {this}");
         }
+        public virtual List<WorkspaceListDto> GetEmailListRecords()
+        {
+            return MainGridViewReference.GetSelectedDtos<WorkspaceListDto>();
+        }
         public abstract void CopySelectedRecord();
         public abstract void EditSelectedRecord();
         public abstract void AddRecord();

@@ -84,6 +84,15 @@ namespace prironor.Shared.DTOs.Activities
             set => SetValue(ref _attendeeName, value);
         }
 
+        private string _attendeeEmail;
+        [DbColumn("attendee_email", IgnoreOnUpdate = true)]
+        [Browsable(false)]
+        public string AttendeeEmail
+        {
+            get => _attendeeEmail;
+            set => SetValue(ref _attendeeEmail, value);
+        }
+
         private int _attendanceRoleId;
         [DbColumn("attend_role_id", ZeroIntIsNull = true)]
         [Browsable(false)]

@@ -37,6 +37,10 @@ namespace prironor.Shared.Interfaces.ViewModels
         void AddRecord();
         void EditSelectedRecord();
         void SendEmail();
+        /// <summary>
+        /// The rows an e-mail list is built from: the selected records, or whom their e-mail goes to.
+        /// </summary>
+        List<WorkspaceListDto> GetEmailListRecords();
         void OpenWebsite();
 
         /// <summary>
