@@ -257,6 +257,9 @@ namespace prironor.Tests
                 {
                     var format = Find<MtComboBox>(export, "ddFormat");
                     format.SelectedItem = format.Items.Cast<object>().Single(i => format.GetItemText(i) == "Excel");
+                    // The window offers the rows chosen last time.
+                    var rows = Find<MtComboBox>(export, "ddExportRows");
+                    rows.SelectedItem = rows.Items.Cast<object>().Single(i => rows.GetItemText(i) == "All Records");
                     // The file dialog that follows is answered with the file's path.
                     AnswerSaveFileDialog(file);
                     Find<MtButton>(export, "btnSave").PerformClick();
@@ -299,7 +302,7 @@ namespace prironor.Tests
                 ClientFixture.WaitFor(() => File.Exists(file) && !form.UseWaitCursor);
 
                 Assert.Equal(3, grid.InnerGrid.Rows.Count);
-                Assert.StartsWith("Total Records: 3", Totals(form));
+                Assert.StartsWith("Total Records: 3 ", Totals(form));
             }
 
             var lines = File.ReadAllLines(file);
