@@ -296,6 +296,8 @@ namespace prironor.Tests
                 Assert.True(id != null, string.Join("\n", _f.Shown));
                 Assert.Equal("Copy Street 9", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {id} AND workspace_type_id = 1"));
                 Assert.Contains(tab.Vm.MainListData, r => r.RecordId == int.Parse(id) && r.SearchName == "Vale, Dora");
+                // The totals count the new row with the one it was copied from.
+                Assert.StartsWith("Total Records: 2 ", tab.Vm.GridTotalsText);
             }
         }
 
@@ -403,6 +405,25 @@ namespace prironor.Tests
             Assert.Equal($"{ely},{ely}", _f.Sql($"SELECT GROUP_CONCAT(city_id) FROM {Db}.sys_address WHERE record_id IN ({a.MemberId}, {b.MemberId}) AND current_ind = 'Y'"));
             Assert.Equal("First note\nMoved", _f.Sql($"SELECT comments FROM {Db}.members WHERE id = {a.MemberId}"));
             Assert.Equal("Moved", _f.Sql($"SELECT comments FROM {Db}.members WHERE id = {b.MemberId}"));
+        }
+
+        [Fact]
+        public void ChangeData_SavesAGeneralFieldChangedAlone()
+        {
+            var a = AddMember("Ty", "Able");
+            var b = AddMember("Uma", "Baker");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId, b.MemberId);
+                WhileOpen<MemberMassChangeView>(dialog =>
+                {
+                    Find<TextBox>(dialog, "tbTitle").Text = "Dr";
+                    Save(dialog);
+                }, () => Messenger.Default.Send(new ActionChangeDataBulkMessage()));
+            }
+
+            Assert.Contains("Update complete. Total members updated: 2", _f.Shown);
+            Assert.Equal("Dr,Dr", _f.Sql($"SELECT GROUP_CONCAT(title) FROM {Db}.members WHERE id IN ({a.MemberId}, {b.MemberId})"));
         }
 
         [Fact]
