@@ -222,5 +222,41 @@ namespace prironor.Tests
             ApplicationBase.OnApplicationExit(null, EventArgs.Empty);
             Assert.Equal("N", _f.Sql($"SELECT login_ind FROM {MariaDbFixture.DatabaseFolder}.user_sec WHERE id = {userId}"));
         }
+
+        [Fact]
+        public void LoginCancel_EndsTheClientProcess()
+        {
+            _f.LogIn();
+            // The client's own Program runs in a starter beside it in bin/, which clicks the login
+            // window's Cancel once the window is on screen.
+            var starter = Path.Combine(ProgramRunner.BinDir, "cancel-login-" + Guid.NewGuid().ToString("N") + ".exe");
+            var compiled = new CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Windows.Forms.dll" }) { GenerateExecutable = true, OutputAssembly = starter },
+                @"using System; using System.IO; using System.Linq; using System.Reflection; using System.Windows.Forms;
+                static class P { [STAThread] static void Main(string[] a) {
+                    var timer = new Timer { Interval = 500 };
+                    timer.Tick += (s, e) => { var login = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == ""LoginView"" && f.Visible);
+                        if (login != null) { timer.Stop(); login.CancelButton.PerformClick(); } };
+                    Application.Idle += (s, e) => timer.Start();
+                    Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ""prironor.Client.exe"")).GetType(""prironor.Client.Program"")
+                        .GetMethod(""Main"", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { a }); } }");
+            Assert.False(compiled.Errors.HasErrors, string.Join("\n", compiled.Errors.Cast<CompilerError>()));
+            File.Copy(Path.Combine(ProgramRunner.BinDir, "prironor.Client.exe.config"), starter + ".config");
+            var psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + starter + "\"") { UseShellExecute = false, WorkingDirectory = ProgramRunner.BinDir };
+            psi.EnvironmentVariables["PRIRONOR_CONFIG_DIR"] = _f.Db.ConfigDirectory;
+            using (var client = System.Diagnostics.Process.Start(psi))
+            {
+                try
+                {
+                    Assert.True(client.WaitForExit(60000), "The client still runs after its login was cancelled.");
+                }
+                finally
+                {
+                    if (!client.HasExited) client.Kill();
+                    File.Delete(starter);
+                    File.Delete(starter + ".config");
+                }
+            }
+        }
     }
 }

@@ -269,6 +269,11 @@ namespace prironor.Client.Common.Views.Frame
             }
 
             CheckViewKey(msg.ViewExportKey);
+            // After an incompatible server the app is exiting, and no workspace opens.
+            if (ApplicationService.IsAppForceClosing)
+            {
+                return;
+            }
 
             var workspace = ViewSvc.OpenMdiChild(msg.ViewExportKey, false) as IWorkspace;
             if (workspace != null)
@@ -389,7 +394,10 @@ namespace prironor.Client.Common.Views.Frame
         private void ProcessAppExitMessage(ForceApplicationExitMessage msg)
         {
             ApplicationService.IsAppForceClosing = true; //Tell the app to stop all behaviors and ask for a save
-            Application.Exit();
+            // Made from the main loop: under Mono the loop of a dialog (the login's, whose Cancel asks
+            // for the exit) keeps the quit of Application.Exit for itself, and the main loop then
+            // waits on with no window.
+            BeginInvoke(new Action(Application.Exit));
         }
 
         private void ProcessAppRestartMessage(ForceApplicationRestartMessage msg)
