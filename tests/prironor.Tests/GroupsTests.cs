@@ -272,6 +272,35 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void PostToManyGroups_DatesSetByTheCalendarsTodayLink_AreTheDatesStored()
+        {
+            var group = NewGroup("Today");
+            var fee = Save(new PostingTypeListDto { PostingTypeName = "Today Fee " + group.GroupId, DebitCreditType = "D", AvailabilityId = 4, MinAmount = 10, MaxAmount = 20, IsActive = true });
+
+            WhileOpen<GroupListView>(list =>
+            {
+                ListVm(list);
+                Select(list, group.GroupId);
+                WhileOpen<GroupMassPostView>(post =>
+                {
+                    var vm = (ListPostGroupsViewModel)SourceVmOf(Find<ListPostGroupsUserControl>(post));
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeId == fee.PostingTypeId);
+                    vm.SelectedAmountSource = vm.AmountSourceList.Single(a => a.DataValueProperty == (int)MassPostAmountSourceEnum.MaxAmount);
+                    foreach (var box in new[] { Find<MtDateBox>(post, "dtDatePosted"), Find<MtDateBox>(post, "dtDateRecognized") })
+                    {
+                        PressToday(box);
+                        Assert.Equal(DateTime.Today.ToShortDateString(), box.Text);
+                    }
+                    SaveButton(post).PerformClick();
+                }, () => Messenger.Default.Send(new ActionBulkPostGroupDuesMessage()));
+            }, () => ViewSvc.OpenDialog("GroupListView", null));
+
+            var posting = _f.DataSvc.GetCollection<GroupPostingDto>(group.GroupId, (int)PostingAvailabilityType.GroupDues).Single();
+            Assert.Equal(DateTime.Today, posting.DatePosted.Date);
+            Assert.Equal(DateTime.Today, posting.DateRecognized.Date);
+        }
+
+        [Fact]
         public void SendEmail_HandsTheAddressesOfTheGroupsMembersToTheComposeScreen()
         {
             var group = NewGroup("Mail");
@@ -375,6 +404,17 @@ namespace prironor.Tests
         }
 
         private static MtButton SaveButton(Form view) => Find<SaveCloseUserControl>(view).btnSave;
+
+        /// <summary>
+        /// Clicks the Today link of the date box's drop-down calendar.
+        /// </summary>
+        private static void PressToday(MtDateBox box)
+        {
+            var calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            var link = Enumerable.Range(0, calendar.Height).SelectMany(y => Enumerable.Range(0, calendar.Width).Select(x => new System.Drawing.Point(x, y)))
+                .First(p => calendar.HitTest(p).HitArea == MonthCalendar.HitArea.TodayLink);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, link.X, link.Y, 0) });
+        }
 
         /// <summary>
         /// Presses a record window's tab button: the tab it shows.
