@@ -2,10 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
+using prironor.Client.Common.Services;
 using prironor.Client.Common.ViewModels.Email;
+using prironor.Client.Common.Views.Frame;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
@@ -14,6 +17,7 @@ using prironor.Shared.DTOs.Email;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.DesktopAlert;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -100,6 +104,46 @@ namespace prironor.Tests
             Assert.Equal((int)EmailQueueStatus.Sent, _f.DataSvc.Get<EmailQueueDto>(queueId).QueueStatusId);
             Assert.True(SendSvc.DeleteQueue(vm.SelectedEmailQueue));
             Assert.Equal(0, _f.DataSvc.Get<EmailQueueDto>(queueId).QueueId);
+        }
+
+        [Fact]
+        public void SentNotice_ViewLogFile_OpensTheLogThroughTheDesktopsOpener()
+        {
+            var folder = Path.Combine(_f.Db.RootDirectory, "log-opener");
+            Directory.CreateDirectory(folder);
+            var opened = Path.Combine(folder, "opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                using (var smtp = new SmtpReceiver(MariaDbFixture.GetFreePort()))
+                using (var view = new MainView())
+                {
+                    // The main window's corner notice, as the window joins it when it starts.
+                    Assert.NotEqual(IntPtr.Zero, view.Handle);
+                    var alert = (RadDesktopAlert)typeof(MainView).GetField("DesktopAlert", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    var notices = new DesktopAlertListenerService(view, alert);
+                    var emailSvc = MefService.GetExportedValue<IEmailService>();
+                    Queue(emailSvc, smtp.Port, false);
+                    emailSvc.QueueGenericEmail(new GenericEmailDocumentDto { ToAddressList = "di@example.org", Document = "See the log." }, false);
+                    var done = Send(emailSvc.SendActiveQueueMail);
+                    emailSvc.Reset();
+
+                    ClientFixture.WaitFor(() => alert.ButtonItems.Any());
+                    alert.ButtonItems.Single(b => b.Text == "View Log File").PerformClick();
+                    ClientFixture.WaitFor(() => File.Exists(opened), 20);
+                    Assert.Equal(done.LogFile, File.ReadAllText(opened).Trim());
+                    alert.Hide();
+                    Messenger.Default.Unregister(notices);
+                    Messenger.Default.Unregister(view);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]

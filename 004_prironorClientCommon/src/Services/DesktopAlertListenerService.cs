@@ -7,6 +7,7 @@ using prironor.Mvvm.Messenging;
 using prironor.Resources;
 using prironor.Shared.Base;
 using prironor.Shared.Exceptions;
+using prironor.Shared.Helpers;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.DesktopAlert;
 
@@ -84,8 +85,8 @@ namespace prironor.Client.Common.Services
 
 
         /// <summary>
-        /// A path with no directory part is rejected. Otherwise the shell opens the file with its
-        /// associated application.
+        /// A path with no directory part is rejected. Otherwise the file opens in its associated
+        /// application, as a record's files do.
         /// </summary>
         private static void OpenFile(string fileName)
         {
@@ -96,18 +97,10 @@ namespace prironor.Client.Common.Services
                 throw new ProgramException("The file or file location is not valid.");
             }
 
-            var p = new Process();
-
-            p.StartInfo = new ProcessStartInfo
+            using (var p = ProcessHelper.CreateFileOpenProcess(fileName))
             {
-                Arguments = fileName,
-                UseShellExecute = true,
-                WorkingDirectory = workingDirectory,
-                FileName = fileName,
-                Verb = "OPEN"
-            };
-
-            p.Start();
+                p.Start();
+            }
         }
 
         private void ShowAlert()
