@@ -10,12 +10,15 @@ using prironor.Client.Common.ViewModels.TextControl;
 using prironor.Client.Common.Views.TextControl;
 using prironor.Client.Documents.ViewModels;
 using prironor.Enum;
+using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Documents;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Messages;
+using prironor.Shared.Messages.Menu;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace prironor.Tests
@@ -170,6 +173,38 @@ namespace prironor.Tests
             // Anna has no company: as the preference says, her company line goes.
             Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Bye\) show", pages[0]);
             Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Brook & Co\) show\n[^\n]*\(Bye\) show", pages[1]);
+        }
+
+        [Fact]
+        public void DocumentEditorTab_OpensAfterTheRecordListsSearchFilledTheList()
+        {
+            Member("Rita", "Search");
+            using (var view = MefService.GetExportedValue<Form>("DocumentsView"))
+            {
+                view.Show();
+                Messenger.Default.Send(new ActionAddDocumentMessage());
+                var pages = view.Controls.Find("PageView", true).OfType<RadPageView>().Single();
+                Button Tab(string text) => pages.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text.StartsWith(text));
+                Tab("Record List").PerformClick();
+                Assert.Equal("pgRecordList", pages.SelectedPage.Name);
+
+                // Search... opens the search window over the view; its Search fills the list.
+                void Search(object sender, EventArgs e)
+                {
+                    var search = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "WorkspaceSearchView" && f.Visible);
+                    if (search == null) return;
+                    Application.Idle -= Search;
+                    search.Controls.Find("btnSearch", true).OfType<MtButton>().Single().PerformClick();
+                    ClientFixture.WaitFor(() => pages.SelectedPage.Text != "Record List (0)");
+                    search.Close();
+                }
+                Application.Idle += Search;
+                view.Controls.Find("btnSearch", true).OfType<MtButton>().Single().PerformClick();
+
+                Tab("Document Editor").PerformClick();
+                Assert.Equal("pgDocument", pages.SelectedPage.Name);
+                Messenger.Default.Unregister(view);
+            }
         }
 
         [Fact]

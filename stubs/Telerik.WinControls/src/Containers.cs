@@ -212,7 +212,7 @@ namespace Telerik.WinControls.UI
             foreach (var page in Pages)
             {
                 var p = page;
-                var button = new Button { Text = p.Text, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1, 0, 1, 0), Enabled = Enabled };
+                var button = new Button { Text = p.Text, AutoSize = true, FlatStyle = FlatStyle.Flat, Margin = new Padding(1, 0, 1, 0) };
                 button.FlatAppearance.BorderSize = p == _selectedPage ? 1 : 0;
                 if (p == _selectedPage) button.Font = new Font(button.Font, FontStyle.Bold);
                 button.Click += (s, e) => SelectedPage = p;
