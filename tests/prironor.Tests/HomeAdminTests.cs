@@ -237,6 +237,28 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Lists_TheDefaultColumnShowsEachEntrysYesOrNo()
+        {
+            var plain = new OccupationListDto { OccupationName = Unique("Baker") };
+            Assert.True(_f.DataSvc.Update(plain).IsOk);
+            WhileOpen<ViewBase>(view =>
+            {
+                var list = OpenList<OccupationListDto>(view, "Occupations");
+                var grid = Find<MtGrid>((Control)Shown<IListMaintParentUserControl>(view));
+                // The dark pixels of the Default cell of an entry's row.
+                int Ink(Func<OccupationListDto, bool> entry)
+                {
+                    var row = grid.Rows.Single(r => entry((OccupationListDto)r.DataBoundItem));
+                    var image = (System.Drawing.Bitmap)grid.InnerGrid.Rows[row.Index].Cells[grid.Columns["IsDefault"].Index].Value;
+                    return image == null ? 0 : Enumerable.Range(0, image.Width * image.Height).Count(i => image.GetPixel(i % image.Width, i / image.Width).GetBrightness() < 0.5);
+                }
+                var no = Ink(o => o.OccupationId == plain.OccupationId);
+                Assert.True(no > 0, "the box of a No is not drawn");
+                Assert.True(Ink(o => o.IsDefault) > no, "a Yes is not ticked");
+            }, () => ViewSvc.OpenDialog(ExportKeys.SystemLists, null));
+        }
+
+        [Fact]
         public void CustomFields_AListFieldIsDefinedWithItsOptionsInItsOwnSlot()
         {
             var name = Unique("Shirt size");

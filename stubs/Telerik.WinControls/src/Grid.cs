@@ -171,6 +171,8 @@ namespace Telerik.WinControls.UI
         {
             if ((raw == null || raw is DBNull) && DataSourceNullValue != null) raw = DataSourceNullValue;
             if (raw is Image) return raw;
+            // A yes/no value shows as a check box, ticked for yes, as a check box column draws it.
+            if (raw is bool flag) return CheckBoxImage(flag);
             if (DataTypeConverter != null && raw != null && DataTypeConverter.CanConvertTo(typeof(Image)))
             {
                 return DataTypeConverter.ConvertTo(null, CultureInfo.CurrentCulture, raw, typeof(Image)) as Image;
@@ -187,6 +189,17 @@ namespace Telerik.WinControls.UI
                 }
             }
             return null;
+        }
+
+        private static readonly Image[] CheckBoxImages = new Image[2];
+
+        private static Image CheckBoxImage(bool check)
+        {
+            var index = check ? 1 : 0;
+            if (CheckBoxImages[index] != null) return CheckBoxImages[index];
+            var image = new Bitmap(13, 13);
+            using (var g = Graphics.FromImage(image)) ControlPaint.DrawCheckBox(g, 0, 0, 13, 13, check ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+            return CheckBoxImages[index] = image;
         }
     }
 
