@@ -178,7 +178,7 @@ namespace prironor.Tests
         [Fact]
         public void DocumentEditorTab_OpensAfterTheRecordListsSearchFilledTheList()
         {
-            Member("Rita", "Search");
+            var member = Member("Rita", "Search");
             using (var view = MefService.GetExportedValue<Form>("DocumentsView"))
             {
                 view.Show();
@@ -203,8 +203,11 @@ namespace prironor.Tests
 
                 Tab("Document Editor").PerformClick();
                 Assert.Equal("pgDocument", pages.SelectedPage.Name);
+                view.Close();
                 Messenger.Default.Unregister(view);
             }
+            // Unregistered, the client keeps only a few members.
+            _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.members WHERE id = {member.MemberId}");
         }
 
         [Fact]

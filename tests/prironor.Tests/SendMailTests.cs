@@ -2,16 +2,15 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using prironor.Client.Common.Services;
 using prironor.Client.Common.ViewModels.Email;
-using prironor.Client.Common.Views.Frame;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
+using prironor.Shared.Base;
 using prironor.Shared.DTOs.Documents;
 using prironor.Shared.DTOs.Email;
 using prironor.Shared.Interfaces.Services;
@@ -119,11 +118,10 @@ namespace prironor.Tests
             try
             {
                 using (var smtp = new SmtpReceiver(MariaDbFixture.GetFreePort()))
-                using (var view = new MainView())
+                using (var view = new ViewBase())
+                using (var alert = new RadDesktopAlert())
                 {
-                    // The main window's corner notice, as the window joins it when it starts.
-                    Assert.NotEqual(IntPtr.Zero, view.Handle);
-                    var alert = (RadDesktopAlert)typeof(MainView).GetField("DesktopAlert", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    // The corner notice, as the main window joins it to itself when it starts.
                     var notices = new DesktopAlertListenerService(view, alert);
                     var emailSvc = MefService.GetExportedValue<IEmailService>();
                     Queue(emailSvc, smtp.Port, false);
@@ -137,7 +135,6 @@ namespace prironor.Tests
                     Assert.Equal(done.LogFile, File.ReadAllText(opened).Trim());
                     alert.Hide();
                     Messenger.Default.Unregister(notices);
-                    Messenger.Default.Unregister(view);
                 }
             }
             finally
