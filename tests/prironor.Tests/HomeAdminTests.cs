@@ -180,9 +180,9 @@ namespace prironor.Tests
             {
                 var log = (EventLogViewModel)SourceVmOf(Find<EventLogUserControl>(view));
                 Assert.Contains(log.EventData, e => e.LogText == text && e.UserName == MariaDbFixture.AdminUser);
-                // One entry selected and deleted with the list's delete button.
+                // The newest entry, highlighted as the log opens, deleted with the list's delete button.
                 var grid = Find<RadGridView>(view);
-                grid.CurrentRow = grid.Rows.Single(r => ((EventLogDto)r.DataBoundItem).LogText == deleted);
+                Assert.Equal(deleted, ((EventLogDto)Assert.Single(grid.SelectedRows).DataBoundItem).LogText);
                 _f.Shown.Clear();
                 Find<ListDeleteButton>(view).PerformClick();
                 ClientFixture.WaitFor(() => log.EventData.All(e => e.LogText != deleted) || _f.Shown.Count > 1, 20);

@@ -461,6 +461,8 @@ namespace Telerik.WinControls.UI
         private IBindingList _boundList;
         private bool _refreshing;
         private bool _rebuilding;
+        private bool _shown;
+        private bool _selectionUnannounced;
         private string _searchText = string.Empty;
         private readonly TextBox _searchBox;
         private readonly List<GridViewRowInfo> _viewRows = new List<GridViewRowInfo>();
@@ -734,6 +736,21 @@ namespace Telerik.WinControls.UI
             base.OnContextMenuStripChanged(e);
         }
 
+        /// <summary>
+        /// Rows bound before the grid first comes on screen (a window still loading, a hidden page)
+        /// are announced again as it does, as the grid makes its first row current when it loads:
+        /// a screen that listens after binding its rows learns the row it shows highlighted.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible || _shown) return;
+            _shown = true;
+            if (!_selectionUnannounced) return;
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            CurrentRowChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
@@ -929,6 +946,7 @@ namespace Telerik.WinControls.UI
             // A refresh that keeps the current and selected rows changes no selection.
             if (Equals(CurrentRow?.DataBoundItem, previous) && previous != null
                 && previouslySelected.SetEquals(SelectedRows.Select(r => r.DataBoundItem).Where(i => i != null))) return;
+            _selectionUnannounced = !_shown;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             CurrentRowChanged?.Invoke(this, EventArgs.Empty);
         }
