@@ -27,6 +27,7 @@ using prironor.Shared.DTOs.Login;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
+using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Messages;
@@ -120,6 +121,24 @@ namespace prironor.Tests
             }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
             Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), p => p.EmailProfileId == profile.EmailProfileId);
             _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.lst_email_profile WHERE id = {other.EmailProfileId}");
+        }
+
+        [Fact]
+        public void Profiles_TwoChosenAtOnce_AreBothDeletedWithoutAnError()
+        {
+            var first = AddProfile(27);
+            var second = AddProfile(28);
+            bool Chosen(EmailProfileDto p) => p.EmailProfileId == first.EmailProfileId || p.EmailProfileId == second.EmailProfileId;
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                // Both rows chosen, as the list hands its selection to its view model, then Delete.
+                var list = (EmailProfileParentViewModel)Find<EmailProfileParentUserControl>(view).GetSourceViewModel();
+                list.ListSelectionChanged(list.RecordList.Where(Chosen).ToList<IDto>());
+                _f.Shown.Clear();
+                Control<RadButton>(view, "pbDelete").PerformClick();
+                Assert.Equal(new[] { "These 2 records will be permanently deleted." }, _f.Shown);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+            Assert.DoesNotContain(_f.DataSvc.GetCollection<EmailProfileDto>(_f.DataSvc.CurrentUserId), Chosen);
         }
 
         [Fact]

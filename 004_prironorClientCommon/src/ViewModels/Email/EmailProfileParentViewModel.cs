@@ -87,8 +87,8 @@ namespace prironor.Client.Common.ViewModels.Email
             if (SelectedRecords == null)
                 return;
 
-            // The same ownership rule as editing applies to deletion.
-            if (SelectedRecord.IsGlobal && !DataSvc.CurrentUserIsAdmin && SelectedRecord.UserSecId != DataSvc.CurrentUserId)
+            // The same ownership rule as editing applies to deletion, to each profile chosen.
+            if (SelectedRecords.Any(r => r.IsGlobal && !DataSvc.CurrentUserIsAdmin && r.UserSecId != DataSvc.CurrentUserId))
             {
                 OnGlobalProfileNotEditable?.Invoke(this, null);
                 return;
