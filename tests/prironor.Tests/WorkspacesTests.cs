@@ -302,7 +302,8 @@ namespace prironor.Tests
                 ClientFixture.WaitFor(() => File.Exists(file) && !form.UseWaitCursor);
 
                 Assert.Equal(3, grid.InnerGrid.Rows.Count);
-                Assert.StartsWith("Total Records: 3 ", Totals(form));
+                Assert.Equal("Total Records: 3   Selected: 2", Totals(form));
+                Assert.Equal(new[] { "Sel" + tag + ", Hal", "Sel" + tag + ", Jo" }, grid.InnerGrid.SelectedRows.Cast<DataGridViewRow>().Select(r => Cells(r)[1]).OrderBy(n => n));
             }
 
             var lines = File.ReadAllLines(file);

@@ -461,6 +461,8 @@ namespace Telerik.WinControls.UI
         private IBindingList _boundList;
         private bool _refreshing;
         private bool _rebuilding;
+        private object _heldCurrent;
+        private HashSet<object> _heldSelected;
         private bool _shown;
         private bool _selectionUnannounced;
         private string _searchText = string.Empty;
@@ -511,8 +513,8 @@ namespace Telerik.WinControls.UI
 
             // Mono's grid clears its selection as it is disposed; a grid going away reports no
             // change of selection (a dialog's choice is read after the dialog closes).
-            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing && !Disposing && !IsDisposed) SelectionChanged?.Invoke(this, EventArgs.Empty); };
-            InnerGrid.CurrentCellChanged += (s, e) => { if (!_refreshing) CurrentRowChanged?.Invoke(this, EventArgs.Empty); };
+            InnerGrid.SelectionChanged += (s, e) => { if (!_refreshing && !_rebuilding && !Disposing && !IsDisposed) SelectionChanged?.Invoke(this, EventArgs.Empty); };
+            InnerGrid.CurrentCellChanged += (s, e) => { if (!_refreshing && !_rebuilding) CurrentRowChanged?.Invoke(this, EventArgs.Empty); };
             InnerGrid.CellClick += (s, e) => CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
             InnerGrid.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
             InnerGrid.ColumnHeaderMouseClick += InnerGrid_ColumnHeaderMouseClick;
@@ -823,6 +825,9 @@ namespace Telerik.WinControls.UI
         private void RebuildColumns()
         {
             if (_initCount > 0) return;
+            // The inner grid drops its rows with its columns: their current and selected items are
+            // held for the rows shown again.
+            if (_heldSelected == null) (_heldCurrent, _heldSelected) = (CurrentRow?.DataBoundItem, SelectedItems());
             _rebuilding = true;
             InnerGrid.Columns.Clear();
             for (int i = 0; i < Columns.Count; i++)
@@ -851,6 +856,8 @@ namespace Telerik.WinControls.UI
             _rebuilding = false;
             RefreshRows();
         }
+
+        private HashSet<object> SelectedItems() => new HashSet<object>(SelectedRows.Select(r => r.DataBoundItem).Where(i => i != null));
 
         private IEnumerable<object> SourceItems()
         {
@@ -908,8 +915,11 @@ namespace Telerik.WinControls.UI
                 return;
             }
 
-            var previous = CurrentRow?.DataBoundItem;
-            var previouslySelected = new HashSet<object>(SelectedRows.Select(r => r.DataBoundItem).Where(i => i != null));
+            // While the inner grid has no columns it shows no rows: the items are held, and no
+            // selection changes.
+            var previous = _heldSelected != null ? _heldCurrent : CurrentRow?.DataBoundItem;
+            var previouslySelected = _heldSelected ?? SelectedItems();
+            if (InnerGrid.Columns.Count > 0) (_heldCurrent, _heldSelected) = (null, null);
             _refreshing = true;
             try
             {
@@ -944,7 +954,7 @@ namespace Telerik.WinControls.UI
                 _refreshing = false;
             }
             // A refresh that keeps the current and selected rows changes no selection.
-            if (Equals(CurrentRow?.DataBoundItem, previous) && previous != null
+            if (_heldSelected != null || Equals(CurrentRow?.DataBoundItem, previous) && previous != null
                 && previouslySelected.SetEquals(SelectedRows.Select(r => r.DataBoundItem).Where(i => i != null))) return;
             _selectionUnannounced = !_shown;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
