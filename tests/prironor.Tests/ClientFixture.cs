@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using MySqlConnector;
@@ -103,6 +104,31 @@ namespace prironor.Tests
                 Thread.Sleep(20);
             }
             Assert.True(done(), "timed out");
+        }
+
+        /// <summary>
+        /// Runs open with a desktop opener (xdg-open) first on PATH that records what it is given,
+        /// and returns what the program handed it.
+        /// </summary>
+        public string OpenedThroughXdgOpen(Action open)
+        {
+            var folder = Path.Combine(Db.RootDirectory, "opener-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var log = Path.Combine(folder, "opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {log}\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                open();
+                WaitFor(() => File.Exists(log), 20);
+                return File.ReadAllText(log).Trim();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         public void Dispose()

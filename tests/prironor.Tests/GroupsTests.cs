@@ -333,29 +333,14 @@ namespace prironor.Tests
         public void Website_OpensTheGroupsAddressThroughTheDesktopsOpener()
         {
             var group = Save(new GroupDto { GroupName = "Web " + Guid.NewGuid().ToString("N").Substring(0, 6), Website = "https://club.example/group" });
-            var folder = Path.Combine(_f.Db.RootDirectory, "group-opener");
-            Directory.CreateDirectory(folder);
-            var log = Path.Combine(folder, "opened.txt");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {log}\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            try
+            var opened = _f.OpenedThroughXdgOpen(() => WhileOpen<GroupListView>(list =>
             {
-                WhileOpen<GroupListView>(list =>
-                {
-                    ListVm(list);
-                    Select(list, group.GroupId);
-                    Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.GroupsWorkspace);
-                }, () => ViewSvc.OpenDialog("GroupListView", null));
+                ListVm(list);
+                Select(list, group.GroupId);
+                Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.GroupsWorkspace);
+            }, () => ViewSvc.OpenDialog("GroupListView", null)));
 
-                ClientFixture.WaitFor(() => File.Exists(log), 20);
-                Assert.Equal("https://club.example/group", File.ReadAllText(log).Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
+            Assert.Equal("https://club.example/group", opened);
         }
 
         [Fact]

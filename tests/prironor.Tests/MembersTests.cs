@@ -482,28 +482,16 @@ namespace prironor.Tests
         {
             var member = AddMember("Web", "Site");
             _f.Sql($"UPDATE {Db}.members SET website = 'https://club.example/web' WHERE id = {member.MemberId}");
-            var folder = Path.Combine(_f.Db.RootDirectory, "opener");
-            Directory.CreateDirectory(folder);
-            var log = Path.Combine(folder, "opened.txt");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {log}\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            try
+            var opened = _f.OpenedThroughXdgOpen(() =>
             {
                 using (var tab = OpenTab())
                 {
                     tab.Select(member.MemberId);
                     Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.SelectedRibbonMenu);
                 }
+            });
 
-                ClientFixture.WaitFor(() => File.Exists(log), 20);
-                Assert.Equal("https://club.example/web", File.ReadAllText(log).Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
+            Assert.Equal("https://club.example/web", opened);
         }
 
         [Fact]

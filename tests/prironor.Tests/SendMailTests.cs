@@ -108,38 +108,23 @@ namespace prironor.Tests
         [Fact]
         public void SentNotice_ViewLogFile_OpensTheLogThroughTheDesktopsOpener()
         {
-            var folder = Path.Combine(_f.Db.RootDirectory, "log-opener");
-            Directory.CreateDirectory(folder);
-            var opened = Path.Combine(folder, "opened.txt");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}\n");
-            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
-            var path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            try
+            using (var smtp = new SmtpReceiver(MariaDbFixture.GetFreePort()))
+            using (var view = new ViewBase())
+            using (var alert = new RadDesktopAlert())
             {
-                using (var smtp = new SmtpReceiver(MariaDbFixture.GetFreePort()))
-                using (var view = new ViewBase())
-                using (var alert = new RadDesktopAlert())
-                {
-                    // The corner notice, as the main window joins it to itself when it starts.
-                    var notices = new DesktopAlertListenerService(view, alert);
-                    var emailSvc = MefService.GetExportedValue<IEmailService>();
-                    Queue(emailSvc, smtp.Port, false);
-                    emailSvc.QueueGenericEmail(new GenericEmailDocumentDto { ToAddressList = "di@example.org", Document = "See the log." }, false);
-                    var done = Send(emailSvc.SendActiveQueueMail);
-                    emailSvc.Reset();
+                // The corner notice, as the main window joins it to itself when it starts.
+                var notices = new DesktopAlertListenerService(view, alert);
+                var emailSvc = MefService.GetExportedValue<IEmailService>();
+                Queue(emailSvc, smtp.Port, false);
+                emailSvc.QueueGenericEmail(new GenericEmailDocumentDto { ToAddressList = "di@example.org", Document = "See the log." }, false);
+                var done = Send(emailSvc.SendActiveQueueMail);
+                emailSvc.Reset();
 
-                    ClientFixture.WaitFor(() => alert.ButtonItems.Any());
-                    alert.ButtonItems.Single(b => b.Text == "View Log File").PerformClick();
-                    ClientFixture.WaitFor(() => File.Exists(opened), 20);
-                    Assert.Equal(done.LogFile, File.ReadAllText(opened).Trim());
-                    alert.Hide();
-                    Messenger.Default.Unregister(notices);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
+                ClientFixture.WaitFor(() => alert.ButtonItems.Any());
+                var opened = _f.OpenedThroughXdgOpen(() => alert.ButtonItems.Single(b => b.Text == "View Log File").PerformClick());
+                Assert.Equal(done.LogFile, opened);
+                alert.Hide();
+                Messenger.Default.Unregister(notices);
             }
         }
 
