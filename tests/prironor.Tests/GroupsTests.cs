@@ -332,7 +332,7 @@ namespace prironor.Tests
         [Fact]
         public void Website_OpensTheGroupsAddressThroughTheDesktopsOpener()
         {
-            var group = Save(new GroupDto { GroupName = "Web " + Guid.NewGuid().ToString("N").Substring(0, 6), Website = "https://club.example/group" });
+            var group = Save(new GroupDto { GroupName = "Web " + Guid.NewGuid().ToString("N").Substring(0, 6), Website = "https://a.example.org" });
             var opened = _f.OpenedThroughXdgOpen(() => WhileOpen<GroupListView>(list =>
             {
                 ListVm(list);
@@ -340,7 +340,7 @@ namespace prironor.Tests
                 Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.GroupsWorkspace);
             }, () => ViewSvc.OpenDialog("GroupListView", null)));
 
-            Assert.Equal("https://club.example/group", opened);
+            Assert.Equal("https://a.example.org", opened);
         }
 
         [Fact]

@@ -481,7 +481,7 @@ namespace prironor.Tests
         public void Website_OpensTheMembersAddressThroughTheDesktopsOpener()
         {
             var member = AddMember("Web", "Site");
-            _f.Sql($"UPDATE {Db}.members SET website = 'https://club.example/web' WHERE id = {member.MemberId}");
+            _f.Sql($"UPDATE {Db}.members SET website = 'www.example.org/club' WHERE id = {member.MemberId}");
             var opened = _f.OpenedThroughXdgOpen(() =>
             {
                 using (var tab = OpenTab())
@@ -491,7 +491,7 @@ namespace prironor.Tests
                 }
             });
 
-            Assert.Equal("https://club.example/web", opened);
+            Assert.Equal("http://www.example.org/club", opened);
         }
 
         [Fact]

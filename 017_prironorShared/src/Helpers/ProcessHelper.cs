@@ -38,12 +38,13 @@ namespace prironor.Shared.Helpers {
 
         /// <summary>
         /// A process, not yet started, that opens the address in the default browser (on Linux
-        /// through the desktop's xdg-open, which Mono's shell execute does not start).
+        /// through the desktop's xdg-open, which Mono's shell execute does not start; xdg-open
+        /// takes an address with no scheme, as users type it, for a file: it is given http://).
         /// </summary>
         public static Process CreateUriOpenProcess(string uri) {
             return new Process {
                 StartInfo = Environment.OSVersion.Platform == PlatformID.Unix
-                    ? new ProcessStartInfo("xdg-open", "\"" + uri + "\"") { UseShellExecute = false }
+                    ? new ProcessStartInfo("xdg-open", "\"" + (uri.Contains("://") ? uri : "http://" + uri) + "\"") { UseShellExecute = false }
                     : new ProcessStartInfo(uri) { UseShellExecute = true }
             };
         }
