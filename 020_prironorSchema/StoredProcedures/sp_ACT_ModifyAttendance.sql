@@ -9,8 +9,8 @@ proc: BEGIN
   -- An attendance limit on a status caps the attendees who hold it (another check-in of an
   -- attendee already counted takes no place; a limit of 0 keeps the status out), unless the
   -- activity is exempt from limits. The activity's active automatic postings for the status (or,
-  -- when it has none for it, those for any undefined status) are then posted to the attendee;
-  -- optional ones are left to be posted by hand.
+  -- when it has none for it, those for any undefined status) are then posted to the attendee,
+  -- signed as the member's automatic postings are; optional ones are left to be posted by hand.
   DECLARE vId INT DEFAULT NULL;
   DECLARE vOldStatus, vLimit, vHeld INT DEFAULT NULL;
   DECLARE vStatusName VARCHAR(255);
@@ -51,7 +51,7 @@ proc: BEGIN
   IF pvAction IN (1, 2) AND IFNULL(vOldStatus, 0) <> IFNULL(`pvattend_status_id`, 0) THEN
     -- A posting type the attendance already has is not posted to it again.
     INSERT INTO `postings` (`posting_type_id`, `date_posted`, `date_recognized`, `amount`, `method_id`, `check_number`, `comments`, `gen_receipt_ind`, `updated_date`, `member_id`, `act_id`, `attendance_id`)
-    SELECT ap.`posting_type_id`, IFNULL(`pvattend_start_date`, NOW()), IFNULL(`pvattend_start_date`, NOW()), ap.`amount`, ap.`method_id`, ap.`check_number`, ap.`comments`,
+    SELECT ap.`posting_type_id`, IFNULL(`pvattend_start_date`, NOW()), IFNULL(`pvattend_start_date`, NOW()), fn_GetSignedPostingAmount(ap.`amount`, ap.`posting_type_id`, `pvCurrentUserId`), ap.`method_id`, ap.`check_number`, ap.`comments`,
            pt.`gen_receipt_ind`, NOW(), `pvattend_member_id`, `pvattend_act_id`, vId
       FROM `act_attendance_auto_post` ap
       LEFT JOIN `posting_type` pt ON pt.`id` = ap.`posting_type_id`

@@ -11,7 +11,7 @@ BEGIN
          a.`updated_date`, e.`act_name`, (SELECT MIN(f.`attend_start_date`) FROM `act_attendance` f WHERE f.`attend_act_id` = a.`attend_act_id`) AS `act_start_date`,
          st.`status` AS `attend_status_name`, r.`attendance_role_name`, a.`attend_start_date`, a.`attend_end_date`,
          IFNULL((SELECT SUM(p.`amount`) FROM `postings` p WHERE p.`attendance_id` = a.`id`), 0) AS `posting_balance`,
-         (SELECT COUNT(*) FROM `act_guest` g WHERE g.`guest_of_attendance_id` = a.`id`) AS `guest_count`
+         IFNULL(a.`guest_count`, 0) AS `guest_count`
     FROM `act_attendance` a
     LEFT JOIN `e_activity` e ON e.`id` = a.`attend_act_id`
     LEFT JOIN `lst_attendance_status` st ON st.`id` = a.`attend_status_id`

@@ -214,8 +214,15 @@ namespace prironor.Tests
             var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
             var status = _f.DataSvc.GetCollection<AttendanceStatusListDto>().First();
             Assert.True(_f.DataSvc.Update(new ActivityAttendanceAutoPostDto { ActivityId = activity.ActivityId, StatusId = status.AttendanceStatusId, PostingTypeId = fee.PostingTypeId, Amount = 12m, IsActive = true }).IsOk);
-            foreach (var member in new[] { Member("Ivy", Unique("Oak")), Member("Jon", Unique("Oak")) })
+            var ivy = Member("Ivy", Unique("Oak"));
+            foreach (var member in new[] { ivy, Member("Jon", Unique("Oak")) })
                 Assert.True(_f.DataSvc.Update(new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = member.MemberId, AttendanceStatusId = status.AttendanceStatusId, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now }).IsOk);
+
+            // The fees are posted signed as debits (debits negative by default), so the front desk's
+            // summary and the member's own attendance count them against the balance.
+            var summary = _f.Init(new FrontDeskActivitySummaryViewModel(_f.SvcPkg, activity.ActivityId)).SummaryDto;
+            Assert.Equal((0m, -24m, -24m), (summary.CreditBalance, summary.DebitBalance, summary.Total));
+            Assert.Equal(-12m, _f.DataSvc.GetCollection<MemberAttendanceDto>(_f.DataSvc.CurrentUserId, ivy.MemberId).Single().PostingBalance);
 
             WhileOpen<ActivityRecordView>(view =>
             {
