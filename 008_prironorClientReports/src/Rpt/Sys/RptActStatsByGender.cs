@@ -14,8 +14,9 @@ namespace prironor.Client.Reports.Rpt
 	{
 		public RptActStatsByGender() : base("RptActStatsByGender", @"select e_activity.id, e_activity.act_name, ifnull(lst_gender.gender_name, '(none)') as gender_name,
 count(*) as attendees, round(avg(timestampdiff(year, members.birthdate, curdate())), 1) as average_age,
-sum(ifnull(act_attendance.guest_count, 0)) as guests, sum(ifnull(act_attendance.posting_balance, 0)) as balance
+sum(ifnull(act_attendance.guest_count, 0)) as guests, sum(ifnull(attendance_postings.balance, 0)) as balance
 from e_activity join act_attendance on act_attendance.attend_act_id = e_activity.id
+left join (select attendance_id, sum(amount) as balance from postings group by attendance_id) attendance_postings on attendance_postings.attendance_id = act_attendance.id
 left join members on members.id = act_attendance.attend_member_id
 left join lst_gender on lst_gender.id = members.gender_id
 group by e_activity.id, e_activity.act_name, lst_gender.gender_name

@@ -11,8 +11,8 @@ namespace prironor.Client.Reports.Rpt
 	public class RptMemAcctStmt : AccountStatementBase
 	{
 		private const string Record = "select members.id as record_id, fn_GetMemberName(members.id, fn_GetDefaultNameFormat()) as record_name, concat_ws(' ', members.lname, members.fname) as sort_name, sys_address.address, " + SystemReport.CityLine + " as city_line, ";
-		private const string Amounts = "case when posting_type.debit_credit_ind = 'D' then postings.amount else 0 end";
-		private const string Payments = "case when posting_type.debit_credit_ind = 'D' then 0 else postings.amount end";
+		private const string Amounts = "case when posting_type.debit_credit_ind = 'D' then abs(postings.amount) else 0 end";
+		private const string Payments = "case when posting_type.debit_credit_ind = 'D' then 0 else abs(postings.amount) end";
 
 		public RptMemAcctStmt() : base("RptMemAcctStmt", Record + @"1 as line_order, postings.date_posted as line_date, posting_type.post_type as line_text,
 " + Amounts + " as debit, " + Payments + @" as credit
