@@ -29,7 +29,8 @@ namespace prironor.Enum
 
         Both = 5,
         AvailablePostings = 6,
-        All = 7,
+        // sp_LST_GetPostingTypes gives every posting type for 0.
+        All = 0,
         OperatingFees = 8,
         HealthInsuranceClaims = 9,
         AddressChargeCalculations = 10,

@@ -343,12 +343,16 @@ namespace prironor.Tests
                 WhileOpen<AssignActivityView>(dialog =>
                 {
                     Pick(Find<ComboBox>(dialog, "ddActivity"), "Members Picnic");
+                    Pick(Find<ComboBox>(dialog, "ddPostingType"), "Activity Fee");
+                    Find<Control>(dialog, "tbAmount").Text = "12";
                     Save(dialog);
                 }, () => Messenger.Default.Send(new ActionAssignMemberToMessage(AssignMemberToEnum.UdfActivity)));
             }
 
             Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(member_id ORDER BY member_id) FROM {Db}.mem_club_rel WHERE club_id_name = 'Members Quick Group'"), string.Join("\n", _f.Shown));
             Assert.True($"{a.MemberId},{b.MemberId}" == _f.Sql($"SELECT GROUP_CONCAT(attend_member_id ORDER BY attend_member_id) FROM {Db}.act_attendance WHERE attend_act_id = (SELECT id FROM {Db}.e_activity WHERE act_name = 'Members Picnic')"), string.Join("\n", _f.Shown));
+            // the fee, a debit, is signed as every posting is: debits negative
+            Assert.Equal("-24.0000", _f.Sql($"SELECT SUM(amount) FROM {Db}.postings WHERE act_id = (SELECT id FROM {Db}.e_activity WHERE act_name = 'Members Picnic')"));
         }
 
         [Fact]

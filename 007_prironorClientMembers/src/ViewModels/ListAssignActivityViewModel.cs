@@ -345,8 +345,6 @@ namespace prironor.Client.Members.ViewModels
 
             if (IsPostingDataEnabled)
             {
-                // The signed amount computed here is overwritten by AmountEdit a few lines below,
-                // so the value saved is AmountEdit.
                 PostingDto.Amount = _duesHelper.SetSign(PostingDto.AmountEdit, SelectedPostingType);
                 PostingDto.ActivityId = SelectedActivity.ActivityId;
 
@@ -355,7 +353,6 @@ namespace prironor.Client.Members.ViewModels
                 PostingDto.DatePosted = AttendanceDto.AttendanceStartDate ?? DateTime.Now;
                 PostingDto.DateRecognized = PostingDto.DatePosted;
                 PostingDto.UpdatedDate = DateTime.Now;
-                PostingDto.Amount = PostingDto.AmountEdit;
             }
         }
 

@@ -11,8 +11,8 @@ namespace prironor.Client.Reports.Rpt
 	public class RptGrpAcctStmt : AccountStatementBase
 	{
 		private const string Record = "select clubs.id as record_id, clubs.clubname as record_name, clubs.clubname as sort_name, sys_address.address, " + SystemReport.CityLine + " as city_line, ";
-		private const string Amounts = "case when posting_type.debit_credit_ind = 'D' then postings.amount else 0 end";
-		private const string Payments = "case when posting_type.debit_credit_ind = 'D' then 0 else postings.amount end";
+		private const string Amounts = "case when posting_type.debit_credit_ind = 'D' then abs(postings.amount) else 0 end";
+		private const string Payments = "case when posting_type.debit_credit_ind = 'D' then 0 else abs(postings.amount) end";
 
 		public RptGrpAcctStmt() : base("RptGrpAcctStmt", Record + @"1 as line_order, postings.date_posted as line_date, posting_type.post_type as line_text,
 " + Amounts + " as debit, " + Payments + @" as credit
