@@ -3,7 +3,8 @@
 -- columns by table and column name (col_expr where the value is computed), with ColumnTypeEnum,
 -- ColumnDisplayTypeEnum and AdvCriteriaType ids and the features that offer each: import_ind
 -- (import), email_ind (e-mail and document merge fields), report_ind (reports), query_ind (views
--- and searches).
+-- and searches). 1021 and 1030 (ColumnDetailEnum PostingId, MemberIdList) are the ids by which
+-- the receipts and labels printed from a record select it, offered by no feature.
 REPLACE INTO `sys_column_areas` (`id`, `area_name`, `workspace_list`) VALUES
   (1, 'Activity', '3,1,107'),
   (2, 'Activity Attendance', '3,1'),
@@ -132,4 +133,6 @@ REPLACE INTO `sys_column_meta_data` (`id`, `tname`, `cname`, `ColumnDisplayName`
   (712, 'postings', 'comments', 'Posting Comments', 1, 101, NULL, 200, 'Y', 13, 1, 60, NULL, 'N', 'N', 'Y', 'Y', 'COMMENTS'),
   (713, 'postings', 'print_receipt_ind', 'Print Receipt', 4, 102, 1, 60, 'Y', 13, 3, 60, NULL, 'N', 'N', 'Y', 'Y', 'Y'),
   (714, 'postings', 'receipt_nbr', 'Receipt Number', 5, 203, NULL, 70, 'Y', 13, 7, 60, NULL, 'N', 'N', 'Y', 'Y', '88'),
-  (715, 'posting_type', 'avail_id', 'Posting Availability', 5, 203, NULL, 60, 'Y', 13, 133, 60, NULL, 'N', 'N', 'Y', 'Y', NULL);
+  (715, 'posting_type', 'avail_id', 'Posting Availability', 5, 203, NULL, 60, 'Y', 13, 133, 60, NULL, 'N', 'N', 'Y', 'Y', NULL),
+  (1021, 'postings', 'id', 'Posting Id', 5, 203, NULL, 70, 'Y', 13, 7, 60, NULL, 'N', 'N', 'N', 'N', NULL),
+  (1030, 'members', 'id', 'Member Id List', 5, 203, NULL, 70, 'Y', 1, 7, 30, NULL, 'N', 'N', 'N', 'N', NULL);

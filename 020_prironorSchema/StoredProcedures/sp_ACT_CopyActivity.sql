@@ -36,9 +36,9 @@ BEGIN
       SELECT vId, vNewAttendanceId, guest_name, guest_address, guest_hmphone, guest_gender_id, guest_comments, NOW(), guest_email
         FROM act_guest WHERE guest_of_attendance_id = vOldAttendanceId ORDER BY id;
       IF pvCopyPostings THEN
-        INSERT INTO postings (posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt,
+        INSERT INTO postings (posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt_ind,
                               receipt_nbr, receipt_book, gen_receipt_ind, updated_date, member_id, status_id, act_id, attendance_id)
-        SELECT posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt,
+        SELECT posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt_ind,
                receipt_nbr, receipt_book, gen_receipt_ind, NOW(), member_id, status_id, vId, vNewAttendanceId
           FROM postings WHERE act_id = pvOldActID AND attendance_id = vOldAttendanceId ORDER BY id;
       END IF;
@@ -47,9 +47,9 @@ BEGIN
   END IF;
   IF pvCopyPostings THEN
     -- The postings not yet copied: those of no attendance, or all of them when the attendance stayed behind.
-    INSERT INTO postings (posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt,
+    INSERT INTO postings (posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt_ind,
                           receipt_nbr, receipt_book, gen_receipt_ind, updated_date, member_id, status_id, act_id, attendance_id)
-    SELECT posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt,
+    SELECT posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt_ind,
            receipt_nbr, receipt_book, gen_receipt_ind, NOW(), member_id, status_id, vId, NULL
       FROM postings WHERE act_id = pvOldActID AND (attendance_id IS NULL OR NOT pvCopyAttendance) ORDER BY id;
   END IF;

@@ -39,10 +39,10 @@ proc: BEGIN
     INSERT INTO `sys_receipt_id` (`id`, `current_id`) VALUES (4, 1) ON DUPLICATE KEY UPDATE `current_id` = IFNULL(`current_id`, 0) + 1;
     SET vReceipt = (SELECT `current_id` FROM `sys_receipt_id` WHERE `id` = 4);
   END IF;
-  INSERT INTO `postings` (`posting_type_id`, `date_posted`, `date_recognized`, `amount`, `method_id`, `check_number`, `comments`, `print_receipt`, `print_receipt_ind`,
+  INSERT INTO `postings` (`posting_type_id`, `date_posted`, `date_recognized`, `amount`, `method_id`, `check_number`, `comments`, `print_receipt_ind`,
                           `receipt_nbr`, `receipt_book`, `gen_receipt_ind`, `updated_date`, `group_id`)
   SELECT vType, IFNULL(`pvdate_posted`, NOW()), IFNULL(`pvdate_recognized`, `pvdate_posted`), vAmount, NULLIF(`pvpayment_method_id`, 0), `pvcheck_number`, `pvcomments`,
-         IF(`pvmark_printing_ind` = 'Y', 'Y', 'N'), IF(`pvmark_printing_ind` = 'Y', 'Y', 'N'), vReceipt, `pvreceipt_book`, t.`gen_receipt_ind`, NOW(), `pvgroup_id`
+         IF(`pvmark_printing_ind` = 'Y', 'Y', 'N'), vReceipt, `pvreceipt_book`, t.`gen_receipt_ind`, NOW(), `pvgroup_id`
     FROM `posting_type` t WHERE t.`id` = vType;
   SET vId = LAST_INSERT_ID();
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;

@@ -8,7 +8,7 @@ BEGIN
   -- catalogue's tname.cname (or its expression); the value is read from the criteria row itself, so
   -- no entered text becomes SQL. Dates compare by day and take the relative codes of
   -- lst_relative_dates ("REL +n" is today plus n days) and "a|b" ranges; Y/N columns take any other
-  -- value as "any"; checked lists ("3,7") match any of their ids.
+  -- value as "any"; checked lists ("3,7") and the IN operator match any of their ids.
   DECLARE vDone INT DEFAULT 0;
   DECLARE vFirst INT DEFAULT 1;
   DECLARE vId INT;
@@ -41,7 +41,7 @@ BEGIN
 
       SET vOp = UPPER(TRIM(IFNULL(vOperator, '=')));
       SET vOp = CASE
-        WHEN vOp IN ('=', '<>', '<', '<=', '>', '>=', 'LIKE', 'NOT LIKE') THEN vOp
+        WHEN vOp IN ('=', '<>', '<', '<=', '>', '>=', 'LIKE', 'NOT LIKE', 'IN') THEN vOp
         WHEN vOp = '!=' THEN '<>'
         WHEN vOp IN ('[A,B]', 'WITHIN RANGE ([A,B])') THEN 'RANGE'
         ELSE '=' END;
@@ -94,7 +94,7 @@ BEGIN
         ELSE
           SET vCond = CONCAT('IFNULL(', vExpr, ', ', IF(vTable = pvBase, '''N''', vV), ') ', IF(vOp = '<>', '<>', '='), ' ', vV);
         END IF;
-      ELSEIF vCriteriaType BETWEEN 500 AND 999 THEN
+      ELSEIF vCriteriaType BETWEEN 500 AND 999 OR vOp = 'IN' THEN
         SET vCond = IF(vOp = '<>', CONCAT('IFNULL(FIND_IN_SET(', vExpr, ', ', vV, '), 0) = 0'), CONCAT('FIND_IN_SET(', vExpr, ', ', vV, ') > 0'));
       ELSEIF vCriteriaType = 1 OR vCriteriaType >= 1000 THEN
         SET vCond = CONCAT('IFNULL(', vExpr, ', '''') ', IF(vOp = 'RANGE', '=', vOp), ' IFNULL(', vV, ', '''')');

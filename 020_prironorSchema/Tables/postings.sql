@@ -10,7 +10,6 @@ CREATE TABLE IF NOT EXISTS `postings` (
   `check_number` VARCHAR(255) NULL,
   `comments` TEXT NULL,
   `private_comments` TEXT NULL,
-  `print_receipt` VARCHAR(255) NULL,
   `receipt_nbr` INT NULL,
   `receipt_book` VARCHAR(255) NULL,
   `gen_receipt_ind` CHAR(1) NULL,

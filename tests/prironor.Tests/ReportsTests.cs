@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -112,24 +113,27 @@ namespace prironor.Tests
 
         /// <summary>
         /// A Misc report opens the postings search on its settings screen; Receipts prints the
-        /// postings it selects (those flagged for a receipt) under the return address of the
-        /// preferences, which the Return Address Labels print too.
+        /// postings it selects (a group posting saved with Print Receipt "Y") under the return
+        /// address of the preferences, which the Return Address Labels and the account statement
+        /// (without its remittance slip while that is off) print too; Clear Receipts clears the flag.
         /// </summary>
         [Fact]
         public void Receipts_ForThePostingsTheirSearchSelects_UnderThePreferencesReturnAddress()
         {
             var member = new MemberDto { FirstName = "Rita", LastName = "Receiver", StatusId = 1 };
             Save(member);
-            _f.Sql($"insert into {MariaDbFixture.DatabaseFolder}.postings (posting_type_id, date_posted, amount, member_id, print_receipt_ind) values (1, curdate(), 31, {member.MemberId}, 'Y'), (2, curdate(), 17.5, {member.MemberId}, 'N')");
+            var group = new GroupDto { GroupName = "Receiver Rowers" };
+            Save(group);
+            Save(new GroupPostingDto { GroupId = group.GroupId, PostingTypeId = 4, DatePosted = DateTime.Today, DateRecognized = DateTime.Today, Amount = 31, PrintReceiptCode = "Y" });
+            Save(new MemberPostingDto { MemberId = member.MemberId, PostingTypeId = 2, DatePosted = DateTime.Today, DateRecognized = DateTime.Today, Amount = 17.5m, PrintReceiptCode = "N" });
             var address = _f.DataSvc.GetPreference(Preference.ReportReturnAddr);
             address.PreferenceValue = "Riverside Club\n12 Mill Lane";
             Assert.True(_f.DataSvc.SetPreference(address).IsOk);
-            _vm.CurrentReport = Report("RptPostReceipt");
+            _vm.CurrentReport = _vm.ReportList.Single(r => r.ReportName == "Receipts");
             string criteriaKey = null;
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, WorkspaceTypeEnum.PostingReports, m => criteriaKey = m.SearchRequest.CriteriaKey);
             var search = _f.Init(new PostingsSearchBasicViewModel(_f.SvcPkg, MefService.GetExportedValue<ISearchCriteriaService>(),
                 new ViewDataReportSettingsDto(_vm.CurrentReport)));
-            search.LastName = "Receiver";
             search.SelectedReceipt = search.ReceiptList.Single(r => r.DisplayName == "Selected");
             search.Search(true);
             Messenger.Default.Unregister(this);
@@ -137,10 +141,63 @@ namespace prironor.Tests
             _vm.RunReportForCriteriaKey(criteriaKey, false);
             var text = Export("TXT");
 
+            Assert.Contains("Received from: Receiver Rowers", text);
             Assert.Contains("Amount: 31.00", text);
             Assert.DoesNotContain("17.50", text);
             Assert.Contains("12 Mill Lane", text);
             Assert.Contains("12 Mill Lane", Run(Report("RptGenReturnAddress")));
+            var statement = Run(Report("RptMemAcctStmt"));
+            Assert.Contains("12 Mill Lane", statement);
+            Assert.DoesNotContain("Return address", statement);
+            Assert.DoesNotContain("Please return this part", statement);
+
+            _f.AnswerYes = true;
+            _vm.ClearAllReceiptFlags();
+            Assert.Equal("N", _f.DataSvc.GetCollection<GroupPostingDto>(group.GroupId, 0).Single().PrintReceiptCode);
+        }
+
+        /// <summary>
+        /// Print Receipt on a posting prints the receipt of that posting at once under each number
+        /// the postings of members, donations, activities and groups ask for, and Members > Random
+        /// prints the labels of the members chosen, on the printer chosen in Printer Setup (here a
+        /// file).
+        /// </summary>
+        [Fact]
+        public void PrintReceiptAndRandomLabels_PrintThoseRecordsOnThePrinterOfPrinterSetup()
+        {
+            var payer = new MemberDto { FirstName = "Pia", LastName = "Payer", StatusId = 1 };
+            var chosen = new MemberDto { FirstName = "Carl", LastName = "Chosen", StatusId = 1 };
+            var left = new MemberDto { FirstName = "Lou", LastName = "Leftout", StatusId = 1 };
+            foreach (var member in new[] { payer, chosen, left })
+            {
+                Save(member);
+                _f.Sql($"insert into {MariaDbFixture.DatabaseFolder}.sys_address (record_id, workspace_type_id, address, current_ind) values ({member.MemberId}, 1, '3 Label Row', 'Y')");
+            }
+            var posting = new MemberPostingDto { MemberId = payer.MemberId, PostingTypeId = 1, DatePosted = DateTime.Today, DateRecognized = DateTime.Today, Amount = 12.5m, ReceiptNumber = 501 };
+            Save(posting);
+            Save(new MemberPostingDto { MemberId = payer.MemberId, PostingTypeId = 1, DatePosted = DateTime.Today, DateRecognized = DateTime.Today, Amount = 99, ReceiptNumber = 502 });
+            var file = Path.Combine(_f.Db.RootDirectory, "printed.pdf");
+            Messenger.Default.Send(new PrinterSettingsChangedMessage(new PrinterSettings { PrintToFile = true, PrintFileName = file }));
+            var remote = MefService.GetExportedValue<IRemoteReportService>();
+            string Printed() => Encoding.GetEncoding("iso-8859-1").GetString(File.ReadAllBytes(file));
+
+            foreach (var receipt in new[] { RemoteSystemReportEnum.MemberDuesReceiptReport, RemoteSystemReportEnum.MemberDonationsReceiptReport,
+                         RemoteSystemReportEnum.ActivityReceiptReport, RemoteSystemReportEnum.GroupReceiptReport })
+            {
+                File.Delete(file);
+                remote.PrintReceiptReport(receipt, posting.PostingId);
+                Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+                Assert.Contains("Receipt No. 501", Printed());
+                Assert.Contains("Received from: Payer, Pia", Printed());
+                Assert.Contains("Amount: 12.50", Printed());
+                Assert.DoesNotContain("Receipt No. 502", Printed());
+            }
+            remote.PrintRandomMembersReport($"{payer.MemberId},{chosen.MemberId}");
+            Messenger.Default.Send(new PrinterSettingsChangedMessage(null));
+
+            Assert.Contains("Payer", Printed());
+            Assert.Contains("Chosen", Printed());
+            Assert.DoesNotContain("Leftout", Printed());
         }
 
         /// <summary>

@@ -4,11 +4,13 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using prironor.Mef;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Exceptions;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Messages;
 using prironor.Shared.Results;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
@@ -33,6 +35,7 @@ namespace prironor.Client.Reports.Services
         private MarginsU _activeDefaultMargins;
         private Report _borderToggledReport;
         private BorderType _borderBeforeToggle;
+        private PrinterSettings _printerSettings;
 
         #endregion
 
@@ -44,6 +47,9 @@ namespace prironor.Client.Reports.Services
             ReportSqlSvc = sqlSvc;
             ReportSettingsSvc = reportSettingsSvc;
             DataSvc = dataSvc;
+
+            // The reports print on the printer chosen in Printer Setup.
+            Messenger.Default.Register<PrinterSettingsChangedMessage>(this, msg => _printerSettings = msg.Settings);
         }
 
         private IReportSqlService ReportSqlSvc { get; }
@@ -76,7 +82,7 @@ namespace prironor.Client.Reports.Services
 
         /// <summary>
         /// Builds the report with the given id for the criteria written under the key and prints it
-        /// on the default printer at once.
+        /// at once, without the print dialog.
         /// </summary>
         public IResult CreateAndPrintRemoteReport(int reportId, string criteriaKey)
         {
@@ -105,8 +111,8 @@ namespace prironor.Client.Reports.Services
 
         /// <summary>
         /// Prints a fresh instance of the last run report, so the shown instance and the active
-        /// report stay as they are. An immediate print goes to the default printer; otherwise the
-        /// user chooses the printer.
+        /// report stay as they are. An immediate print goes to the printer chosen in Printer Setup
+        /// (the default printer until one is chosen); otherwise the user chooses the printer.
         /// </summary>
         public IResult PrintActiveReport(LastRunReportDto lastRunReport)
         {
@@ -115,7 +121,7 @@ namespace prironor.Client.Reports.Services
                 return new AppError("No report has been run yet.");
             }
 
-            var printerSettings = new PrinterSettings();
+            var printerSettings = _printerSettings ?? new PrinterSettings();
             if (!lastRunReport.IsImmediate)
             {
                 using (var dialog = new PrintDialog { PrinterSettings = printerSettings, UseEXDialog = true })

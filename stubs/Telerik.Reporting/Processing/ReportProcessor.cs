@@ -1,10 +1,13 @@
 // Stand-in for the Telerik Reporting library (not available here): prints a report or renders it
-// to a document (PDF, Excel, text, CSV or HTML) without a viewer.
+// to a document (PDF, Excel, text, CSV or HTML) without a viewer. With "Print to file" set, the
+// pages are written to the file as PDF by the stand-in itself (Mono's printing needs an installed
+// printer even for a file).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -32,8 +35,7 @@ namespace Telerik.Reporting.Processing
         public void PrintReport(ReportSource reportSource, PrinterSettings printerSettings)
         {
             var report = ReportRenderer.GetReport(reportSource);
-            using (var document = ReportPrinter.CreatePrintDocument(report, ReportRenderer.Render(report), printerSettings))
-                document.Print();
+            ReportPrinter.Print(report, ReportRenderer.Render(report), printerSettings);
         }
 
         /// <summary>Renders the report in the given format ("PDF", "XLSX", "TXT", "CSV" or "HTML"); deviceInfo is not used.</summary>
@@ -95,6 +97,18 @@ namespace Telerik.Reporting.Processing
     /// </summary>
     internal static class ReportPrinter
     {
+        /// <summary>Prints on the settings' printer, or writes the PDF to their file when printing to a file.</summary>
+        public static void Print(Report report, RenderedReport rendered, PrinterSettings printerSettings)
+        {
+            if (printerSettings != null && printerSettings.PrintToFile && !string.IsNullOrEmpty(printerSettings.PrintFileName))
+            {
+                File.WriteAllBytes(printerSettings.PrintFileName, PdfWriter.Write(report, rendered));
+                return;
+            }
+            using (var document = CreatePrintDocument(report, rendered, printerSettings))
+                document.Print();
+        }
+
         public static PrintDocument CreatePrintDocument(Report report, RenderedReport rendered, PrinterSettings printerSettings)
         {
             var document = new PrintDocument { DocumentName = string.IsNullOrEmpty(report.Name) ? "Report" : report.Name };

@@ -269,7 +269,7 @@ namespace Telerik.Reporting.Processing
             }
         }
 
-        /// <summary>Visible, unless a "Visible" binding evaluates to false for this row.</summary>
+        /// <summary>Visible, unless a "Visible" binding evaluates to false (or the text "False") for this row.</summary>
         private static bool IsVisible(ReportItemBase item, EvaluationContext context)
         {
             if (!item.Visible)
@@ -279,6 +279,8 @@ namespace Telerik.Reporting.Processing
                 try
                 {
                     var value = ExpressionEvaluator.EvaluateValue(binding.Expression, context);
+                    if (value is string text && bool.TryParse(text, out var parsed))
+                        value = parsed;
                     if (value is bool b && !b || value == null)
                         return false;
                 }

@@ -169,8 +169,7 @@ namespace Telerik.ReportViewer.WinForms
                 _printerSettings = dialog.PrinterSettings;
             }
             var report = ReportRenderer.GetReport(ReportSource);
-            using (var document = ReportPrinter.CreatePrintDocument(report, _rendered ?? ReportRenderer.Render(report), _printerSettings))
-                document.Print();
+            ReportPrinter.Print(report, _rendered ?? ReportRenderer.Render(report), _printerSettings);
         }
 
         /// <summary>Shows or hides the search bar.</summary>

@@ -121,7 +121,7 @@ namespace prironor.Shared.DTOs.Database
         }
 
         private string _printReceiptCode;
-        [DbColumn("print_receipt")]
+        [DbColumn("print_receipt_ind")]
         [Browsable(false)]
         public string PrintReceiptCode
         {
