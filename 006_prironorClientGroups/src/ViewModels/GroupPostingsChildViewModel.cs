@@ -76,6 +76,7 @@ namespace prironor.Client.Groups.ViewModels
                 {
                     RecordToEdit.PostingTypeId = _selectedPostingType.PostingTypeId;
                     RecordToEdit.PostingTypeName = _selectedPostingType.PostingTypeName;
+                    RecordToEdit.IsReceiptAllowedForPostingType = _selectedPostingType.IsGenerateReceipt;
                 }
 
                 // Both flags depend on the posting type's IsGenerateReceipt, so they must be

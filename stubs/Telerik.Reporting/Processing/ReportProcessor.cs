@@ -117,6 +117,10 @@ namespace Telerik.Reporting.Processing
             ApplyPageSettings(report.PageSettings, document.DefaultPageSettings);
 
             var font = new Font(FontFamily.GenericMonospace, 10f);
+            // Mono's printers (libgdiplus, PostScript) place text in points whatever the page unit,
+            // in a font sized as on a 96 dpi screen: there the text goes in points, its font at 72/96.
+            var isMono = Type.GetType("Mono.Runtime") != null;
+            var printerFont = new Font(font.FontFamily, font.Size * 72f / 96f);
             var page = 0;
             var position = 0;
             var pageCount = 1;
@@ -141,21 +145,33 @@ namespace Telerik.Reporting.Processing
                 var body = rendered.Body.Skip(position).Take(room).ToList();
                 position += body.Count;
 
+                void Draw(string text, float top)
+                {
+                    if (isMono && document.PrintController is StandardPrintController)
+                        e.Graphics.DrawString(text, printerFont, Brushes.Black, e.MarginBounds.Left * 0.72f, top * 0.72f);
+                    else
+                        e.Graphics.DrawString(text, font, Brushes.Black, e.MarginBounds.Left, top);
+                }
+
                 var y = (float)e.MarginBounds.Top;
                 foreach (var line in header.Concat(body))
                 {
-                    e.Graphics.DrawString(line.Text, font, Brushes.Black, e.MarginBounds.Left, y);
+                    Draw(line.Text, y);
                     y += lineHeight;
                 }
                 y = e.MarginBounds.Bottom - footer.Count * lineHeight;
                 foreach (var line in footer)
                 {
-                    e.Graphics.DrawString(line.Text, font, Brushes.Black, e.MarginBounds.Left, y);
+                    Draw(line.Text, y);
                     y += lineHeight;
                 }
                 e.HasMorePages = position < rendered.Body.Count;
             };
-            document.Disposed += (s, e) => font.Dispose();
+            document.Disposed += (s, e) =>
+            {
+                font.Dispose();
+                printerFont.Dispose();
+            };
             return document;
         }
 
