@@ -371,8 +371,14 @@ namespace prironor.Tests
                 Assert.Equal(new[] { "Company", "Last Name" }, grid.Columns.Select(c => c.HeaderText).OrderBy(h => h));
             }
 
+            // Shown, it prints its title and its settings (the title) can be opened, as a system report's.
+            ReportLoadedStateMessage loaded = null;
+            Messenger.Default.Register<ReportLoadedStateMessage>(this, m => loaded = m);
             var text = Run(_vm.ReportList.Single(r => r.IsUserReport && r.ReportName == "Names and companies"));
+            Messenger.Default.Unregister(this);
 
+            Assert.True(loaded.HasSettings);
+            Assert.Contains("Names and companies", text);
             Assert.Equal(new[] { "Last Name", "Company" }, edit.RecordToEdit.ColumnList.Select(c => c.HeadingName));
             Assert.Equal(2.5, edit.RecordToEdit.ColumnList[0].ColumnWidth, 3);
             Assert.Contains("Last Name", text);

@@ -6,8 +6,8 @@ using Telerik.Reporting.Drawing;
 namespace prironor.Client.Reports.Rpt.Udf
 {
 	/// <summary>
-	/// Page layout shared by the list and roster templates of user-defined reports: the logo and
-	/// organization name on every page, the general group whose header takes the column headings
+	/// Page layout shared by the list and roster templates of user-defined reports: the logo,
+	/// organization name and report title (its SetTitle setting) on every page, the general group whose header takes the column headings
 	/// and whose footer takes the totals (both hidden until UserReportFactory adds to them), the
 	/// detail section for the fields, and the page number and print date at the foot.
 	/// </summary>
@@ -17,6 +17,7 @@ namespace prironor.Client.Reports.Rpt.Udf
 		private PageHeaderSection pageHeaderSection1;
 		private PictureBox logo;
 		private TextBox orgName;
+		private TextBox SetTitle;
 		private Shape shape1;
 		private Group grpGeneral;
 		private DetailSection detail;
@@ -49,6 +50,7 @@ namespace prironor.Client.Reports.Rpt.Udf
 			this.pageHeaderSection1 = new PageHeaderSection();
 			this.logo = new PictureBox();
 			this.orgName = new TextBox();
+			this.SetTitle = new TextBox();
 			this.shape1 = new Shape();
 			this.grpGeneral = new Group(true);
 			this.detail = new DetailSection();
@@ -71,6 +73,7 @@ namespace prironor.Client.Reports.Rpt.Udf
 			this.pageHeaderSection1.Items.AddRange(new ReportItemBase[] {
 				this.logo,
 				this.orgName,
+				this.SetTitle,
 				this.shape1});
 			this.pageHeaderSection1.Name = "pageHeaderSection1";
 			// 
@@ -91,6 +94,13 @@ namespace prironor.Client.Reports.Rpt.Udf
 			this.orgName.Size = new SizeU(width - Unit.Inch(0.8D), Unit.Inch(0.4D));
 			this.orgName.Style.Font.Size = Unit.Point(16D);
 			this.orgName.Value = "= Rpt.GetOrganizationName()";
+			// 
+			// SetTitle
+			// 
+			this.SetTitle.Location = new PointU(Unit.Inch(0.8D), Unit.Inch(0.45D));
+			this.SetTitle.Name = "SetTitle";
+			this.SetTitle.Size = new SizeU(width - Unit.Inch(0.8D), Unit.Inch(0.25D));
+			this.SetTitle.Style.Font.Size = Unit.Point(12D);
 			// 
 			// shape1
 			// 
