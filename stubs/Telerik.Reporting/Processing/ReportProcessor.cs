@@ -1,10 +1,13 @@
 // Stand-in for the Telerik Reporting library (not available here): prints a report or renders it
-// to a document (PDF, Excel, text, CSV or HTML) without a viewer.
+// to a document (PDF, Excel, text, CSV or HTML) without a viewer. With "Print to file" set, the
+// pages are written to the file as PDF by the stand-in itself (Mono's printing needs an installed
+// printer even for a file).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -32,8 +35,7 @@ namespace Telerik.Reporting.Processing
         public void PrintReport(ReportSource reportSource, PrinterSettings printerSettings)
         {
             var report = ReportRenderer.GetReport(reportSource);
-            using (var document = ReportPrinter.CreatePrintDocument(report, ReportRenderer.Render(report), printerSettings))
-                document.Print();
+            ReportPrinter.Print(report, ReportRenderer.Render(report), printerSettings);
         }
 
         /// <summary>Renders the report in the given format ("PDF", "XLSX", "TXT", "CSV" or "HTML"); deviceInfo is not used.</summary>
@@ -95,6 +97,18 @@ namespace Telerik.Reporting.Processing
     /// </summary>
     internal static class ReportPrinter
     {
+        /// <summary>Prints on the settings' printer, or writes the PDF to their file when printing to a file.</summary>
+        public static void Print(Report report, RenderedReport rendered, PrinterSettings printerSettings)
+        {
+            if (printerSettings != null && printerSettings.PrintToFile && !string.IsNullOrEmpty(printerSettings.PrintFileName))
+            {
+                File.WriteAllBytes(printerSettings.PrintFileName, PdfWriter.Write(report, rendered));
+                return;
+            }
+            using (var document = CreatePrintDocument(report, rendered, printerSettings))
+                document.Print();
+        }
+
         public static PrintDocument CreatePrintDocument(Report report, RenderedReport rendered, PrinterSettings printerSettings)
         {
             var document = new PrintDocument { DocumentName = string.IsNullOrEmpty(report.Name) ? "Report" : report.Name };
@@ -103,6 +117,10 @@ namespace Telerik.Reporting.Processing
             ApplyPageSettings(report.PageSettings, document.DefaultPageSettings);
 
             var font = new Font(FontFamily.GenericMonospace, 10f);
+            // Mono's printers (libgdiplus, PostScript) place text in points whatever the page unit,
+            // in a font sized as on a 96 dpi screen: there the text goes in points, its font at 72/96.
+            var isMono = Type.GetType("Mono.Runtime") != null;
+            var printerFont = new Font(font.FontFamily, font.Size * 72f / 96f);
             var page = 0;
             var position = 0;
             var pageCount = 1;
@@ -127,21 +145,33 @@ namespace Telerik.Reporting.Processing
                 var body = rendered.Body.Skip(position).Take(room).ToList();
                 position += body.Count;
 
+                void Draw(string text, float top)
+                {
+                    if (isMono && document.PrintController is StandardPrintController)
+                        e.Graphics.DrawString(text, printerFont, Brushes.Black, e.MarginBounds.Left * 0.72f, top * 0.72f);
+                    else
+                        e.Graphics.DrawString(text, font, Brushes.Black, e.MarginBounds.Left, top);
+                }
+
                 var y = (float)e.MarginBounds.Top;
                 foreach (var line in header.Concat(body))
                 {
-                    e.Graphics.DrawString(line.Text, font, Brushes.Black, e.MarginBounds.Left, y);
+                    Draw(line.Text, y);
                     y += lineHeight;
                 }
                 y = e.MarginBounds.Bottom - footer.Count * lineHeight;
                 foreach (var line in footer)
                 {
-                    e.Graphics.DrawString(line.Text, font, Brushes.Black, e.MarginBounds.Left, y);
+                    Draw(line.Text, y);
                     y += lineHeight;
                 }
                 e.HasMorePages = position < rendered.Body.Count;
             };
-            document.Disposed += (s, e) => font.Dispose();
+            document.Disposed += (s, e) =>
+            {
+                font.Dispose();
+                printerFont.Dispose();
+            };
             return document;
         }
 
