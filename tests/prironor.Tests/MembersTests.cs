@@ -278,6 +278,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void DonationsTab_AddsADonationWithTheDonationPostingType()
+        {
+            var member = AddMember("Don", "Giver");
+            using (var tab = OpenTab())
+            {
+                tab.Select(member.MemberId);
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    OpenTab(view, TabSectionEnum.MemberDonations);
+                    var donations = Find<prironor.Client.Members.UserControls.MemberTabDonationsUserControl>(view, null);
+                    var child = Find<prironor.Client.Members.UserControls.MemberDuesChildStdUserControl>(donations, null);
+                    var vm = (MemberPostingsChildViewModel)child.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(child);
+                    var parent = (MemberPostingsParentViewModel)Find<IListMaintParentUserControl>(donations, null).GetSourceViewModel();
+                    parent.AddRecord();
+                    vm.RecordToEdit.AmountEdit = 25;
+                    Save(view);
+                    Assert.Contains(parent.PostingList, p => p.PostingTypeName == "Donation" && p.AmountEdit == 25m);
+                }, tab.Vm.EditSelectedRecord);
+            }
+
+            Assert.Equal("Donation 2 25.0000", _f.Sql($"SELECT CONCAT(t.post_type, ' ', t.avail_id, ' ', p.amount) FROM {Db}.postings p JOIN {Db}.posting_type t ON t.id = p.posting_type_id WHERE p.member_id = {member.MemberId}"));
+        }
+
+        [Fact]
         public void Copy_MakesANewMemberFromTheSelectedOne()
         {
             var member = AddMember("Cora", "Vale");

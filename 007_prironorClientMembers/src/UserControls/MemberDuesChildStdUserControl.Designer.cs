@@ -36,6 +36,11 @@ namespace prironor.Client.Members.UserControls
 
         #region Properties
         private MemberPostingsChildViewModel SourceVm { get; set; }
+
+        /// <summary>
+        /// The posting area the hosting tab edits: dues unless the tab sets another (the donations tab sets Donations).
+        /// </summary>
+        public PostingAvailabilityType AvailabilityType { get; set; } = PostingAvailabilityType.Active;
         #endregion
 
         #region Control Event Handlers
@@ -79,7 +84,9 @@ namespace prironor.Client.Members.UserControls
 
             _duesHelper = Mef.MefService.GetExportedValue<IDuesHelpers>();
 
-            SourceVm = new MemberPostingsChildViewModel(VmSvcPkg, PostingAvailabilityType.Active, _duesHelper, wdc);
+            SourceVm = new MemberPostingsChildViewModel(VmSvcPkg, AvailabilityType, _duesHelper, wdc);
+            // Status, the member record changes and the dues calculator are for dues only.
+            lblStatus.Visible = ddStatus.Visible = groupBox1.Visible = btnDuesCalculator.Visible = AvailabilityType == PostingAvailabilityType.Dues;
             var res = SourceVm.Initialize(this);
             if (res.IsError) return res;
 
@@ -141,7 +148,7 @@ namespace prironor.Client.Members.UserControls
             {
                 TargetControl = ddStatus,
                 ErrorMessage = "Please select a value.",
-                ValidationTest = () => SourceVm.SelectedStatus != null
+                ValidationTest = () => AvailabilityType != PostingAvailabilityType.Dues || SourceVm.SelectedStatus != null
             };
             rules.Add(rule);
 

@@ -83,6 +83,7 @@ namespace prironor.Client.Members.UserControls
             // 
             // ucChild
             // 
+            this.ucChild.AvailabilityType = prironor.Enum.PostingAvailabilityType.Donations;
             this.ucChild.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucChild.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ucChild.Location = new System.Drawing.Point(8, 274);

@@ -458,9 +458,9 @@ namespace prironor.Client.Members.ViewModels
       }
 
       //
-      // Fee page uses Posting Type Drop Down
+      // Fee page uses Posting Type Drop Down; the donations page takes the donation type
       //
-      if (_availabilityType == PostingAvailabilityType.MemberFees)
+      if (_availabilityType == PostingAvailabilityType.MemberFees || _availabilityType == PostingAvailabilityType.Donations)
       {
         SelectedPostingType = DropDownSvc.GetSystemListRecordOrDefault(RecordToEdit.PostingTypeId,
                                                                        PostingTypeList);
@@ -489,9 +489,9 @@ namespace prironor.Client.Members.ViewModels
     private void SetSuggestedEndDate()
     {
       //
-      // Only needed with Members, must be Professional
+      // Only needed with Members dues, must be Professional
       //
-      if (!ApplicationService.IsProfessionalVersion)
+      if (!ApplicationService.IsProfessionalVersion || _availabilityType != PostingAvailabilityType.MemberDues)
         return;
 
       //
