@@ -165,6 +165,13 @@ namespace TXTextControl
 
         public void Load(byte[] data, BinaryStreamType type)
         {
+            // A load from a worker thread (after a merge) is made on the editor's own thread: Mono's
+            // controls, their caret timer among them, are not to be touched from another thread.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => Load(data, type)));
+                return;
+            }
             Body.Load(data, type);
             AfterLoad();
         }
