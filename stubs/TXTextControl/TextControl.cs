@@ -188,9 +188,26 @@ namespace TXTextControl
             AfterLoad();
         }
 
-        public void Save(out byte[] data, BinaryStreamType type) => Body.Save(out data, type);
+        public void Save(out byte[] data, BinaryStreamType type)
+        {
+            // Saving reads the text run by run through the selection: made on the editor's own thread.
+            if (InvokeRequired)
+            {
+                data = (byte[])Invoke(new Func<byte[]>(() => { Save(out byte[] saved, type); return saved; }));
+                return;
+            }
+            Body.Save(out data, type);
+        }
 
-        public void Save(out string text, StringStreamType type) => Body.Save(out text, type);
+        public void Save(out string text, StringStreamType type)
+        {
+            if (InvokeRequired)
+            {
+                text = (string)Invoke(new Func<string>(() => { Save(out string saved, type); return saved; }));
+                return;
+            }
+            Body.Save(out text, type);
+        }
 
         /// <summary>Removes all text and fields.</summary>
         public void ResetContents()
