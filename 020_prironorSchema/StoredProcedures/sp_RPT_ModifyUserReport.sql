@@ -5,12 +5,12 @@ BEGIN
   SET vId = `pvid`;
   -- A user report is listed and run with the other reports (sp_RPT_GetReports, ReportDto): its
   -- row in rpt_report shares its id and carries its name, type and page settings, the default
-  -- settings panel (its title, first the default title) and the setting that prints that title.
+  -- settings panel and its title setting (user 0), which holds the default title.
   IF pvAction = 1 THEN
     INSERT INTO `rpt_report` (`system_ind`, `custom_ind`, `user_ind`, `my_favorite`) VALUES ('N', 'N', 'Y', 'N');
     SET vId = LAST_INSERT_ID();
-    INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_name`, `report_object_type_id`, `report_object_datatype_id`, `sql_statement`, `order_by`)
-      VALUES (vId, 0, 'SetTitle', 4, 1, CONCAT('select active_title from rpt_report where id = ', vId), 0);
+    INSERT INTO `rpt_report_setting` (`report_id`, `user_sec_id`, `report_object_name`, `report_object_type_id`, `report_object_datatype_id`, `order_by`)
+      VALUES (vId, 0, 'SetTitle', 4, 1, 0);
     INSERT INTO `rpt_user_report` (`id`, `report_name`, `report_title`, `report_type_id`, `workspace_type_id`, `active_ind`, `format_id`, `paper_kind`, `format_units`, `orientation`, `margin_top`, `margin_bottom`, `margin_left`, `margin_right`, `option_set`) VALUES (vId, `pvreport_name`, `pvreport_title`, `pvreport_type_id`, `pvworkspace_type_id`, `pvactive_ind`, `pvformat_id`, `pvpaper_kind`, `pvformat_units`, `pvorientation`, `pvmargin_top`, `pvmargin_bottom`, `pvmargin_left`, `pvmargin_right`, `pvoption_set`);
   ELSEIF pvAction = 2 THEN
     INSERT INTO `rpt_user_report` (`id`, `report_name`, `report_title`, `report_type_id`, `workspace_type_id`, `active_ind`, `format_id`, `paper_kind`, `format_units`, `orientation`, `margin_top`, `margin_bottom`, `margin_left`, `margin_right`, `option_set`) VALUES (`pvid`, `pvreport_name`, `pvreport_title`, `pvreport_type_id`, `pvworkspace_type_id`, `pvactive_ind`, `pvformat_id`, `pvpaper_kind`, `pvformat_units`, `pvorientation`, `pvmargin_top`, `pvmargin_bottom`, `pvmargin_left`, `pvmargin_right`, `pvoption_set`)
@@ -29,6 +29,8 @@ BEGIN
            `workspace_type_id` = `pvworkspace_type_id`, `udf_format_id` = `pvformat_id`, `udf_format_units` = `pvformat_units`, `udf_option_set` = `pvoption_set`,
            `udf_paper_kind` = `pvpaper_kind`, `udf_orientation` = `pvorientation`, `settings_export_key` = 'RptSetDefault'
      WHERE `id` = vId;
+    UPDATE `rpt_report_setting` SET `current_value` = IFNULL(NULLIF(`pvreport_title`, ''), `pvreport_name`)
+     WHERE `report_id` = vId AND `user_sec_id` = 0 AND `report_object_name` = 'SetTitle';
   END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;
