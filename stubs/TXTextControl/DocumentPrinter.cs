@@ -26,19 +26,31 @@ namespace TXTextControl
                 return;
             }
 
-            var box = body.Box;
-            printDocument.DefaultPageSettings.Margins = body.PageMargins;
-            var remaining = box.Text;
+            // The document's paper and margins; its lines wrapped as printed to a file, measured as
+            // the printer draws them.
+            var margins = body.PageMargins;
+            printDocument.DefaultPageSettings.Margins = margins;
+            printDocument.DefaultPageSettings.PaperSize = new PaperSize("Custom", body.PageSize.Width, body.PageSize.Height);
             var font = DocumentFont(body);
+            var lineHeight = font.GetHeight(100);
+            var perPage = Math.Max(1, (int)((body.PageSize.Height - margins.Top - margins.Bottom) / lineHeight));
+            // Mono's printers place text in points whatever the page unit, in a font sized as on a
+            // 96 dpi screen: there the text goes in points, its font at 72/96.
+            var scale = Type.GetType("Mono.Runtime") != null && printDocument.PrintController is StandardPrintController ? 0.72f : 1f;
+            var printFont = new Font(font.FontFamily, font.SizeInPoints * (scale < 1 ? 72f / 96f : 1f), font.Style);
+            List<string> lines = null;
+            var first = 0;
             PrintPageEventHandler handler = (sender, e) =>
             {
-                using (var format = new StringFormat(StringFormatFlags.LineLimit))
+                lines = lines ?? WrapLines(body.Box.Text, printFont, (body.PageSize.Width - margins.Left - margins.Right) * scale, e.Graphics);
+                var y = (float)margins.Top;
+                foreach (var line in lines.Skip(first).Take(perPage))
                 {
-                    e.Graphics.MeasureString(remaining, font, e.MarginBounds.Size, format, out var characters, out _);
-                    e.Graphics.DrawString(remaining, font, Brushes.Black, e.MarginBounds, format);
-                    remaining = characters > 0 && characters < remaining.Length ? remaining.Substring(characters) : string.Empty;
-                    e.HasMorePages = remaining.Length > 0;
+                    e.Graphics.DrawString(line, printFont, Brushes.Black, margins.Left * scale, y * scale);
+                    y += lineHeight;
                 }
+                first += perPage;
+                e.HasMorePages = first < lines.Count;
             };
             printDocument.PrintPage += handler;
             try
@@ -48,6 +60,7 @@ namespace TXTextControl
             finally
             {
                 printDocument.PrintPage -= handler;
+                printFont.Dispose();
             }
         }
 
@@ -140,15 +153,19 @@ namespace TXTextControl
             return owner != null && owner.InvokeRequired ? (string)owner.Invoke(ask) : ask();
         }
 
-        /// <summary>The text's lines, each paragraph word-wrapped to the width (hundredths of an inch).</summary>
-        private static List<string> WrapLines(string text, Font font, int width)
+        /// <summary>
+        ///     The text's lines, each paragraph word-wrapped to the width: in hundredths of an inch, or
+        ///     in the units of the graphics given, measured there.
+        /// </summary>
+        private static List<string> WrapLines(string text, Font font, float width, Graphics target = null)
         {
             var lines = new List<string>();
             using (var bitmap = new Bitmap(1, 1))
             {
                 bitmap.SetResolution(100, 100);
-                using (var graphics = Graphics.FromImage(bitmap))
+                using (var hundredths = Graphics.FromImage(bitmap))
                 {
+                    var graphics = target ?? hundredths;
                     foreach (var paragraph in text.Replace("\r\n", "\n").Split('\n'))
                     {
                         var line = string.Empty;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -173,6 +175,54 @@ namespace prironor.Tests
             // Anna has no company: as the preference says, her company line goes.
             Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Bye\) show", pages[0]);
             Assert.Matches(@"\(welcome to the club\.\) show\n[^\n]*\(Brook & Co\) show\n[^\n]*\(Bye\) show", pages[1]);
+        }
+
+        /// <summary>
+        /// A print job drawn page by page on bitmaps at 100 dots to the inch, instead of on a printer
+        /// (Mono's PrintDocument prints only to an installed one).
+        /// </summary>
+        private sealed class RecordedPrint : PrintDocument
+        {
+            public List<Bitmap> Pages { get; } = new List<Bitmap>();
+
+            public RecordedPrint() => PrintController = new PreviewPrintController();
+
+            protected override void OnBeginPrint(PrintEventArgs e)
+            {
+                PrintPageEventArgs page;
+                do
+                {
+                    var bitmap = new Bitmap(1000, 1200);
+                    bitmap.SetResolution(100, 100);
+                    Pages.Add(bitmap);
+                    using (var graphics = Graphics.FromImage(bitmap))
+                        OnPrintPage(page = new PrintPageEventArgs(graphics, new Rectangle(Point.Empty, bitmap.Size), new Rectangle(Point.Empty, bitmap.Size), DefaultPageSettings));
+                } while (page.HasMorePages);
+                e.Cancel = true;
+            }
+        }
+
+        [Fact]
+        public void Print_AParagraphWiderThanThePage_IsWrappedInsideTheMarginsOnThePageSetupPaper()
+        {
+            _vm.AddDocument();
+            Type("Dear member,\n" + string.Join(" ", Enumerable.Repeat("every word of this long paragraph is printed inside the margins.", 8)));
+            var print = new RecordedPrint();
+            // As the editor prints a merged letter.
+            using (var server = _editor.GetServerTextControl())
+            {
+                server.Create();
+                server.Load(_editor.GetDocumentBytes(), TXTextControl.BinaryStreamType.InternalFormat);
+                server.Print(print);
+            }
+
+            // A new document's Page Setup: 8.5 x 11 in, 1 in margins (with no printer installed Mono gives the paper only in the text).
+            Assert.Contains("Height=1100 Width=850", print.DefaultPageSettings.ToString());
+            var page = Assert.Single(print.Pages);
+            var inked = Enumerable.Range(0, page.Width).Where(x => Enumerable.Range(0, page.Height).Any(y => page.GetPixel(x, y).A > 0)).ToList();
+            Assert.InRange(inked.Min(), 100, 110);
+            Assert.InRange(inked.Max(), 650, 750);
+            Assert.InRange(Enumerable.Range(0, page.Height).Last(y => Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).A > 0)), 160, 1000);
         }
 
         [Fact]

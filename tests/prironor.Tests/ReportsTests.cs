@@ -111,6 +111,21 @@ namespace prironor.Tests
             Assert.DoesNotContain("Outsider", reloaded);
         }
 
+        [Fact]
+        public void MemberList_ForAMemberWithoutPhone_ExportsEachValueUnderItsHeading()
+        {
+            Save(new MemberDto { FirstName = "Pat", LastName = "Phoneless", StatusId = 1 });
+            Run(Report("RptMemList"));
+
+            var sheet = new XSSFWorkbook(new MemoryStream(new ReportProcessor().RenderReport("XLSX", _viewer.ReportSource, null).DocumentBytes)).GetSheetAt(0);
+            var rows = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null)
+                .Select(r => r.Cells.Select(c => c.StringCellValue).ToList()).ToList();
+            var headings = rows.First(r => r.Contains("Status"));
+            var member = rows.Single(r => r.Any(c => c.Contains("Phoneless")));
+            Assert.Equal(string.Empty, member[headings.IndexOf("Phone")]);
+            Assert.Equal("Active", member[headings.IndexOf("Status")]);
+        }
+
         /// <summary>
         /// A Misc report opens the postings search on its settings screen; Receipts prints the
         /// postings it selects (a group posting saved with Print Receipt "Y") under the return

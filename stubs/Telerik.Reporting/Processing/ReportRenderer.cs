@@ -198,7 +198,7 @@ namespace Telerik.Reporting.Processing
 
             var placed = new List<PlacedText>();
             Collect(section.Items, 0, 0, context, placed);
-            if (placed.Count == 0)
+            if (placed.All(p => p.Text.Length == 0))
                 return lines;
 
             var byLine = new SortedDictionary<int, List<PlacedText>>();
@@ -214,8 +214,8 @@ namespace Telerik.Reporting.Processing
                 }
             }
 
-            var first = byLine.Keys.First();
-            var last = byLine.Keys.Last();
+            var first = byLine.Keys.First(l => byLine[l].Any(i => i.Text.Length > 0));
+            var last = byLine.Keys.Last(l => byLine[l].Any(i => i.Text.Length > 0));
             for (var line = first; line <= last; line++)
             {
                 var rendered = new RenderedLine();
@@ -224,13 +224,15 @@ namespace Telerik.Reporting.Processing
                 {
                     foreach (var item in items.OrderBy(i => i.Column))
                     {
+                        rendered.Cells.Add(item.Text.Trim());
+                        if (item.Text.Length == 0)
+                            continue; // an empty value has its cell but takes no room on its line
                         var text = Align(item.Text, item.Width, item.Align);
                         if (sb.Length < item.Column)
                             sb.Append(' ', item.Column - sb.Length);
                         else if (sb.Length > item.Column && sb.Length > 0)
                             sb.Append(' ');
                         sb.Append(text);
-                        rendered.Cells.Add(item.Text.Trim());
                     }
                 }
                 rendered.Text = sb.ToString().TrimEnd();
@@ -256,8 +258,6 @@ namespace Telerik.Reporting.Processing
                         var value = ExpressionEvaluator.EvaluateText(text.Value, context);
                         if (text is HtmlTextBox)
                             value = Regex.Replace(Regex.Replace(value, @"<br\s*/?>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", string.Empty);
-                        if (value.Length == 0)
-                            break; // an empty value takes no room on its line
                         placed.Add(new PlacedText { Line = line, Column = column, Width = width, Align = text.Style.TextAlign, Text = value });
                         break;
                     case Shape shape when shape.ShapeType is LineShape lineShape && lineShape.Direction == LineDirection.EW:
