@@ -27,6 +27,7 @@ using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Messages;
 using prironor.Shared.Messages.Menu;
+using prironor.Shared.Services;
 using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -197,6 +198,46 @@ namespace prironor.Tests
             Assert.Equal("1,2", _f.Sql($"SELECT GROUP_CONCAT(status_id ORDER BY id) FROM {Db}.mem_status_history WHERE member_id = {member.MemberId}"));
             Assert.Equal("1", _f.Sql($"SELECT COUNT(*) FROM {Db}.mem_status_history WHERE member_id = {member.MemberId} AND to_date IS NULL AND status_id = 2"));
             Assert.Equal("Leaving:1,Entering:2", _f.Sql($"SELECT GROUP_CONCAT(CONCAT(comments, ':', status_id) ORDER BY id) FROM {Db}.postings WHERE member_id = {member.MemberId}"));
+        }
+
+        [Fact]
+        public void AddressDateRange_AddedWithTheFromDayLeftAsShown_StartsOnThatDay()
+        {
+            var member = AddMember("Eve", "Season");
+            _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Lake Road 3', 'Y')");
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                using (var tab = OpenTab())
+                {
+                    tab.Select(member.MemberId);
+                    WhileOpen<MemberRecordView>(view =>
+                    {
+                        // The address's first range: From left at the day it shows, To picked;
+                        // then the rest of the year, as the record's save asks every day covered.
+                        WhileOpen<Form>(ranges =>
+                        {
+                            Find<Button>(ranges, "pbAdd").PerformClick();
+                            Assert.Equal("January 1", Find<ComboBox>(ranges, "ddFromDay").Text);
+                            Pick(Find<ComboBox>(ranges, "ddToDay"), "May 31");
+                            Find<Button>(ranges, "btnSave").PerformClick();
+                            Find<Button>(ranges, "pbAdd").PerformClick();
+                            Pick(Find<ComboBox>(ranges, "ddFromDay"), "June 1");
+                            Pick(Find<ComboBox>(ranges, "ddToDay"), "December 31");
+                            Find<Button>(ranges, "btnSave").PerformClick();
+                        }, () => Find<Button>(view, "btnEditDateRange").PerformClick(), "AddressDateRangeMaintView");
+                        Assert.Equal("Jan 1 - May 31, Jun 1 - Dec 31", Find<TextBox>(view, "tbDateRangeDisplay").Text);
+                        Save(view);
+                    }, tab.Vm.EditSelectedRecord);
+                }
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+
+            Assert.True("1-152,153-366" == _f.Sql($"SELECT GROUP_CONCAT(CONCAT(from_day_of_year, '-', to_day_of_year) ORDER BY from_day_of_year) FROM {Db}.sys_address_date_range r JOIN {Db}.sys_address a ON a.id = r.address_id WHERE a.record_id = {member.MemberId}"), string.Join("\n", _f.Shown));
         }
 
         [Fact]

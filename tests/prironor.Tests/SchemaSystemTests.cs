@@ -274,6 +274,22 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void EventLog_NamesEveryAreaAsTheEnumNamesIt()
+        {
+            var areas = System.Enum.GetValues(typeof(EventLogArea)).Cast<int>().Distinct().ToList();
+            foreach (var area in areas)
+            {
+                Assert.True(DataSvc.Command(new WriteEventLogCommand((EventLogArea)area, EventLogAction.Opened, "Area test " + area)).IsOk);
+            }
+
+            var logged = DataSvc.GetCollection<EventLogDto>().Where(e => e.LogText.StartsWith("Area test ")).ToList();
+            Assert.Equal(areas.Count, logged.Count);
+            Assert.DoesNotContain(logged, e => e.AreaName.StartsWith("Area "));
+            Assert.Equal("Change Password Mtnc - Opened", logged.Single(e => e.LogText == "Area test 31").AreaName);
+            Assert.Equal("Frame - Opened", logged.Single(e => e.LogText == "Area test 25").AreaName);
+        }
+
+        [Fact]
         public void Preferences_HaveTheirCategoriesOptionsAndLabels()
         {
             int appType = (int)ApplicationTypeEnum.Standard;

@@ -16,6 +16,7 @@ using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Services;
+using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -162,6 +163,34 @@ namespace prironor.Tests
             var tables = ((IEnumerable<object>)vm.OutputResults).Select(r => (string)((dynamic)r).TableName).Distinct().ToList();
             Assert.Equal(Scalar<long>("select count(*) from information_schema.tables where table_schema = 'tkmaint' and table_type = 'BASE TABLE'"), tables.Count);
             Assert.True(ToolkitWindow.Field<Control>(uc, "gvOutput").Visible);
+        }
+
+        [Fact]
+        public void MaintainTables_RunSupportScript_AFileNotEncrypted_IsRefusedWithTheKeyAndFileMessage()
+        {
+            _tk.CreateDatabase("tkmaint", "tkowner", "Secret#1", onlyIfMissing: true);
+            string file = Path.Combine(_db.RootDirectory, "plain.mtsql");
+            File.WriteAllText(file, "SELECT 'a support script, not encrypted';");
+
+            var uc = _tk.OpenPage("pageMaintainTables", "ddDatabaseProfile");
+            _tk.PickProfile(uc, "tkmaint");
+            _tk.Pick(uc, "ddAction", a => (MaintainTablesActionTypeEnum)((dynamic)a).MaintType == MaintainTablesActionTypeEnum.ActionRunSupportScript);
+            // The script window as its user fills it: a key, the file (as Browse puts it), OK.
+            void Fill(object sender, EventArgs e)
+            {
+                var dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Name == "RunScriptView" && f.Visible);
+                if (dialog == null) return;
+                Application.Idle -= Fill;
+                var input = ToolkitWindow.Field<Control>(dialog, "ucInput");
+                ToolkitWindow.Field<Control>(input, "tbScriptKey").Text = "some key";
+                ToolkitWindow.Field<Control>(input, "tbFile").Text = file;
+                ToolkitWindow.Field<SaveCloseUserControl>(dialog, "MainButtonBar").btnSave.PerformClick();
+            }
+            Application.Idle += Fill;
+            IToolkitViewModel result = _tk.Run(uc);
+
+            Assert.Equal("Failed", result.ResultMessage);
+            Assert.Equal(new[] { "The file could not be decrypted. Please check the key and the file." }, ToolkitWindow.Notifications);
         }
 
         [Fact]

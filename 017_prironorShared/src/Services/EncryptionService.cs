@@ -103,10 +103,12 @@ namespace prironor.Shared.Services
                 decryptedContents = Encoding.UTF8.GetString(Decrypt(GetKeyString(key), File.ReadAllBytes(encryptedFilePath)));
                 return new Ok();
             }
-            catch (CryptographicException ex)
+            // A length that is no whole number of blocks throws ArgumentException on Mono. The
+            // exception is logged, not carried, so that the message shown is this one.
+            catch (Exception ex) when (ex is CryptographicException || ex is ArgumentException)
             {
                 Log.Warn(ex, "Decryption failed for " + encryptedFilePath);
-                return new AppError("The file could not be decrypted. Please check the key and the file.", ex);
+                return new AppError("The file could not be decrypted. Please check the key and the file.");
             }
             catch (IOException ex)
             {

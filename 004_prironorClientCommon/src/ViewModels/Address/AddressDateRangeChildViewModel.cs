@@ -34,9 +34,9 @@ namespace prironor.Client.Common.ViewModels.Address
             get { return _selectedFromDayOfYearDto; }
             set
             {
-                // Stops when the value is unchanged, so reselecting the same day leaves the record
-                // untouched.
-                if (!SetValue(ref _selectedFromDayOfYearDto, value)) return;
+                // The day shown is copied onto the record even when the selection is unchanged, as
+                // a new record shows the day still selected from the record before.
+                SetValue(ref _selectedFromDayOfYearDto, value);
                 // Null is allowed so that Reset and a cleared record can empty the selection
                 // without touching the record.
                 if (value == null || RecordToEdit == null) return;
@@ -56,7 +56,7 @@ namespace prironor.Client.Common.ViewModels.Address
             get { return _selectedToDayOfYearDto; }
             set
             {
-                if (!SetValue(ref _selectedToDayOfYearDto, value)) return;
+                SetValue(ref _selectedToDayOfYearDto, value);
                 if (value == null || RecordToEdit == null) return;
                 RecordToEdit.ToDayOfYear = _selectedToDayOfYearDto.DayOfYear;
                 RecordToEdit.ToDisplayValue = _selectedToDayOfYearDto.MonthDayDisplay;
