@@ -230,6 +230,8 @@ namespace prironor.Tests
                         Assert.Equal("Jan 1 - May 31, Jun 1 - Dec 31", Find<TextBox>(view, "tbDateRangeDisplay").Text);
                         Save(view);
                     }, tab.Vm.EditSelectedRecord);
+                    // Reopened, the ranges read from the database show their days.
+                    WhileOpen<MemberRecordView>(view => Assert.Equal("Jan 1 - May 31, Jun 1 - Dec 31", Find<TextBox>(view, "tbDateRangeDisplay").Text), tab.Vm.EditSelectedRecord);
                 }
             }
             finally

@@ -55,6 +55,7 @@ namespace prironor.Shared.DTOs.General
 
         private string _fromDisplayValue;
         [DisplayName("From")]
+        [DbColumn("from_display_value", IgnoreOnUpdate = true)]
         public string FromDisplayValue
         {
             get => _fromDisplayValue;
@@ -62,6 +63,7 @@ namespace prironor.Shared.DTOs.General
         }
 
         private string _fromDisplayValueAbbr;
+        [DbColumn("from_display_value_abbr", IgnoreOnUpdate = true)]
         public string FromDisplayValueAbbr
         {
             get => _fromDisplayValueAbbr;
@@ -70,6 +72,7 @@ namespace prironor.Shared.DTOs.General
 
         private string _toDisplayValue;
         [DisplayName("To")]
+        [DbColumn("to_display_value", IgnoreOnUpdate = true)]
         public string ToDisplayValue
         {
             get => _toDisplayValue;
@@ -77,6 +80,7 @@ namespace prironor.Shared.DTOs.General
         }
 
         private string _toDisplayValueAbbr;
+        [DbColumn("to_display_value_abbr", IgnoreOnUpdate = true)]
         public string ToDisplayValueAbbr
         {
             get => _toDisplayValueAbbr;
