@@ -8,11 +8,13 @@ proc: BEGIN
   -- the row unsaved: so the activity's rules are applied here, when the attendance takes a status.
   -- An attendance limit on a status caps the attendees who hold it (another check-in of an
   -- attendee already counted takes no place; a limit of 0 keeps the status out), unless the
-  -- activity is exempt from limits. The activity's active automatic postings for the status (or,
+  -- activity is exempt from limits. A new attendance is refused once the activity's capacity (0 or
+  -- less is none) is taken by its attendances and guests, as its totals count them, unless the
+  -- activity allows overbooking. The activity's active automatic postings for the status (or,
   -- when it has none for it, those for any undefined status) are then posted to the attendee,
   -- signed as the member's automatic postings are; optional ones are left to be posted by hand.
   DECLARE vId INT DEFAULT NULL;
-  DECLARE vOldStatus, vLimit, vHeld INT DEFAULT NULL;
+  DECLARE vOldStatus, vLimit, vHeld, vCapacity INT DEFAULT NULL;
   DECLARE vStatusName VARCHAR(255);
   SET vId = `pvid`;
   IF pvAction IN (1, 2) THEN
@@ -38,6 +40,11 @@ proc: BEGIN
     END IF;
   END IF;
   IF pvAction = 1 THEN
+    SELECT `act_capacity` INTO vCapacity FROM `e_activity` WHERE `id` = `pvattend_act_id` AND IFNULL(`act_overbook_ind`, 'N') <> 'Y';
+    IF vCapacity > 0 AND (SELECT COUNT(*) FROM `act_attendance` WHERE `attend_act_id` = `pvattend_act_id`) + (SELECT COUNT(*) FROM `act_guest` WHERE `act_id` = `pvattend_act_id`) >= vCapacity THEN
+      SELECT 1 AS ReturnValue, CONCAT('The capacity of ', vCapacity, ' has been reached for this activity.') AS ErrorMessage, `pvid` AS id;
+      LEAVE proc;
+    END IF;
     INSERT INTO `act_attendance` (`attend_act_id`, `attend_member_id`, `attend_person_id`, `sponsor_member_id`, `attend_role_id`, `attend_status_id`, `attend_start_date`, `attend_end_date`, `attend_comments`, `guest_count`, `updated_date`) VALUES (`pvattend_act_id`, `pvattend_member_id`, `pvattend_person_id`, `pvsponsor_member_id`, `pvattend_role_id`, `pvattend_status_id`, `pvattend_start_date`, `pvattend_end_date`, `pvattend_comments`, 0, `pvupdated_date`);
     SET vId = LAST_INSERT_ID();
   ELSEIF pvAction = 2 THEN

@@ -287,6 +287,31 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void FrontDesk_ACapacityRefusesTheCheckInPastIt_UnlessOverbookingIsAllowed()
+        {
+            var activity = new ActivityDto { ActivityName = Unique("Sauna"), ActivityTypeId = 1, Capacity = 1, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(activity).IsOk);
+            var last = Unique("Lund");
+            Member("Fay", last);
+            Member("Gil", last);
+            var desk = FrontDesk(activity);
+            desk.Criteria.LastName = last;
+            Assert.True(desk.Search().IsOk);
+            desk.SelectedResult = desk.SearchResults[0];
+            Assert.True(desk.CheckIn(), string.Join("\n", _f.Shown));
+            desk.SelectedResult = desk.SearchResults[1];
+            Assert.False(desk.CheckIn());
+            Assert.Contains("The capacity of 1 has been reached for this activity.", _f.Shown);
+            Assert.Single(_f.DataSvc.GetCollection<ActivityAttendanceDto>(activity.ActivityId));
+
+            activity.IsOverbookAllowed = true;
+            Assert.True(_f.DataSvc.Update(activity).IsOk);
+            Assert.True(desk.CheckIn(), string.Join("\n", _f.Shown));
+            var totals = _f.DataSvc.Get<ActivityTotalsDto>(activity.ActivityId);
+            Assert.Equal((2, 0), (totals.TotalCount, totals.RemainingCapacityCount));
+        }
+
+        [Fact]
         public void FrontDesk_FindsAMemberByLastNameAndId_ChecksThemInAndOut_AndSummarizes()
         {
             var activity = Activity(Unique("Gym"));
