@@ -31,10 +31,11 @@ namespace prironor.Enum
         AvailablePostings = 6,
         // sp_LST_GetPostingTypes gives every posting type for 0.
         All = 0,
-        OperatingFees = 8,
-        HealthInsuranceClaims = 9,
-        AddressChargeCalculations = 10,
-        DuesRemittanceReport = 11,
+        // The areas whose receipt counters the receipt book preferences edit.
+        OperatingFees = Activities,
+        HealthInsuranceClaims = Donations,
+        AddressChargeCalculations = GroupDues,
+        DuesRemittanceReport = Dues,
         // The member record's dues posting editor.
         Active = Dues,
         Member = Dues,

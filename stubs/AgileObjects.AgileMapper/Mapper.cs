@@ -236,6 +236,10 @@ namespace AgileObjects.AgileMapper
                 }
                 if (copy == null && targetProperty.PropertyType.IsValueType && Nullable.GetUnderlyingType(targetProperty.PropertyType) == null)
                     continue;
+                // A value the target already holds is not set again: a property computed from
+                // others (a flag read from a text) would otherwise write over what they were given.
+                if ((copy == null || IsSimple(copy.GetType())) && Equals(targetProperty.GetValue(target, null), copy))
+                    continue;
                 targetProperty.SetValue(target, copy, null);
             }
         }

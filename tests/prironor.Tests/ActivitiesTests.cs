@@ -10,9 +10,12 @@ using prironor.Client.Activities.ViewModels;
 using prironor.Client.Activities.ViewModels.FrontDesk;
 using prironor.Client.Activities.Views;
 using prironor.Client.Common.Ribbon.Activities;
+using prironor.Client.Common.ViewModels.Activity;
+using prironor.Client.Common.Views.Activity;
 using prironor.Client.Common.ViewModels.Search;
 using prironor.Client.Common.ViewModels.Workspace;
 using prironor.Client.Common.Views.Email;
+using prironor.Client.Members.ViewModels;
 using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
@@ -284,6 +287,51 @@ namespace prironor.Tests
             Assert.Equal(new[] { 15m, 15m, 15m }, postings.Select(p => p.Amount));
             var totals = _f.DataSvc.Get<ActivityTotalsDto>(activity.ActivityId);
             Assert.Equal((3, 45m), (totals.MemberCount, totals.IncomeTotal));
+        }
+
+        [Fact]
+        public void AttendeePostings_OpenFromTheMembersAttendance_AndAreSavedSignedAndCounted()
+        {
+            var activity = Activity(Unique("Dance"));
+            var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
+            var payment = PostingType(Unique("Dance pay"));
+            payment.IsGenerateReceipt = true;
+            Assert.True(_f.DataSvc.Update(payment).IsOk);
+            var kim = Member("Kim", Unique("Lee"));
+            var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = kim.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(attendance).IsOk);
+            var record = new WorkspaceListDto { RecordId = kim.MemberId, SearchName = kim.LastName };
+
+            // Activities tab > the attendance > Edit > Postings...: an Activity Fee of 15 and a payment of 20.
+            WhileOpen<WorkspaceRecordViewBase>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
+                Find<IListMaintParentUserControl>(tab).GetSourceViewModel().EditRecord();
+                var editor = (MemberActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                WhileOpen<ActivityAttendancePostingsMaintView>(dialog =>
+                {
+                    var postings = (ActivityAttendancePostingsChildViewModel)Find<IListMaintChildUserControl>(dialog).GetSourceViewModel();
+                    foreach (var (type, amount) in new[] { (fee, 15m), (payment, 20m) })
+                    {
+                        Find<IListMaintParentUserControl>(dialog).GetSourceViewModel().AddRecord();
+                        postings.SelectedPostingType = postings.PostingTypeList.Single(t => t.PostingTypeId == type.PostingTypeId);
+                        postings.RecordToEdit.AmountEdit = amount;
+                        Find<SaveCloseUserControl>(dialog).btnSave.PerformClick();
+                    }
+                    Find<SaveCloseUserControl>(dialog).btnCancel.PerformClick();
+                }, editor.ManageAttendancePostings);
+                Assert.Equal(5m, editor.PostingBalance);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+
+            // Stored signed as the other posting forms store them (debits negative by default).
+            var saved = _f.DataSvc.GetCollection<ActivityPostingDto>(activity.ActivityId, attendance.AttendanceId);
+            Assert.True(saved.Count == 2, string.Join("\n", _f.Shown));
+            // The payment is the member's, with a receipt number, as its receipt prints them.
+            Assert.Equal(new[] { (-15m, kim.MemberId, false), (20m, kim.MemberId, true) }, saved.Select(p => (p.Amount, p.MemberId, p.ReceiptNumber > 0)));
+            Assert.Equal(5m, _f.DataSvc.GetCollection<MemberAttendanceDto>(_f.DataSvc.CurrentUserId, kim.MemberId).Single().PostingBalance);
+            var summary = _f.Init(new FrontDeskActivitySummaryViewModel(_f.SvcPkg, activity.ActivityId)).SummaryDto;
+            Assert.Equal((20m, -15m, 5m), (summary.CreditBalance, summary.DebitBalance, summary.Total));
         }
 
         [Fact]

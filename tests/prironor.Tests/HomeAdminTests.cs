@@ -387,6 +387,38 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_TheDuesReceiptBookAndNextNumberAreThoseTheNextDuesReceiptGets()
+        {
+            var duesHelper = MefService.GetExportedValue<IDuesHelpers>();
+            var donations = duesHelper.GetReceiptNumber(PostingAvailabilityType.Donations).NextReceiptId;
+            try
+            {
+                _f.AnswerYes = true;
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Receipt book for dues");
+                    var editor = Shown<PreferenceReceiptBookNumberUserControl>(view);
+                    Assert.True(editor != null, string.Join("\n", _f.Shown));
+                    editor.Controls.Find("tbReceiptBook", true).Single().Text = "B7";
+                    ((Button)editor.Controls.Find("btnChangeReceiptNbr", true).Single()).PerformClick();
+                    editor.Controls.Find("emNextReceiptNbr", true).Single().Text = "50";
+                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                // The next dues posting that makes a receipt, as the posting form makes it on Save.
+                var posting = new MemberPostingDto();
+                duesHelper.GenerateReceiptNumber(posting, PostingAvailabilityType.Dues);
+                Assert.Equal((50, "B7"), (posting.ReceiptNumber, posting.ReceiptBook));
+                Assert.Equal(donations, duesHelper.GetReceiptNumber(PostingAvailabilityType.Donations).NextReceiptId);
+            }
+            finally
+            {
+                SetPreference(Preference.ReceiptBookNumber, string.Empty);
+            }
+        }
+
+        [Fact]
         public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
         {
             var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };

@@ -77,6 +77,7 @@ namespace prironor.Shared.Helpers
             var preference = Preference.Undefined;
             switch (availabilityType)
             {
+                case PostingAvailabilityType.Activities:
                 case PostingAvailabilityType.Both:
                     preference = Preference.ReceiptBookForGeneral;
                     break;
@@ -95,7 +96,7 @@ namespace prironor.Shared.Helpers
             }
 
             var receiptBookValue = string.Empty;
-            // An availability type outside the four above gets no book preference, so ReceiptBook
+            // An availability type outside those above gets no book preference, so ReceiptBook
             // ends up null.
             if (preference != Preference.Undefined)
             {

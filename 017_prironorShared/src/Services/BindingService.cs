@@ -38,8 +38,13 @@ namespace prironor.Shared.Services
             try
             {
                 // Only the property name is taken from the lambda. The binding itself is made
-                // against classDataSource, not against the object the lambda captures.
-                var binding = control.DataBindings.Add(controlProperty, classDataSource, propertyInfo.Name, allowFormatting, updateMode);
+                // against classDataSource, not against the object the lambda captures. A cleared
+                // control writes null to a property of a reference type, as the framework's binding
+                // does; Mono's would write DBNull, which such a property refuses, already while the
+                // binding is added to a control on a form.
+                var binding = new Binding(controlProperty, classDataSource, propertyInfo.Name) { FormattingEnabled = allowFormatting, DataSourceUpdateMode = updateMode,
+                    DataSourceNullValue = propertyInfo.PropertyType.IsValueType ? DBNull.Value : null };
+                control.DataBindings.Add(binding);
                 ReadOnSourceChange(binding, classDataSource, propertyInfo.Name);
                 if (ignoreScreenValidation)
                 {

@@ -45,7 +45,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
             IDuesHelpers duesHelper) : base(svcPkg)
         {
             _preferenceSettings = preferenceSettings;
-            _currentDisplayTypeEnum = PreferenceDisplayType.NotSet;
+            // Reports its changes as the Custom display type (an editor of its own), the type the
+            // Preferences window shows it under, so that its changes enable Save there.
+            _currentDisplayTypeEnum = PreferenceDisplayType.Custom;
             _duesHelper = duesHelper;
         }
 
@@ -100,6 +102,10 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 if (prefEnum != default(Preference))
                 {
                     UserPreference = DataSvc.GetPreference(prefEnum);
+                    // A book never set is read as the empty text its box shows, so that opening the
+                    // editor is no change to save.
+                    UserPreference.PreferenceValue = UserPreference.PreferenceValue ?? string.Empty;
+                    UserPreference.SetClean();
                     _originalUserPreference = Mapper.DeepClone(UserPreference);
 
                     // Throws for a preference with no receipt book mapping; the catch below

@@ -35,7 +35,12 @@ namespace prironor.Shared.DTOs.Database
         public int CurrentId
         {
             get => _currentId;
-            set => SetValue(ref _currentId, value);
+            set
+            {
+                // The next receipt number shown follows the counter, also when it is put back.
+                if (SetValue(ref _currentId, value))
+                    RaisePropertyChanged(nameof(NextReceiptId));
+            }
         }
 
         /// <summary>
