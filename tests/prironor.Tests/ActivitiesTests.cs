@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using prironor.Client.Activities.Services;
 using prironor.Client.Activities.UserControls;
+using prironor.Client.Activities.UserControls.FrontDesk;
 using prironor.Client.Activities.ViewModels;
 using prironor.Client.Activities.ViewModels.FrontDesk;
 using prironor.Client.Activities.Views;
@@ -19,6 +20,7 @@ using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.Activities;
+using prironor.Shared.DTOs.Activities.FrontDesk;
 using prironor.Shared.DTOs.Email;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
@@ -341,6 +343,31 @@ namespace prironor.Tests
             desk.Criteria.LastName = Unique("Nobody");
             Assert.True(desk.Search().IsOk);
             Assert.Contains("No matching records were found.", _f.Shown);
+        }
+
+        [Fact]
+        public void FrontDesk_CheckInTakesTheFirstResultRowShownSelectedAfterASearch()
+        {
+            var activity = Activity(Unique("Dojo"));
+            var last = Unique("Berg");
+            Member("Ida", last);
+            Member("Jon", last);
+            using (var form = new Form())
+            {
+                var desk = new FrontDeskUserControl { Dock = DockStyle.Fill };
+                form.Controls.Add(desk);
+                form.Show();
+                Assert.True(desk.Initialize().IsOk);
+                desk.SourceVm.SelectedActivity = desk.SourceVm.ActivityList.Single(a => a.ActivityId == activity.ActivityId);
+                desk.SourceVm.Criteria.LastName = last;
+                ((Button)desk.Controls.Find("btnSearch", true).Single()).PerformClick();
+                var first = Find<MtGrid>(desk).Rows[0];
+                Assert.True(first.IsCurrent && first.IsSelected);
+
+                ((Button)desk.Controls.Find("btnCheckIn", true).Single()).PerformClick();
+                var attendance = _f.DataSvc.GetCollection<ActivityAttendanceDto>(activity.ActivityId);
+                Assert.Equal(((FrontDeskSearchResultDto)first.DataBoundItem).MemberId, Assert.Single(attendance).AttendanceMemberId);
+            }
         }
 
         [Fact]
