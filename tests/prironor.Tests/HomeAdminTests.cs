@@ -419,6 +419,62 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_TheDateAndAutoLoginEditorsEnableSaveAndTheirChoiceIsStored()
+        {
+            var autoProfile = _f.DataSvc.Get<LoginDto>().AutoProfileName;
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var save = Find<SaveCloseUserControl>(view).btnSave;
+                    void Choose(string preference, string listName, Func<string, bool> item)
+                    {
+                        tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == preference);
+                        var list = FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == listName);
+                        list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => item(list.GetItemText(list.Items[i])));
+                        Assert.True(save.Enabled, preference + "\n" + string.Join("\n", _f.Shown));
+                        save.PerformClick();
+                    }
+                    Choose("New end date after a dues posting", "ddOption", t => t == "Add a number of months to the End Date");
+                    Choose("Default start date", "ddOption", t => t == "Current Date");
+                    Choose("Default end date", "ddOption", t => t == "Add a number of months to the Start Date");
+                    Choose("Log in automatically", "ddDatabase", t => t.Contains(MariaDbFixture.DatabaseFolder));
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("ADD0|B NOW ADD0", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (605, 902, 903)"));
+                Assert.Equal(MariaDbFixture.DatabaseFolder, _f.DataSvc.Get<LoginDto>().AutoProfileName);
+            }
+            finally
+            {
+                SetPreference(Preference.PmtDefaultEndDate, null);
+                SetPreference(Preference.DefaultStartDate, null);
+                SetPreference(Preference.DefaultEndDate, null);
+                var login = _f.DataSvc.Get<LoginDto>();
+                login.AutoProfileName = autoProfile;
+                _f.DataSvc.Update(login);
+            }
+        }
+
+        [Fact]
+        public void Preferences_AnUnsetTextPreferenceIsNoChangeToSave()
+        {
+            SetPreference(Preference.ReportTagLine, null);
+            SetPreference(Preference.ReportReturnAddr, null);
+            SetPreference(Preference.DefaultBrowser, null);
+            WhileOpen<ViewBase>(view =>
+            {
+                var tree = Find<RadTreeView>(view);
+                foreach (var name in new[] { "Tag line", "Return address", "Web browser", "Member id prefix" })
+                {
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == name);
+                    Assert.Equal(name, tree.SelectedNode.Text);
+                }
+                Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
+            }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+        }
+
+        [Fact]
         public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
         {
             var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };

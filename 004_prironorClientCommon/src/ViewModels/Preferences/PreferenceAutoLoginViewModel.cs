@@ -140,7 +140,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
         
         private void SendDirtyMessage(bool isDirty)
         {
-            Messenger.Default.Send(new PreferenceModifiedMessage(PreferenceDisplayType.NotSet, isDirty));
+            // Reports its changes as the Custom display type (an editor of its own), the type the
+            // Preferences window shows it under, so that its changes enable Save there.
+            Messenger.Default.Send(new PreferenceModifiedMessage(PreferenceDisplayType.Custom, isDirty));
         }
 
         private void SetListSelections()

@@ -40,7 +40,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
           : base(svcPkg)
         {
             _preferenceSettings = preferenceSettings;
-            _currentDisplayTypeEnum = PreferenceDisplayType.UndefinedOrDirty;
+            // Reports its changes as the Custom display type (an editor of its own), the type the
+            // Preferences window shows it under, so that its changes enable Save there.
+            _currentDisplayTypeEnum = PreferenceDisplayType.Custom;
         }
 
         #endregion constructor
@@ -241,7 +243,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
         private void SetListSelections()
         {
-            var value = UserPreference.PreferenceValue;
+            // A value never set reads as "NA" (Leave Blank), as the suggested end date reads it.
+            var value = UserPreference.PreferenceValue ?? "NA";
             if (value == "NA")
             {
                 SelectedOption = DropDownSvc.GetComboBoxStringListRecordOrDefault("NA", OptionList);

@@ -39,7 +39,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
           : base(svcPkg)
         {
             _preferenceSettings = preferenceSettings;
-            _currentDisplayTypeEnum = PreferenceDisplayType.UndefinedOrDirty;
+            // Reports its changes as the Custom display type (an editor of its own), the type the
+            // Preferences window shows it under, so that its changes enable Save there.
+            _currentDisplayTypeEnum = PreferenceDisplayType.Custom;
         }
 
         #endregion constructor
@@ -213,7 +215,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
         private void SetListSelections()
         {
-            var value = UserPreference.PreferenceValue;
+            // A value never set reads as "NA" (Leave Blank), as the suggested end date reads it.
+            var value = UserPreference.PreferenceValue ?? "NA";
             // For "NOW" and "NA", the stored value is itself the option key in the list.
             if (value == "NOW" || value == "NA")
             {

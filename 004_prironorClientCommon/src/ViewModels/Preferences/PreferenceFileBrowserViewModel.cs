@@ -74,6 +74,10 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 if (preferenceValue != Preference.None)
                 {
                     UserPreference = DataSvc.GetPreference(preferenceValue);
+                    // A file never set is read as the empty text its box shows (binding the box
+                    // would write that text back), so that opening the editor is no change to save.
+                    UserPreference.PreferenceValue = UserPreference.PreferenceValue ?? string.Empty;
+                    UserPreference.SetClean();
                     // The deep clone is the snapshot CancelChanges restores, so it must be taken
                     // before any edit reaches UserPreference.
                     _originalUserPreference = UserPreference.DeepClone();

@@ -27,8 +27,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
         private readonly PreferenceDto _preferenceSettings;
         
         /// <summary>
-        /// Always NotSet here, so dirty messages from this screen carry NotSet as their display
-        /// type.
+        /// Always Custom here (an editor of its own), the type the Preferences window shows it
+        /// under, so that dirty messages from this screen enable Save there.
         /// </summary>
         private readonly PreferenceDisplayType _currentDisplayTypeEnum;
 
@@ -53,7 +53,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             : base(svcPkg)
         {
             _preferenceSettings = preferenceSettings;
-            _currentDisplayTypeEnum = PreferenceDisplayType.NotSet;
+            _currentDisplayTypeEnum = PreferenceDisplayType.Custom;
         }
 
         #endregion

@@ -94,6 +94,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
                         if (optionsResult.IsError) return optionsResult;
                     }
 
+                    // A value never set is read as the empty text its box shows (binding the box
+                    // would write that text back), so that opening the editor is no change to save.
+                    UserPreference.PreferenceValue = UserPreference.PreferenceValue ?? string.Empty;
                     // The preference is marked clean and cloned after options and selection are
                     // set, so loading never counts as an edit and Cancel restores the loaded
                     // state.
