@@ -457,6 +457,44 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_TheDefaultDateEditorsShowTheDayMonthListsAndTheMonthCountTheirOptionAsksFor()
+        {
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var save = Find<SaveCloseUserControl>(view).btnSave;
+                    void Choose(string listName, string item)
+                    {
+                        var list = FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == listName);
+                        list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => list.GetItemText(list.Items[i]) == item);
+                    }
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Default start date");
+                    Choose("ddOption", "Specific Day and Month");
+                    Choose("ddDay", "15");
+                    Choose("ddMonth", "March");
+                    save.PerformClick();
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Default end date");
+                    Choose("ddOption", "Add a number of months to the Start Date");
+                    var count = FindAll<MtSpinControl>(view).Single(c => c.Visible);
+                    count.Value = 14;
+                    // The number shows beside the up-down buttons, not under them.
+                    var number = count.Controls.OfType<TextBox>().Single();
+                    Assert.True(number.Right <= count.Controls.Cast<Control>().Single(c => c != number).Left);
+                    save.PerformClick();
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("DDMM1503 ADD14", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (902, 903)"));
+            }
+            finally
+            {
+                SetPreference(Preference.DefaultStartDate, null);
+                SetPreference(Preference.DefaultEndDate, null);
+            }
+        }
+
+        [Fact]
         public void Preferences_AnUnsetTextPreferenceIsNoChangeToSave()
         {
             SetPreference(Preference.ReportTagLine, null);

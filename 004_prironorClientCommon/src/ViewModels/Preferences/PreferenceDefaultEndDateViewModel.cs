@@ -84,6 +84,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 if (!SetValue(ref _selectedOption, value)) return;
                 IsDayMonthChoiceVisible = value?.DataValue == "DDMM";
                 IsMonthCountVisible = value?.DataValue == "ADD";
+                RaisePropertyChanged(nameof(IsDayMonthChoiceVisible));
+                RaisePropertyChanged(nameof(IsMonthCountVisible));
                 // While loading, the setters must not write back into the preference. Writing back
                 // then would mark the freshly loaded preference as changed.
                 if (IsInitializing) return;

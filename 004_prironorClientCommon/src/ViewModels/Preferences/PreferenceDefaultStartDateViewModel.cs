@@ -73,6 +73,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             {
                 if (!SetValue(ref _selectedOption, value)) return;
                 IsDayMonthChoiceVisible = value?.DataValue == "DDMM";
+                RaisePropertyChanged(nameof(IsDayMonthChoiceVisible));
                 // During initialization the selection only updates the screen and does not touch
                 // the stored value.
                 if (IsInitializing) return;
