@@ -362,6 +362,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActivityPostings_SelectingAPaymentLeavesTheRecordUnchanged()
+        {
+            var activity = Activity(Unique("Tai chi"));
+            var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
+            var payment = PostingType(Unique("Tai chi pay"));
+            payment.IsGenerateReceipt = true;
+            Assert.True(_f.DataSvc.Update(payment).IsOk);
+            // A fee, and a payment with its receipt number and no receipt book, their texts as the tab's editor saves them.
+            foreach (var (type, amount, receipt) in new[] { (fee.PostingTypeId, -15m, (int?)null), (payment.PostingTypeId, 20m, 1) })
+                Assert.True(_f.DataSvc.Update(new ActivityPostingDto { ActivityId = activity.ActivityId, PostingTypeId = type, Amount = amount, ReceiptNumber = receipt, CheckNumber = "", Comments = "", PrivateComments = "",
+                    PaymentMethodId = 1, PrintReceiptCode = "N", DatePosted = DateTime.Now, DateRecognized = DateTime.Now, UpdatedDate = DateTime.Now }).IsOk);
+
+            // The record's Income tab: clicking the payment's row only shows it.
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.ActivityPostings);
+                Find<MtGrid>(tab).Rows.Single(r => ((ActivityPostingDto)r.DataBoundItem).ReceiptNumber == 1).IsCurrent = true;
+                var shown = ((ActivityAttendancePostingsChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel()).RecordToEdit;
+                Assert.Equal((20m, false), (shown.Amount, shown.IsDirty));
+                Assert.Equal("Close", Find<SaveCloseUserControl>(view).btnCancel.Text);
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+        }
+
+        [Fact]
         public void FrontDesk_FindsAMemberByLastNameAndId_ChecksThemInAndOut_AndSummarizes()
         {
             var activity = Activity(Unique("Gym"));

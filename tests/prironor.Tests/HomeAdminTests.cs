@@ -223,10 +223,6 @@ namespace prironor.Tests
                 var save = Find<SaveCloseUserControl>(view).btnSave;
 
                 list.AddRecord();
-                save.PerformClick();
-                Assert.True(editor.IsEditMode, "saved with an empty name");
-                Assert.Contains("Please enter a value.", ValidationErrors((MtUserControlBase)Shown<IListMaintChildUserControl>(view)));
-
                 editor.RecordToEdit.OccupationName = name;
                 save.PerformClick();
                 Assert.False(editor.IsEditMode, string.Join("\n", _f.Shown));
@@ -234,6 +230,11 @@ namespace prironor.Tests
 
                 list.ListSelectionChanged(new System.Collections.Generic.List<IDto> { saved });
                 list.EditRecord();
+                editor.RecordToEdit.OccupationName = "";
+                save.PerformClick();
+                Assert.True(editor.IsEditMode, "saved with an empty name");
+                Assert.Contains("Please enter a value.", ValidationErrors((MtUserControlBase)Shown<IListMaintChildUserControl>(view)));
+
                 editor.RecordToEdit.OccupationName = name + " RN";
                 save.PerformClick();
                 Assert.Equal(name + " RN", _f.Sql($"SELECT occupation_name FROM {MariaDbFixture.DatabaseFolder}.lst_occupation WHERE id = {saved.OccupationId}"));
