@@ -123,12 +123,14 @@ namespace prironor.Tests
             };
             var specific = Settings(1, 1, payment.PostingTypeId, 50m);
             specific.IsMarkForPrinting = true;
+            // Made in posting order: each takes its posted date (to the second) when it is made.
+            var minimum = Settings(1, 2, charge.PostingTypeId, null);
             var statusDues = Settings(1, 4, charge.PostingTypeId, null);
             statusDues.StatusSourceId = 2;
             statusDues.StatusId = gold;
             statusDues.IsUpdateStatus = true;
             statusDues.NewEndDate = new DateTime(2030, 12, 31);
-            foreach (var settings in new[] { specific, Settings(1, 2, charge.PostingTypeId, null), statusDues, Settings(2, 1, 0, null) })
+            foreach (var settings in new[] { specific, minimum, statusDues, Settings(2, 1, 0, null) })
             {
                 Save(settings);
             }
