@@ -321,9 +321,7 @@ namespace prironor.Tests
         {
             var activity = Activity(Unique("Dance"));
             var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
-            var payment = PostingType(Unique("Dance pay"));
-            payment.IsGenerateReceipt = true;
-            Assert.True(_f.DataSvc.Update(payment).IsOk);
+            var payment = PostingType(Unique("Dance pay"), true);
             var kim = Member("Kim", Unique("Lee"));
             var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = kim.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
             Assert.True(_f.DataSvc.Update(attendance).IsOk);
@@ -366,9 +364,7 @@ namespace prironor.Tests
         {
             var activity = Activity(Unique("Tai chi"));
             var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
-            var payment = PostingType(Unique("Tai chi pay"));
-            payment.IsGenerateReceipt = true;
-            Assert.True(_f.DataSvc.Update(payment).IsOk);
+            var payment = PostingType(Unique("Tai chi pay"), true);
             // A fee, and a payment with its receipt number and no receipt book, their texts as the tab's editor saves them.
             foreach (var (type, amount, receipt) in new[] { (fee.PostingTypeId, -15m, (int?)null), (payment.PostingTypeId, 20m, 1) })
                 Assert.True(_f.DataSvc.Update(new ActivityPostingDto { ActivityId = activity.ActivityId, PostingTypeId = type, Amount = amount, ReceiptNumber = receipt, CheckNumber = "", Comments = "", PrivateComments = "",
@@ -493,9 +489,9 @@ namespace prironor.Tests
             return member;
         }
 
-        private PostingTypeListDto PostingType(string name)
+        private PostingTypeListDto PostingType(string name, bool isGenerateReceipt = false)
         {
-            var type = new PostingTypeListDto { PostingTypeName = name, DebitCreditType = "C", AvailabilityId = (int)PostingAvailabilityType.Activities, DefaultAmount = 15m, IsActive = true, UpdatedDateTime = DateTime.Now };
+            var type = new PostingTypeListDto { PostingTypeName = name, DebitCreditType = "C", AvailabilityId = (int)PostingAvailabilityType.Activities, DefaultAmount = 15m, IsActive = true, IsGenerateReceipt = isGenerateReceipt, UpdatedDateTime = DateTime.Now };
             Assert.True(_f.DataSvc.Update(type).IsOk);
             return type;
         }
