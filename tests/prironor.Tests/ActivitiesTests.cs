@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using prironor.Client.Activities.Services;
 using prironor.Client.Activities.UserControls;
@@ -357,6 +360,52 @@ namespace prironor.Tests
             Assert.Equal(5m, _f.DataSvc.GetCollection<MemberAttendanceDto>(_f.DataSvc.CurrentUserId, kim.MemberId).Single().PostingBalance);
             var summary = _f.Init(new FrontDeskActivitySummaryViewModel(_f.SvcPkg, activity.ActivityId)).SummaryDto;
             Assert.Equal((20m, -15m, 5m), (summary.CreditBalance, summary.DebitBalance, summary.Total));
+        }
+
+        [Fact]
+        public void AttendeePostings_PrintOnSavePrintsThePaymentsReceipt_AndATypeWithoutReceiptsSaysSo()
+        {
+            var activity = Activity(Unique("Yoga"));
+            var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
+            var payment = PostingType(Unique("Yoga pay"), true);
+            var kim = Member("Kim", Unique("Ray"));
+            var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = kim.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(attendance).IsOk);
+            var record = new WorkspaceListDto { RecordId = kim.MemberId, SearchName = kim.LastName };
+            var file = Path.Combine(_f.Db.RootDirectory, "attendee-receipt.pdf");
+            // Printer Setup: a file, told to the report factory that prints the receipts.
+            MefService.GetExportedValue<IReportFactory>();
+            Messenger.Default.Send(new PrinterSettingsChangedMessage(new PrinterSettings { PrintToFile = true, PrintFileName = file }));
+
+            // The attendance > Postings...: a fee and a payment of 20, each with "Print on Save", then the member saved.
+            WhileOpen<WorkspaceRecordViewBase>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
+                Find<IListMaintParentUserControl>(tab).GetSourceViewModel().EditRecord();
+                var editor = (MemberActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                WhileOpen<ActivityAttendancePostingsMaintView>(dialog =>
+                {
+                    var postings = (ActivityAttendancePostingsChildViewModel)Find<IListMaintChildUserControl>(dialog).GetSourceViewModel();
+                    foreach (var type in new[] { fee, payment })
+                    {
+                        Find<IListMaintParentUserControl>(dialog).GetSourceViewModel().AddRecord();
+                        postings.SelectedPostingType = postings.PostingTypeList.Single(t => t.PostingTypeId == type.PostingTypeId);
+                        postings.SelectedPrintReceiptType = postings.PrintReceiptList.Single(p => p.DataValue == "P");
+                        postings.RecordToEdit.AmountEdit = 20m;
+                        Find<SaveCloseUserControl>(dialog).btnSave.PerformClick();
+                    }
+                    Find<SaveCloseUserControl>(dialog).btnCancel.PerformClick();
+                }, editor.ManageAttendancePostings);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+            Messenger.Default.Send(new PrinterSettingsChangedMessage(null));
+
+            var saved = _f.DataSvc.GetCollection<ActivityPostingDto>(activity.ActivityId, attendance.AttendanceId);
+            Assert.Equal(new[] { "N", "N" }, saved.Select(p => p.PrintReceiptCode));
+            Assert.Equal(new[] { "The Posting Type on this record does not allow receipts." }, _f.Shown);
+            var printed = Encoding.GetEncoding("iso-8859-1").GetString(File.ReadAllBytes(file));
+            Assert.Contains($"Receipt No. {saved.Single(p => p.PostingTypeId == payment.PostingTypeId).ReceiptNumber}", printed);
+            Assert.Contains($"Received from: {kim.LastName}, Kim", printed);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using prironor.Client.Members.ViewModels;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.UserControls;
 using prironor.Shared.Interfaces.ViewModels;
 using prironor.Shared.Results;
@@ -53,7 +54,7 @@ namespace prironor.Client.Members.UserControls
 
             _saveCloseButtons = (ISaveCloseButtonControl)args[1];
 
-            SourceVm = new MemberActivityAttendanceChildViewModel(VmSvcPkg, (IWorkspaceDataContainer)args[0]);
+            SourceVm = new MemberActivityAttendanceChildViewModel(VmSvcPkg, (IWorkspaceDataContainer)args[0], Mef.MefService.GetExportedValue<IRemoteReportService>());
 
             // The view model is initialized before the handler is attached, and an error returns
             // early with no handler or buttons set up.

@@ -1,6 +1,8 @@
 using AgileObjects.AgileMapper;
 using AgileObjects.AgileMapper.Extensions;
 using prironor.Client.Members.Services;
+using prironor.Enum;
+using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Activities;
 using prironor.Shared.DTOs.General;
@@ -11,6 +13,8 @@ using prironor.Shared.Helpers;
 using prironor.Shared.Interfaces.Controls;
 using prironor.Shared.Interfaces.Dtos;
 using prironor.Shared.Interfaces.Exceptions;
+using prironor.Shared.Interfaces.Services;
+using prironor.Shared.Notifications;
 using prironor.Shared.Results;
 using System;
 using System.ComponentModel;
@@ -60,13 +64,16 @@ namespace prironor.Client.Members.ViewModels
         string _startDateToolTip;
         string _endDateToolTip;
 
+        readonly IRemoteReportService _reportSvc;
+
         #endregion
 
         #region Constructors
 
-        public MemberActivityAttendanceChildViewModel(VmServicePkg svcPkg, IWorkspaceDataContainer memberData) : base(svcPkg)
+        public MemberActivityAttendanceChildViewModel(VmServicePkg svcPkg, IWorkspaceDataContainer memberData, IRemoteReportService reportSvc) : base(svcPkg)
         {
             MemberData = memberData as MemberDataContainer;
+            _reportSvc = reportSvc;
         }
 
         #endregion
@@ -559,6 +566,12 @@ namespace prironor.Client.Members.ViewModels
                 posting.ActivityId = RecordToEdit.AttendanceActivityId;
                 posting.AttendanceId = RecordToEdit.AttendanceId;
 
+                // "P" asks for a receipt once the posting is saved; the posting is stored with "N",
+                // as the activity's postings store it.
+                var printReceipt = !posting.IsDeleted && posting.PrintReceiptCode == "P";
+                if (printReceipt)
+                    posting.PrintReceiptCode = "N";
+
                 var result = posting.IsDeleted ? DataSvc.Delete(posting) : DataSvc.Update(posting);
                 if (result.IsError)
                 {
@@ -567,6 +580,11 @@ namespace prironor.Client.Members.ViewModels
 
                     return false;
                 }
+
+                if (printReceipt && posting.IsReceiptAllowedForPostingType)
+                    _reportSvc.PrintReceiptReport(RemoteSystemReportEnum.ActivityReceiptReport, posting.PostingId);
+                else if (printReceipt)
+                    Messenger.Default.Send(new NotificationOkMessage("The Posting Type on this record does not allow receipts."));
             }
 
             return true;
