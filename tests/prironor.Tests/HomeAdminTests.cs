@@ -496,6 +496,39 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_CancelAfterASavePutsBackTheSavedValue_AndTheNextSaveUpdatesItsRow()
+        {
+            // A preference never saved before has no row of its own yet.
+            _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 903");
+            _f.DataSvc.RefreshAllPreferences();
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var buttons = Find<SaveCloseUserControl>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Default end date");
+                    var option = FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == "ddOption");
+                    option.SelectedIndex = Enumerable.Range(0, option.Items.Count).First(i => option.GetItemText(option.Items[i]) == "Add a number of months to the Start Date");
+                    buttons.btnSave.PerformClick();
+                    var count = FindAll<MtSpinControl>(view).Single(c => c.Visible);
+                    count.Value = 12;
+                    buttons.btnCancel.PerformClick();
+                    Assert.Equal(0, count.Value);
+                    Assert.Equal("ADD0", _f.DataSvc.GetPreference(Preference.DefaultEndDate).PreferenceValue);
+                    count.Value = 12;
+                    buttons.btnSave.PerformClick();
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("ADD12", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 903"));
+            }
+            finally
+            {
+                SetPreference(Preference.DefaultEndDate, null);
+            }
+        }
+
+        [Fact]
         public void Preferences_AnUnsetTextPreferenceIsNoChangeToSave()
         {
             SetPreference(Preference.ReportTagLine, null);

@@ -243,6 +243,45 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void AddressDateRange_TheRangeAddedAfterASaveRefusedForAGap_IsSavedWithTheAddress()
+        {
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                using (var tab = OpenTab())
+                {
+                    void AddRanges(Form view, params string[] days) => WhileOpen<Form>(ranges =>
+                    {
+                        for (var i = 0; i < days.Length; i += 2)
+                        {
+                            Find<Button>(ranges, "pbAdd").PerformClick();
+                            Pick(Find<ComboBox>(ranges, "ddFromDay"), days[i]);
+                            Pick(Find<ComboBox>(ranges, "ddToDay"), days[i + 1]);
+                            Find<Button>(ranges, "btnSave").PerformClick();
+                        }
+                    }, () => Find<Button>(view, "btnEditDateRange").PerformClick(), "AddressDateRangeMaintView");
+                    WhileOpen<MemberRecordView>(view =>
+                    {
+                        DataOf(view).GeneralData.FirstName = "Sam";
+                        DataOf(view).GeneralData.LastName = "Gap";
+                        AddRanges(view, "January 1", "May 31", "June 1", "August 31");
+                        Save(view);
+                        Assert.Contains(_f.Shown, m => m.StartsWith("September 1 does not fall into any date range"));
+                        AddRanges(view, "September 1", "December 31");
+                        Save(view);
+                    }, tab.Vm.AddRecord);
+                    tab.Select(int.Parse(_f.Sql($"SELECT id FROM {Db}.members WHERE lname = 'Gap'")));
+                    WhileOpen<MemberRecordView>(view => Assert.Equal("Jan 1 - May 31, Jun 1 - Aug 31, Sep 1 - Dec 31", Find<TextBox>(view, "tbDateRangeDisplay").Text), tab.Vm.EditSelectedRecord);
+                }
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+        }
+
+        [Fact]
         public void RecordTabs_OpenFromTheirButtons_AndTheGroupsTabSavesAMembership()
         {
             var member = AddMember("Tab", "Walker");

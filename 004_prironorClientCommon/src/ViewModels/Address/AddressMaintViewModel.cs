@@ -417,6 +417,9 @@ namespace prironor.Client.Common.ViewModels.Address
             // refreshing afterwards.
             ViewSvc.OpenDialogWithParm("AddressDateRangeMaintView", dataToSend, ParentForm);
 
+            // A changed range is told as a change of the address even when the address was dirty
+            // already (a new one is, before its record window listens), so that Save writes it.
+            if (student.AddressDateRanges?.Any(p => p.IsDirty || p.IsDeleted) == true) OnAddressDirtyChanged?.Invoke(student, true);
             RefreshAddressDateRangeText();
         }
 

@@ -122,6 +122,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 return false;
             }
             
+            _originalLoginData = Mapper.DeepClone(LoginData);
             SendDirtyMessage(false);
 
             return true;

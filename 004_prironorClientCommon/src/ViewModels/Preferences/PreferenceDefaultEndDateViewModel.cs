@@ -201,6 +201,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             }
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference),UserPreference.PreferenceId);
+            _originalUserPreference = Mapper.DeepClone(UserPreference);
             SendDirtyMessage(false);
             return true;
         }
@@ -210,6 +211,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
             // The snapshot is mapped over the existing object instead of replacing it. This keeps
             // the dirty-change subscription and the bindings attached to the same instance.
             _originalUserPreference.Map().Over(UserPreference);
+            // The lists show the value put back.
+            SetListSelections();
             SendDirtyMessage(false);
         }
 

@@ -174,6 +174,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             }
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference),UserPreference.PreferenceId);
+            _originalUserPreference = Mapper.DeepClone(UserPreference);
             SendDirtyMessage(false);
             return true;
         }
@@ -183,6 +184,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
             // The snapshot is copied over the same instance, so the existing event hookup and
             // bindings still apply.
             _originalUserPreference.Map().Over(UserPreference);
+            // The lists show the value put back.
+            SetListSelections();
             SendDirtyMessage(false);
         }
 

@@ -102,6 +102,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             // The saved message is sent with the preference id as its token, so only receivers
             // registered for that id get it.
             Messenger.Default.Send<PreferenceSavedMessage>(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
+            _originalUserPreference = UserPreference.DeepClone();
             SendDirtyMessage(false);
             return true;
         }

@@ -189,6 +189,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             }
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
+            _originalUserPreference = UserPreference.DeepClone();
             SendDirtyMessage(false);
             return true;
         }

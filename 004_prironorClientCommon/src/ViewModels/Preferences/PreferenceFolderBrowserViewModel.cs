@@ -112,6 +112,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             }
             
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
+            _originalUserPreference = Mapper.DeepClone(UserPreference);
             SendDirtyMessage(false);
 
             return true;

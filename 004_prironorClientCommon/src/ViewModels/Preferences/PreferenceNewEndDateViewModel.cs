@@ -298,6 +298,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             // The message is sent with PreferenceId as the token, so only listeners registered for
             // that preference receive it.
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
+            _originalUserPreference = Mapper.DeepClone(UserPreference);
             SendDirtyMessage(false);
 
             return true;

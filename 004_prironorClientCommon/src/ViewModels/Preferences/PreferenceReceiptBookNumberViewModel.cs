@@ -146,6 +146,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
                     return false;
                 }
             }
+            _originalUserPreference = Mapper.DeepClone(UserPreference);
+            _origReceiptNumberData = Mapper.DeepClone(ReceiptNumberData);
             SendDirtyMessage(false);
 
             return true;

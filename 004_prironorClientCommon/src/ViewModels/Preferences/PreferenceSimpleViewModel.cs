@@ -134,6 +134,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
             if(UserPreference.PreferenceId == (int)Preference.AutoSave)
                 Messenger.Default.Send(new PreferenceAutoSaveChangedMessage(UserPreference.BoolValueDisplay));
 
+            // What was saved (with the row id a first save gives) is what Cancel puts back from now on.
+            _originalUserPreference = UserPreference.DeepClone();
             SendDirtyMessage(false);
 
             return true;

@@ -191,6 +191,9 @@ namespace prironor.Client.Common.ViewModels.Preferences
             // message.
             Messenger.Default.Send(new PreferenceSavedMessage(DaysUserPreference), DaysUserPreference.PreferenceId);
 
+            _originalDaysUserPreference = DaysUserPreference.DeepClone();
+            _originalAutoUpdateUserPreference = AutoUpdateUserPreference.DeepClone();
+            _originalMinorBuildsUserPreference = MinorBuildsUserPreference.DeepClone();
             SendDirtyMessage(false);
             return true;
         }
