@@ -441,6 +441,11 @@ namespace prironor.Tests
                     Choose("Default start date", "ddOption", t => t == "Current Date");
                     Choose("Default end date", "ddOption", t => t == "Add a number of months to the Start Date");
                     Choose("Log in automatically", "ddDatabase", t => t.Contains(MariaDbFixture.DatabaseFolder));
+                    // Cancel after the Save shows the saved profile again.
+                    var database = FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == "ddDatabase");
+                    database.SelectedIndex = 0;
+                    Find<SaveCloseUserControl>(view).btnCancel.PerformClick();
+                    Assert.Contains(MariaDbFixture.DatabaseFolder, database.Text);
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
                 Assert.Equal("ADD0|B NOW ADD0", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (605, 902, 903)"));

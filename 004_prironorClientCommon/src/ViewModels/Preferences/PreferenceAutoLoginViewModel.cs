@@ -130,7 +130,11 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
         public void CancelChanges()
         {
+            // The list shown (with its "(None)" entry) stays, and shows the profile put back.
+            var profiles = LoginData.DatabaseProfiles;
             Mapper.Map(_originalLoginData).Over(LoginData);
+            LoginData.DatabaseProfiles = profiles;
+            SetListSelections();
             SendDirtyMessage(false);
         }
 
