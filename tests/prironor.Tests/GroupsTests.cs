@@ -229,6 +229,41 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Membership_TheMemberPickerKeepsOneRowOnACtrlClick_AndUsesThatMember()
+        {
+            var group = NewGroup("Pick");
+            var last = "Pick" + group.GroupId;
+            foreach (var first in new[] { "Ann", "Bob" }) Save(new MemberDto { FirstName = first, LastName = last, StatusId = 1, StartDate = DateTime.Today });
+
+            WhileOpenGroup(group, view =>
+            {
+                var editor = (GroupMembershipChildViewModel)AddRow(view, TabSectionEnum.GroupMembership);
+                var clicked = 0;
+                WhileOpen<Form>(search =>
+                {
+                    Find<MtTextBoxControl>(search, "tbLastName").Text = last;
+                    Find<MtButton>(search, "btnSearch").PerformClick();
+                    // A Ctrl+click on the row not selected, with Ctrl down as the X keyboard reports it.
+                    var grid = Find<MtGrid>(search);
+                    var row = grid.Rows.Single(r => !r.IsSelected);
+                    clicked = ((MemberQuickSearchResultDto)row.DataBoundItem).RecordId;
+                    var keys = (byte[])typeof(Form).Assembly.GetType("System.Windows.Forms.X11Keyboard").GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+                    var at = grid.InnerGrid.GetRowDisplayRectangle(row.Index, true);
+                    keys[(int)Keys.ControlKey] = 0x80;
+                    foreach (var press in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.InnerGrid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 5, at.Y + at.Height / 2, 0) });
+                    keys[(int)Keys.ControlKey] = 0;
+                    Assert.Equal(new[] { clicked }, grid.SelectedRows.Select(r => ((MemberQuickSearchResultDto)r.DataBoundItem).RecordId));
+                    Find<MtButton>(search, "btnUseSelected").PerformClick();
+                }, () => Find<MemberQuickSelectButton>(view).PerformClick());
+                Assert.Equal(clicked, editor.RecordToEdit.MemberId);
+            });
+            // The unregistered edition counts every member: the two go again, as later tests add theirs.
+            Db($"DELETE FROM {{db}}.members WHERE lname = '{last}'");
+        }
+
+        [Fact]
         public void PostToManyGroups_PostsToEachSelectedGroup_AndDeletePostingsTakesThemOff()
         {
             var choir = NewGroup("Post Choir");

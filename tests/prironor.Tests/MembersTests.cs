@@ -127,6 +127,31 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Add_ABirthdateTypedIntoTheEmptyBox_IsSavedAndShownOnReopening()
+        {
+            using (var tab = OpenTab())
+            {
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    DataOf(view).GeneralData.FirstName = "Ada";
+                    DataOf(view).GeneralData.LastName = "Born";
+                    var box = Find<MtDateBox>(view, "dtBirthdate");
+                    Assert.Null(box.NullableValue);
+                    foreach (var key in "05171980")
+                    {
+                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+                    }
+                    Save(view);
+                }, tab.Vm.AddRecord);
+
+                Assert.Equal("1980-05-17", _f.Sql($"SELECT DATE_FORMAT(birthdate, '%Y-%m-%d') FROM {Db}.members WHERE lname = 'Born'"));
+                tab.Select(int.Parse(_f.Sql($"SELECT id FROM {Db}.members WHERE lname = 'Born'")));
+                WhileOpen<MemberRecordView>(view => Assert.Equal(new DateTime(1980, 5, 17), Find<MtDateBox>(view, "dtBirthdate").NullableValue?.Date), tab.Vm.EditSelectedRecord);
+            }
+        }
+
+        [Fact]
         public void AddAndCopy_BeyondTheUnregisteredLimit_AreRefusedWithTheLicenceNotice()
         {
             for (var i = 0; i < LicenseDto.MaxUnregisteredRecords; i++)

@@ -523,6 +523,9 @@ namespace Telerik.WinControls.UI
             InnerGrid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             InnerGrid.MouseDown += (s, e) => OnMouseDown(e);
             InnerGrid.MouseUp += (s, e) => OnMouseUp(e);
+            // Mono's grid adds a Ctrl or Shift clicked row to the selection even where MultiSelect is
+            // false: the row clicked (made current) stays selected alone.
+            InnerGrid.MouseUp += (s, e) => { if (!MultiSelect && InnerGrid.SelectedRows.Count > 1) foreach (var row in InnerGrid.SelectedRows.Cast<DataGridViewRow>().ToList()) row.Selected = row == InnerGrid.CurrentRow; };
             InnerGrid.Click += (s, e) => OnClick(e);
             InnerGrid.DoubleClick += (s, e) => OnDoubleClick(e);
             InnerGrid.KeyDown += (s, e) => OnKeyDown(e);
