@@ -127,7 +127,7 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void Add_ABirthdateTypedIntoTheEmptyBox_IsSavedAndShownOnReopening()
+        public void Add_ABirthdateTypedIntoTheEmptyBox_IsSavedAndShownOnReopening_AndDeleteEmptiesIt()
         {
             using (var tab = OpenTab())
             {
@@ -147,7 +147,15 @@ namespace prironor.Tests
 
                 Assert.Equal("1980-05-17", _f.Sql($"SELECT DATE_FORMAT(birthdate, '%Y-%m-%d') FROM {Db}.members WHERE lname = 'Born'"));
                 tab.Select(int.Parse(_f.Sql($"SELECT id FROM {Db}.members WHERE lname = 'Born'")));
-                WhileOpen<MemberRecordView>(view => Assert.Equal(new DateTime(1980, 5, 17), Find<MtDateBox>(view, "dtBirthdate").NullableValue?.Date), tab.Vm.EditSelectedRecord);
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    var box = Find<MtDateBox>(view, "dtBirthdate");
+                    Assert.Equal(new DateTime(1980, 5, 17), box.NullableValue?.Date);
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
+                    Save(view);
+                }, tab.Vm.EditSelectedRecord);
+                // Delete empties the date, and the emptied date is saved.
+                Assert.Equal("1", _f.Sql($"SELECT birthdate IS NULL FROM {Db}.members WHERE lname = 'Born'"));
             }
         }
 

@@ -39,12 +39,12 @@ namespace prironor.Shared.Services
             {
                 // Only the property name is taken from the lambda. The binding itself is made
                 // against classDataSource, not against the object the lambda captures. A cleared
-                // control writes null to a property of a reference type, as the framework's binding
+                // control writes null to a property of a reference or nullable type, as the framework's binding
                 // does; Mono's would write DBNull, which such a property refuses. Mono also writes
                 // the control's value back while the binding is added ("" over a null text), so a
                 // record only shown counted as edited: the binding updates its source once added.
                 var binding = new Binding(controlProperty, classDataSource, propertyInfo.Name) { FormattingEnabled = allowFormatting, DataSourceUpdateMode = DataSourceUpdateMode.Never,
-                    DataSourceNullValue = propertyInfo.PropertyType.IsValueType ? DBNull.Value : null };
+                    DataSourceNullValue = propertyInfo.PropertyType.IsValueType && Nullable.GetUnderlyingType(propertyInfo.PropertyType) == null ? DBNull.Value : null };
                 control.DataBindings.Add(binding);
                 binding.DataSourceUpdateMode = updateMode;
                 ReadOnSourceChange(binding, classDataSource, propertyInfo.Name);
