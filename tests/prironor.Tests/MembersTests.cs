@@ -315,6 +315,29 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Edit_AMemberWithoutAnAddress_SavesTheStreetTyped()
+        {
+            var member = AddMember("Ada", "Lost");
+            // What the window fills in, as a member added by the program has it, so the record opens untouched.
+            _f.Sql($"UPDATE {Db}.members SET title = '', wkphcd = 2, othphcd = 3, reference_id = 1, occupation_id = 1, gender_id = 1 WHERE id = {member.MemberId}");
+            using (var tab = OpenTab())
+            {
+                tab.Select(member.MemberId);
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    var amc = Find<prironor.Client.Common.UserControls.Address.AddressMaintUserControl>(view, null);
+                    var g = ((prironor.Client.Common.ViewModels.Address.AddressMaintViewModel)amc.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(amc)).AddressRecord;
+                    Console.WriteLine("DIAG before " + DataOf(view).IsAnyDirty + " " + g.IsDirty + " " + string.Join(";", g.OriginalPropertyValues.Where(kv => !Equals(kv.Value, g.GetType().GetProperty(kv.Key).GetValue(g))).Select(kv => kv.Key + "=" + kv.Value + "->" + g.GetType().GetProperty(kv.Key).GetValue(g))));
+                    Find<TextBox>(view, "tbAddress").Text = "3 Pine Way";
+                    Console.WriteLine("DIAG after " + DataOf(view).IsAnyDirty);
+                    Save(view);
+                }, tab.Vm.EditSelectedRecord);
+            }
+
+            Assert.Equal("3 Pine Way", _f.Sql($"SELECT address FROM {Db}.sys_address WHERE record_id = {member.MemberId} AND workspace_type_id = 1"));
+        }
+
+        [Fact]
         public void RecordTabs_OpenFromTheirButtons_AndTheGroupsTabSavesAMembership()
         {
             var member = AddMember("Tab", "Walker");

@@ -286,6 +286,13 @@ namespace prironor.Client.Common.UserControls.Address
                 };
             }
 
+            // If there is no address page yet (just <New>), then make the initial address the current one, before
+            // its page is made, so that Cancel keeps it current.
+            if (this.AddressPages.Pages.Count <= 1)
+            {
+                newAddress.IsCurrentAddress = true;
+            }
+
             this.SourceVm.AddressList.Add(newAddress);
 
             var page = CreateAddressPage(newAddress);
@@ -296,16 +303,15 @@ namespace prironor.Client.Common.UserControls.Address
 
             this.AddressPages.Pages.Insert(0, page);
 
-            // If there are just two pages (<New> and first address), then make the initial address the current one.
-            if (this.AddressPages.Pages.Count <= 2)
-            {
-                newAddress.IsCurrentAddress = true;
-                isDirty = true;
-            }
-
+            // A blank address is made clean once its page is in place (Mono's bindings write "" over its empty texts
+            // then), as a loaded one is, so that the first change typed tells the record window.
             if (isDirty)
             {
                 newAddress.SetDirty();
+            }
+            else
+            {
+                newAddress.SetClean();
             }
 
             return true;

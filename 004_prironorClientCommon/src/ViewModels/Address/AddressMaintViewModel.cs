@@ -22,7 +22,7 @@ namespace prironor.Client.Common.ViewModels.Address
     {
         /// <summary>
         /// Snapshot of the address taken at initialize, after lists are set and the record marked
-        /// clean; CancelChanges and Cancel map it back over AddressRecord.
+        /// clean, and after each save; CancelChanges and Cancel map it back over AddressRecord.
         /// </summary>
         private AddressDto _originalAddressRecord;
         #region Private variables
@@ -401,6 +401,8 @@ namespace prironor.Client.Common.ViewModels.Address
                     return false;
                 }
             }
+            // Cancel now puts back the address as saved (with its id), so a new one is not written twice.
+            _originalAddressRecord = Mapper.DeepClone(AddressRecord);
             return true;
         }
 
@@ -417,9 +419,6 @@ namespace prironor.Client.Common.ViewModels.Address
             // refreshing afterwards.
             ViewSvc.OpenDialogWithParm("AddressDateRangeMaintView", dataToSend, ParentForm);
 
-            // A changed range is told as a change of the address even when the address was dirty
-            // already (a new one is, before its record window listens), so that Save writes it.
-            if (student.AddressDateRanges?.Any(p => p.IsDirty || p.IsDeleted) == true) OnAddressDirtyChanged?.Invoke(student, true);
             RefreshAddressDateRangeText();
         }
 
