@@ -363,6 +363,34 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void MemberAttendance_AddedWithTheActivityItShows_IsSavedBySave()
+        {
+            var activity = Activity(Unique("Pilates"));
+            var pia = Member("Pia", Unique("Payer"));
+            var first = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = pia.MemberId, AttendanceStatusId = 1, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(first).IsOk);
+            var record = new WorkspaceListDto { RecordId = pia.MemberId, SearchName = pia.LastName };
+
+            // Activities tab > Add: the activity it shows chosen in the activity list, then Save.
+            var chosen = 0;
+            WhileOpen<WorkspaceRecordViewBase>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
+                Find<IListMaintParentUserControl>(tab).GetSourceViewModel().AddRecord();
+                var editor = (MemberActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                var list = FindAll<MtComboBox>(tab).Single(c => c.Name == "ddActivity");
+                Assert.True(list.Enabled);
+                chosen = editor.SelectedActivity.ActivityId;
+                Select<ActivityListDto>(list, a => a.ActivityId == chosen);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+
+            var saved = _f.DataSvc.GetCollection<MemberAttendanceDto>(_f.DataSvc.CurrentUserId, pia.MemberId);
+            Assert.True(saved.Count == 2, string.Join("\n", _f.Shown));
+            Assert.Equal(chosen, saved.Single(a => a.AttendanceId != first.AttendanceId).AttendanceActivityId);
+        }
+
+        [Fact]
         public void AttendeePostings_PrintOnSavePrintsThePaymentsReceipt_AndATypeWithoutReceiptsSaysSo()
         {
             var activity = Activity(Unique("Yoga"));

@@ -247,6 +247,15 @@ namespace prironor.Client.Members.ViewModels
                 RecordToEditChanged();
             };
 
+            // An added attendance comes with its activity, status and role chosen, so it is a
+            // change for Save to write; and its activity is open to choose, a saved one's is not.
+            OnChildRecordEditModeChanged += (e, p) =>
+            {
+                RaisePropertyChanged(nameof(IsActivityEditable));
+                if (p.IsEditMode && IsNewRecord)
+                    RecordToEdit.SetDirty();
+            };
+
             RaisePropertyChanged(nameof(IsActivityEditable));
 
             return new Ok();
