@@ -338,6 +338,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Add_CancelAfterASave_KeepsTheSavedMember_AndTheNextSaveUpdatesIt()
+        {
+            string lastNameShown = null;
+            using (var tab = OpenTab())
+            {
+                WhileOpen<MemberRecordView>(view =>
+                {
+                    var data = DataOf(view);
+                    data.GeneralData.FirstName = "Cleo";
+                    data.GeneralData.LastName = "Twice";
+                    Save(view);
+                    data.GeneralData.Title = "Dr";
+                    Find<SaveCloseUserControl>(view, null).btnCancel.PerformClick();
+                    lastNameShown = Find<Control>(view, "tbLastName").Text;
+                    data.GeneralData.Title = "Prof";
+                    Save(view);
+                }, tab.Vm.AddRecord);
+            }
+
+            Assert.Equal("Twice", lastNameShown);
+            Assert.Equal("1 Cleo Twice Prof", _f.Sql($"SELECT CONCAT(COUNT(*), ' ', MAX(fname), ' ', MAX(lname), ' ', MAX(title)) FROM {Db}.members"));
+        }
+
+        [Fact]
         public void RecordTabs_OpenFromTheirButtons_AndTheGroupsTabSavesAMembership()
         {
             var member = AddMember("Tab", "Walker");

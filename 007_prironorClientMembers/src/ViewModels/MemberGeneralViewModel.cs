@@ -244,6 +244,8 @@ namespace prironor.Client.Members.ViewModels
                 WorkspaceRecord.ViewId = WorkspaceRecord.ViewId;
             }
 
+            // Cancel now puts back the member as saved (with its id), so a new one is not written twice.
+            _originalMemberDto = _memberDto.DeepClone();
             return true;
         }
 
