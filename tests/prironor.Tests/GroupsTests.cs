@@ -229,6 +229,28 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void MembersGroupsTab_AddedWithTheGroupItShows_IsSavedBySave()
+        {
+            NewGroup("Shown");
+            var member = AddMember("Gil", "Shown");
+
+            // Groups tab > Add: the group it shows chosen in the group list, then Save.
+            var chosen = 0;
+            WhileOpenMember(member, view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrGrp, MessageToken.MemberMaint);
+                FindI<IListMaintParentUserControl>(tab).GetSourceViewModel().AddRecord();
+                var list = Find<MtComboBox>(tab, "ddGroupName");
+                chosen = ((GroupNameListDto)list.SelectedItem).DataValueProperty;
+                list.SelectedIndex = list.Items.Cast<GroupNameListDto>().ToList().FindIndex(g => g.DataValueProperty == chosen);
+                SaveButton(view).PerformClick();
+            });
+
+            Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+            Assert.Equal(chosen, _f.DataSvc.GetCollection<MemberGroupRelDto>(member.MemberId).Single().ClubId);
+        }
+
+        [Fact]
         public void Membership_TheMemberPickerKeepsOneRowOnACtrlClick_AndUsesThatMember()
         {
             var group = NewGroup("Pick");

@@ -66,6 +66,13 @@ namespace prironor.Client.Members.ViewModels
                 RecordToEditChanged();
             };
 
+            // An added membership comes with its group chosen, so it is a change for Save to write.
+            OnChildRecordEditModeChanged += (e, p) =>
+            {
+                if (p.IsEditMode && IsNewRecord)
+                    RecordToEdit.SetDirty();
+            };
+
             return new Ok();
         }
 
