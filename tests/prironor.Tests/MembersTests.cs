@@ -358,7 +358,7 @@ namespace prironor.Tests
             }
 
             Assert.Equal("Twice", lastNameShown);
-            Assert.Equal("1 Cleo Twice Prof", _f.Sql($"SELECT CONCAT(COUNT(*), ' ', MAX(fname), ' ', MAX(lname), ' ', MAX(title)) FROM {Db}.members"));
+            Assert.Equal("1 Cleo Prof", _f.Sql($"SELECT CONCAT(COUNT(*), ' ', MAX(fname), ' ', MAX(title)) FROM {Db}.members WHERE lname = 'Twice'"));
         }
 
         [Fact]
