@@ -326,12 +326,10 @@ namespace prironor.Tests
             var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
             var payment = PostingType(Unique("Dance pay"), true);
             var kim = Member("Kim", Unique("Lee"));
-            var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = kim.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
-            Assert.True(_f.DataSvc.Update(attendance).IsOk);
-            var record = new WorkspaceListDto { RecordId = kim.MemberId, SearchName = kim.LastName };
+            var attendance = Attend(activity, kim);
 
             // Activities tab > the attendance > Edit > Postings...: an Activity Fee of 15 and a payment of 20.
-            WhileOpen<WorkspaceRecordViewBase>(view =>
+            WhileOpenMember(kim, view =>
             {
                 var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
                 Find<IListMaintParentUserControl>(tab).GetSourceViewModel().EditRecord();
@@ -350,7 +348,7 @@ namespace prironor.Tests
                 }, editor.ManageAttendancePostings);
                 Assert.Equal(5m, editor.PostingBalance);
                 Find<SaveCloseUserControl>(view).btnSave.PerformClick();
-            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+            });
 
             // Stored signed as the other posting forms store them (debits negative by default).
             var saved = _f.DataSvc.GetCollection<ActivityPostingDto>(activity.ActivityId, attendance.AttendanceId);
@@ -367,13 +365,11 @@ namespace prironor.Tests
         {
             var activity = Activity(Unique("Pilates"));
             var pia = Member("Pia", Unique("Payer"));
-            var first = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = pia.MemberId, AttendanceStatusId = 1, UpdatedDate = DateTime.Now };
-            Assert.True(_f.DataSvc.Update(first).IsOk);
-            var record = new WorkspaceListDto { RecordId = pia.MemberId, SearchName = pia.LastName };
+            var first = Attend(activity, pia);
 
             // Activities tab > Add: the activity it shows chosen in the activity list, then Save.
             var chosen = 0;
-            WhileOpen<WorkspaceRecordViewBase>(view =>
+            WhileOpenMember(pia, view =>
             {
                 var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
                 Find<IListMaintParentUserControl>(tab).GetSourceViewModel().AddRecord();
@@ -383,7 +379,7 @@ namespace prironor.Tests
                 chosen = editor.SelectedActivity.ActivityId;
                 Select<ActivityListDto>(list, a => a.ActivityId == chosen);
                 Find<SaveCloseUserControl>(view).btnSave.PerformClick();
-            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+            });
 
             var saved = _f.DataSvc.GetCollection<MemberAttendanceDto>(_f.DataSvc.CurrentUserId, pia.MemberId);
             Assert.True(saved.Count == 2, string.Join("\n", _f.Shown));
@@ -397,16 +393,14 @@ namespace prironor.Tests
             var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
             var payment = PostingType(Unique("Yoga pay"), true);
             var kim = Member("Kim", Unique("Ray"));
-            var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = kim.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
-            Assert.True(_f.DataSvc.Update(attendance).IsOk);
-            var record = new WorkspaceListDto { RecordId = kim.MemberId, SearchName = kim.LastName };
+            var attendance = Attend(activity, kim);
             var file = Path.Combine(_f.Db.RootDirectory, "attendee-receipt.pdf");
             // Printer Setup: a file, told to the report factory that prints the receipts.
             MefService.GetExportedValue<IReportFactory>();
             Messenger.Default.Send(new PrinterSettingsChangedMessage(new PrinterSettings { PrintToFile = true, PrintFileName = file }));
 
             // The attendance > Postings...: a fee and a payment of 20, each with "Print on Save", then the member saved.
-            WhileOpen<WorkspaceRecordViewBase>(view =>
+            WhileOpenMember(kim, view =>
             {
                 var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
                 Find<IListMaintParentUserControl>(tab).GetSourceViewModel().EditRecord();
@@ -425,7 +419,7 @@ namespace prironor.Tests
                     Find<SaveCloseUserControl>(dialog).btnCancel.PerformClick();
                 }, editor.ManageAttendancePostings);
                 Find<SaveCloseUserControl>(view).btnSave.PerformClick();
-            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+            });
             Messenger.Default.Send(new PrinterSettingsChangedMessage(null));
 
             var saved = _f.DataSvc.GetCollection<ActivityPostingDto>(activity.ActivityId, attendance.AttendanceId);
@@ -551,6 +545,21 @@ namespace prironor.Tests
         #region Helpers
 
         private static string Unique(string text) => text + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        /// <summary>The member's attendance at the activity, saved.</summary>
+        private ActivityAttendanceDto Attend(ActivityDto activity, MemberDto member)
+        {
+            var attendance = new ActivityAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceMemberId = member.MemberId, AttendanceStatusId = 1, AttendanceStartDate = DateTime.Now, UpdatedDate = DateTime.Now };
+            Assert.True(_f.DataSvc.Update(attendance).IsOk);
+            return attendance;
+        }
+
+        /// <summary>Runs the check in the member's record window, opened as the member list opens it.</summary>
+        private void WhileOpenMember(MemberDto member, Action<WorkspaceRecordViewBase> check)
+        {
+            var record = new WorkspaceListDto { RecordId = member.MemberId, SearchName = member.LastName };
+            WhileOpen(check, () => ViewSvc.OpenDialogWithParm(ExportKeys.GetEditMember(ApplicationService.IsReducedScreenHeight), new ViewDataEditDto<WorkspaceListDto>(record, new BindingList<WorkspaceListDto> { record }), null));
+        }
 
         private ActivityDto Activity(string name)
         {

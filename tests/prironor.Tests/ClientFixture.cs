@@ -93,6 +93,16 @@ namespace prironor.Tests
         public IResult Initialize(MtViewModelBase vm, params object[] args) => vm.Initialize(new Parent(), args);
 
         /// <summary>
+        /// Deletes every member as the program deletes one (sp_MEM_ModifyMember, mode 3).
+        /// </summary>
+        public void DeleteMembers()
+        {
+            var db = MariaDbFixture.DatabaseFolder;
+            foreach (var id in (Sql($"SELECT GROUP_CONCAT(id) FROM {db}.members") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                Sql($"CALL {db}.sp_MEM_ModifyMember(3, 1, {id}" + string.Concat(System.Linq.Enumerable.Repeat(", NULL", 31)) + ")");
+        }
+
+        /// <summary>
         /// Waits for a job that runs on; window messages are pumped meanwhile, as in the program.
         /// </summary>
         public static void WaitFor(Func<bool> done, int seconds = 90)

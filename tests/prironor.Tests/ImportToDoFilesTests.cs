@@ -59,8 +59,7 @@ namespace prironor.Tests
         public void ImportData_AddsTheGoodMemberRowAndRefusesTheBadOneWithItsReason()
         {
             // Unregistered, an import adds only as many members as the limit leaves: the members other tests left go first.
-            foreach (var id in (_f.Sql($"SELECT GROUP_CONCAT(id) FROM {Db}.members") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                _f.Sql($"CALL {Db}.sp_MEM_ModifyMember(3, 1, {id}" + string.Concat(Enumerable.Repeat(", NULL", 31)) + ")");
+            _f.DeleteMembers();
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             var file = Path.Combine(_f.Db.RootDirectory, "members" + tag + ".csv");
             File.WriteAllText(file, "First Name,Last Name,Birth Date,City\n" +

@@ -60,10 +60,7 @@ namespace prironor.Tests
         public void Dispose()
         {
             Messenger.Default.Unregister(this);
-            foreach (var id in (_f.Sql($"SELECT GROUP_CONCAT(id) FROM {Db}.members") ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                _f.Sql($"CALL {Db}.sp_MEM_ModifyMember(3, 1, {id}" + string.Concat(Enumerable.Repeat(", NULL", 31)) + ")");
-            }
+            _f.DeleteMembers();
             _f.Sql($"DELETE FROM {Db}.clubs WHERE clubname LIKE 'Members %'");
             _f.Sql($"DELETE FROM {Db}.e_activity WHERE act_name LIKE 'Members %'");
             _f.Sql($"DELETE FROM {Db}.lst_city WHERE city_name LIKE 'Members %'");
@@ -325,11 +322,9 @@ namespace prironor.Tests
                 tab.Select(member.MemberId);
                 WhileOpen<MemberRecordView>(view =>
                 {
-                    var amc = Find<prironor.Client.Common.UserControls.Address.AddressMaintUserControl>(view, null);
-                    var g = ((prironor.Client.Common.ViewModels.Address.AddressMaintViewModel)amc.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(amc)).AddressRecord;
-                    Console.WriteLine("DIAG before " + DataOf(view).IsAnyDirty + " " + g.IsDirty + " " + string.Join(";", g.OriginalPropertyValues.Where(kv => !Equals(kv.Value, g.GetType().GetProperty(kv.Key).GetValue(g))).Select(kv => kv.Key + "=" + kv.Value + "->" + g.GetType().GetProperty(kv.Key).GetValue(g))));
+                    // Untouched, the record stays at Close; the street typed is a change to save.
+                    Assert.False(DataOf(view).IsAnyDirty);
                     Find<TextBox>(view, "tbAddress").Text = "3 Pine Way";
-                    Console.WriteLine("DIAG after " + DataOf(view).IsAnyDirty);
                     Save(view);
                 }, tab.Vm.EditSelectedRecord);
             }
