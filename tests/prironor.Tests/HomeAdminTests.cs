@@ -552,6 +552,38 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_AnOptionPickedIsSavedInItsRowAndUsed_AndCancelShowsTheSavedOption()
+        {
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var buttons = Find<SaveCloseUserControl>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Name format");
+                    var list = FindAll<MtComboBox>(Shown<PreferenceComboBoxUserControl>(view)).Single();
+                    list.SelectedIndex = 1;
+                    Assert.Equal("Cancel", buttons.btnCancel.Text);
+                    buttons.btnSave.PerformClick();
+                    list.SelectedIndex = 0;
+                    buttons.btnCancel.PerformClick();
+                    Assert.Equal("First M. Last", list.Text);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Photo storage");
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Name format");
+                    Assert.Equal("First M. Last", list.Text);
+                    Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("2", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 915"));
+                Assert.Equal("John A Smith", MefService.GetExportedValue<INameHelper>().GetName(new MemberDto { FirstName = "John", MiddleName = "A", LastName = "Smith" }));
+            }
+            finally
+            {
+                SetPreference(Preference.MembersNameFormat, "1");
+            }
+        }
+
+        [Fact]
         public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
         {
             var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };

@@ -117,9 +117,6 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
         public bool SaveChanges()
         {
-            if (_currentDisplayTypeEnum == PreferenceDisplayType.OptionList)
-                UserPreference.PreferenceValue = UserPreference.SelectedOption.DataValue;
-
             var result = DataSvc.SetPreference(UserPreference);
             if (result.IsError)
             {

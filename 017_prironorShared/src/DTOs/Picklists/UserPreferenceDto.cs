@@ -56,13 +56,20 @@ namespace prironor.Shared.DTOs.Picklists
         }
 
         private PreferenceOptionDto _selectedOption;
+        /// <summary>
+        /// The option chosen from OptionList; choosing one stores its value as PreferenceValue, so
+        /// a pick is a change like any other edit.
+        /// </summary>
         [Browsable(false)]
         [XmlIgnore]
         [JsonIgnore]
         public PreferenceOptionDto SelectedOption
         {
             get => _selectedOption;
-            set => SetValue(ref _selectedOption, value);
+            set
+            {
+                if (SetValue(ref _selectedOption, value) && value != null) PreferenceValue = value.DataValue;
+            }
         }
     }
 }
