@@ -584,6 +584,32 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_CancelAfterAYesNoSaveShowsTheSavedValue()
+        {
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var buttons = Find<SaveCloseUserControl>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Save members automatically");
+                    var toggle = FindAll<MtToggle>(Shown<PreferenceToggleUserControl>(view)).Single();
+                    toggle.Value = true;
+                    buttons.btnSave.PerformClick();
+                    toggle.Value = false;
+                    buttons.btnCancel.PerformClick();
+                    Assert.True(toggle.Value);
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("Y", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 918"));
+            }
+            finally
+            {
+                SetPreference(Preference.MembersAutoSave, "N");
+            }
+        }
+
+        [Fact]
         public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
         {
             var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };

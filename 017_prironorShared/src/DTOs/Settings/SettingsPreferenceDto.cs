@@ -38,13 +38,17 @@ namespace prironor.Shared.DTOs.Settings
 
         private string _preferenceValue;
         /// <summary>
-        /// The value as stored, always text.
+        /// The value as stored, always text. A change is told for BoolValueDisplay too, which
+        /// reads it.
         /// </summary>
         [DbColumn("preference_value")]
         public string PreferenceValue
         {
             get => _preferenceValue;
-            set => SetValue(ref _preferenceValue, value);
+            set
+            {
+                if (SetValue(ref _preferenceValue, value)) RaisePropertyChanged(nameof(BoolValueDisplay));
+            }
         }
 
         #endregion Properties
@@ -74,11 +78,7 @@ namespace prironor.Shared.DTOs.Settings
         public bool BoolValueDisplay
         {
             get => PreferenceValue == "Y";
-            set
-            {
-                PreferenceValue = value ? "Y" : "N";
-                RaisePropertyChanged(nameof(BoolValueDisplay));
-            }
+            set => PreferenceValue = value ? "Y" : "N";
         }
 
         /// <summary>
