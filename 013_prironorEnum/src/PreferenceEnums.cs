@@ -303,7 +303,7 @@ namespace prironor.Enum
 		ExchangePhotos = DatabaseAllFileStorageOptions,
 		SaveWindowState = MiscSaveWindowState,
 		PrinterLogo = ReportDefaultLogo,
-		UpdateCheck = StartupAutoUpdate,
+		UpdateCheck = StartupUpdateCheckDays,
 
 		BackupLastDateAttempt = 416,
 		DoNotSaveViewStates = 1045,

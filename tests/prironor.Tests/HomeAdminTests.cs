@@ -610,6 +610,40 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_CheckForUpdatesStoresItsDaysAndSwitches_ShowsThemAgainAndTheLoginCheckReadsTheDays()
+        {
+            try
+            {
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    var node = Nodes(tree.Nodes).Single(n => n.Text == "Check for updates");
+                    tree.SelectedNode = node;
+                    var editor = Shown<PreferenceUpdateCheckUserControl>(view);
+                    FindAll<MtSpinControl>(editor).Single().Value = 3;
+                    FindAll<MtToggle>(editor).ForEach(t => t.Value = true);
+                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Update addresses at login");
+                    tree.SelectedNode = node;
+                    Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
+                    Assert.Equal(3, FindAll<MtSpinControl>(editor).Single().Value);
+                    Assert.All(FindAll<MtToggle>(editor), t => Assert.True(t.Value));
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+
+                Assert.Equal("3 Y Y", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (1303, 1305, 1306)"));
+                // Last checked three days ago: the login's check is due again.
+                SetPreference(Preference.AutoComputerLastChecked, DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
+                Assert.True(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());
+            }
+            finally
+            {
+                SetPreference(Preference.AutoComputerCheckDays, null);
+                SetPreference(Preference.AutoUpdateCheck, "N");
+                SetPreference(Preference.MinorBuildsCheck, null);
+            }
+        }
+
+        [Fact]
         public void LockedRecords_ListsARecordOpenForEditingAndReleasesIt()
         {
             var member = new MemberDto { FirstName = "Lou", LastName = Unique("Locke"), StatusId = 1, StartDate = DateTime.Today };

@@ -60,9 +60,11 @@ namespace prironor.Client.Common.UserControls.Preferences
 
         protected override IResult InitializeDataBindings()
         {
-            // Clears any earlier binding on the spinner so a second initialization does not stack
-            // a duplicate binding.
+            // Clears any earlier binding on the spinner and the switches so a second initialization
+            // does not stack a duplicate binding.
             BindingService.Remove(scDays);
+            BindingService.Remove(tgIncludeMinorBuilds);
+            BindingService.Remove(tgAutoUpdate);
             BindingService.Set(scDays, "Value", SourceVm, () => SourceVm.DaysValue,
                 DataSourceUpdateMode.OnPropertyChanged, true);
 
