@@ -112,6 +112,45 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActivityList_TakesASavedNewOrChangedActivityAtOnce()
+        {
+            var name = Unique("Lantern Walk");
+            // The Standard edition's record window.
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Standard;
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                var totals = list.Controls.Find("lblGridTotals", true).Single();
+                ClientFixture.WaitFor(() => totals.Text.StartsWith("Total Records"));
+                var count = grid.Rows.Count;
+
+                // Add > a name > Save > Close, as the tab's Add sends it.
+                WhileOpen<ActivityRecordStdView>(record =>
+                {
+                    Find<MtTextBoxControl>(record).Text = name;
+                    Find<SaveCloseUserControl>(record).btnSave.PerformClick();
+                }, () => Messenger.Default.Send(new ActionAddRecordMessage(), MessageToken.MainToken));
+                var id = int.Parse(_f.Sql($"SELECT id FROM {Db}.e_activity WHERE act_name = '{name}'"));
+                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id);
+                Assert.Equal($"Total Records: {count + 1}   Selected: 1", totals.Text);
+
+                // Edit > another name and a capacity of 12 > Save > Close.
+                grid.ClearSelection();
+                row.IsSelected = true;
+                WhileOpen<ActivityRecordStdView>(record =>
+                {
+                    Find<MtTextBoxControl>(record).Text = name + " North";
+                    Find<MtSpinControl>(record).Value = 12;
+                    Find<SaveCloseUserControl>(record).btnSave.PerformClick();
+                }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.MainToken));
+                var shown = grid.InnerGrid.Rows[grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id).Index];
+                Assert.Equal(new[] { name + " North", "General", "12" }, shown.Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue?.ToString()));
+            }
+        }
+
+        [Fact]
         public void Attendees_TheTabsButtonOpensTheSelectedActivitysCurrentAttendance()
         {
             var activity = Activity(Unique("Hall"));

@@ -49,6 +49,9 @@ namespace prironor.Client.Activities.Views {
 				return result;
 			}
 
+			// A save flags the activity's list row for refresh.
+			this.MainButtonBar.SaveButton.Click += (s, e) => viewData.RecordToEdit.IsWorkspaceListRowRefreshNeeded = true;
+
 			this.DefaultWindowTitle = "Activity";
 
 			this.SetActiveTab(TabSectionEnum.ActivityGeneral, this.ucActivityGeneral);
