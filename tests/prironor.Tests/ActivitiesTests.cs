@@ -151,6 +151,42 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActivityList_ADoubleClickOnARowOpensTheActivityAsEditDoes()
+        {
+            var activity = Activity(Unique("Lantern Walk"));
+            // The tab's Edit button.
+            var edit = new RadButtonElement();
+            new ButtonActivityEditSettings(MefService.GetExportedValue<ISecurityService>(), edit);
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            // The record windows opened, each closed as its user would: the ribbon of a main window
+            // another test built takes the double-click as well.
+            var opened = new List<string>();
+            void OnIdle(object sender, EventArgs e)
+            {
+                var view = Application.OpenForms.OfType<ActivityRecordView>().FirstOrDefault(f => f.Visible);
+                if (view == null) return;
+                opened.Add(Find<MtTextBoxControl>(view).Text);
+                view.Close();
+            }
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
+                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId);
+                grid.ClearSelection();
+                row.IsSelected = true;
+
+                Application.Idle += OnIdle;
+                try { typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.InnerGrid, new object[] { new DataGridViewCellEventArgs(0, row.Index) }); }
+                finally { Application.Idle -= OnIdle; }
+            }
+            Assert.NotEmpty(opened);
+            Assert.All(opened, name => Assert.Equal(activity.ActivityName, name));
+            GC.KeepAlive(edit);
+        }
+
+        [Fact]
         public void Attendees_TheTabsButtonOpensTheSelectedActivitysCurrentAttendance()
         {
             var activity = Activity(Unique("Hall"));

@@ -16,9 +16,9 @@ namespace prironor.Client.Common.Ribbon.Activities
         public ButtonActivityEditSettings(ISecurityService securitySvc, Telerik.WinControls.RadItem item)
             : base(securitySvc, item)
         {
-            // can be clicked programmatically by an external request from the Activity Search
-            string monitor = $"{MessageToken.MainToken.ToString()}{MessageToken.ActivitySearch.ToString()}";
-            // The token joins the main and activity search token names, so only a request sent
+            // can be clicked programmatically by an external request from the activity list (a double-click on a row)
+            string monitor = $"{MessageToken.MainToken.ToString()}{MessageToken.ExternalRequest.ToString()}";
+            // The token joins the main and external request token names, so only a request sent
             // with that exact combined string triggers the click. ClickAction stays null until
             // Initialize runs, and the null check makes an early request do nothing.
             Messenger.Default.Register<ActionExternalButtonClickRequest>(this, monitor, (b) => { ClickAction?.Invoke();});
