@@ -187,6 +187,40 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Attendance_TheDateBoxesShowAndTakeAShortDate()
+        {
+            var activity = Activity(Unique("Lantern Walk"));
+            var ann = Member("Ann", Unique("Walker"));
+            Attend(activity, Member("Bob", Unique("Walker")));
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                // Attendance > Add > the attendee, 06152027 typed into Start Date > Save.
+                var tab = (Control)OpenTab(view, TabSectionEnum.ActivityAttendance);
+                var list = (ActivityAttendanceParentViewModel)Find<IListMaintParentUserControl>(tab).GetSourceViewModel();
+                list.AddRecord();
+                ((ActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel())
+                    .SetMember(new AttendeeQuickSearchResultDto { RecordId = ann.MemberId, Source = "Member", FullName = "attendee" });
+                var start = FindAll<MtDateBox>(tab).Single(b => b.Name == "dtStartDate");
+                Type(start, "06152027");
+                Assert.Equal("06/15/2027", start.Text);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.Equal("2027-06-15", _f.Sql($"SELECT DATE_FORMAT(attend_start_date, '%Y-%m-%d') FROM {Db}.act_attendance WHERE attend_member_id = {ann.MemberId}"));
+
+                // Both attendees > Multi-Record Update > Start Date 07012027 > OK.
+                Find<MtGrid>(tab).SelectAll();
+                WhileOpen<ActivityAttendanceQuickEditView>(quick =>
+                {
+                    ((MtToggle)quick.Controls.Find("tgStartDate", true).Single()).Value = true;
+                    var date = Find<MtDateBox>(quick);
+                    Type(date, "07012027");
+                    Assert.Equal("07/01/2027", date.Text);
+                    Find<SaveCloseUserControl>(quick).btnSave.PerformClick();
+                }, list.BulkEditSelectedRecords);
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+            Assert.Equal("2027-07-01,2027-07-01", _f.Sql($"SELECT GROUP_CONCAT(DATE_FORMAT(attend_start_date, '%Y-%m-%d')) FROM {Db}.act_attendance WHERE attend_act_id = {activity.ActivityId}"));
+        }
+
+        [Fact]
         public void Attendees_TheTabsButtonOpensTheSelectedActivitysCurrentAttendance()
         {
             var activity = Activity(Unique("Hall"));
@@ -722,6 +756,17 @@ namespace prironor.Tests
             if (tab != null)
                 typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
             return tab;
+        }
+
+        /// <summary>Empties the date box and types the digits, as its user does.</summary>
+        private static void Type(MtDateBox box, string digits)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
+            foreach (var key in digits)
+            {
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+            }
         }
 
         private static void Select<T>(MtComboBox list, Func<T, bool> match) =>

@@ -158,9 +158,9 @@ namespace prironor.Client.Activities.UserControls
             lblRole = new MtLabel();
             ddRole = new MtComboBox();
             lblStartDate = new MtLabel();
-            dtStartDate = new MtDateBox();
+            dtStartDate = new MtDateBox { Format = DateTimePickerFormat.Short };
             lblEndDate = new MtLabel();
-            dtEndDate = new MtDateBox();
+            dtEndDate = new MtDateBox { Format = DateTimePickerFormat.Short };
             lblComments = new MtLabel();
             tbComments = new MtTextBoxControl();
             SuspendLayout();

@@ -141,10 +141,10 @@ namespace prironor.Client.Activities.UserControls
             ddRole = new MtComboBox();
             tgStartDate = new MtToggle();
             lblStartDate = new MtLabel();
-            dtStartDate = new MtDateBox();
+            dtStartDate = new MtDateBox { Format = DateTimePickerFormat.Short };
             tgEndDate = new MtToggle();
             lblEndDate = new MtLabel();
-            dtEndDate = new MtDateBox();
+            dtEndDate = new MtDateBox { Format = DateTimePickerFormat.Short };
             tgComments = new MtToggle();
             lblComments = new MtLabel();
             tbComments = new MtTextBoxControl();

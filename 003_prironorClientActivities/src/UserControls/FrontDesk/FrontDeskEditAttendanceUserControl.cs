@@ -124,9 +124,9 @@ namespace prironor.Client.Activities.UserControls.FrontDesk
             lblRole = new MtLabel();
             ddRole = new MtComboBox();
             lblCheckIn = new MtLabel();
-            dtCheckIn = new MtDateBox();
+            dtCheckIn = new MtDateBox { Format = DateTimePickerFormat.Short };
             lblCheckOut = new MtLabel();
-            dtCheckOut = new MtDateBox();
+            dtCheckOut = new MtDateBox { Format = DateTimePickerFormat.Short };
             lblComments = new MtLabel();
             tbComments = new MtTextBoxControl();
             SuspendLayout();
