@@ -112,6 +112,115 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActivityList_TakesASavedNewOrChangedActivityAtOnce()
+        {
+            var name = Unique("Lantern Walk");
+            // The Standard edition's record window.
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Standard;
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                var totals = list.Controls.Find("lblGridTotals", true).Single();
+                ClientFixture.WaitFor(() => totals.Text.StartsWith("Total Records"));
+                var count = grid.Rows.Count;
+
+                // Add > a name > Save > Close, as the tab's Add sends it.
+                WhileOpen<ActivityRecordStdView>(record =>
+                {
+                    Find<MtTextBoxControl>(record).Text = name;
+                    Find<SaveCloseUserControl>(record).btnSave.PerformClick();
+                }, () => Messenger.Default.Send(new ActionAddRecordMessage(), MessageToken.MainToken));
+                var id = int.Parse(_f.Sql($"SELECT id FROM {Db}.e_activity WHERE act_name = '{name}'"));
+                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id);
+                Assert.Equal($"Total Records: {count + 1}   Selected: 1", totals.Text);
+
+                // Edit > another name and a capacity of 12 > Save > Close.
+                grid.ClearSelection();
+                row.IsSelected = true;
+                WhileOpen<ActivityRecordStdView>(record =>
+                {
+                    Find<MtTextBoxControl>(record).Text = name + " North";
+                    Find<MtSpinControl>(record).Value = 12;
+                    Find<SaveCloseUserControl>(record).btnSave.PerformClick();
+                }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.MainToken));
+                var shown = grid.InnerGrid.Rows[grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id).Index];
+                Assert.Equal(new[] { name + " North", "General", "12" }, shown.Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue?.ToString()));
+            }
+        }
+
+        [Fact]
+        public void ActivityList_ADoubleClickOnARowOpensTheActivityAsEditDoes()
+        {
+            var activity = Activity(Unique("Lantern Walk"));
+            // The tab's Edit button.
+            var edit = new RadButtonElement();
+            new ButtonActivityEditSettings(MefService.GetExportedValue<ISecurityService>(), edit);
+            Messenger.Default.Unregister(MefService.GetExportedValue<IMessageListenerService>(ExportKeys.ActivityList));
+            // The record windows opened, each closed as its user would: the ribbon of a main window
+            // another test built takes the double-click as well.
+            var opened = new List<string>();
+            void OnIdle(object sender, EventArgs e)
+            {
+                var view = Application.OpenForms.OfType<ActivityRecordView>().FirstOrDefault(f => f.Visible);
+                if (view == null) return;
+                opened.Add(Find<MtTextBoxControl>(view).Text);
+                view.Close();
+            }
+            using (var list = MefService.GetExportedValue<Form>(ExportKeys.ActivityList))
+            {
+                list.Show();
+                var grid = Find<MtGrid>(list);
+                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
+                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId);
+                grid.ClearSelection();
+                row.IsSelected = true;
+
+                Application.Idle += OnIdle;
+                try { typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.InnerGrid, new object[] { new DataGridViewCellEventArgs(0, row.Index) }); }
+                finally { Application.Idle -= OnIdle; }
+            }
+            Assert.NotEmpty(opened);
+            Assert.All(opened, name => Assert.Equal(activity.ActivityName, name));
+            GC.KeepAlive(edit);
+        }
+
+        [Fact]
+        public void Attendance_TheDateBoxesShowAndTakeAShortDate()
+        {
+            var activity = Activity(Unique("Lantern Walk"));
+            var ann = Member("Ann", Unique("Walker"));
+            Attend(activity, Member("Bob", Unique("Walker")));
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                // Attendance > Add > the attendee, 06152027 typed into Start Date > Save.
+                var tab = (Control)OpenTab(view, TabSectionEnum.ActivityAttendance);
+                var list = (ActivityAttendanceParentViewModel)Find<IListMaintParentUserControl>(tab).GetSourceViewModel();
+                list.AddRecord();
+                ((ActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel())
+                    .SetMember(new AttendeeQuickSearchResultDto { RecordId = ann.MemberId, Source = "Member", FullName = "attendee" });
+                var start = FindAll<MtDateBox>(tab).Single(b => b.Name == "dtStartDate");
+                Type(start, "06152027");
+                Assert.Equal("06/15/2027", start.Text);
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                Assert.Equal("2027-06-15", _f.Sql($"SELECT DATE_FORMAT(attend_start_date, '%Y-%m-%d') FROM {Db}.act_attendance WHERE attend_member_id = {ann.MemberId}"));
+
+                // Both attendees > Multi-Record Update > Start Date 07012027 > OK.
+                Find<MtGrid>(tab).SelectAll();
+                WhileOpen<ActivityAttendanceQuickEditView>(quick =>
+                {
+                    ((MtToggle)quick.Controls.Find("tgStartDate", true).Single()).Value = true;
+                    var date = Find<MtDateBox>(quick);
+                    Type(date, "07012027");
+                    Assert.Equal("07/01/2027", date.Text);
+                    Find<SaveCloseUserControl>(quick).btnSave.PerformClick();
+                }, list.BulkEditSelectedRecords);
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+            Assert.Equal("2027-07-01,2027-07-01", _f.Sql($"SELECT GROUP_CONCAT(DATE_FORMAT(attend_start_date, '%Y-%m-%d')) FROM {Db}.act_attendance WHERE attend_act_id = {activity.ActivityId}"));
+        }
+
+        [Fact]
         public void Attendees_TheTabsButtonOpensTheSelectedActivitysCurrentAttendance()
         {
             var activity = Activity(Unique("Hall"));
@@ -647,6 +756,17 @@ namespace prironor.Tests
             if (tab != null)
                 typeof(WorkspaceRecordViewBase).GetMethod("SetActiveTab", flags).Invoke(view, new object[] { section, tab });
             return tab;
+        }
+
+        /// <summary>Empties the date box and types the digits, as its user does.</summary>
+        private static void Type(MtDateBox box, string digits)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
+            foreach (var key in digits)
+            {
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+            }
         }
 
         private static void Select<T>(MtComboBox list, Func<T, bool> match) =>
