@@ -133,19 +133,17 @@ namespace prironor.Tests
                     Find<SaveCloseUserControl>(record).btnSave.PerformClick();
                 }, () => Messenger.Default.Send(new ActionAddRecordMessage(), MessageToken.MainToken));
                 var id = int.Parse(_f.Sql($"SELECT id FROM {Db}.e_activity WHERE act_name = '{name}'"));
-                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id);
                 Assert.Equal($"Total Records: {count + 1}   Selected: 1", totals.Text);
 
                 // Edit > another name and a capacity of 12 > Save > Close.
-                grid.ClearSelection();
-                row.IsSelected = true;
+                SelectRow(grid, id);
                 WhileOpen<ActivityRecordStdView>(record =>
                 {
                     Find<MtTextBoxControl>(record).Text = name + " North";
                     Find<MtSpinControl>(record).Value = 12;
                     Find<SaveCloseUserControl>(record).btnSave.PerformClick();
                 }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.MainToken));
-                var shown = grid.InnerGrid.Rows[grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == id).Index];
+                var shown = grid.InnerGrid.Rows[SelectRow(grid, id).Index];
                 Assert.Equal(new[] { name + " North", "General", "12" }, shown.Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue?.ToString()));
             }
         }
@@ -172,10 +170,7 @@ namespace prironor.Tests
             {
                 list.Show();
                 var grid = Find<MtGrid>(list);
-                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
-                var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId);
-                grid.ClearSelection();
-                row.IsSelected = true;
+                var row = SelectRow(grid, activity.ActivityId);
 
                 Application.Idle += OnIdle;
                 try { typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.InnerGrid, new object[] { new DataGridViewCellEventArgs(0, row.Index) }); }
@@ -201,7 +196,7 @@ namespace prironor.Tests
                 ((ActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel())
                     .SetMember(new AttendeeQuickSearchResultDto { RecordId = ann.MemberId, Source = "Member", FullName = "attendee" });
                 var start = FindAll<MtDateBox>(tab).Single(b => b.Name == "dtStartDate");
-                Type(start, "06152027");
+                ClientFixture.TypeDate(start, "06152027");
                 Assert.Equal("06/15/2027", start.Text);
                 Find<SaveCloseUserControl>(view).btnSave.PerformClick();
                 Assert.Equal("2027-06-15", _f.Sql($"SELECT DATE_FORMAT(attend_start_date, '%Y-%m-%d') FROM {Db}.act_attendance WHERE attend_member_id = {ann.MemberId}"));
@@ -212,7 +207,7 @@ namespace prironor.Tests
                 {
                     ((MtToggle)quick.Controls.Find("tgStartDate", true).Single()).Value = true;
                     var date = Find<MtDateBox>(quick);
-                    Type(date, "07012027");
+                    ClientFixture.TypeDate(date, "07012027");
                     Assert.Equal("07/01/2027", date.Text);
                     Find<SaveCloseUserControl>(quick).btnSave.PerformClick();
                 }, list.BulkEditSelectedRecords);
@@ -233,9 +228,7 @@ namespace prironor.Tests
             {
                 list.Show();
                 var grid = Find<MtGrid>(list);
-                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
-                grid.ClearSelection();
-                grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId).IsSelected = true;
+                SelectRow(grid, activity.ActivityId);
 
                 Assert.True(button.Enabled);
                 WhileOpen<FrontDeskActivitySummaryView>(view => Assert.Equal(activity.ActivityName, view.Controls.Find("tbActivity", true).Single().Text), button.PerformClick);
@@ -261,9 +254,7 @@ namespace prironor.Tests
             {
                 list.Show();
                 var grid = Find<MtGrid>(list);
-                ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId));
-                grid.ClearSelection();
-                grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activity.ActivityId).IsSelected = true;
+                SelectRow(grid, activity.ActivityId);
 
                 // As the tab's Send Email and Build Email List buttons send them.
                 WhileOpen<EmailView>(email =>
@@ -758,15 +749,14 @@ namespace prironor.Tests
             return tab;
         }
 
-        /// <summary>Empties the date box and types the digits, as its user does.</summary>
-        private static void Type(MtDateBox box, string digits)
+        /// <summary>Waits for the activity's row in the list and makes it the one selected.</summary>
+        private static GridViewRowInfo SelectRow(MtGrid grid, int activityId)
         {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
-            foreach (var key in digits)
-            {
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
-            }
+            ClientFixture.WaitFor(() => grid.Rows.Any(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activityId));
+            var row = grid.Rows.Single(r => ((WorkspaceListDto)r.DataBoundItem).RecordId == activityId);
+            grid.ClearSelection();
+            row.IsSelected = true;
+            return row;
         }
 
         private static void Select<T>(MtComboBox list, Func<T, bool> match) =>

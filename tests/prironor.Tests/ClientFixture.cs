@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MySqlConnector;
@@ -9,6 +10,7 @@ using prironor.Enum;
 using prironor.Mef;
 using prironor.Mvvm.Messenging;
 using prironor.Shared.Base;
+using prironor.Shared.CustomControls;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.Interfaces.Exceptions;
 using prironor.Shared.Interfaces.Services;
@@ -114,6 +116,19 @@ namespace prironor.Tests
                 Thread.Sleep(20);
             }
             Assert.True(done(), "timed out");
+        }
+
+        /// <summary>Empties the date box and types the digits into it, as its user does.</summary>
+        public static void TypeDate(MtDateBox box, string digits)
+        {
+            var onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            var onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            onKeyDown.Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
+            foreach (var key in digits)
+            {
+                onKeyDown.Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
+                onKeyPress.Invoke(box, new object[] { new KeyPressEventArgs(key) });
+            }
         }
 
         /// <summary>

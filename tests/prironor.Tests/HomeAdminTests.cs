@@ -448,7 +448,7 @@ namespace prironor.Tests
                     Assert.Contains(MariaDbFixture.DatabaseFolder, database.Text);
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("ADD0|B NOW ADD0", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (605, 902, 903)"));
+                Assert.Equal("ADD0|B NOW ADD0", StoredPreferences(605, 902, 903));
                 Assert.Equal(MariaDbFixture.DatabaseFolder, _f.DataSvc.Get<LoginDto>().AutoProfileName);
             }
             finally
@@ -491,7 +491,7 @@ namespace prironor.Tests
                     save.PerformClick();
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("DDMM1503 ADD14", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (902, 903)"));
+                Assert.Equal("DDMM1503 ADD14", StoredPreferences(902, 903));
             }
             finally
             {
@@ -525,7 +525,7 @@ namespace prironor.Tests
                     buttons.btnSave.PerformClick();
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("ADD12", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 903"));
+                Assert.Equal("ADD12", StoredPreferences(903));
             }
             finally
             {
@@ -574,7 +574,7 @@ namespace prironor.Tests
                     Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("2", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 915"));
+                Assert.Equal("2", StoredPreferences(915));
                 Assert.Equal("John A Smith", MefService.GetExportedValue<INameHelper>().GetName(new MemberDto { FirstName = "John", MiddleName = "A", LastName = "Smith" }));
             }
             finally
@@ -601,7 +601,7 @@ namespace prironor.Tests
                     Assert.True(toggle.Value);
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("Y", _f.Sql($"SELECT GROUP_CONCAT(preference_value) FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id = 918"));
+                Assert.Equal("Y", StoredPreferences(918));
             }
             finally
             {
@@ -630,7 +630,7 @@ namespace prironor.Tests
                     Assert.All(FindAll<MtToggle>(editor), t => Assert.True(t.Value));
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
-                Assert.Equal("3 Y Y", _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN (1303, 1305, 1306)"));
+                Assert.Equal("3 Y Y", StoredPreferences(1303, 1305, 1306));
                 // Last checked three days ago: the login's check is due again.
                 SetPreference(Preference.AutoComputerLastChecked, DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
                 Assert.True(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());
@@ -818,6 +818,10 @@ namespace prironor.Tests
         /// The control of type T the screen shows (the Lists screen keeps the editors it has shown).
         /// </summary>
         private static T Shown<T>(Control root) where T : class => FindAll<T>(root).FirstOrDefault(c => ((Control)(object)c).Visible);
+
+        /// <summary>The stored values of these preferences, in id order and parted by spaces.</summary>
+        private string StoredPreferences(params int[] ids) =>
+            _f.Sql($"SELECT GROUP_CONCAT(preference_value ORDER BY preference_id SEPARATOR ' ') FROM {MariaDbFixture.DatabaseFolder}.sys_user_preference WHERE preference_id IN ({string.Join(", ", ids)})");
 
         /// <summary>
         /// Stores a preference as its editor in Preferences does, telling the services that read it.

@@ -134,11 +134,7 @@ namespace prironor.Tests
                     DataOf(view).GeneralData.LastName = "Born";
                     var box = Find<MtDateBox>(view, "dtBirthdate");
                     Assert.Null(box.NullableValue);
-                    foreach (var key in "05171980")
-                    {
-                        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs((Keys)key) });
-                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
-                    }
+                    ClientFixture.TypeDate(box, "05171980");
                     Save(view);
                 }, tab.Vm.AddRecord);
 
