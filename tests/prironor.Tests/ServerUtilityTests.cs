@@ -268,6 +268,9 @@ namespace prironor.Tests
             Assert.True(_fx.Shown.Any() || vm.StatusDisplayLog.Contains("Unable to install service."), vm.StatusDisplayLog);
             // Nothing was saved for a service that does not exist.
             Assert.DoesNotContain("servicename=prironor-test", File.ReadAllText(Path.Combine(_fx.ConfigDir, "mtsrv.ini")));
+            // The engine the install command started is not awaited by the program; it ends by
+            // itself, and the next test must not find it running.
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => !_fx.IsServerProcessRunning(), 20000));
         }
 
         [Fact]
