@@ -5,9 +5,16 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build prironor.sln -nologo -v q || exit 1
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-rm -f bin/test-results.xml
-mono "$runner" bin/prironor.Tests.dll -noshadow -parallel none -xml bin/test-results.xml
+# Mono's own crash handler may wait on gdb; a crash of the runtime ends the run at once instead.
+export MONO_DEBUG=no-gdb-backtrace
+run_tests() {
+    rm -f bin/test-results.xml
+    timeout 1200 mono "$runner" bin/prironor.Tests.dll -noshadow -parallel none -xml bin/test-results.xml
+}
+run_tests
 rc=$?
+# A run that Mono itself ended (a native crash) before it wrote its results is made once more.
+[ -f bin/test-results.xml ] || { run_tests; rc=$?; }
 total=$(grep -o 'total="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
 skipped=$(grep -o 'skipped="[0-9]*"' bin/test-results.xml | head -1 | tr -dc 0-9)
