@@ -610,7 +610,7 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void Preferences_CheckForUpdatesStoresItsDaysAndSwitches_ShowsThemAgainAndTheLoginCheckReadsTheDays()
+        public void Preferences_CheckForUpdatesStoresItsDaysAndSwitches_CancelAndReopeningShowThemAgainAndTheLoginCheckReadsTheDays()
         {
             try
             {
@@ -620,14 +620,26 @@ namespace prironor.Tests
                     var node = Nodes(tree.Nodes).Single(n => n.Text == "Check for updates");
                     tree.SelectedNode = node;
                     var editor = Shown<PreferenceUpdateCheckUserControl>(view);
-                    FindAll<MtSpinControl>(editor).Single().Value = 3;
-                    FindAll<MtToggle>(editor).ForEach(t => t.Value = true);
-                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                    var buttons = Find<SaveCloseUserControl>(view);
+                    var days = FindAll<MtSpinControl>(editor).Single();
+                    void Enter(int value, bool on) { days.Value = value; FindAll<MtToggle>(editor).ForEach(t => t.Value = on); }
+                    void Shows(decimal value, bool on) { Assert.Equal(value, days.Value); Assert.All(FindAll<MtToggle>(editor), t => Assert.Equal(on, t.Value)); }
+                    // Cancel after a change, before and after a Save, shows the stored days and switches again.
+                    var storedDays = days.Value;
+                    Enter(30, true);
+                    buttons.btnCancel.PerformClick();
+                    Shows(storedDays, false);
+                    Enter(7, false);
+                    buttons.btnSave.PerformClick();
+                    Enter(30, true);
+                    buttons.btnCancel.PerformClick();
+                    Shows(7, false);
+                    Enter(3, true);
+                    buttons.btnSave.PerformClick();
                     tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "Update addresses at login");
                     tree.SelectedNode = node;
                     Assert.True(_f.Shown.Count == 0, string.Join("\n", _f.Shown));
-                    Assert.Equal(3, FindAll<MtSpinControl>(editor).Single().Value);
-                    Assert.All(FindAll<MtToggle>(editor), t => Assert.True(t.Value));
+                    Shows(3, true);
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
                 Assert.Equal("3 Y Y", StoredPreferences(1303, 1305, 1306));

@@ -199,8 +199,11 @@ namespace prironor.Client.Common.ViewModels.Preferences
         }
         public void CancelChanges()
         {
-            // Restores the preference objects but not DaysValue, AutoUpdateValue or
-            // MinorBuildsValue, which keep whatever was edited.
+            // The spinner's and switches' values are put back first, as their setters write into
+            // the preference objects, which the snapshots then restore.
+            DaysValue = int.TryParse(_originalDaysUserPreference.PreferenceValue, out var days) ? days : 0;
+            AutoUpdateValue = _originalAutoUpdateUserPreference.BoolValueDisplay;
+            MinorBuildsValue = _originalMinorBuildsUserPreference.BoolValueDisplay;
             _originalDaysUserPreference.Map().Over(DaysUserPreference);
             _originalAutoUpdateUserPreference.Map().Over(AutoUpdateUserPreference);
             _originalMinorBuildsUserPreference.Map().Over(MinorBuildsUserPreference);
