@@ -51,7 +51,7 @@ BEGIN
                           receipt_nbr, receipt_book, gen_receipt_ind, updated_date, member_id, status_id, act_id, attendance_id)
     SELECT posting_type_id, date_posted, date_recognized, amount, method_id, check_number, comments, private_comments, print_receipt_ind,
            receipt_nbr, receipt_book, gen_receipt_ind, NOW(), member_id, status_id, vId, NULL
-      FROM postings WHERE act_id = pvOldActID AND (attendance_id IS NULL OR NOT pvCopyAttendance) ORDER BY id;
+      FROM postings WHERE act_id = pvOldActID AND (IFNULL(attendance_id, 0) = 0 OR NOT pvCopyAttendance) ORDER BY id;
   END IF;
   SELECT 0 AS ReturnValue, '' AS ErrorMessage, vId AS id;
 END;

@@ -112,6 +112,47 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActivityList_CopyWithPostingsCopiesTheActivitysOwnPostingsAndTheAttendees()
+        {
+            var activity = Activity(Unique("Chess Evening"));
+            var fee = _f.DataSvc.GetCollection<PostingTypeListDto>(0).Single(t => t.PostingTypeName == "Activity Fee");
+            Assert.True(_f.DataSvc.Update(new ActivityAttendanceAutoPostDto { ActivityId = activity.ActivityId, StatusId = 1, PostingTypeId = fee.PostingTypeId, Amount = 8m, IsActive = true }).IsOk);
+            Attend(activity, Member("Ray", Unique("Knight")));
+            // Income & Expense > Add > an Activity Fee of 25 of no attendee > Save.
+            WhileOpen<ActivityRecordView>(view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.ActivityPostings);
+                Find<IListMaintParentUserControl>(tab).GetSourceViewModel().AddRecord();
+                var posting = (ActivityAttendancePostingsChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                posting.SelectedPostingType = posting.PostingTypeList.Single(t => t.PostingTypeId == fee.PostingTypeId);
+                posting.RecordToEdit.AmountEdit = 25m;
+                posting.RecordToEdit.Comments = "Hall hire for the evening";
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => ViewSvc.OpenDialogWithParm(ExportKeys.EditActivity, EditData(activity), null));
+
+            var list = (WorkspaceListViewModel)MefService.GetExportedValue<IWorkspaceListViewModel>(ExportKeys.ActivityList);
+            _f.Init(list, new MtGrid());
+            foreach (var copyAttendance in new[] { true, false })
+            {
+                // Activities > Copy > a new name, Copy Attendance YES or NO, Copy Postings YES > OK.
+                var name = Unique("Chess Evening (spring)");
+                list.SelectedRecord = new WorkspaceListDto { RecordId = activity.ActivityId, SearchName = activity.ActivityName };
+                WhileOpen<CopyActivityView>(view =>
+                {
+                    Find<MtTextBoxControl>(view).Text = name;
+                    ((MtToggle)view.Controls.Find("tgCopyAttendance", true).Single()).Value = copyAttendance;
+                    ((MtToggle)view.Controls.Find("tgCopyPostings", true).Single()).Value = true;
+                    Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                }, list.CopySelectedRecord);
+                var copyId = int.Parse(_f.Sql($"SELECT id FROM {Db}.e_activity WHERE act_name = '{name}'"));
+                var attendanceId = _f.DataSvc.GetCollection<ActivityAttendanceDto>(copyId).Select(a => a.AttendanceId).DefaultIfEmpty(0).Single();
+                var postings = _f.DataSvc.GetCollection<ActivityPostingDto>(copyId, null);
+                Assert.Equal(new[] { (-8m, attendanceId, (string)null), (-25m, 0, "Hall hire for the evening") }, postings.Select(p => (p.Amount, p.AttendanceId, p.Comments)));
+                Assert.Equal(-33m, _f.Init(new FrontDeskActivitySummaryViewModel(_f.SvcPkg, copyId)).SummaryDto.DebitBalance);
+            }
+        }
+
+        [Fact]
         public void ActivityList_TakesASavedNewOrChangedActivityAtOnce()
         {
             var name = Unique("Lantern Walk");
