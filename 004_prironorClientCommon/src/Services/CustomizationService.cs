@@ -158,9 +158,11 @@ namespace prironor.Client.Common.Services
                 button.Text = _memberButton2Text;
                 button.ToolTipText = _memberButton2Tooltip;
 
-                // Button 2 only sets its flag. The click message is handled through the single
-                // registration made for button 1.
+                // Button 2 shares the single click registration with button 1. Unregistering first
+                // stops the handler being registered twice.
                 if (_isMemberButton2Registered) return true;
+                Messenger.Default.Unregister<MemberCustomButtonClickMessage>(this, ProcessMemberCustomButtonClickMessage);
+                Messenger.Default.Register<MemberCustomButtonClickMessage>(this, ProcessMemberCustomButtonClickMessage);
                 _isMemberButton2Registered = true;
 
                 return true;
