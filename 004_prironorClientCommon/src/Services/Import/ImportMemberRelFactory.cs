@@ -130,7 +130,6 @@ namespace prironor.Client.Common.Services.Import
             if (lookupDto != null)
             {
                 RelData.RelTypeId = lookupDto.Id;
-                RelData.MemberRelId = lookupDto.Id;
             }
         }
     }
