@@ -74,8 +74,11 @@ namespace prironor.Client.Common.Services
         checkUpdate = true;
       }
 
-      // The date is stamped on every call that gets this far, even when no check is due.
-      SetLastCheckToday();
+      // The date is stamped only when a check is due.
+      if (checkUpdate)
+      {
+        SetLastCheckToday();
+      }
       return checkUpdate;
     }
 
