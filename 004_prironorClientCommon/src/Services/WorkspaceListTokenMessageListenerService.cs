@@ -354,8 +354,8 @@ namespace prironor.Client.Common.Services
             // The record is stamped with the current criteria key and view before the refresh, so
             // the helper rebuilds the row against what the list is showing now.
             msg.WorkspaceRecord.CriteriaKey = this.SourceVm.CurrentCriteriaKey;
-            // This throws if no view is active, because ActiveView is not null-checked here.
-            msg.WorkspaceRecord.ViewId = this.SourceVm.ActiveView.ViewId;
+            // A view id of 0 stands for "no active view" when no view is selected.
+            msg.WorkspaceRecord.ViewId = this.SourceVm.ActiveView?.ViewId ?? 0;
             // A fresh helper is resolved for every message, so no refresh state carries over
             // between records.
             refreshHelper.Initialize(msg.WorkspaceRecord, msg.WorkspaceRecordList, this.WorkspaceType);
