@@ -41,7 +41,11 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
             // of returning an error result.
             SourceVm = GetViewModel(columnDetail);
 
-            SourceVm.Initialize(this);
+            IResult initResult = SourceVm.Initialize(this);
+            if (!(initResult is Ok))
+            {
+                return initResult;
+            }
 
             // The cast throws InvalidCastException unless every view model returned by
             // GetViewModel derives from AdvCriteriaNumericViewModel.
