@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using prironor.Client.Common.ViewModels.CustomFields;
 using prironor.Shared.Base;
@@ -112,7 +113,7 @@ namespace prironor.Client.Common.UserControls.CustomFields
                         SourceVm = new CustomFieldDecimalViewModel(VmSvcPkg);
                         // Same as for whole numbers, with two decimal places: DbColumnLength 3
                         // gives "999.99", so 999.99.
-                        if (CustomFieldMetadata.DbColumnLength > 0) ((CustomFieldNumericViewModel)SourceVm).MaxValue = double.Parse(new string('9', CustomFieldMetadata.DbColumnLength) + ".99");
+                        if (CustomFieldMetadata.DbColumnLength > 0) ((CustomFieldNumericViewModel)SourceVm).MaxValue = double.Parse(new string('9', CustomFieldMetadata.DbColumnLength) + ".99", CultureInfo.InvariantCulture);
 
                         break;
                     }
