@@ -150,10 +150,11 @@ namespace prironor.Client.Common.UserControls.Email
             tbTextSig.Text = SourceVm.EmailSignatureDto.TextSignature;
             
             var sig = SourceVm.EmailSignatureDto.HtmlSignature;
-            // An empty or null HTML signature is not loaded, so the editor keeps whatever document
-            // it already holds in that case.
+            // An empty or null HTML signature is not loaded; the editor is cleared instead.
             if (sig != null && sig.Length > 0)
                 tcTextControl.Load(sig, BinaryStreamType.HTMLFormat);
+            else
+                tcTextControl.Text = string.Empty;
         }
 
         private void TcTextControl_LostFocus(object sender, EventArgs e)
