@@ -115,7 +115,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // imgNewPasswordMatch
             // 
             this.imgNewPasswordMatch.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.imgNewPasswordMatch.DisplayStyle = Telerik.WinControls.DisplayStyle.Text;
+            this.imgNewPasswordMatch.DisplayStyle = Telerik.WinControls.DisplayStyle.Image;
             this.imgNewPasswordMatch.Image = ((System.Drawing.Image)(resources.GetObject("imgNewPasswordMatch.Image")));
             this.imgNewPasswordMatch.ImageAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             this.imgNewPasswordMatch.Location = new System.Drawing.Point(241, 83);
