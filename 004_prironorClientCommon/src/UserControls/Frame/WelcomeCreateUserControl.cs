@@ -159,12 +159,12 @@ namespace prironor.Client.Common.UserControls.Frame
 				ErrorMessage = "Passwords do not match.",
 				ValidationTest = () =>
 				{
-					if (!SourceVm.IsUsePassword)
+					if (SourceVm.IsUsePassword)
 					{
-						if (SourceVm.CreateDatabaseSettings.IsPasswordHasData ||
-							SourceVm.CreateDatabaseSettings.IsConfirmPasswordHasData)
+						if (SourceVm.PasswordData.IsPasswordHasData ||
+							SourceVm.PasswordData.IsConfirmPasswordHasData)
 						{
-							if (!SourceVm.CreateDatabaseSettings.IsPasswordsMatch)
+							if (!SourceVm.PasswordData.IsPasswordsMatch)
 							{
 								return false;
 							}
