@@ -68,6 +68,7 @@ namespace prironor.Client.Common.UserControls.Frame
                 var closeDlg = (Action<int, string>)args[0];
                 SourceVm = new WelcomeHostedViewModel(VmSvcPkg, closeDlg);
 
+                btnCreate.Click -= BtnCreateOnClick;
                 btnCreate.Click += BtnCreateOnClick;
                 _persistPasswordOnShow = true;
             }
