@@ -17,6 +17,7 @@ using Telerik.WinControls;
 namespace prironor.Client.Common.UserControls.Photo {
     public partial class PhotoEditorUserControl : MtUserControlBase {
         private SaveCloseSplitUserControl _uoSaveCloseButtons;
+        private bool _isLoadingImage;
 
         public PhotoEditorUserControl() {
             InitializeComponent();
@@ -104,10 +105,10 @@ namespace prironor.Client.Common.UserControls.Photo {
         }
 
         /// <summary>
-        /// Any change to the current image marks it modified and refreshes the displayed size.
+        /// Any edit to the current image marks it modified, while loading a file does not; the displayed size is refreshed.
         /// </summary>
         private void ImageEditor_CurrentImageChanged(object sender, Telerik.WinControls.UI.ImageChangedEventArgs e) {
-            SourceVm.ImageModified(imageEditor.CurrentBitmap, true);
+            SourceVm.ImageModified(imageEditor.CurrentBitmap, !_isLoadingImage);
             SetImageSize();
         }
 
@@ -115,7 +116,12 @@ namespace prironor.Client.Common.UserControls.Photo {
         /// Calls OpenImage directly, then refreshes the displayed size.
         /// </summary>
         private void LoadImageFile(string filePath) {
-            imageEditor.OpenImage(filePath);
+            _isLoadingImage = true;
+            try {
+                imageEditor.OpenImage(filePath);
+            } finally {
+                _isLoadingImage = false;
+            }
             SetImageSize();
         }
 
