@@ -49,9 +49,12 @@ namespace prironor.Client.Common.UserControls.Preferences
             var initResult = SourceVm.Initialize(this);
             if (initResult.IsError) return initResult;
             
-            // Without permission only the text box is locked; the browse button stays enabled.
+            // Without permission both the text box and the browse button are locked.
             if (_currentPrefSettings.IsSecurityCheckPassed == false)
+            {
                 tbFolderName.Enabled = false;
+                btnBrowse.Enabled = false;
+            }
             
             SetupButtons();
             return new Ok();
