@@ -38,8 +38,8 @@ namespace prironor.Client.Common.UserControls.Preferences {
             IResult result = SourceVm.Initialize(this);
             if (result.IsError) return result;
 
-            // Without rights both picking and deleting are blocked, but clicking the picture box
-            // still calls BrowseForImage.
+            // Without rights both picking and deleting are blocked, and clicking the picture box
+            // does not call BrowseForImage.
             if (!_currentPrefSettings.IsSecurityCheckPassed) {
                 btnBrowse.Enabled = false;
                 btnDelete.Enabled = false;
@@ -84,7 +84,7 @@ namespace prironor.Client.Common.UserControls.Preferences {
             btnBrowse.ClickSecure += BrowseForImage;
 
             // Clicking the picture itself is a second way to browse, sharing the button's handler.
-            pbLogoBox.Click += BrowseForImage;
+            if (_currentPrefSettings.IsSecurityCheckPassed) pbLogoBox.Click += BrowseForImage;
 
             btnDelete.Image = Images.ButtonDelete24;
             btnDelete.ToolTipText = "Delete";
