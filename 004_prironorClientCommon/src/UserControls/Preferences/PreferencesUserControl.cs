@@ -208,6 +208,7 @@ namespace prironor.Client.Common.UserControls.Preferences
                 return;
             }
 
+            this._activeDataEntryControl.Dock = DockStyle.Fill;
             this._activeDataEntryControl.Show();
         }
 
