@@ -125,14 +125,20 @@ namespace prironor.Client.Common.UserControls.Previews
                 {
                     // The fetch blocks a worker thread, not the UI thread, and the result is
                     // handed back to the grid through ChangeUiThread.
-                    PreviewLeftData = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Left).Result;
+                    var data = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Left).Result;
 
-                    // A null result leaves the grid as it is, so the ?? fallback below only
-                    // applies if the property changes between this check and the UI callback.
-                    if (PreviewLeftData == null)
+                    // A null result leaves the grid as it is; a result for a record that is no
+                    // longer selected is dropped.
+                    if (data == null)
                         return;
 
-                    ChangeUiThread(() => { ucPreviewLeft?.SetDataSource(PreviewLeftData ?? _emptyData); });
+                    ChangeUiThread(() =>
+                    {
+                        if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
+                            return;
+                        PreviewLeftData = data;
+                        ucPreviewLeft?.SetDataSource(PreviewLeftData ?? _emptyData);
+                    });
                 });
             }
 
@@ -141,12 +147,18 @@ namespace prironor.Client.Common.UserControls.Previews
                 PreviewCenterData?.Clear();
                 Task.Run(() =>
                 {
-                    PreviewCenterData = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Center).Result;
+                    var data = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Center).Result;
 
-                    if (PreviewCenterData == null)
+                    if (data == null)
                         return;
 
-                    ChangeUiThread(() => ucPreviewCenter.SetDataSource(PreviewCenterData ?? _emptyData));
+                    ChangeUiThread(() =>
+                    {
+                        if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
+                            return;
+                        PreviewCenterData = data;
+                        ucPreviewCenter.SetDataSource(PreviewCenterData ?? _emptyData);
+                    });
                 });
             }
 
@@ -155,12 +167,18 @@ namespace prironor.Client.Common.UserControls.Previews
                 PreviewRightData?.Clear();
                 Task.Run(() =>
                 {
-                    PreviewRightData = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Right).Result;
+                    var data = PreviewSvc.GetPreviewDataAsync(recordId, PreviewPosition.Right).Result;
 
-                    if (PreviewRightData == null)
+                    if (data == null)
                         return;
 
-                    ChangeUiThread(() => ucPreviewRight.SetDataSource(PreviewRightData ?? _emptyData));
+                    ChangeUiThread(() =>
+                    {
+                        if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
+                            return;
+                        PreviewRightData = data;
+                        ucPreviewRight.SetDataSource(PreviewRightData ?? _emptyData);
+                    });
                 });
             }
         }
