@@ -51,6 +51,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
         /// most once and later requests reuse the same instance.
         /// </summary>
         private readonly Dictionary<Type, IListMaintChildUserControl> _loadedChildControls = new Dictionary<Type, IListMaintChildUserControl>();
+        /// <summary>
+        /// Child panel height for each loaded child editor type, taken from its designed height.
+        /// </summary>
+        private readonly Dictionary<Type, int> _childPanelHeights = new Dictionary<Type, int>();
 
         protected IListMaintParentUserControl ParentUserControl;
         protected IListMaintChildUserControl ChildUserControl;
@@ -284,17 +288,19 @@ namespace prironor.Client.Common.UserControls.SystemLists
             if (childUserControl != null)
             {
                 ChildUserControl = (IListMaintChildUserControl)childUserControl;
+                AdjustPanels(_childPanelHeights[ChildUserControl.GetType()]);
                 ChildUserControl.Show();
             }
             else
             {
                 ChildUserControl = (IListMaintChildUserControl)MefService.GetExportedValue<TChild>();
-                // The panel height is set from the child's designed height only when the control
-                // is first created; reusing a cached child keeps the current panel height. For
+                // The panel height is set from the child's designed height, which is recorded when
+                // the control is first created and applied again when a cached child is reused. For
                 // example, a child 62 pixels high gives a panel height of 62 plus the panel's
                 // vertical padding, and a child 30 pixels high is raised to 50.
                 var max = ChildUserControl.Size.Height;
                 AdjustPanels(Math.Max(MinChildPanelHeight, max));
+                _childPanelHeights[ChildUserControl.GetType()] = Math.Max(MinChildPanelHeight, max);
                 _loadedChildControls.Add(ChildUserControl.GetType(), ChildUserControl);
                 var control = ChildUserControl as Control;
                 if (control != null)
