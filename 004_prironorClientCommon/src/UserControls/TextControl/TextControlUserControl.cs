@@ -197,10 +197,10 @@ namespace prironor.Client.Common.UserControls.TextControl
 
         public async Task<List<MergeColumnDto>> GetEmbeddedFieldListAsync()
         {
-            // Fields are read on a worker thread. ColumnOrder is 1-based and follows the
+            // Fields are read on the UI thread. ColumnOrder is 1-based and follows the
             // enumeration order, so three fields get 1, 2 and 3.
-            return await Task.Run(() => {
-                var embeddedFieldList = new List<MergeColumnDto>();
+            var embeddedFieldList = new List<MergeColumnDto>();
+            ChangeUiThread(() => {
 
                 var fieldCount = 0;
                 foreach (var textField in tcEditControl.ApplicationFields) {
@@ -217,9 +217,9 @@ namespace prironor.Client.Common.UserControls.TextControl
                     }
                 }
 
-                return embeddedFieldList;
-
             });
+
+            return await Task.FromResult(embeddedFieldList);
         }
         public void SetOutputFormat(DocumentFormatEnum outputFormat)
         {
@@ -230,24 +230,23 @@ namespace prironor.Client.Common.UserControls.TextControl
         {
             // Keep the template bytes. The merge runs against the editor's content, and those
             // bytes are reloaded afterwards.
-            var origMessage = GetDocumentBytes();
+            byte[] origMessage = null;
+            ChangeUiThread(() => origMessage = GetDocumentBytes());
 
             // Reset before merging. MailMerge1_DataRowMerged appends one entry per merged row, so
             // the count returned reflects only this run.
             DocumentList = new List<MergedTextControlDocumentDto>();
 
-            // The merge runs on a worker thread and raises DataRowMerged once per row. With
-            // ConfigureAwait(false), the code after the await may continue off the UI thread. That
-            // is why UpdateTextControlFieldCount marshals through ChangeUiThread.
-            await Task.Run(() => {
+            // The merge runs on the UI thread and raises DataRowMerged once per row.
+            ChangeUiThread(() => {
                 mailMerge1.Merge(dataTable, false);
-            }).ConfigureAwait(false);
+            });
 
             // In embed mode we have to reload the text, otherwise calling GetDocumentBytes()
             // in the preview form produces an empty result
-            LoadMessageByteArray(origMessage);
+            ChangeUiThread(() => LoadMessageByteArray(origMessage));
             // This is one document per row that raised DataRowMerged. An empty table gives 0.
-            return DocumentList.Count;
+            return await Task.FromResult(DocumentList.Count);
         }
 
         public TextControlOutputAction ShowPreview(MergedTextControlDocumentDto document, TextControlMode mode)
@@ -382,7 +381,7 @@ namespace prironor.Client.Common.UserControls.TextControl
             using (ServerTextControl tmpTextControl = GetServerTextControl()) {
                 try {
                     tmpTextControl.Create();
-                    tmpTextControl.Load(docData.DocumentBytes, BinaryStreamType.InternalFormat);
+                    tmpTextControl.Load(docData.DocumentBytes, BinaryStreamType.InternalUnicodeFormat);
                     tmpTextControl.Print(printDoc);
                 }
                 catch (Exception e) {
