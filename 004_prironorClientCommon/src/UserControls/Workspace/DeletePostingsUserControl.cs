@@ -175,7 +175,7 @@ namespace prironor.Client.Common.UserControls.Workspace
                     // checked while the view model has the amount fields turned off.
                     if (!emAmount.Enabled) return true;
 
-                    if (!decimal.TryParse(emAmount.Value.ToString(), out var val))
+                    if (!decimal.TryParse(emAmount.Value?.ToString(), out var val))
                     {
                         return false;
                     }
