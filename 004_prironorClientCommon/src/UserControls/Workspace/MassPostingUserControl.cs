@@ -373,7 +373,7 @@ namespace prironor.Client.Common.UserControls.Workspace
                     {
                         // Text that will not parse as a decimal fails this rule whenever the
                         // amount box is enabled.
-                        if (decimal.TryParse(emAmount.Value.ToString(), out decimal d))
+                        if (decimal.TryParse(emAmount.Value?.ToString(), out decimal d))
                         {
                             // This is an absolute limit, so it applies to both signs. For example,
                             // 9999999999.99 passes, while 10000000000.00 and -10000000000.00 fail.
