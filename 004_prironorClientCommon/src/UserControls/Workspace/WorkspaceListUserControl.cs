@@ -316,11 +316,12 @@ namespace prironor.Client.Common.UserControls.Workspace
 
         /// <summary>
         /// Both listener services are unregistered from the messenger and dropped on dispose. The
-        /// control's own registrations from SetupMessageListeners are not removed here.
+        /// control's own registrations from SetupMessageListeners are removed here as well.
         /// </summary>
         private void WorkspaceListUserControl_Disposed(object sender, EventArgs e)
         {
             // unregister our message listeners
+            Messenger.Default.Unregister(this);
             Messenger.Default.Unregister(_workspaceTokenMessageListenerService);
             _workspaceTokenMessageListenerService = null;
 
