@@ -91,9 +91,12 @@ namespace prironor.Client.Common.ViewModels.Address
 
                     AddressRecord.AddressTypeId = SelectedAddressType.AddressTypeId;
                     AddressRecord.AddressTypeName = SelectedAddressType.AddressTypeName;
-                    // The event carries the value passed to this call, which can still be the
-                    // "<New>" entry when CheckForNew replaced it.
-                    OnAddressTypeChanged?.Invoke(this, new AddressTypeChangeEventArgs(value.AddressTypeId, value.AddressTypeName));
+                    // The event carries the final selection and is raised once; when CheckForNew
+                    // replaced the entry, the recursive assignment raises it.
+                    if (newItem == null)
+                    {
+                        OnAddressTypeChanged?.Invoke(this, new AddressTypeChangeEventArgs(SelectedAddressType.AddressTypeId, SelectedAddressType.AddressTypeName));
+                    }
                 }
 
                 // Raised on every real change, including during list setup, so the
@@ -390,7 +393,7 @@ namespace prironor.Client.Common.ViewModels.Address
             }
 
             // Save Date Ranges
-            if (hasDateRanges)
+            if (AddressRecord.AddressDateRanges?.Any(p => p.IsDirty || p.IsDeleted) == true)
             {
                 // Ranges are written after the address so they can take its AddressId; if this
                 // fails the address is already saved.
