@@ -92,7 +92,7 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
                 SetValue(ref _selectedRelativeDate, value);
                 if (SelectedRelativeDate != null)
                 {
-                    SetDataValue(SelectedRelativeDate.DataValueProperty);
+                    SetDataValue(SelectedRelativeDate.DataValueProperty == "REL" ? GetRelativeDateAdjustment() : SelectedRelativeDate.DataValueProperty);
                     SetRelativeDateDisplayValue();
                 }
                 else
@@ -138,11 +138,10 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
             // treated as a relative code.
             if (DateTime.TryParse(criteria.DataValue, out var testDate))
             {
-                SelectedSpecificDate = testDate;
-                // The mode is set after the date because the IsSpecificDate setter clears
-                // DataValue and DisplayValue; the display value is set again below, but DataValue
-                // stays cleared.
+                // The mode is set before the date because the IsSpecificDate setter clears
+                // DataValue and DisplayValue.
                 IsSpecificDate = true;
+                SelectedSpecificDate = testDate;
                 DisplayValue = testDate.ToShortDateString();
                 return;
             }
