@@ -606,8 +606,9 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
                     
                     // "=" is the default operator for a newly picked field; if the list has no "="
                     // entry, the operator becomes null.
-                    SelectedOperator = Operators
+                    _selectedOperator = Operators
                         .FirstOrDefault(p => p.OperatorValue == "=");
+                    RaisePropertyChanged(() => SelectedOperator);
 
                     RaisePropertyChanged(() => IsOperatorEnabled);
                 }
