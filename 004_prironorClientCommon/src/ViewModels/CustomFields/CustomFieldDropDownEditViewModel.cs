@@ -93,7 +93,7 @@ namespace prironor.Client.Common.ViewModels.CustomFields
 
         public override void ReloadCustomFieldValue(object value)
         {
-            IComboBoxStringDto valueFound = Options.FirstOrDefault(p => p.DataValueProperty == value?.ToString());
+            IComboBoxStringDto valueFound = Options?.FirstOrDefault(p => p.DataValueProperty == value?.ToString());
 
             if (valueFound != null)
             {
@@ -103,6 +103,7 @@ namespace prironor.Client.Common.ViewModels.CustomFields
             else if (!string.IsNullOrEmpty(value?.ToString()))
             {
                 Text = value.ToString();
+                OriginalDataValue = DataValue;
             }
             else
             {
