@@ -79,7 +79,7 @@ namespace prironor.Client.Common.ViewModels.CustomFields
         {
             // Codes are matched with an exact, case-sensitive comparison; without a match the
             // field is cleared and OriginalDataValue is unchanged.
-            IComboBoxStringDto valueFound = Options.FirstOrDefault(p => p.DataValueProperty == value?.ToString());
+            IComboBoxStringDto valueFound = Options?.FirstOrDefault(p => p.DataValueProperty == value?.ToString());
             if (valueFound != null)
             {
                 SelectedOption = valueFound;
