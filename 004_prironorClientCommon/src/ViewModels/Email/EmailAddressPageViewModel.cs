@@ -445,6 +445,11 @@ namespace prironor.Client.Common.ViewModels.Email
 
             var file = this._directorySvc.BrowseForFileSave(null, this._directorySvc.TxtFilter, this._directorySvc.GetLastExportDirectory(), string.Empty);
 
+            if (string.IsNullOrEmpty(file))
+            {
+                return;
+            }
+
             // The chosen folder is remembered so that the next export dialog opens there.
             this._directorySvc.SetLastExportDirectory(Path.GetDirectoryName(file));
 
