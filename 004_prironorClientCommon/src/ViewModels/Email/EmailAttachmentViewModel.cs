@@ -54,12 +54,13 @@ namespace prironor.Client.Common.ViewModels.Email
         public void OnListSelectionChanged(GridViewSelectedRowsCollection selectedRows)
         {
             // The selection is rebuilt from the grid rows on every change; rows not bound to an
-            // attachment add null entries.
+            // attachment are skipped.
             SelectedRecords = new List<EmailAttachmentDto>();
 
             foreach (GridViewRowInfo row in selectedRows)
             {
-                SelectedRecords.Add(row.DataBoundItem as EmailAttachmentDto);
+                if (row.DataBoundItem is EmailAttachmentDto dto)
+                    SelectedRecords.Add(dto);
             }
 
             // A single-record SelectedRecord is kept only when exactly one row is selected;
