@@ -374,8 +374,8 @@ namespace prironor.Client.Common.ViewModels.Email
             }
             else if (currentProfileId != null)
             {
-                // If the previous profile was removed, this sets the selection to null.
-                SelectedEmailProfile = EmailProfiles.FirstOrDefault(p => p.EmailProfileId == currentProfileId);
+                // If the previous profile was removed, this falls back to the default profile.
+                SelectedEmailProfile = EmailProfiles.FirstOrDefault(p => p.EmailProfileId == currentProfileId) ?? EmailProfiles.FirstOrDefault(p => p.IsDefault);
             }
             else
             {
