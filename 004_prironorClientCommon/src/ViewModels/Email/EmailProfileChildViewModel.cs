@@ -115,8 +115,11 @@ namespace prironor.Client.Common.ViewModels.Email
 
         protected override void Reset()
         {
-            // Falls back to the log type flagged IsDefault, or null when none is flagged.
-            SelectedEmailLogType = EmailLogTypes.FirstOrDefault(p => p.IsDefault);
+            // Keeps the record's stored log type; falls back to the log type flagged IsDefault, or
+            // null when none is flagged.
+            SelectedEmailLogType = EmailLogTypes.FirstOrDefault(p => this.RecordToEdit is not null
+                                                                     && p.LogTypeId == this.RecordToEdit.LogTypeId)
+                                   ?? EmailLogTypes.FirstOrDefault(p => p.IsDefault);
         }
 
         protected override IResult SetupLists()
@@ -138,7 +141,7 @@ namespace prironor.Client.Common.ViewModels.Email
 
         protected override void SetListSelections()
         {
-            SelectedEmailLogType = this.EmailLogTypes.FirstOrDefault(p => p.IsDefault);
+            Reset();
         }
 
         private void RecordToEditChanged()
