@@ -64,7 +64,7 @@ namespace prironor.Client.Common.ViewModels.Email
         /// </summary>
         public override void EditRecord()
         {
-            if (SelectedRecords == null)
+            if (SelectedRecord == null)
                 return;
 
             // A global profile may be changed only by its owner or an admin; other users get the
