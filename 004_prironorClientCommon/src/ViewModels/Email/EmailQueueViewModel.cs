@@ -304,8 +304,12 @@ namespace prironor.Client.Common.ViewModels.Email
             // Reloads first so the unsent check uses current statuses, not a stale list.
             RefreshMessages();
 
+            // Sent messages are left out of the unsent check whatever the message list shows.
+            var unsentMessages = DataSvc.GetCollection<EmailQueueViewMessageDto>(this.SelectedEmailQueue.QueueId, false);
+
+            List<EmailQueueViewMessageDto> previousSelection = SelectedMessages;
             SelectedMessages = new List<EmailQueueViewMessageDto>();
-            foreach (EmailQueueViewMessageDto message in this.MessageList)
+            foreach (EmailQueueViewMessageDto message in unsentMessages)
             {
                 switch (message.EmailQueueStatusId)
                 {
@@ -322,11 +326,13 @@ namespace prironor.Client.Common.ViewModels.Email
 
             if (!SelectedMessages.Any())
             {
+                SelectedMessages = previousSelection;
                 Messenger.Default.Send(new NotificationOkMessage("No unsent messages found."));
                 return;
             }
 
             CreateEmailFromSelected();
+            SelectedMessages = previousSelection;
         }
 
         public void CreateEmailFromSelected()
