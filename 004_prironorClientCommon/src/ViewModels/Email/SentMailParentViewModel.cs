@@ -60,8 +60,12 @@ namespace prironor.Client.Common.ViewModels.Email
             // so a cancelled or unchanged dialog keeps the current list.
             if (dlgResult == DialogResult.OK && _settingsData.ChangesMade)
             {
-                LoadGrid();
+                IResult result = LoadGrid();
                 RefreshGridSettingsActiveStatus();
+                if (result.IsError)
+                {
+                    ExceptionSvc.HandleErrorResult(result);
+                }
             }
         }
 
