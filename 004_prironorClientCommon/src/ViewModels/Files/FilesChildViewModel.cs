@@ -120,6 +120,8 @@ namespace prironor.Client.Common.ViewModels.Files
             if (!IsSaveAllowed)
                 return false;
 
+            string chosenFilePath = RecordToEdit.FilePath;
+
             // Only a new record gets its storage, owner and date set; an existing record keeps its
             // stored data and path.
             if (RecordToEdit.Id == 0)
@@ -157,6 +159,7 @@ namespace prironor.Client.Common.ViewModels.Files
             {
                 // On failure the form stays in edit mode so the user can correct and retry without
                 // losing input.
+                RecordToEdit.FilePath = chosenFilePath;
                 IsEditMode = true;
             }
 
