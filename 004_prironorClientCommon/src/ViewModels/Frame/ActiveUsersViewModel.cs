@@ -44,13 +44,13 @@ namespace prironor.Client.Common.ViewModels.Frame
         public List<ActiveUserDto> SelectedRecords { get; private set; }
 
         /// <summary>
-        /// If LoadData failed, ActiveUserList stays null and Any() throws here.
+        /// If LoadData failed, ActiveUserList stays null and no record is selected.
         /// </summary>
         protected override IResult OnInitialize(object[] args)
         {
             LoadData();
 
-            if (ActiveUserList.Any())
+            if (ActiveUserList != null && ActiveUserList.Any())
             {
                 SelectedRecord = ActiveUserList.First();
             }
