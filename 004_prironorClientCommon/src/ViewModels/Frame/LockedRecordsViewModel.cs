@@ -49,13 +49,13 @@ namespace prironor.Client.Common.ViewModels.Frame
         public List<RecordLockDto> SelectedRecords { get; private set; }
 
         /// <summary>
-        /// If LoadData failed, RecordLockList stays null and Any() throws here.
+        /// If LoadData failed, RecordLockList stays null and no record is selected.
         /// </summary>
         protected override IResult OnInitialize(object[] args)
         {
             LoadData();
 
-            if (RecordLockList.Any())
+            if (RecordLockList != null && RecordLockList.Any())
             {
                 SelectedRecord = RecordLockList.First();
             }
