@@ -62,7 +62,8 @@ namespace prironor.Client.Common.ViewModels.Frame
             {
                 RecordToEditChanged();
             };
-            SetupLists();
+            var result = SetupLists();
+            if (result.IsError) return result;
             SetListSelections();
             return new Ok();
         }
