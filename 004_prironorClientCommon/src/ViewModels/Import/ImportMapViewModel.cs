@@ -777,9 +777,9 @@ namespace prironor.Client.Common.ViewModels.Import
 
         private bool CheckColumnMapped(ColumnDetailEnum column)
         {
-            // Compares the enum's integer value with ColumnId. Every source column is expected to
-            // have a target by this point.
-            return SourceFieldList.FirstOrDefault(p => p.TargetColumnDetailDto.ColumnId == (int)column) != null;
+            // Compares the enum's integer value with ColumnId. Source columns without a target do
+            // not match.
+            return SourceFieldList.FirstOrDefault(p => p.TargetColumnDetailDto?.ColumnId == (int)column) != null;
         }
         #endregion
 
