@@ -226,6 +226,7 @@ namespace prironor.Client.Common.ViewModels.Photo
 			// Reset first so every later step, including DeletePhoto and OpenImageEditor, can
 			// dereference PhotoDto without a null check, even when no photo is stored.
 			ViewData.PhotoDto = new MemberPhotoDto();
+			IsPhotoSet = false;
 
 			// A stored id of zero or less counts as no photo; only then is the file path
 			// considered.
