@@ -55,15 +55,18 @@ namespace prironor.Client.Common.ViewModels.Preferences
             }
             // Unsubscribing before subscribing keeps the handler attached once even if
             // initialization runs again on the same object.
-            UserPreference.OnIsDirtyChanged -= UserPreferenceOnOnIsDirtyChanged;
-            UserPreference.OnIsDirtyChanged += UserPreferenceOnOnIsDirtyChanged;
+            if (UserPreference != null)
+            {
+                UserPreference.OnIsDirtyChanged -= UserPreferenceOnOnIsDirtyChanged;
+                UserPreference.OnIsDirtyChanged += UserPreferenceOnOnIsDirtyChanged;
+            }
 
             return new Ok();
         }
 
         /// <summary>
-        /// When the preference id maps to None, UserPreference and the snapshot stay null, and the
-        /// subscription in OnInitialize would then fail.
+        /// When the preference id maps to None, UserPreference and the snapshot stay null, and
+        /// OnInitialize then skips the subscription.
         /// </summary>
         public IResult LoadData()
         {
