@@ -38,6 +38,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
         private bool _isSizeFieldsEnabled;
         private UserPreferenceDto _userPreference;
         private UserPreferenceDto _originalUserPreference;
+        private UserPreferenceDto _originalFileSizeUserPreference;
+        private UserPreferenceDto _originalPhotoSizeUserPreference;
         private PreferenceDto _fileSizePreferenceSettings;
         private PreferenceDto _photoSizePreferenceSettings;
         public UserPreferenceDto FileSizeUserPreference;
@@ -144,6 +146,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
                 _photoSizePreferenceSettings = GetPreferenceSettingFromList(prefSettings, Preference.MaxPhotoUploadSize);
                 FileSizeUserPreference = DataSvc.GetPreference(Preference.MaxFileUploadSize);
                 PhotoSizeUserPreference = DataSvc.GetPreference(Preference.MaxPhotoUploadSize);
+                _originalFileSizeUserPreference = FileSizeUserPreference.DeepClone();
+                _originalPhotoSizeUserPreference = PhotoSizeUserPreference.DeepClone();
 
                 SetupLists();
                 SetListSelections();
@@ -190,6 +194,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
             _originalUserPreference = UserPreference.DeepClone();
+            _originalFileSizeUserPreference = FileSizeUserPreference.DeepClone();
+            _originalPhotoSizeUserPreference = PhotoSizeUserPreference.DeepClone();
             SendDirtyMessage(false);
             return true;
         }
@@ -197,6 +203,8 @@ namespace prironor.Client.Common.ViewModels.Preferences
         public void CancelChanges()
         {
             _originalUserPreference.Map().Over(UserPreference);
+            _originalFileSizeUserPreference.Map().Over(FileSizeUserPreference);
+            _originalPhotoSizeUserPreference.Map().Over(PhotoSizeUserPreference);
             SendDirtyMessage(false);
         }
 
