@@ -65,8 +65,11 @@ namespace prironor.Client.Common.ViewModels.Preferences
             if (result.IsError)
                 return result;
 
-            UserPreference.OnIsDirtyChanged -= UserPreferenceOnOnIsDirtyChanged;
-            UserPreference.OnIsDirtyChanged += UserPreferenceOnOnIsDirtyChanged;
+            if (UserPreference != null)
+            {
+                UserPreference.OnIsDirtyChanged -= UserPreferenceOnOnIsDirtyChanged;
+                UserPreference.OnIsDirtyChanged += UserPreferenceOnOnIsDirtyChanged;
+            }
 
             return new Ok();
         }
