@@ -30,6 +30,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
         private UserPreferenceDto _userPreference;
         private UserPreferenceDto _originalUserPreference;
         private BlobDataDto _logoBlobDto;
+        private BlobDataDto _originalLogoBlobDto;
 
         #region constructors
         public PreferenceLogoViewModel(VmServicePkg svcPkg, PreferenceDto preferenceSettings, IDirectoryService directorySvc, IBlobService blobService) : base(svcPkg)
@@ -103,9 +104,10 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
                     }
 
-                    // The snapshot covers only the preference; CancelChanges does not roll back
-                    // changes to LogoBlobDto.
+                    // Snapshots of the preference and the logo blob, used by CancelChanges to
+                    // roll back both.
                     _originalUserPreference = UserPreference.DeepClone();
+                    _originalLogoBlobDto = LogoBlobDto == null ? null : Mapper.DeepClone(LogoBlobDto);
 
                 }
             }
@@ -151,12 +153,14 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
             _originalUserPreference = UserPreference.DeepClone();
+            _originalLogoBlobDto = Mapper.DeepClone(LogoBlobDto);
             SendDirtyMessage(false);
             return true;
         }
         public void CancelChanges()
         {
             _originalUserPreference.Map().Over(UserPreference);
+            _originalLogoBlobDto?.Map().Over(LogoBlobDto);
             SendDirtyMessage(false);
         }
         #endregion
