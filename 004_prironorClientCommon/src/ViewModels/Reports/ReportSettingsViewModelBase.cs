@@ -83,7 +83,7 @@ namespace prironor.Client.Common.ViewModels.Reports
             // Validate user entry values first
             if (!Validate()) return false;
 
-            if (CurrentReportDto.IsDirty)
+            if (CurrentReportDto.IsDirty || _settingsMaintDto.IsDirty)
             {
                 if (InputSvc.SaveChanges())
                 {
