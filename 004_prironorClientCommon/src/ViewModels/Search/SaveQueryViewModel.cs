@@ -140,11 +140,12 @@ namespace prironor.Client.Common.ViewModels.Search
         public bool SaveData()
         {
             SavedQueryDto queryDto = null;
+            SavedQueryDto deletedQueryDto = null;
             IResult result;
 
-            // A matching name means overwrite: the old record is deleted and a new one written in
-            // its place, keeping its default flag.
-            if (SelectedQueryDto != null && SelectedQueryDto.QueryName == NewQueryName)
+            // A matching name, or no name with a query selected, means overwrite: the old record is
+            // deleted and a new one written in its place, keeping its default flag.
+            if (SelectedQueryDto != null && (NewQueryName == null || SelectedQueryDto.QueryName == NewQueryName))
             {
                 if (!InputSvc.OverwriteRecord(SelectedQueryDto.QueryName)) return false;
                 
@@ -166,6 +167,7 @@ namespace prironor.Client.Common.ViewModels.Search
                     ExceptionSvc.HandleErrorResult(result);
                     return false;
                 }
+                deletedQueryDto = SelectedQueryDto;
             }
             else if (NewQueryName != null)
             {
@@ -190,7 +192,7 @@ namespace prironor.Client.Common.ViewModels.Search
                 {
                     if (SavedQueryCollection?.Count > 0)
                     {
-                        foreach (var item in SavedQueryCollection.Where(p => p.IsDefault && !(p.QueryId == queryDto.QueryId)))
+                        foreach (var item in SavedQueryCollection.Where(p => p.IsDefault && !(p.QueryId == queryDto.QueryId) && p != deletedQueryDto))
                         {
                             item.IsDefault = false;
                             result = DataSvc.Update(item);
