@@ -157,6 +157,13 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                     return;
                 }
 
+                if (RecordToEdit.ColumnTypeId != value.DataTypeId)
+                {
+                    DefaultNumber = null;
+                    DefaultDate = null;
+                    DefaultText = null;
+                }
+
                 RecordToEdit.ColumnTypeId = value.DataTypeId;
                 RecordToEdit.ColumnTypeName = value.DataTypeName;
                 // An unknown id falls back to the default enum value. RefreshFieldCriteriaList
@@ -552,7 +559,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                 return;
             }
 
-            CustomFieldOptionListDto defaultFieldOption = _optionList.FirstOrDefault(p => p.IsDefault);
+            CustomFieldOptionListDto defaultFieldOption = _optionList.FirstOrDefault(p => p.IsDefault && !p.IsDeleted);
 
             if (defaultFieldOption == null)
             {
@@ -676,7 +683,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             }
 
             // A list style with no options cannot be saved.
-            if (_optionList == null || !_optionList.Any())
+            if (_optionList == null || !_optionList.Any(p => !p.IsDeleted))
             {
                 Messenger.Default.Send(new NotificationNoDataFound(NoListOptions));
                 return false;
@@ -690,14 +697,14 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             switch (columnType)
             {
                 case ColumnDataType.String:
-                    exceedsLength = _optionList.FirstOrDefault(p => p.OptionValue.Length > columnLength) != null;
+                    exceedsLength = _optionList.FirstOrDefault(p => !p.IsDeleted && p.OptionValue.Length > columnLength) != null;
                     break;
                 case ColumnDataType.Decimal:
                 case ColumnDataType.Currency:
                     // The 0.99 allows cents on the largest whole number. For example, if the
                     // helper returns 999 for the size limit, values up to 999.99 pass.
                     decimal maxNumber = CustomFieldMaintHelper.GetMaxNumberBasedOnFieldLength(columnLength) + 0.99m;
-                    foreach(CustomFieldOptionListDto option in _optionList)
+                    foreach(CustomFieldOptionListDto option in _optionList.Where(p => !p.IsDeleted))
                     {
                         if (!decimal.TryParse(option.OptionValue, out decimal decimalValue))
                         {
@@ -715,7 +722,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                 case ColumnDataType.Number:
                     // Only an upper bound is checked, so negative values are not limited here.
                     int maxIntNumber = CustomFieldMaintHelper.GetMaxNumberBasedOnFieldLength(columnLength);
-                    foreach (CustomFieldOptionListDto option in _optionList)
+                    foreach (CustomFieldOptionListDto option in _optionList.Where(p => !p.IsDeleted))
                     {
                         if(!int.TryParse(option.OptionValue, out int intValue))
                         {
@@ -731,7 +738,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                     }
                     break;
                 case ColumnDataType.Date:
-                    foreach (CustomFieldOptionListDto option in _optionList)
+                    foreach (CustomFieldOptionListDto option in _optionList.Where(p => !p.IsDeleted))
                     {
                         // Dates are only checked for parsing. FieldSizeLimit does not apply to
                         // them.
