@@ -15,6 +15,7 @@ using prironor.Shared.Results;
 using prironor.Shared.Services;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 namespace prironor.Client.Common.ViewModels.SystemLists
@@ -573,7 +574,8 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                     break;
                 case ColumnDataType.Decimal:
                 case ColumnDataType.Currency:
-                    if (decimal.TryParse(defaultFieldOption.OptionValue, out decimal decValue))
+                    if (decimal.TryParse(defaultFieldOption.OptionValue, NumberStyles.Float, CultureInfo.InvariantCulture, out decimal decValue)
+                        || decimal.TryParse(defaultFieldOption.OptionValue, out decValue))
                     {
                         DefaultNumber = decValue;
                     }
@@ -706,7 +708,8 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                     decimal maxNumber = CustomFieldMaintHelper.GetMaxNumberBasedOnFieldLength(columnLength) + 0.99m;
                     foreach(CustomFieldOptionListDto option in _optionList.Where(p => !p.IsDeleted))
                     {
-                        if (!decimal.TryParse(option.OptionValue, out decimal decimalValue))
+                        if (!decimal.TryParse(option.OptionValue, NumberStyles.Float, CultureInfo.InvariantCulture, out decimal decimalValue)
+                            && !decimal.TryParse(option.OptionValue, out decimalValue))
                         {
                             invalidType = true;
                             break;

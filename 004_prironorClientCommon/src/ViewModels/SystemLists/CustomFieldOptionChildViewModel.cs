@@ -41,9 +41,9 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             set
             {
                 SetValue(ref _numberValue, value);
-                // Written in the current culture so that decimal.TryParse, which also uses the
-                // current culture, reads it back when the record is reloaded.
-                RecordToEdit.OptionValue = value.ToString(CultureInfo.CurrentCulture);
+                // Written in the invariant culture so that the stored value reads back the same
+                // whatever culture the record is reloaded under.
+                RecordToEdit.OptionValue = value.ToString(CultureInfo.InvariantCulture);
             }
         }
 
@@ -171,7 +171,8 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                         decimal d;
                         // A value that fails to parse leaves NumberValue at whatever Reset left
                         // it, and OptionValue is not rewritten.
-                        if (decimal.TryParse(RecordToEdit.OptionValue, out d))
+                        if (decimal.TryParse(RecordToEdit.OptionValue, NumberStyles.Float, CultureInfo.InvariantCulture, out d)
+                            || decimal.TryParse(RecordToEdit.OptionValue, out d))
                         {
                             NumberValue = d;
                         }
