@@ -172,8 +172,9 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             using (new CursorWait())
             { 
                 var lines = File.ReadAllLines(filePath);
-                foreach (string line in lines)
+                foreach (string line in lines.Select(p => p.Trim()))
                 {
+                    if (string.IsNullOrWhiteSpace(line)) continue;
                     // IDs longer than 25 characters are skipped after confirmation; Cancel aborts
                     // the whole read and returns null.
                     if (line.Length > 25)
