@@ -33,8 +33,8 @@ namespace prironor.Client.Common.ViewModels.SystemLists
         }
 
         /// <summary>
-        /// Defaults are cleared one kind at a time, after the record itself has saved. Only the
-        /// Home result is checked before the later steps run.
+        /// Defaults are cleared one kind at a time, after the record itself has saved. Each step's
+        /// result is checked before the later steps run.
         /// </summary>
         public override bool SaveChanges()
         {
@@ -57,12 +57,12 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                 result = FindAndRemoveDefault(PhoneTypeEnum.Home);
                 if (!result.IsError)
                 {
-                    FindAndRemoveDefault(PhoneTypeEnum.Work);
+                    result = FindAndRemoveDefault(PhoneTypeEnum.Work);
                 }
 
                 if (!result.IsError)
                 {
-                    FindAndRemoveDefault(PhoneTypeEnum.Other);
+                    result = FindAndRemoveDefault(PhoneTypeEnum.Other);
                 }
             }
 
