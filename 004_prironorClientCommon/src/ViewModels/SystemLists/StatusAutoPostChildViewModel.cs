@@ -221,6 +221,10 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             else
             {
                 ClearDateSelections();
+                RecordToEdit.PostDay = null;
+                RecordToEdit.PostMonth = null;
+                RecordToEdit.PostMonthName = null;
+                RecordToEdit.PostYear = null;
             }
 
             // Must run after GetDateSelections, which can copy -1 from the month or year picker.
