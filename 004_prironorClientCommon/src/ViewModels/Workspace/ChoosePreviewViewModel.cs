@@ -197,6 +197,11 @@ namespace prironor.Client.Common.ViewModels.Workspace
             // Must run after the three lists are assigned, because it searches them to restore the
             // saved selections.
             SetCurrentPreviewChoices();
+            if (_previewChoices == null)
+            {
+                return new DbError(new InvalidOperationException("Preview choices could not be loaded."));
+            }
+
             return new Ok();
         }
 
