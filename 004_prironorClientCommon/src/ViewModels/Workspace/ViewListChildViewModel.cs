@@ -146,7 +146,9 @@ namespace prironor.Client.Common.ViewModels.Workspace
             IsEditMode = false;
             if (isColumnListChanged)
             {
-                // Does nothing if ColumnList is already set; it only loads when the list is null.
+                // SetupColumnList only loads when the list is null, so clear it first to reload the
+                // saved columns.
+                RecordToEdit.ColumnList = null;
                 SetupColumnList();
             }
 
