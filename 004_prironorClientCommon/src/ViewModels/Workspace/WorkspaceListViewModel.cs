@@ -248,9 +248,9 @@ namespace prironor.Client.Common.ViewModels.Workspace
         public virtual int DeleteSelectedRecords()
         {
             var result = 0;
-            // SelectedRecords stays null until the first selection change, so this throws if no
-            // row was ever selected.
-            if (!SelectedRecords.Any()) return result;
+            // SelectedRecords stays null until the first selection change, so nothing is deleted
+            // if no row was ever selected.
+            if (SelectedRecords == null || !SelectedRecords.Any()) return result;
 
             // The user is asked to confirm with the count; declining deletes nothing and returns
             // 0.
