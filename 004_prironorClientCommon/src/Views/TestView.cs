@@ -193,9 +193,9 @@ namespace prironor.Client.Common.Views
 		{
 			// A null input shows as zero time rather than an empty string.
 			if (!hours.HasValue) return "0:00";
-			// decimal is cast to double for TimeSpan.FromHours, so fractional hours are rounded to
-			// whole minutes by TimeSpan.
-			TimeSpan t = TimeSpan.FromHours((double)hours.Value);
+			// Fractional hours are rounded to whole minutes before the decimal is cast to double for
+			// TimeSpan.FromMinutes.
+			TimeSpan t = TimeSpan.FromMinutes((double)Math.Round(hours.Value * 60m, MidpointRounding.AwayFromZero));
 			// TimeSpan carries whole days separately, so they are folded back into hours to allow
 			// totals above 24. For example, 588 hours gives Days 24 and Hours 12, which yields
 			// "588:00".
