@@ -13,6 +13,7 @@
     public class DocumentRecordListViewModel : WorkspaceListViewModel
     {
       DocumentDto _activeDocument;
+      object _listLoadedToken;
 
       [ImportingConstructor]
       public DocumentRecordListViewModel(VmServicePkg svcPkg, DocumentDto activeDocument, ISearchCriteriaService searchCriteriaSvc) :
@@ -34,6 +35,7 @@
 
         ///Regiser for WorkspaceListLoadedMessage which is dispatched whenever a new
         ///workspace list is loaded
+        _listLoadedToken = activeDocument.WorkspaceTypeId;
         Messenger.Default.Register<WorkspaceListLoadedMessage>(
         this, activeDocument.WorkspaceTypeId, ProcessWorkspaceListLoadedMessage);
 
@@ -61,7 +63,7 @@
       private void ProcessWorkspaceListLoadedMessage(WorkspaceListLoadedMessage msg)
       {
         // Only messages for this document's WorkspaceTypeId arrive here, registered as the token
-        // in the constructor.
+        // in the constructor and again whenever the current document's WorkspaceTypeId changes.
         _activeDocument.CriteriaKey = msg.CriteriaKey;
 
         _activeDocument.SourceRecordList = msg.RecordList;
@@ -78,6 +80,13 @@
                          _activeDocument.SourceRecordList : null;
 
         _activeDocument = msg.CurrentDocument;
+
+        if (_activeDocument != null && !Equals(_listLoadedToken, _activeDocument.WorkspaceTypeId))
+        {
+          Messenger.Default.Unregister<WorkspaceListLoadedMessage>(this);
+          _listLoadedToken = _activeDocument.WorkspaceTypeId;
+          Messenger.Default.Register<WorkspaceListLoadedMessage>(this, _listLoadedToken, ProcessWorkspaceListLoadedMessage);
+        }
 
         if( _activeDocument != null && (savedList != null))
         {
