@@ -414,6 +414,8 @@ namespace prironor.Client.Documents.ViewModels
 
             // Clearing the id and the link makes the save create a new record, unless
             // ValidateNewDocumentName relinks it to an existing record with the same name.
+            var originalDocumentId = ActiveDocument.BdataDocumentId;
+            var originalIsLinked = ActiveDocument.IsLinkedToDatabase;
             ActiveDocument.BdataDocumentId = 0;
             ActiveDocument.IsLinkedToDatabase = false;
 
@@ -421,6 +423,8 @@ namespace prironor.Client.Documents.ViewModels
 
             if (saveAsResult == NameRequestResult.Cancelled)
             {
+                ActiveDocument.BdataDocumentId = originalDocumentId;
+                ActiveDocument.IsLinkedToDatabase = originalIsLinked;
                 return false;
             }
 
