@@ -65,10 +65,13 @@ namespace prironor.Client.Groups.UserControls
             BindingService.Set(tbNewGroupName, nameof(tbNewGroupName.Text), 
                 SourceVm.CopySettings, () => SourceVm.CopySettings.NewGroupName, DataSourceUpdateMode.OnPropertyChanged, true);
 
-            // The toggle is labelled "Include All Addresses" but is bound straight to
-            // IsCurrentAddressOnly with no inversion.
-            BindingService.Set(tgAllAddresses, nameof(tgAllAddresses.Value), 
-                SourceVm.CopySettings, () => SourceVm.CopySettings.IsCurrentAddressOnly, DataSourceUpdateMode.OnPropertyChanged, true);
+            // The toggle is labelled "Include All Addresses" and is bound to
+            // IsCurrentAddressOnly with the value inverted in both directions.
+            var allAddressesBinding = new System.Windows.Forms.Binding(nameof(tgAllAddresses.Value),
+                SourceVm.CopySettings, nameof(SourceVm.CopySettings.IsCurrentAddressOnly), true, DataSourceUpdateMode.OnPropertyChanged);
+            allAddressesBinding.Format += (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
+            allAddressesBinding.Parse += (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
+            tgAllAddresses.DataBindings.Add(allAddressesBinding);
 
             BindingService.Set(tgCopyRelationships, nameof(tgCopyRelationships.Value), 
                 SourceVm.CopySettings, () => SourceVm.CopySettings.IsIncludeRelationships, DataSourceUpdateMode.OnPropertyChanged, true);
