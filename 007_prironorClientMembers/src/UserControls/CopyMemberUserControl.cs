@@ -52,7 +52,11 @@ namespace prironor.Client.Members.UserControls {
             BindingService.Set(tbMiddleName, "Text", SourceVm.CopySettings, () => SourceVm.CopySettings.NewMiddleName, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(tbLastName, "Text", SourceVm.CopySettings, () => SourceVm.CopySettings.NewLastName, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(tbDisplayId, "Text", SourceVm.CopySettings, () => SourceVm.CopySettings.NewDisplayId, DataSourceUpdateMode.OnPropertyChanged, true);
-            BindingService.Set(tgAllAddresses, "Value", SourceVm.CopySettings, () => SourceVm.CopySettings.IsCurrentAddressOnly, DataSourceUpdateMode.OnPropertyChanged, true);
+            var allAddressesBinding = new Binding("Value", SourceVm.CopySettings, "IsCurrentAddressOnly", true, DataSourceUpdateMode.OnPropertyChanged);
+            ConvertEventHandler invertValue = (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
+            allAddressesBinding.Format += invertValue;
+            allAddressesBinding.Parse += invertValue;
+            tgAllAddresses.DataBindings.Add(allAddressesBinding);
             BindingService.Set(tgCopyRelationships, "Value", SourceVm.CopySettings, () => SourceVm.CopySettings.IsIncludeRelationships, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(tgNewRecordPostings, "Value", SourceVm.CopySettings, () => SourceVm.CopySettings.IsIncludeNewRecordPostings, DataSourceUpdateMode.OnPropertyChanged, true);
 
