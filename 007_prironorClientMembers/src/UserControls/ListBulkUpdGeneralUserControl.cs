@@ -298,10 +298,10 @@ namespace prironor.Client.Members.UserControls
                 ErrorMessage = "A member must include either a First and Last Name, or a Company Name",
                 ValidationTest = () =>
                 {
-                    // The rule reads the toggle controls, not SettingsDto. It fails only when
-                    // First Name, Last Name and Company Name are all set to clear. Clearing first
+                    // The rule reads the toggle controls, not SettingsDto. It fails when Company
+                    // Name and either First Name or Last Name are set to clear. Clearing first
                     // and last while keeping the company passes. Text content is not checked here.
-                    if (tgClearFirstName.Value && tgClearLastName.Value && tgClearCompanyName.Value)
+                    if ((tgClearFirstName.Value || tgClearLastName.Value) && tgClearCompanyName.Value)
                         return false;
 
                     return true;
