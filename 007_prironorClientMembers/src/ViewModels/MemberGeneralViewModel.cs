@@ -220,6 +220,9 @@ namespace prironor.Client.Members.ViewModels
                 return false;
             }
 
+            _originalMemberDto = _memberDto.DeepClone();
+            _sourcePreloadedId = null;
+
             // The default custom field record needs the member id, which is known only after the
             // member update above.
             if (_newCustomFieldRecord != null)
