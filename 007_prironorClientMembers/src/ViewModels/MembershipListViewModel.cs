@@ -235,11 +235,16 @@ namespace prironor.Client.Members.ViewModels
 
             try
             {
-                // The result of each command is not checked, so the count includes every record
-                // attempted. For example, 3 selected gives 3.
+                // The result of each command is checked, so the count includes only records
+                // deleted without error. A failed record is reported and skipped.
                 foreach (var selectedWorkspace in SelectedRecords)
                 {
-                    DataSvc.Command(new SoftDeleteMemberCommand(selectedWorkspace.RecordId));
+                    var deleteResult = DataSvc.Command(new SoftDeleteMemberCommand(selectedWorkspace.RecordId));
+                    if (deleteResult.IsError)
+                    {
+                        ExceptionSvc.HandleErrorResult(deleteResult);
+                        continue;
+                    }
                     returnValue++;
                     RefreshListRecord(selectedWorkspace);
                 }
