@@ -250,9 +250,12 @@ namespace prironor.Client.Reports.Services
             {
                 return null;
             }
-            // Only 1, 2 and 3 get special suffixes, so 11 gives "11th" but 21 gives "21th" and 22
-            // gives "22th". Negative numbers get "th", and 0 gets no suffix.
-            switch (value)
+            // Numbers ending in 1, 2 or 3 get special suffixes, except those ending in 11, 12 or 13,
+            // so 11 gives "11th" and 21 gives "21st". Negative numbers get "th", and 0 gets no suffix.
+            var suffixKey = value > 20 && value % 10 >= 1 && value % 10 <= 3 && value % 100 / 10 != 1
+                ? value % 10
+                : value;
+            switch (suffixKey)
             {
                 case 0:
                     return "0";
