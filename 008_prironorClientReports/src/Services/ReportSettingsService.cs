@@ -269,9 +269,9 @@ namespace prironor.Client.Reports.Services
             {
                 case ReportObjectTypeIdEnum.TextBox:
                     var tb = GetReportObject<TextBox>(rpt, setting.ReportObjectName);
-                    // A missing textbox is skipped silently. A null converted value would throw
-                    // here.
-                    if (tb != null) tb.Value = dataValue.ToString();
+                    // A missing textbox is skipped silently. A null converted value clears the
+                    // textbox.
+                    if (tb != null) tb.Value = dataValue?.ToString() ?? string.Empty;
                     return;
                 case ReportObjectTypeIdEnum.LabelSkip:
                     if (int.TryParse(dataValue?.ToString(), out var numberToSkip))
@@ -299,9 +299,9 @@ namespace prironor.Client.Reports.Services
 
         private void SetReportSqlOrderByOverride(ReportDto reportDto, ReportSettingDto setting)
         {
-            // Any SQL-statement setting resets the override to empty, even when it is not ZipSort.
-            reportDto.OrderByOverride = string.Empty;
+            // Only a ZipSort setting resets the override to empty.
             if (setting.ReportObjectName != "ZipSort") return;
+            reportDto.OrderByOverride = string.Empty;
             // Compared with bool.TryParse on the raw value, so only "true" or "false" text counts.
             // Values like "Y" or "1" leave no sort.
             if (!bool.TryParse(setting.CurrentValue, out var sort)) return;
@@ -330,8 +330,8 @@ namespace prironor.Client.Reports.Services
                 var detail = ReportHelper.GetDetailSection(rpt);
 
                 // Gets the distance to push the data down
-                // e.g. detail height of 1.1250 inches + top padding 15 pixels or .15625 inches = distance of 1.28125 inches
-                unitsToSkip = (detail.Height.Value + detail.Style.Padding.Top.Value) * numberToSkip;
+                // e.g. detail height of 1.1250 inches + bottom padding 15 pixels or .15625 inches = distance of 1.28125 inches
+                unitsToSkip = (detail.Height.Value + detail.Style.Padding.Bottom.Value) * numberToSkip;
 
                 /* If the labels to skip run past the labels on a page,
                     add the top margin once for each further page
