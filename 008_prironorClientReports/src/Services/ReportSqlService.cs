@@ -323,27 +323,27 @@ namespace prironor.Client.Reports.Services
         /// <returns></returns>
         private static IResult ValidateDto(ReportDdlDto ddlDto)
         {
-            if (string.IsNullOrEmpty(ddlDto.SelectStmt) || !ddlDto.SelectStmt.Contains("select"))
+            if (string.IsNullOrEmpty(ddlDto.SelectStmt) || ddlDto.SelectStmt.IndexOf("select", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return new AppError("The report Select statement is missing or invalid.");
             }
 
-            if (string.IsNullOrEmpty(ddlDto.FromStmt) || !ddlDto.FromStmt.Contains("from"))
+            if (string.IsNullOrEmpty(ddlDto.FromStmt) || ddlDto.FromStmt.IndexOf("from", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return new AppError("The report From statement is missing or invalid.");
             }
 
-            if (!string.IsNullOrEmpty(ddlDto.WhereStmt) && !ddlDto.WhereStmt.Contains("where"))
+            if (!string.IsNullOrEmpty(ddlDto.WhereStmt) && ddlDto.WhereStmt.IndexOf("where", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return new AppError("The report Where statement is missing or invalid.");
             }
 
-            if (!string.IsNullOrEmpty(ddlDto.GroupByStmt) && !ddlDto.GroupByStmt.Contains("group by"))
+            if (!string.IsNullOrEmpty(ddlDto.GroupByStmt) && ddlDto.GroupByStmt.IndexOf("group by", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return new AppError("The report Group By statement is missing or invalid.");
             }
 
-            if (!string.IsNullOrEmpty(ddlDto.OrderByStmt) && !ddlDto.OrderByStmt.Contains("order by"))
+            if (!string.IsNullOrEmpty(ddlDto.OrderByStmt) && ddlDto.OrderByStmt.IndexOf("order by", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 return new AppError("The report Order By statement is missing or invalid.");
             }
