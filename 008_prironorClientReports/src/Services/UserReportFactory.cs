@@ -320,7 +320,7 @@ namespace prironor.Client.Reports.Services
                 case 1: 
                     colFunction = "Avg"; colFormat = "{0:N1}"; break;
                 case 2:
-                    colFunction = "Sum"; colFormat = columnDto.ColumnFormatString; break;
+                    colFunction = "Sum"; colFormat = string.IsNullOrEmpty(columnDto.ColumnFormatString) ? "{0}" : columnDto.ColumnFormatString; break;
             }
             // Currency columns always use a two-decimal currency format, whatever the calculation
             // format was.
@@ -403,8 +403,8 @@ namespace prironor.Client.Reports.Services
         {
             var tb = new TextBox { Name = "orgReturnAddress", Value = "= Fields.return_address" };
             tb.CanGrow = true;
-            // 50.8 is 2 inches in millimetres, so the box is the same width in millimetre reports.
-            tb.Size = _rptUnitType == UnitType.Inch ? CalcFieldSizeU(2) : CalcFieldSizeU(50.8);
+            // 50.8 mm and 5.08 cm are 2 inches, so the box is the same width in every unit.
+            tb.Size = _rptUnitType == UnitType.Inch ? CalcFieldSizeU(2) : _rptUnitType == UnitType.Cm ? CalcFieldSizeU(5.08) : CalcFieldSizeU(50.8);
             return tb;
         }
 
@@ -537,9 +537,11 @@ namespace prironor.Client.Reports.Services
                     rptYStart = 0;
                     break;
             }
-            // Inch offsets are converted when the format units are not "in". A business card's 0.1
-            // in offset becomes 2.54. Post card values are used as stored.
-            if (reportData.UdfFormatUnits != "in" && isSizeInMm == false) { rptXStart = rptXStart.InchesToMillimeters(); rptYStart = rptYStart.InchesToMillimeters(); }
+            // Inch offsets are converted when the format units are not inches. A business card's 0.1
+            // in offset becomes 2.54 mm or 0.254 cm. Post card values are used as stored.
+            var unitType = GetUnitTypeForFormatUnits(reportData.UdfFormatUnits);
+            if (unitType != UnitType.Inch && isSizeInMm == false) { rptXStart = rptXStart.InchesToMillimeters(); rptYStart = rptYStart.InchesToMillimeters(); }
+            if (unitType == UnitType.Cm && isSizeInMm == false) { rptXStart = rptXStart / 10; rptYStart = rptYStart / 10; }
             _baseRptX = rptXStart;
             _baseRptY = rptYStart;
         }
