@@ -105,7 +105,7 @@ namespace prironor.Client.Reports.UserControls
             BindingService.Set(this.ddOrientation as Control, "DataSource", SourceVm, () => SourceVm.ReportOrientationList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddOrientation, "SelectedValue", SourceVm, () => SourceVm.SelectedReportOrientation, DataSourceUpdateMode.OnPropertyChanged);
 
-            BindingService.SetOneWay(this.ddWorkspaceType, "Disabled", SourceVm, () => SourceVm.IsWorkspaceTypeEnabled);
+            BindingService.SetOneWay(this.ddWorkspaceType, "Enabled", SourceVm, () => SourceVm.IsWorkspaceTypeEnabled);
             this.ddWorkspaceType.DisplayMember = "DisplayValueProperty";
             BindingService.Set(this.ddWorkspaceType as Control, "DataSource", SourceVm, () => SourceVm.ReportWorkspaceTypeList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddWorkspaceType, "SelectedValue", SourceVm, () => SourceVm.SelectedReportWorkspaceType, DataSourceUpdateMode.OnPropertyChanged);
