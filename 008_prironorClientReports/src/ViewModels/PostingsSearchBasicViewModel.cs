@@ -228,7 +228,8 @@ namespace prironor.Client.Reports.ViewModels
             switch (columnDto.ColumnName.ToLowerInvariant())
             {
                 case "amount":
-                    currentOperand = this.SelectedAmountOperator.OperatorValue;
+                    if (this.SelectedAmountOperator != null)
+                        currentOperand = this.SelectedAmountOperator.OperatorValue;
                     break;
                 case "date_posted":
                 case "date_posted_range":
