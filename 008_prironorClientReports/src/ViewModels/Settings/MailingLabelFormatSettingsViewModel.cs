@@ -148,10 +148,13 @@ namespace prironor.Client.Reports.ViewModels.Settings
            
             if(CurrentReportDto.ClassName == "RptGenReturnAddress")
             {
-                // SelectedRecord is dereferenced here; if the grid selection is not exactly one
-                // row it is null and this throws.
-                UpdateSettingValueByObjectName("NumAcross", SelectedRecord.ColumnCount);
-                UpdateSettingValueByObjectName("NumDown", SelectedRecord.RowCount);
+                // If the grid selection is not exactly one row, the format kept in MaintDto is used.
+                var format = SelectedRecord ?? FormatList.FirstOrDefault(p => p.FormatId == MaintDto.FormatId);
+                if (format != null)
+                {
+                    UpdateSettingValueByObjectName("NumAcross", format.ColumnCount);
+                    UpdateSettingValueByObjectName("NumDown", format.RowCount);
+                }
             }
 
             UpdateSettingValueByObjectName("ZipSort", MaintDto.ZipSort);
