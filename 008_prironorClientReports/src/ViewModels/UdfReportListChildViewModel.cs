@@ -71,7 +71,7 @@ namespace prironor.Client.Reports.ViewModels
         /// Until a record is loaded, the workspace type stays editable. Once the record is linked
         /// to the database it is locked.
         /// </summary>
-        public bool IsWorkspaceTypeEnabled => RecordToEdit?.IsLinkedToDatabase ?? true;
+        public bool IsWorkspaceTypeEnabled => !(RecordToEdit?.IsLinkedToDatabase ?? false);
 
         public bool IsFormatPanelVisible
         {
@@ -381,6 +381,7 @@ namespace prironor.Client.Reports.ViewModels
             SelectedReportFormat = null;
             SelectedReportType = null;
             SelectedReportWorkspaceType = null;
+            _reportLogoData = null;
         }
 
         #endregion Base Override Methods
