@@ -212,6 +212,7 @@ namespace Prironor.Common.Config
                 {
                     return;
                 }
+                CombCodeAccountDictionary.Clear();
 
                 string path = "";
                 // Never true after the early return above, so path is always the per-account file.
