@@ -230,7 +230,7 @@ namespace Prironor.Common.Config
         public List<MenuInfo> GetMenus(string configName)
         {
             // Falls back to the default MenuConfig for blank or unknown names; if that is not
-            // loaded either, the recursion never ends.
+            // loaded either, an empty list is returned.
             if (string.IsNullOrWhiteSpace(configName))
             {
                 return this.GetMenus("MenuConfig");
@@ -239,6 +239,10 @@ namespace Prironor.Common.Config
             if (this.MenusDict.TryGetValue(configName, out list))
             {
                 return list;
+            }
+            if (configName == "MenuConfig")
+            {
+                return new List<MenuInfo>();
             }
             return this.GetMenus("MenuConfig");
         }
