@@ -91,6 +91,10 @@ namespace Prironor.Common.Config
             // When CurrProgramName is empty, GetProgram falls back to the first program, so curpm
             // is null if the list is empty.
             ProgramInfo curpm = this.GetCurrProgram();
+            if (curpm == null)
+            {
+                return;
+            }
             // An empty or blank layoutName keeps the program's existing layout instead of clearing
             // it.
             if (!string.IsNullOrWhiteSpace(layoutName))
