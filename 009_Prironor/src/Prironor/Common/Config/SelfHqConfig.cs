@@ -32,8 +32,9 @@ namespace Prironor.Common.Config
         {
             SelfHqConfig config = new SelfHqConfig();
             config.Version = Version;
+            List<Prironor.DataModel.Common.SelfHqInfo> source = SelfHqList;
             config.SelfHqList = new List<Prironor.DataModel.Common.SelfHqInfo>();
-            foreach (Prironor.DataModel.Common.SelfHqInfo p in SelfHqList)
+            foreach (Prironor.DataModel.Common.SelfHqInfo p in source)
             {
                 config.SelfHqList.Add(new Prironor.DataModel.Common.SelfHqInfo() { Code = p.Code, ExchangeType = p.ExchangeType, DisplayIndex = p.DisplayIndex });
             }
