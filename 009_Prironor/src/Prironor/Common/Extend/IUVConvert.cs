@@ -259,12 +259,12 @@ namespace Prironor.Common.Extend
                 int length = rsp.BidGrd.Count;
                 for (int i = 0; i < length; i++)
                 {
-                    // Levels are numbered from 1 in the order of BidGrd. Amount and EntrustAmount
-                    // are both filled from EntrustCount.
+                    // Levels are numbered from 1 in the order of BidGrd. Amount is filled from
+                    // TotalEntrustAmount and EntrustAmount from EntrustCount.
                     BidOfferInfo info = new BidOfferInfo
                     {
                         EntrustCount = rsp.BidGrd[i].EntrustCount,
-                        Amount = rsp.BidGrd[i].EntrustCount,
+                        Amount = (uint)rsp.BidGrd[i].TotalEntrustAmount,
                         EntrustAmount = new List<uint>() { rsp.BidGrd[i].EntrustCount },
                         Price = Double2Decimal(rsp.BidGrd[i].EntrustPx),
                         No = i + 1
@@ -282,7 +282,7 @@ namespace Prironor.Common.Extend
                     BidOfferInfo info = new BidOfferInfo
                     {
                         EntrustCount = rsp.OfferGrp[j].EntrustCount,
-                        Amount = rsp.OfferGrp[j].EntrustCount,
+                        Amount = (uint)rsp.OfferGrp[j].TotalEntrustAmount,
                         EntrustAmount = new List<uint>() { rsp.OfferGrp[j].EntrustCount },
                         Price = Double2Decimal(rsp.OfferGrp[j].EntrustPx),
                         No = j + 1
@@ -589,7 +589,7 @@ namespace Prironor.Common.Extend
                     TurnoverRatio = Double2Decimal(data.TurnoverRatio),
                     PreClosePrice = Double2Decimal(data.PreClosePx),
                     PricePricesion= sprice,
-                    DateTime= DateTime.ParseExact(data.UpdateDate + data.UpdateTime.ToString().PadLeft(4, '0'), "yyyyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture)
+                    DateTime= DateTime.ParseExact(data.UpdateDate + data.UpdateTime.ToString().PadLeft(6, '0'), "yyyyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture)
                 };
                 result.Add(info);
             }
