@@ -521,7 +521,7 @@ namespace Prironor.Common
                     {
                         // Remaining ticks converted to milliseconds; anything under 1 ms triggers
                         // another pass immediately.
-                        lefTime = (int)(nextTime / TimeSpan.TicksPerMillisecond);
+                        lefTime = (int)Math.Min(nextTime / TimeSpan.TicksPerMillisecond, int.MaxValue);
                         //有最紧迫的任务，迭代
                         if (lefTime <= 0)
                         {
