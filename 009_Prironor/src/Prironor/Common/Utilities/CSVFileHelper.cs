@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -60,8 +61,8 @@ namespace Prironor.Common.Utilities
         }
 
         /// <summary>
-        /// Reads a CSV with a plain split on commas; quoted fields with commas or line breaks come
-        /// back split apart.
+        /// Reads a CSV, splitting data lines on commas outside quoted fields; quoted fields with
+        /// line breaks come back split apart.
         /// </summary>
         public static DataTable OpenCSV(string filePath)
         {
@@ -91,7 +92,7 @@ namespace Prironor.Common.Utilities
                 }
                 else
                 {
-                    aryLine = strLine.Split(',');
+                    aryLine = SplitCSVLine(strLine);
                     DataRow dr = dt.NewRow();
                     for (int j = 0; j < columnCount; j++)
                     {
@@ -111,6 +112,51 @@ namespace Prironor.Common.Utilities
             sr.Close();
             fs.Close();
             return dt;
+        }
+
+        private static string[] SplitCSVLine(string line)
+        {
+            List<string> fields = new List<string>();
+            StringBuilder field = new StringBuilder();
+            bool inQuotes = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (inQuotes)
+                {
+                    if (c == '"')
+                    {
+                        if (i + 1 < line.Length && line[i + 1] == '"')
+                        {
+                            field.Append('"');
+                            i++;
+                        }
+                        else
+                        {
+                            inQuotes = false;
+                        }
+                    }
+                    else
+                    {
+                        field.Append(c);
+                    }
+                }
+                else if (c == '"' && field.Length == 0)
+                {
+                    inQuotes = true;
+                }
+                else if (c == ',')
+                {
+                    fields.Add(field.ToString());
+                    field.Clear();
+                }
+                else
+                {
+                    field.Append(c);
+                }
+            }
+            fields.Add(field.ToString());
+            return fields.ToArray();
         }
     }
 }
