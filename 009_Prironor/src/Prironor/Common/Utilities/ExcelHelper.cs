@@ -27,8 +27,18 @@ namespace Prironor.Common.Utilities
                 case CellType.String:
                     return cell.StringCellValue;
                 case CellType.Formula:
-                    // A formula cell gives its formula text, not the computed value.
-                    return cell.CellFormula;
+                    // A formula cell gives its last computed value.
+                    switch (cell.CachedFormulaResultType)
+                    {
+                        case CellType.Numeric:
+                            return cell.NumericCellValue;
+                        case CellType.String:
+                            return cell.StringCellValue;
+                        case CellType.Boolean:
+                            return cell.BooleanCellValue;
+                        default:
+                            return string.Empty;
+                    }
                 case CellType.Blank:
                     return string.Empty;
                 case CellType.Boolean:
@@ -72,6 +82,7 @@ namespace Prironor.Common.Utilities
 
                         // The first existing row is taken as the header; empty rows are skipped.
                         int startRow = sheet.FirstRowNum; //第一行为标题行
+                        int headerCol = 0;
                         int rowCount = sheet.LastRowNum;
                         for (int i = startRow; i <= rowCount; ++i)
                         {
@@ -87,6 +98,7 @@ namespace Prironor.Common.Utilities
                             short colCount = row.LastCellNum;
                             if (i == startRow)  //创建列
                             {
+                                headerCol = startCol;
                                 for (int j = startCol; j < colCount; j++)
                                 {
                                     // Two identical header texts make DataColumn add throw, ending
@@ -101,10 +113,12 @@ namespace Prironor.Common.Utilities
                                 for (int j = startCol; j < colCount; j++)
                                 {
                                     ICell cell = row.GetCell(j);
-                                    // Cells are placed by offset from this row's first cell; a row
-                                    // that starts later than the header, or is longer, puts values
-                                    // in the wrong column or throws.
-                                    dr[j - startCol] = ReadCellValue(cell);
+                                    // Cells are placed by offset from the header's first cell; cells
+                                    // outside the header's columns are skipped.
+                                    if (j - headerCol >= 0 && j - headerCol < dt.Columns.Count)
+                                    {
+                                        dr[j - headerCol] = ReadCellValue(cell);
+                                    }
                                 }
 
                                 dt.Rows.Add(dr);
