@@ -46,7 +46,7 @@ namespace Prironor.Common.Utilities
             else
             {
                 //如果不能找到，那么就去创建
-                fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                fs = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
 
                 // ".xlsx" must be tested before ".xls", since ".xls" also matches inside ".xlsx".
                 // With any other extension the workbook stays null and Open returns false.
@@ -115,7 +115,10 @@ namespace Prironor.Common.Utilities
         {
             // The workbook must be written while the stream is still open; closing first would
             // lose the data.
-            workbook.Write(fs);
+            if (fs.CanWrite)
+            {
+                workbook.Write(fs);
+            }
 
             if (fs != null)
             {
