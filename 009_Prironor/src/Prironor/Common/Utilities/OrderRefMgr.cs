@@ -3,6 +3,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace Prironor.Common.Utilities
 {
@@ -94,12 +95,11 @@ namespace Prironor.Common.Utilities
                 userOrderRef.user = user;
                 userOrderRef.sessionID = user.SessionID;
                 userOrderRef.orderRef = string.IsNullOrWhiteSpace(user.MaxOrderRef) ? 0 : Math.Max(Convert.ToInt32(user.MaxOrderRef), 0);
-                userOrderRefColl.TryAdd(user, userOrderRef);
+                userOrderRef = userOrderRefColl.GetOrAdd(user, userOrderRef);
             }
-            // The increment is not atomic; concurrent calls for the same user can produce the same
-            // reference.
-            userOrderRef.orderRef++;
-            string orderRefStr = userOrderRef.orderRef.ToString();
+            // The increment is atomic, so concurrent calls for the same user get distinct
+            // references.
+            string orderRefStr = Interlocked.Increment(ref userOrderRef.orderRef).ToString();
             if (user.SysType == SystemType.Stock)
             {
                 // Stock references are zero padded to seven digits, for example 42 becomes
