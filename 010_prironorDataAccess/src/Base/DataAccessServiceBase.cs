@@ -178,7 +178,14 @@ namespace prironor.DataAccess.Base
         public virtual object Delete(IDto sourceDto)
         {
             ActionOverride = DeleteAction;
-            return Update(sourceDto);
+            try
+            {
+                return Update(sourceDto);
+            }
+            finally
+            {
+                ActionOverride = 0;
+            }
         }
 
         public virtual object Update(IDto sourceDto)
