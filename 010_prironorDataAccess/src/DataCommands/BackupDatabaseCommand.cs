@@ -143,7 +143,7 @@ namespace prironor.DataAccess.DataCommands
                     throw new ProgramException(BackupTimeoutMsg);
                 }
 
-                if (!File.Exists(tempBackupFilePath))
+                if (!File.Exists(tempBackupFilePath) || new FileInfo(tempBackupFilePath).Length == 0)
                 {
                     throw new ProgramException("The backup file could not be written.");
                 }
