@@ -22,8 +22,8 @@ namespace prironor.DataAccess.DataCommands.Procs
     private void CheckWindowState()
     {
       var doNotSaveViewStatePref = base.DataSvc.GetPreference(Preference.DoNotSaveViewStates);
-      // The view service call runs only when the preference's display value is false.
-      if (doNotSaveViewStatePref.BoolValueDisplay == false)
+      // The view service call runs only when the preference's display value is true.
+      if (doNotSaveViewStatePref.BoolValueDisplay == true)
       {
         var viewSvc = MefService.GetExportedValue<IViewService>();
         viewSvc.SetDoNotSaveWindowStates();
