@@ -143,9 +143,14 @@ namespace prironor.DataAccess.DataCommands
                     ServerPort = DatabaseSvc.DbServerPort
                 };
 
-                // The command is not awaited, so a failure inside it is not caught here and the
-                // method still returns Ok.
-                DataSvc.CommandAsync(new UpdateDatabaseProfileCommand(profile));
+                // The command is waited on, so a failure inside it is caught here and returned as
+                // an error.
+                IResult result = DataSvc.CommandAsync(new UpdateDatabaseProfileCommand(profile)).GetAwaiter().GetResult();
+
+                if (result.IsError)
+                {
+                    throw new DataCommandException(result.Message, result.Ex);
+                }
             }
             catch (Exception ex)
             {
@@ -237,10 +242,11 @@ namespace prironor.DataAccess.DataCommands
                 ProgressUpdateCallback(40, "Preparing...");
             }
 
-            // The password follows -p with no space, as the mysql client expects. The script and
-            // the database name are quoted because paths and names may contain spaces.
-            var restoreCliArgs = @"-u " + DatabaseSvc.DbServerUid +
-                                 " -p" + SecureStringService.ConvertSecureStringToString(DatabaseSvc.DbServerPwd) +
+            // The password is passed in a temporary option file, which must be the first option.
+            // The script and the database name are quoted because paths and names may contain spaces.
+            var optionFile = Path.GetTempFileName();
+            var restoreCliArgs = @"--defaults-extra-file=" + QuoteArgument(optionFile) +
+                                 " -u " + DatabaseSvc.DbServerUid +
                                  " -h " + DatabaseSvc.DbServerAddress +
                                  " --port " + DatabaseSvc.DbServerPort +
                                  " -e " + QuoteArgument("source " + BackupFileName) +
@@ -254,6 +260,9 @@ namespace prironor.DataAccess.DataCommands
 
             try
             {
+                File.WriteAllText(optionFile, "[client]\npassword=\"" +
+                    SecureStringService.ConvertSecureStringToString(DatabaseSvc.DbServerPwd).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"\n");
+
                 Log.Info("Starting restore...");
 
                 // Waits with a limit of 600. A false result is treated as a timeout.
@@ -269,6 +278,17 @@ namespace prironor.DataAccess.DataCommands
             {
                 Log.Error(@"Restore failed. " + e.Message);
                 return new AppError("Restore failed.", e);
+            }
+            finally
+            {
+                try
+                {
+                    File.Delete(optionFile);
+                }
+                catch (Exception)
+                {
+                    // ignored
+                }
             }
 
             return new Ok();
