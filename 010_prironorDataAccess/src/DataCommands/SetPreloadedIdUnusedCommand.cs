@@ -40,9 +40,9 @@ namespace prironor.DataAccess.DataCommands
                 var ds = DataSvc.GetRawDataSet(GetType().Name, sqlStatement);
 
                 // ReSharper disable once InvertIf
-                if (ds.Tables.Count == 1)
+                if (ds.Tables.Count == 1 && ds.Tables[0].Rows.Count > 0)
                 {
-                    // With no matching row, Rows[0] throws, and the result is the DbError below.
+                    // With no matching row, this block is skipped and the command returns Ok.
                     var objVal = ds.Tables[0].Rows[0].ItemArray[0];
 
                     var notUsable = !int.TryParse(objVal.ToString(), out preloadedId);
