@@ -275,7 +275,7 @@ namespace prironor.DataAccess.Services
 				SetAppUserFullName(AppUserId.GetValueOrDefault());
 			}
 
-			return AppUserId;
+			return success ? userId : null;
 		}
 
 		#endregion
