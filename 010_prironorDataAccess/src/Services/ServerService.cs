@@ -569,9 +569,9 @@ public class ServerService : MtServiceBase, IServerService
             try
             {
                 s.Start();
-                // Waits with no timeout, so this call can block indefinitely if the service hangs
-                // while starting.
-                s.WaitForStatus(ServiceControllerStatus.Running);
+                // Waits up to the hidden process timeout; a service that hangs while starting
+                // raises a timeout exception, which is caught below.
+                s.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(HiddenProcessTimeoutSeconds));
                 LogAndSendCallbackMessage("Service started successfully.");
                 ret = true;
             }
@@ -611,13 +611,13 @@ public class ServerService : MtServiceBase, IServerService
             try
             {
                 s.Stop();
-                // No timeout here either. Only InvalidOperationException is caught; other
-                // exceptions reach the caller.
-                s.WaitForStatus(ServiceControllerStatus.Stopped);
+                // Waits up to the hidden process timeout. Only InvalidOperationException and a
+                // timeout are caught; other exceptions reach the caller.
+                s.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(HiddenProcessTimeoutSeconds));
                 LogAndSendCallbackMessage("Service stopped successfully.");
                 ret = true;
             }
-            catch (InvalidOperationException ex)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is System.ServiceProcess.TimeoutException)
             {
                 LogAndSendCallbackMessage($"Unable to stop service \"{serviceName}.\"");
                 LogAndSendCallbackMessage(ex.Message);
