@@ -11,9 +11,9 @@ namespace prironor.DatabaseToolkit.Resources
 		private static string NameSpace => typeof(Images).Namespace;
 
 		/// <summary>
-		/// Resolved by file name against the current directory on every access.
+		/// The assembly that contains this type.
 		/// </summary>
-		private static Assembly ImageAssembly => Assembly.LoadFrom("prironor.DatabaseToolkit.dll");
+		private static Assembly ImageAssembly => typeof(Images).Assembly;
 
 		#endregion
 
