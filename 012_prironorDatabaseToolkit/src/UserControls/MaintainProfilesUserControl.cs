@@ -208,7 +208,7 @@ namespace prironor.DatabaseToolkit.UserControls
 
             // Show Password is enabled only while the hosting-server toggle is on, matching the
             // user name and password boxes.
-            BindingService.Set(cbxShowPassword,
+            BindingService.SetOneWay(cbxShowPassword,
                 nameof(cbxShowPassword.Enabled),
                 _actualSourceVm,
                 () => _actualSourceVm.IsHostingServer);
