@@ -130,6 +130,7 @@ namespace prironor.DatabaseToolkit.ViewModels
 			}
 
 			IToolkitUserControl parentUserControl = ParentControl as IToolkitUserControl;
+			bool deleted = false;
 
 			SetBusyOn(false);
 			parentUserControl?.UpdateProgressBarAction.Invoke(0, "Preparing...");
@@ -146,6 +147,7 @@ namespace prironor.DatabaseToolkit.ViewModels
 					return;
 				}
 
+				deleted = true;
 				parentUserControl?.UpdateResultTextAction.Invoke(true,
 					$"Database \"{SelectedDatabaseProfile.ProfileName}\" deleted successfully.");
 			}
@@ -158,9 +160,9 @@ namespace prironor.DatabaseToolkit.ViewModels
 				SetBusyOff();
 				parentUserControl?.UpdateProgressBarAction.Invoke(-1, string.Empty);
 
-				// Runs in the finally, so the profile is removed from both lists even when the
-				// delete failed or threw.
-				if (SelectedDatabaseProfile != null)
+				// Runs in the finally, but the profile is removed from both lists only when the
+				// delete succeeded.
+				if (deleted && SelectedDatabaseProfile != null)
 				{
 					var profile =
 						_loginData.DatabaseProfiles.FirstOrDefault(p => p.ProfileName == SelectedDatabaseProfile.ProfileName);
