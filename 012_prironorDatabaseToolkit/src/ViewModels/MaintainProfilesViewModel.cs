@@ -101,9 +101,9 @@ namespace prironor.DatabaseToolkit.ViewModels {
 				RaisePropertyChanged(nameof(IsCancelButtonEnabled));
 				RaisePropertyChanged(nameof(IsProfileListEnabled));
 
-				// Recomputed on every mode change from the buffer's credentials; both user name
-				// and password must be non-empty for this to be true.
-				IsHostingServer = ServerUsernamePasswordSet();
+				// Recomputed on every mode change from the buffer's credentials; a non-empty user
+				// name is enough for this to be true.
+				IsHostingServer = !string.IsNullOrEmpty(HostingSettings.ServerUserName);
 			}
 		}
 		#endregion
@@ -173,10 +173,10 @@ namespace prironor.DatabaseToolkit.ViewModels {
 		public void SaveChanges() => SaveChangesAsync();
 
 		public void CancelChanges() {
+			ResetProfile();
 			if (SelectedDatabaseProfile != null)
 				DisplayProfile(SelectedDatabaseProfile);
 
-			ResetProfile();
 			IsResultsVisible = false;
 			CurrentMode = Mode.Ready;
 		}
