@@ -146,9 +146,14 @@ namespace prironor.DatabaseToolkit.ViewModels
 			IResult result;
 			try
 			{
-				// There is no catch here, so an exception escapes this async void method after the
-				// finally clears the busy state.
+				// An exception is reported through the exception service, and the finally clears the
+				// busy state.
 				result = await _helper.RestoreDatabase(false);
+			}
+			catch (System.Exception e)
+			{
+				ExceptionSvc.HandleException(e);
+				return;
 			}
 			finally
 			{
