@@ -45,6 +45,7 @@ namespace prironor.Mail.Services
 
         public IResult SetupQueue(EmailQueueSetupDto setupData)
         {
+            _processedContentFiles = new Dictionary<string, string>();
             ActiveQueue = new EmailQueueDto
             {
                 ProfileId = setupData.ProfileId,
@@ -102,8 +103,8 @@ namespace prironor.Mail.Services
             var list = new List<EmailAttachmentDto>();
             var emailTxt = ((TextControlDocumentDto)data).Document;
 
-            // The map of converted files survives across calls until Reset, so images shared by
-            // several messages in one queue are embedded once.
+            // The map of converted files survives across calls until the next SetupQueue or Reset,
+            // so images shared by several messages in one queue are embedded once.
             if (_processedContentFiles == null)
             {
                 _processedContentFiles = new Dictionary<string, string>();
