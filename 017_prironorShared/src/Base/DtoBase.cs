@@ -489,6 +489,11 @@ namespace prironor.Shared.Base
                 currentValue = (int)currentValue;
             }
 
+            if (originalValue != null && originalValue.GetType().IsEnum)
+            {
+                originalValue = (int)originalValue;
+            }
+
             if (!(originalValue ?? "").ToString().Equals((currentValue ?? "").ToString()))
             {
                 return true;
@@ -695,6 +700,11 @@ namespace prironor.Shared.Base
                         {
                             currentValue = (int)currentValue;
                         }
+                    }
+
+                    if (originalValue != null && originalValue.GetType().IsEnum)
+                    {
+                        originalValue = (int)originalValue;
                     }
 
                     // Null and an empty string compare equal, because both become "".
