@@ -241,10 +241,12 @@ namespace prironor.Shared.Base
 
                 // Falls back to the first remaining row, or null on an empty list, so the grid is
                 // left with a selection.
-                if (SelectedRecord == null)
+                if (SelectedRecord == null || !RecordList.Contains(SelectedRecord))
                 {
                     SelectedRecord = RecordList?.FirstOrDefault();
                 }
+                SelectedRecords = SelectedRecord == null ? new List<T>() : new List<T> { SelectedRecord };
+                RaisePropertyChanged(() => SelectedRecordCount);
                 OnRowSelected?.Invoke(this, new RowSelectedEventArgs(RecordList, SelectedRecord));
             }
         }
