@@ -39,12 +39,15 @@ namespace prironor.Shared.Base
             Leave += OnControlLeave;
             DoubleClick += OnDoubleClick;
             Disposed += OnDisposed;   
-            if (IsTransparentBackground)
+            Load += (s, e) =>
             {
-                this.SuspendLayout();
-                SetLabelsTransparent();
-                this.ResumeLayout(); 
-            }
+                if (IsTransparentBackground)
+                {
+                    this.SuspendLayout();
+                    SetLabelsTransparent();
+                    this.ResumeLayout(); 
+                }
+            };
         }
 
 
