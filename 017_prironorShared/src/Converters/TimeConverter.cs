@@ -32,10 +32,10 @@ namespace prironor.Shared.Converters {
             if (hours == null) {
                 return "0:00";
             }
-            TimeSpan t = TimeSpan.FromHours(hours.Value);
-            // Only the hours component is used, so whole days are dropped. For example, 25.5 hours
-            // gives "1:30", not "25:30".
-            int hr = t.Hours;
+            // Fractional hours are rounded to whole minutes, so 1.0833 gives "1:05". The total hours
+            // are used, so whole days count towards the hours. For example, 25.5 hours gives "25:30".
+            TimeSpan t = TimeSpan.FromMinutes(Math.Round(hours.Value * 60, MidpointRounding.AwayFromZero));
+            int hr = (int)t.TotalHours;
             string min = t.Minutes.ToString();
 
             if (min.Length == 1) {
