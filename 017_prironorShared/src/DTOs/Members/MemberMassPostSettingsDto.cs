@@ -114,6 +114,8 @@ namespace prironor.Shared.DTOs.Members
                 SetValue(ref _availabilityTypeId, value, nameof(AvailabilityTypeId));
                 RaisePropertyChanged(nameof(IsEntryTypeEnabled));
                 RaisePropertyChanged(nameof(IsStatusSourceEnabled));
+                RaisePropertyChanged(nameof(IsStatusChoiceEnabled));
+                RaisePropertyChanged(nameof(IsAmountVisible));
             }
         }
 
@@ -136,6 +138,9 @@ namespace prironor.Shared.DTOs.Members
                 RaisePropertyChanged(nameof(IsManualEntryType));
                 RaisePropertyChanged(nameof(IsZeroBalanceEntryType));
                 RaisePropertyChanged(nameof(IsStatusSourceEnabled));
+                RaisePropertyChanged(nameof(IsStatusChoiceEnabled));
+                RaisePropertyChanged(nameof(IsAmountEnabled));
+                RaisePropertyChanged(nameof(IsAmountVisible));
             }
         }
 
@@ -184,6 +189,7 @@ namespace prironor.Shared.DTOs.Members
             {
                 SetValue(ref _statusSourceId, value, nameof(StatusSourceId));
                 RaisePropertyChanged(nameof(IsStatusChoiceEnabled));
+                RaisePropertyChanged(nameof(IsAmountVisible));
             }
         }
 
