@@ -50,10 +50,10 @@ namespace prironor.Shared.DTOs.Picklists
         public string DisplayValueProperty { get => DisplayName; set => DisplayName = value; }
         public int DataValueProperty { get => CaseId; set => CaseId = value; }
         /// <summary>
-        /// A separate stored flag that is independent of IsDefault, which is the value read from
+        /// Maps to IsDefault, which is the value read from
         /// default_ind.
         /// </summary>
-        public bool IsDefaultProperty { get; set; }
+        public bool IsDefaultProperty { get => IsDefault; set => IsDefault = value; }
         #endregion
 
         #region methods
