@@ -19,10 +19,10 @@ namespace prironor.Shared.DTOs.Picklists
     public class CountryAbbrListDto : CountryListDto
     {
         /// <summary>
-        /// Read-only. It is reached only when the object is used through this type or through
-        /// something that finds this property.
+        /// Overrides only the getter, so it is used through this type and through the combo box and
+        /// system list interfaces.
         /// </summary>
-        public string DisplayValueProperty => $"{CountryAbbr} - {CountryName}";
+        public override string DisplayValueProperty => $"{CountryAbbr} - {CountryName}";
     }
 
     /// <summary>
@@ -115,7 +115,7 @@ namespace prironor.Shared.DTOs.Picklists
         /// <summary>
         /// Combo boxes show the full country name and store the country id as the value.
         /// </summary>
-        public string DisplayValueProperty { get => CountryName; set => CountryName = value; }
+        public virtual string DisplayValueProperty { get => CountryName; set => CountryName = value; }
         public int DataValueProperty { get => CountryId; set => CountryId = value; }
         public bool IsDefaultProperty { get => IsDefault; set => IsDefault = value; }
         #endregion
