@@ -11,7 +11,7 @@ namespace prironor.Shared.Helpers {
         /// <returns>The enum or throws an ApplicationException if not found.</returns>
         public static TEnum GetEnumById<TEnum>(this int id) where TEnum : struct, System.Enum {
             // ReSharper disable once InconsistentNaming
-            if (System.Enum.TryParse(id.ToString(), true, out TEnum e)) {
+            if (System.Enum.TryParse(id.ToString(), true, out TEnum e) && System.Enum.IsDefined(typeof(TEnum), e)) {
                 return e;
             }
 
@@ -59,8 +59,8 @@ namespace prironor.Shared.Helpers {
         /// <returns>The enum or the default value if not found.</returns>
         public static TEnum GetEnumById<TEnum>(this int id, TEnum defaultIfNotFound, out bool isFound)
             where TEnum : struct, System.Enum {
-            // As in the throwing overload, an undefined numeric id still counts as found.
-            if (System.Enum.TryParse(id.ToString(), true, out TEnum e)) {
+            // As in the throwing overload, an undefined numeric id counts as not found.
+            if (System.Enum.TryParse(id.ToString(), true, out TEnum e) && System.Enum.IsDefined(typeof(TEnum), e)) {
                 isFound = true;
 
                 return e;
