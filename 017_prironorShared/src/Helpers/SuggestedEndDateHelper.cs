@@ -193,7 +193,7 @@ public class SuggestedEndDateHelper : IDisposable
 
 		var day = dayMonth.Substring(0, 2);
 
-		// If the day is not numeric it stays 0 and the DateTime constructor below throws.
+		// If the day is not numeric it stays 0 and is rejected below.
 		if (int.TryParse(day, out var dayValue))
 		{
 			if (dayValue > 0 && dayValue <= 31)
@@ -220,7 +220,12 @@ public class SuggestedEndDateHelper : IDisposable
 			}
 		}
 
-		// Day 31 in a 30-day month, or 29 Feb outside a leap year, throws here.
+		// Day 31 in a 30-day month, or 29 Feb outside a leap year, is rejected here.
+		if (dayValue < 1 || monthValue < 1 || dayValue > DateTime.DaysInMonth(DateTime.Today.Year, monthValue))
+		{
+			return false;
+		}
+
 		var suggestedEndDate = new DateTime(DateTime.Today.Year, monthValue, dayValue);
 
 		// A date already past this year moves to next year: 0103 on 5 Apr 2024 gives 1 Mar 2025.
@@ -286,6 +291,11 @@ public class SuggestedEndDateHelper : IDisposable
 			{
 				return false;
 			}
+		}
+
+		if (dayValue < 1 || monthValue < 1 || yearValue < 1 || dayValue > DateTime.DaysInMonth(yearValue, monthValue))
+		{
+			return false;
 		}
 
 		// Unlike DDMM, a past date is kept and not moved forward.
