@@ -70,16 +70,14 @@ namespace prironor.Shared.Services
         }
 
         /// <summary>
-        /// The stream is disposed before the caller uses the image, while GDI+ images normally
+        /// The stream is left open for the life of the image, because GDI+ images normally
         /// expect their source stream to stay open.
         /// </summary>
         public Image ByteArrayToImage(byte[] byteArray)
         {
-            using (var ms = new MemoryStream(byteArray))
-            {
-                var returnImage = Image.FromStream(ms);
-                return returnImage;
-            }
+            var ms = new MemoryStream(byteArray);
+            var returnImage = Image.FromStream(ms);
+            return returnImage;
         }
 
         public byte[] FileToByteArray(string fileName)
@@ -154,17 +152,16 @@ namespace prironor.Shared.Services
         }
 
         /// <summary>
-        /// Reads the fields directly without loading them. Until a limit is loaded it stays -1, and
-        /// every size fails.
+        /// Reads the limits through the properties, which load them if they are not yet loaded.
         /// </summary>
         public bool ValidateFileSizedForBlobType(int blobTypeId, long sizeKb)
         {
             if (blobTypeId == (int)BlobTypeEnum.Photo || blobTypeId == (int)BlobTypeEnum.SignatureImage)
             {
-                return sizeKb <= _maxPhotoKbSize;
+                return sizeKb <= MaxPhotoKbSize;
             }
 
-            return sizeKb <= _maxFileKbSize;
+            return sizeKb <= MaxFileKbSize;
         }
 
 
