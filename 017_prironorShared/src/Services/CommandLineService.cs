@@ -76,14 +76,14 @@ namespace prironor.Shared.Services
                 StartInfo = processStartInfo
             };
 
-            // Start returns false when an existing process is reused, and only then is stderr
-            // read. A normal start returns true without waiting for the process or collecting its
-            // errors.
+            // Once the process has started, its stderr is read to the end and the process is
+            // awaited.
             var success = proc.Start();
 
-            if (!success)
+            if (success)
             {
                 errorText = proc.StandardError.ReadToEnd();
+                proc.WaitForExit();
 
                 if (!string.IsNullOrEmpty(errorText))
                 {
