@@ -193,7 +193,7 @@ namespace prironor.Shared.Services
                 }
                 else
                 {
-                    var startInfo = new ProcessStartInfo(_defaultBrowserExe, path)
+                    var startInfo = new ProcessStartInfo(_defaultBrowserExe, "\"" + path + "\"")
                     {
                         Verb = "open",
                         UseShellExecute = true
