@@ -19,8 +19,7 @@ namespace prironor.Shared.Services
         /// </summary>
         public void Start(int timeoutMinutes)
         {
-            if (ApplicationService.IdleTimer.Enabled)
-                Stop();
+            Stop();
 
             Application.AddMessageFilter(_messageFilter);
             Application.Idle += Application_Idle;
