@@ -55,7 +55,8 @@ namespace prironor.Shared.Services
                 var view = FindOrCreateView(viewName);
                 // Recorded so the close-all message leaves this view open.
                 _mainApplicationViewName = viewName;
-                // A null view from a failed creation reaches Application.Run unchecked.
+                // A null view from a failed creation is not run.
+                if (view == null) return;
                 Application.Run(view);
             }
         }
@@ -65,7 +66,7 @@ namespace prironor.Shared.Services
             using (new CursorWait())
             {
                 var view = FindOrCreateView(viewName);
-                view.Show();
+                view?.Show();
                 return view;
             }
         }
@@ -171,6 +172,7 @@ namespace prironor.Shared.Services
             using (new CursorWait())
             {
                 view = FindOrCreateView(viewName);
+                if (view == null) return null;
                 if (parm != null) view.SetParm(parm);
                 if (!location.IsEmpty)
                 {
