@@ -31,6 +31,7 @@ namespace prironor.Shared.UserControls
             set
             {
                 this.SetValue(ref _isServerRunning, value);
+                RaisePropertyChanged(nameof(ShowNoServerWarning));
             }
         }
 
@@ -74,8 +75,8 @@ namespace prironor.Shared.UserControls
                 var server = MefService.GetExportedValue<IServerService>();
                 server.FlushIniSettings();
                 IsServerRunning = server.StartServer();                
-                // Setting IsServerRunning does not notify the derived ShowNoServerWarning. Without
-                // this line, the panel's Visible binding would not change.
+                // The IsServerRunning setter also notifies the derived ShowNoServerWarning; this
+                // line raises the notice again for the panel's Visible binding.
                 RaisePropertyChanged(nameof(ShowNoServerWarning));
 
                 lblNoServerStatus.Visible = false;
