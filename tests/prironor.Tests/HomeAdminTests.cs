@@ -501,6 +501,27 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_ADuesEndDateOnADayItsMonthLacks_SuggestsNoDate_AndItsEditorShowsNone()
+        {
+            try
+            {
+                // 31 April, which the day and month lists let be chosen.
+                SetPreference(Preference.IncrementEndDate, "DDMM3104|B");
+                Assert.Null(new prironor.Shared.Helpers.DuesHelpers(_f.DataSvc).GetSuggestedEndDate(new DateTime(2030, 1, 1), "D"));
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "New end date after a dues posting");
+                    Assert.Equal("(None)", FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == "ddOption").Text);
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+            }
+            finally
+            {
+                SetPreference(Preference.IncrementEndDate, null);
+            }
+        }
+
+        [Fact]
         public void Preferences_CancelAfterASavePutsBackTheSavedValue_AndTheNextSaveUpdatesItsRow()
         {
             // A preference never saved before has no row of its own yet.
