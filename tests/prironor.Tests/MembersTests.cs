@@ -558,6 +558,28 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void AddPostings_AZeroBalanceEntryHidesTheAmount_AndManualShowsItAgain()
+        {
+            var a = AddMember("Hal", "Posted");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId);
+                WhileOpen<MassPostingView>(dialog =>
+                {
+                    var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(Find<MassPostingUserControl>(dialog, null));
+                    var amount = Find<MtMaskedEditBox>(dialog, "emAmount");
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeName == "Dues");
+                    Assert.True(amount.Visible);
+                    vm.SelectedEntryType = vm.EntryTypeList.Single(t => t.DataValueProperty == 2);
+                    Assert.False(amount.Visible);
+                    vm.SelectedEntryType = vm.EntryTypeList.Single(t => t.DataValueProperty == 1);
+                    Assert.True(amount.Visible);
+                }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
+            }
+        }
+
+        [Fact]
         public void ChangeData_SetsTheCityOfTheSelectedMembers_AndAppendsTheirComments()
         {
             var a = AddMember("Cy", "Able");
