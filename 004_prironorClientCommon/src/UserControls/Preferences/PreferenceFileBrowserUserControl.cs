@@ -35,10 +35,10 @@ namespace prironor.Client.Common.UserControls.Preferences {
             IResult result = SourceVm.Initialize(this);
             if (result.IsError) return result;
 
-            // A failed security check only disables the text box; the browse button stays enabled
-            // and its ClickSecure handler decides.
+            // A failed security check disables both the text box and the browse button.
             if (!_currentPrefSettings.IsSecurityCheckPassed) {
                 tbFileName.Enabled = false;
+                btnBrowse.Enabled = false;
             }
 
             SetupButtons();
