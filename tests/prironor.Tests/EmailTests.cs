@@ -124,6 +124,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Profiles_OneWithoutAnHtmlSignature_ChosenAfterOneWithIt_IsSavedWithoutTheOthersSignature()
+        {
+            var signed = AddProfile(31);
+            var plain = AddProfile(32);
+            Assert.True(_f.DataSvc.Update(new EmailSignatureDto { EmailProfileId = signed.EmailProfileId, TextSignature = "The office", HtmlSignature = Encoding.UTF8.GetBytes("<html><body>Regards, the club office</body></html>") }).IsOk);
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                var grid = Control<RadGridView>(view, "gvList");
+                Control<RadPageView>(view, "PageView").SelectedPage = PageOf<EmailProfileSignaturePageUserControl>(view);
+                grid.CurrentRow = grid.Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == signed.EmailProfileId);
+                grid.CurrentRow = grid.Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == plain.EmailProfileId);
+                Control<RadButton>(view, "pbEdit").PerformClick();
+                Control<TextBox>(view, "tbSmtpUserName").Text = "office";
+                Control<TextBox>(view, "tbSmtpPassword").Text = "office-pw";
+                Control<TextBox>(view, "tbTextSig").Text = "Plain";
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+            var stored = _f.DataSvc.Get<EmailSignatureDto>(plain.EmailProfileId);
+            _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.lst_email_profile WHERE id IN ({signed.EmailProfileId}, {plain.EmailProfileId})");
+            Assert.Equal("Plain", stored.TextSignature);
+            Assert.DoesNotContain("club office", Encoding.UTF8.GetString(stored.HtmlSignature ?? new byte[0]));
+        }
+
+        [Fact]
         public void Profiles_TwoChosenAtOnce_AreBothDeletedWithoutAnError()
         {
             var first = AddProfile(27);
