@@ -664,6 +664,11 @@ namespace prironor.Tests
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
                 Assert.Equal("3 Y Y", StoredPreferences(1303, 1305, 1306));
+                // Last checked two days ago: no check is due, and the date stays, so the next day's login checks.
+                var twoDaysAgo = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
+                SetPreference(Preference.AutoComputerLastChecked, twoDaysAgo);
+                Assert.False(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());
+                Assert.Equal(twoDaysAgo, _f.DataSvc.GetPreference(Preference.AutoComputerLastChecked).PreferenceValue);
                 // Last checked three days ago: the login's check is due again.
                 SetPreference(Preference.AutoComputerLastChecked, DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
                 Assert.True(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());
