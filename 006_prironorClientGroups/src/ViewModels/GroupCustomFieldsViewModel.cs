@@ -92,6 +92,8 @@ namespace prironor.Client.Groups.ViewModels
             // Dirty flags are cleared only after a successful save, so a failed save keeps the
             // unsaved indicators.
             SetEverythingClean();
+            dto.SetClean();
+            _originalCustomFieldData = dto.DeepClone();
             return true;
         }
 
