@@ -128,8 +128,9 @@ namespace prironor.Client.Reports.Services
             }
 
             // Days and hours are combined so totals of 24 or more are kept. For example, 30.5
-            // gives "30:30" and 6.75 gives "6:45". Minutes are padded to two digits.
-            var ts = TimeSpan.FromHours((double)hours.Value);
+            // gives "30:30" and 6.75 gives "6:45". Minutes are rounded to whole minutes, so 1.0833
+            // gives "1:05", and padded to two digits.
+            var ts = TimeSpan.FromMinutes((double)Math.Round(hours.Value * 60m, MidpointRounding.AwayFromZero));
 
             int hoursCnt = ts.Days * 24 + ts.Hours;
             string minutesRaw = ts.Minutes.ToString();
