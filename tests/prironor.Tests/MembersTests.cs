@@ -479,6 +479,29 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Copy_WithIncludeAllAddressesOn_CopiesTheFormerAddressToo()
+        {
+            var member = AddMember("Cora", "Moved");
+            _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Old Road 1', 'N'), ({member.MemberId}, 1, 1, 'New Road 2', 'Y')");
+            using (var tab = OpenTab())
+            {
+                tab.Select(member.MemberId);
+                WhileOpen<CopyMemberView>(dialog =>
+                {
+                    var allAddresses = Find<MtToggle>(dialog, "tgAllAddresses");
+                    // The copy takes only the current address unless the user asks for all of them.
+                    Assert.False(allAddresses.Value);
+                    allAddresses.Value = true;
+                    Find<TextBox>(dialog, "tbFirstName").Text = "Dora";
+                    Find<TextBox>(dialog, "tbLastName").Text = "Moved";
+                    Save(dialog);
+                }, tab.Vm.CopySelectedRecord);
+            }
+
+            Assert.Equal("New Road 2, Old Road 1", _f.Sql($"SELECT GROUP_CONCAT(a.address ORDER BY a.address SEPARATOR ', ') FROM {Db}.sys_address a JOIN {Db}.members m ON m.id = a.record_id WHERE m.fname = 'Dora' AND a.workspace_type_id = 1"));
+        }
+
+        [Fact]
         public void Delete_AsksThenRemovesTheMemberWithItsRows()
         {
             var keep = AddMember("Keep", "Me");
