@@ -130,6 +130,29 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void SaveAs_CancelledAtTheName_LeavesTheNextSaveOnTheSameDocument()
+        {
+            var name = "Renewal " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            WriteLetter(name);
+
+            // Save As asks for the new name; its window is closed without one.
+            void CloseNameWindow(object sender, EventArgs e)
+            {
+                var ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "InputStringView" && f.Visible);
+                if (ask == null) return;
+                Application.Idle -= CloseNameWindow;
+                ask.Close();
+            }
+            Application.Idle += CloseNameWindow;
+            try { Assert.False(_vm.SaveDocumentAs()); }
+            finally { Application.Idle -= CloseNameWindow; }
+
+            Type(" See you soon.");
+            Assert.True(_vm.SaveDocument(), string.Join("\n", _f.Shown));
+            Assert.Single(_f.DataSvc.GetCollection<DocumentDto>(), d => d.DocumentName == name);
+        }
+
+        [Fact]
         public void PrintPersonalized_PrintsEachMembersOwnFirstNameOnItsOwnPage_WithoutTheLinesLeftBlank()
         {
             WriteLetter("Club letter");
