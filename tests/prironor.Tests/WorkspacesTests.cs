@@ -18,6 +18,7 @@ using prironor.Shared.DTOs.Group;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Queries;
 using prironor.Shared.DTOs.Settings;
+using prironor.Shared.DTOs.ViewData;
 using prironor.Shared.DTOs.Workspaces;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.Interfaces.UserControls;
@@ -26,6 +27,7 @@ using prironor.Shared.Messages;
 using prironor.Shared.Messages.Menu;
 using prironor.Client.Common.UserControls.Previews;
 using prironor.Client.Common.UserControls.Search;
+using prironor.Client.Common.ViewModels.Search;
 using Xunit;
 
 namespace prironor.Tests
@@ -144,6 +146,25 @@ namespace prironor.Tests
                 // The search opened again shows the last one.
                 WhileOpen<ViewBase>(search => Assert.Equal("Find" + tag, Find<MtTextBoxControl>(search, "tbLastName").Text),
                     () => Messenger.Default.Send(new ActionSearchListMessage(), MembersTab));
+            }
+        }
+
+        [Fact]
+        public void SaveQuery_TheDefaultQuerySavedOverItself_IsKeptOnce()
+        {
+            var name = "Default " + Tag();
+            var query = new SavedQueryDto { QueryName = name, WorkspaceTypeId = 3, QueryTypeId = (int)QuerySearchTypeEnum.Basic, IsUserDefined = true, IsDefault = true };
+            Assert.True(_f.DataSvc.Update(query).IsOk);
+            try
+            {
+                // The Save Query window opens on the current query, under its own name.
+                var save = _f.Init(new SaveQueryViewModel(_f.SvcPkg, new ViewDataSaveQueryDto(query, new BindingList<UserCriteriaDto>(), QuerySearchTypeEnum.Basic)));
+                Assert.True(save.SaveData(), string.Join("\n", _f.Shown));
+                Assert.Equal("1 Y", _f.Sql($"SELECT CONCAT(COUNT(*), ' ', MIN(default_ind)) FROM {MariaDbFixture.DatabaseFolder}.sys_saved_query WHERE query_name = '{name}'"));
+            }
+            finally
+            {
+                _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.sys_saved_query WHERE query_name = '{name}'");
             }
         }
 
