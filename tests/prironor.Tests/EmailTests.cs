@@ -148,6 +148,20 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Profiles_AStoredOneWithDetailedLogging_ShowsItsLogTypeWhenChosen()
+        {
+            var profile = AddProfile(29);
+            profile.LogTypeId = (int)LogTypeEnum.Detailed;
+            Assert.True(_f.DataSvc.Update(profile).IsOk);
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                var editor = (EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel();
+                Control<RadGridView>(view, "gvList").Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == profile.EmailProfileId).IsSelected = true;
+                Assert.Equal((int)LogTypeEnum.Detailed, editor.SelectedEmailLogType.LogTypeId);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+        }
+
+        [Fact]
         public void Profiles_TwoChosenAtOnce_AreBothDeletedWithoutAnError()
         {
             var first = AddProfile(27);
