@@ -269,6 +269,39 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void AddressDateRange_TheOnlyRangeDeleted_IsDeletedByTheRecordsSave()
+        {
+            var member = AddMember("Dan", "Range");
+            _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Hill Road 4', 'Y')");
+            _f.Sql($"INSERT INTO {Db}.sys_address_date_range (address_id, workspace_type_id, from_day_of_year, to_day_of_year) SELECT id, 1, 1, 366 FROM {Db}.sys_address WHERE record_id = {member.MemberId}");
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                using (var tab = OpenTab())
+                {
+                    tab.Select(member.MemberId);
+                    WhileOpen<MemberRecordView>(view =>
+                    {
+                        WhileOpen<Form>(ranges =>
+                        {
+                            Find<RadGridView>(ranges, "gvList").Rows.Single().IsSelected = true;
+                            _f.AnswerYes = true;
+                            Find<Button>(ranges, "pbDelete").PerformClick();
+                        }, () => Find<Button>(view, "btnEditDateRange").PerformClick(), "AddressDateRangeMaintView");
+                        Save(view);
+                    }, tab.Vm.EditSelectedRecord);
+                }
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.sys_address_date_range r JOIN {Db}.sys_address a ON a.id = r.address_id WHERE a.record_id = {member.MemberId}"));
+        }
+
+        [Fact]
         public void AddressDateRange_TheRangeAddedAfterASaveRefusedForAGap_IsSavedWithTheAddress()
         {
             var edition = ApplicationService.ApplicationType;
