@@ -343,6 +343,12 @@ namespace prironor.Tests
 
                     WhileOpen<EmailView>(email => Assert.Equal("Addresses (1)", PageOf<EmailAddressPageUserControl>(email).Text),
                         ((RadMenuItem)queues.GetContextMenu().Items.Single()).PerformClick);
+
+                    // With the sent messages shown, the new message still goes only to the unsent recipient.
+                    Control<RadToggleSwitch>(queue, "tgShowSent").Value = true;
+                    Control<RadButton>(queue, "btnShowEmail").PerformClick();
+                    WhileOpen<EmailView>(email => Assert.Equal("Addresses (1)", PageOf<EmailAddressPageUserControl>(email).Text),
+                        ((RadMenuItem)queues.GetContextMenu().Items.Single()).PerformClick);
                 }, () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm("EmailQueueView", new ViewDataTDto<WorkspaceTypeEnum>(WorkspaceTypeEnum.Membership), null));
             }
         }
