@@ -117,6 +117,11 @@ namespace prironor.Client.Common.ViewModels.Frame
                 // the helper.
                 result = await helper.RestoreDatabase(true);
             }
+            catch (Exception e)
+            {
+                ExceptionSvc.HandleException(e);
+                return;
+            }
             finally
             {
                 SetBusyOff();
