@@ -26,12 +26,11 @@ namespace prironor.Resources
         }
 
         /// <summary>
-        /// Each access loads the assembly by file name relative to the current directory's probing
-        /// rules; if the DLL is not found there, every image getter throws.
+        /// The assembly that contains this type.
         /// </summary>
         private static Assembly ImageAssembly
         {
-            get { return Assembly.LoadFrom("prironor.Resources.dll"); }
+            get { return typeof(Images).Assembly; }
         }
 
         #region Icons
