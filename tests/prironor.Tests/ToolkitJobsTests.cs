@@ -250,6 +250,32 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Profiles_EditingAHostedProfileWithAServerUser_KeepsTheUserName()
+        {
+            var uc = _tk.OpenPage("pageMaintainProfiles", "ddDatabaseProfile");
+            dynamic vm = uc.GetToolViewModel();
+            vm.AddProfile();
+            vm.HostingSettings.ProfileName = "tkhostuser";
+            vm.HostingSettings.DatabaseFolderName = "tkhostdb";
+            vm.HostingSettings.IpAddress = "db.example.test";
+            vm.HostingSettings.PortNumber = 3307;
+            vm.IsHostingServer = true;
+            vm.HostingSettings.ServerUserName = "dbuser";
+            vm.HostingSettings.ServerPassword = "dbpass";
+            Assert.Equal("Profile changes saved successfully.", _tk.Run(uc, buttonField: "btnSave").ResultMessage);
+
+            // Edited twice: the password cleared, then the address changed.
+            _tk.PickProfile(uc, "tkhostuser");
+            vm.EditProfile();
+            vm.HostingSettings.ServerPassword = null;
+            Assert.Equal("Profile changes saved successfully.", _tk.Run(uc, buttonField: "btnSave").ResultMessage);
+            _tk.EditProfileAddress("tkhostuser", "db2.example.test");
+
+            Assert.Equal("db2.example.test", _tk.Profile("tkhostuser").ServerAddress);
+            Assert.Equal("dbuser", _tk.Profile("tkhostuser").ServerUid);
+        }
+
+        [Fact]
         public void CommandLine_FolderAndToolOne_OpensBackupWithTheProfileChosen()
         {
             _tk.CreateDatabase("tkcmdline", "tkowner", "Secret#1");
