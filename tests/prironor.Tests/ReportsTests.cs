@@ -286,6 +286,24 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ReturnAddressLabels_SavedWithNoFormatRowSelected_KeepTheirFormatAndSaveTheStart()
+        {
+            var report = Report("RptGenReturnAddress");
+            var settings = _f.Init(new MailingLabelFormatSettingsViewModel(_f.SvcPkg, report));
+            int formatId = settings.MaintDto.FormatId;
+            // A Ctrl-click on the chosen row leaves no row of the format grid selected.
+            settings.ListSelectionChanged(new RadGridView().SelectedRows);
+            settings.MaintDto.StartPosition = 2;
+            Assert.True(settings.SaveChanges(), string.Join("\n", _f.Shown));
+
+            var reopened = _f.Init(new MailingLabelFormatSettingsViewModel(_f.SvcPkg, report));
+            Assert.Equal(formatId, reopened.MaintDto.FormatId);
+            Assert.Equal(2, reopened.MaintDto.StartPosition);
+            reopened.MaintDto.StartPosition = 1;
+            Assert.True(reopened.SaveChanges());
+        }
+
+        [Fact]
         public void Favorites_AreAddedAndRemovedOnTheChooseReportDialog()
         {
             var choose = _f.Init(new LoadReportViewModel(_f.SvcPkg, new ViewDataOpenReportDto(null)));
