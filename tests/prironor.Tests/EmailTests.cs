@@ -124,6 +124,44 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Profiles_OneWithoutAnHtmlSignature_ChosenAfterOneWithIt_IsSavedWithoutTheOthersSignature()
+        {
+            var signed = AddProfile(31);
+            var plain = AddProfile(32);
+            Assert.True(_f.DataSvc.Update(new EmailSignatureDto { EmailProfileId = signed.EmailProfileId, TextSignature = "The office", HtmlSignature = Encoding.UTF8.GetBytes("<html><body>Regards, the club office</body></html>") }).IsOk);
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                var grid = Control<RadGridView>(view, "gvList");
+                Control<RadPageView>(view, "PageView").SelectedPage = PageOf<EmailProfileSignaturePageUserControl>(view);
+                grid.CurrentRow = grid.Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == signed.EmailProfileId);
+                grid.CurrentRow = grid.Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == plain.EmailProfileId);
+                Control<RadButton>(view, "pbEdit").PerformClick();
+                Control<TextBox>(view, "tbSmtpUserName").Text = "office";
+                Control<TextBox>(view, "tbSmtpPassword").Text = "office-pw";
+                Control<TextBox>(view, "tbTextSig").Text = "Plain";
+                Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+            var stored = _f.DataSvc.Get<EmailSignatureDto>(plain.EmailProfileId);
+            _f.Sql($"DELETE FROM {MariaDbFixture.DatabaseFolder}.lst_email_profile WHERE id IN ({signed.EmailProfileId}, {plain.EmailProfileId})");
+            Assert.Equal("Plain", stored.TextSignature);
+            Assert.DoesNotContain("club office", Encoding.UTF8.GetString(stored.HtmlSignature ?? new byte[0]));
+        }
+
+        [Fact]
+        public void Profiles_AStoredOneWithDetailedLogging_ShowsItsLogTypeWhenChosen()
+        {
+            var profile = AddProfile(29);
+            profile.LogTypeId = (int)LogTypeEnum.Detailed;
+            Assert.True(_f.DataSvc.Update(profile).IsOk);
+            WhileOpen<EmailProfileMaintView>(view =>
+            {
+                var editor = (EmailProfileChildViewModel)Find<EmailProfileChildUserControl>(view).GetSourceViewModel();
+                Control<RadGridView>(view, "gvList").Rows.Single(r => ((EmailProfileDto)r.DataBoundItem).EmailProfileId == profile.EmailProfileId).IsSelected = true;
+                Assert.Equal((int)LogTypeEnum.Detailed, editor.SelectedEmailLogType.LogTypeId);
+            }, () => MefService.GetExportedValue<IViewService>().OpenDialog(ExportKeys.EditEmailProfiles, null));
+        }
+
+        [Fact]
         public void Profiles_TwoChosenAtOnce_AreBothDeletedWithoutAnError()
         {
             var first = AddProfile(27);
@@ -303,6 +341,12 @@ namespace prironor.Tests
                     var unsent = (EmailQueueViewMessageDto)Assert.Single(Control<RadGridView>(queue, "gvMessages").Rows).DataBoundItem;
                     Assert.Equal(("cy@bounce.example", "Failed"), (unsent.RecipientEmail, unsent.EmailQueueStatusName));
 
+                    WhileOpen<EmailView>(email => Assert.Equal("Addresses (1)", PageOf<EmailAddressPageUserControl>(email).Text),
+                        ((RadMenuItem)queues.GetContextMenu().Items.Single()).PerformClick);
+
+                    // With the sent messages shown, the new message still goes only to the unsent recipient.
+                    Control<RadToggleSwitch>(queue, "tgShowSent").Value = true;
+                    Control<RadButton>(queue, "btnShowEmail").PerformClick();
                     WhileOpen<EmailView>(email => Assert.Equal("Addresses (1)", PageOf<EmailAddressPageUserControl>(email).Text),
                         ((RadMenuItem)queues.GetContextMenu().Items.Single()).PerformClick);
                 }, () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm("EmailQueueView", new ViewDataTDto<WorkspaceTypeEnum>(WorkspaceTypeEnum.Membership), null));

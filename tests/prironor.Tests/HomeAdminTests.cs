@@ -501,6 +501,27 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Preferences_ADuesEndDateOnADayItsMonthLacks_SuggestsNoDate_AndItsEditorShowsNone()
+        {
+            try
+            {
+                // 31 April, which the day and month lists let be chosen.
+                SetPreference(Preference.IncrementEndDate, "DDMM3104|B");
+                Assert.Null(new prironor.Shared.Helpers.DuesHelpers(_f.DataSvc).GetSuggestedEndDate(new DateTime(2030, 1, 1), "D"));
+                WhileOpen<ViewBase>(view =>
+                {
+                    var tree = Find<RadTreeView>(view);
+                    tree.SelectedNode = Nodes(tree.Nodes).Single(n => n.Text == "New end date after a dues posting");
+                    Assert.Equal("(None)", FindAll<ComboBox>(view).Single(c => c.Visible && c.Name == "ddOption").Text);
+                }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
+            }
+            finally
+            {
+                SetPreference(Preference.IncrementEndDate, null);
+            }
+        }
+
+        [Fact]
         public void Preferences_CancelAfterASavePutsBackTheSavedValue_AndTheNextSaveUpdatesItsRow()
         {
             // A preference never saved before has no row of its own yet.
@@ -643,6 +664,11 @@ namespace prironor.Tests
                 }, () => ViewSvc.OpenDialog(ExportKeys.Preferences, null));
 
                 Assert.Equal("3 Y Y", StoredPreferences(1303, 1305, 1306));
+                // Last checked two days ago: no check is due, and the date stays, so the next day's login checks.
+                var twoDaysAgo = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
+                SetPreference(Preference.AutoComputerLastChecked, twoDaysAgo);
+                Assert.False(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());
+                Assert.Equal(twoDaysAgo, _f.DataSvc.GetPreference(Preference.AutoComputerLastChecked).PreferenceValue);
                 // Last checked three days ago: the login's check is due again.
                 SetPreference(Preference.AutoComputerLastChecked, DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
                 Assert.True(MefService.GetExportedValue<IUpdateCheckService>().IsUpdateCheckNeeded());

@@ -269,6 +269,39 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void AddressDateRange_TheOnlyRangeDeleted_IsDeletedByTheRecordsSave()
+        {
+            var member = AddMember("Dan", "Range");
+            _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Hill Road 4', 'Y')");
+            _f.Sql($"INSERT INTO {Db}.sys_address_date_range (address_id, workspace_type_id, from_day_of_year, to_day_of_year) SELECT id, 1, 1, 366 FROM {Db}.sys_address WHERE record_id = {member.MemberId}");
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                using (var tab = OpenTab())
+                {
+                    tab.Select(member.MemberId);
+                    WhileOpen<MemberRecordView>(view =>
+                    {
+                        WhileOpen<Form>(ranges =>
+                        {
+                            Find<RadGridView>(ranges, "gvList").Rows.Single().IsSelected = true;
+                            _f.AnswerYes = true;
+                            Find<Button>(ranges, "pbDelete").PerformClick();
+                        }, () => Find<Button>(view, "btnEditDateRange").PerformClick(), "AddressDateRangeMaintView");
+                        Save(view);
+                    }, tab.Vm.EditSelectedRecord);
+                }
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.sys_address_date_range r JOIN {Db}.sys_address a ON a.id = r.address_id WHERE a.record_id = {member.MemberId}"));
+        }
+
+        [Fact]
         public void AddressDateRange_TheRangeAddedAfterASaveRefusedForAGap_IsSavedWithTheAddress()
         {
             var edition = ApplicationService.ApplicationType;
@@ -479,6 +512,29 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Copy_WithIncludeAllAddressesOn_CopiesTheFormerAddressToo()
+        {
+            var member = AddMember("Cora", "Moved");
+            _f.Sql($"INSERT INTO {Db}.sys_address (record_id, workspace_type_id, address_type_id, address, current_ind) VALUES ({member.MemberId}, 1, 1, 'Old Road 1', 'N'), ({member.MemberId}, 1, 1, 'New Road 2', 'Y')");
+            using (var tab = OpenTab())
+            {
+                tab.Select(member.MemberId);
+                WhileOpen<CopyMemberView>(dialog =>
+                {
+                    var allAddresses = Find<MtToggle>(dialog, "tgAllAddresses");
+                    // The copy takes only the current address unless the user asks for all of them.
+                    Assert.False(allAddresses.Value);
+                    allAddresses.Value = true;
+                    Find<TextBox>(dialog, "tbFirstName").Text = "Dora";
+                    Find<TextBox>(dialog, "tbLastName").Text = "Moved";
+                    Save(dialog);
+                }, tab.Vm.CopySelectedRecord);
+            }
+
+            Assert.Equal("New Road 2, Old Road 1", _f.Sql($"SELECT GROUP_CONCAT(a.address ORDER BY a.address SEPARATOR ', ') FROM {Db}.sys_address a JOIN {Db}.members m ON m.id = a.record_id WHERE m.fname = 'Dora' AND a.workspace_type_id = 1"));
+        }
+
+        [Fact]
         public void Delete_AsksThenRemovesTheMemberWithItsRows()
         {
             var keep = AddMember("Keep", "Me");
@@ -554,6 +610,28 @@ namespace prironor.Tests
             foreach (var member in new[] { a, b })
             {
                 Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Active).Single().Amount);
+            }
+        }
+
+        [Fact]
+        public void AddPostings_AZeroBalanceEntryHidesTheAmount_AndManualShowsItAgain()
+        {
+            var a = AddMember("Hal", "Posted");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId);
+                WhileOpen<MassPostingView>(dialog =>
+                {
+                    var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(Find<MassPostingUserControl>(dialog, null));
+                    var amount = Find<MtMaskedEditBox>(dialog, "emAmount");
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeName == "Dues");
+                    Assert.True(amount.Visible);
+                    vm.SelectedEntryType = vm.EntryTypeList.Single(t => t.DataValueProperty == 2);
+                    Assert.False(amount.Visible);
+                    vm.SelectedEntryType = vm.EntryTypeList.Single(t => t.DataValueProperty == 1);
+                    Assert.True(amount.Visible);
+                }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
             }
         }
 

@@ -128,8 +128,9 @@ namespace prironor.Client.Reports.Services
             }
 
             // Days and hours are combined so totals of 24 or more are kept. For example, 30.5
-            // gives "30:30" and 6.75 gives "6:45". Minutes are padded to two digits.
-            var ts = TimeSpan.FromHours((double)hours.Value);
+            // gives "30:30" and 6.75 gives "6:45". Minutes are rounded to whole minutes, so 1.0833
+            // gives "1:05", and padded to two digits.
+            var ts = TimeSpan.FromMinutes((double)Math.Round(hours.Value * 60m, MidpointRounding.AwayFromZero));
 
             int hoursCnt = ts.Days * 24 + ts.Hours;
             string minutesRaw = ts.Minutes.ToString();
@@ -250,9 +251,12 @@ namespace prironor.Client.Reports.Services
             {
                 return null;
             }
-            // Only 1, 2 and 3 get special suffixes, so 11 gives "11th" but 21 gives "21th" and 22
-            // gives "22th". Negative numbers get "th", and 0 gets no suffix.
-            switch (value)
+            // Numbers ending in 1, 2 or 3 get special suffixes, except those ending in 11, 12 or 13,
+            // so 11 gives "11th" and 21 gives "21st". Negative numbers get "th", and 0 gets no suffix.
+            var suffixKey = value > 20 && value % 10 >= 1 && value % 10 <= 3 && value % 100 / 10 != 1
+                ? value % 10
+                : value;
+            switch (suffixKey)
             {
                 case 0:
                     return "0";
