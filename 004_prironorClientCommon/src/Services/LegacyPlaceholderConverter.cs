@@ -50,7 +50,7 @@ namespace prironor.Client.Common.Services
         {
         }
 
-        private int ReplaceMatchingTextWithPlaceholder(string findValue, DocumentFieldDto replacmentFieldDto)
+        private int ReplaceMatchingTextWithPlaceholder(string findValue, DocumentFieldDto replacementFieldDto)
         {
 
             var replaceCount = 0;
@@ -67,9 +67,9 @@ namespace prironor.Client.Common.Services
                 // position until that message is sent.
                 _tcEditControl.Selection.Text = string.Empty;
                 // With a null DTO the token is still deleted but not replaced or counted.
-                if (replacmentFieldDto != null)
+                if (replacementFieldDto != null)
                 {
-                    Messenger.Default.Send(new DocumentFieldSelectedMessage(replacmentFieldDto));
+                    Messenger.Default.Send(new DocumentFieldSelectedMessage(replacementFieldDto));
                     // Resets the selection after the inserted field so the next Find is not
                     // affected by it.
                     _tcEditControl.Selection.Start = 0;

@@ -102,11 +102,11 @@ namespace prironor.DataAccess.Base
 
                     // Assume the generic list (eg. BindingList<MediaDto>) only has one generic argument (eg. MediaDto)
                     var nestedDtoType = prop.Type.GetGenericArguments()[0];
-                    var nestedClasMetadata = DtoClassMetadata.GetDtoMetadata(nestedDtoType);
+                    var nestedClassMetadata = DtoClassMetadata.GetDtoMetadata(nestedDtoType);
 
                     foreach (DataRow row in dt.Rows)
                     {
-                        dynamic dto = CreateObject(nestedClasMetadata, row);
+                        dynamic dto = CreateObject(nestedClassMetadata, row);
                         list.Add(dto);
                     }
                 }

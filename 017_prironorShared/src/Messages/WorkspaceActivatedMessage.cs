@@ -9,16 +9,16 @@ public class WorkspaceActivatedMessage
 {
 	#region Constructor(s)
 
-	public WorkspaceActivatedMessage(IWorkspace workspacView)
+	public WorkspaceActivatedMessage(IWorkspace workspace)
 	{
-		WorkspacView = workspacView;
+		Workspace = workspace;
 	}
 
 	#endregion
 
 	#region Properties
 
-	public IWorkspace WorkspacView { get; }
+	public IWorkspace Workspace { get; }
 
 	#endregion
 }

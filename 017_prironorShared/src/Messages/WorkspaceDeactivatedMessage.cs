@@ -9,16 +9,16 @@ public class WorkspaceDeactivatedMessage
 {
 	#region Constructor(s)
 
-	public WorkspaceDeactivatedMessage(IWorkspace workspacView)
+	public WorkspaceDeactivatedMessage(IWorkspace workspace)
 	{
-		WorkspacView = workspacView;
+		Workspace = workspace;
 	}
 
 	#endregion
 
 	#region Properties
 
-	public IWorkspace WorkspacView { get; }
+	public IWorkspace Workspace { get; }
 
 	#endregion
 }

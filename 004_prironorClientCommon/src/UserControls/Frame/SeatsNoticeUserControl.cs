@@ -116,7 +116,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // show.
             BindingService.Set(gvUserList, nameof(gvUserList.DataSource), SourceVm, () => SourceVm.LoggedInUsers);
 
-            BindingService.Set(btnDisconnect, nameof(btnDisconnect.Visible), SourceVm, () => SourceVm.IsDiconnectVisible);
+            BindingService.Set(btnDisconnect, nameof(btnDisconnect.Visible), SourceVm, () => SourceVm.IsDisconnectVisible);
 
             btnClose.Click += (b, e) => OnCloseNotice();
 

@@ -392,7 +392,7 @@ namespace prironor.Client.Common.UserControls.TextControl
             return new Shared.Results.Ok();
         }
 
-        public void DisableContextMeun(bool isDisabled)
+        public void DisableContextMenu(bool isDisabled)
         {
             _disableContextMenu = isDisabled;
         }

@@ -48,7 +48,7 @@ namespace prironor.Client.Common.ViewModels.Frame
 			set { SetValue(ref _selectedUser, value); }
 		}
 
-		public bool IsDiconnectVisible
+		public bool IsDisconnectVisible
 		{
 			get { return _isDisconnectVisible; }
 			set { SetValue(ref _isDisconnectVisible, value); }
@@ -103,7 +103,7 @@ namespace prironor.Client.Common.ViewModels.Frame
 
 		protected override IResult OnInitialize(object[] args)
 		{
-			IsDiconnectVisible = DataSvc.CurrentUserIsAdmin;
+			IsDisconnectVisible = DataSvc.CurrentUserIsAdmin;
 			// The seat count is read from the license key only if it has not been loaded yet.
 			if (_licenseDto.Seats == 0)
 			{

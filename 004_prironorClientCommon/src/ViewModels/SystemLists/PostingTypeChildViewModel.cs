@@ -92,13 +92,13 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             get => _availabilityTypes;
             set => SetValue(ref _availabilityTypes, value);
         }
-        private PostingAvailabilityTypeListDto _selectedAvailibilityType;
+        private PostingAvailabilityTypeListDto _selectedAvailabilityType;
         public PostingAvailabilityTypeListDto SelectedAvailabilityType
         {
-            get => _selectedAvailibilityType;
+            get => _selectedAvailabilityType;
             set
             {
-                if (SetValue(ref _selectedAvailibilityType, value) == false) return;
+                if (SetValue(ref _selectedAvailabilityType, value) == false) return;
 
                 // Same as above: during initialization and on null, RecordToEdit is left
                 // unchanged.

@@ -369,8 +369,8 @@ namespace prironor.Client.Common.Views.Frame
             // ProcessOpenWorkspaceMessage, activation messages are ignored.
             if (_activeWorkspace is WorkspaceViewBase)
             {
-                SetActiveRibbonTab(msg.WorkspacView.WorkspaceRibbon);
-                _activeWorkspace = msg.WorkspacView;
+                SetActiveRibbonTab(msg.Workspace.WorkspaceRibbon);
+                _activeWorkspace = msg.Workspace;
             }
         }
 
@@ -378,7 +378,7 @@ namespace prironor.Client.Common.Views.Frame
         {
             // Home is selected when nothing is tracked or when the tracked workspace is the one
             // being deactivated. Deactivating some other window leaves the current tab as it is.
-            if (_activeWorkspace == null || _activeWorkspace == msg.WorkspacView)
+            if (_activeWorkspace == null || _activeWorkspace == msg.Workspace)
             {
                 SetActiveRibbonTab(RibbonNameEnum.Home);
             }

@@ -22,7 +22,7 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         private int _capacity;
         private bool _isEnforceDates;
         private bool _isAllowOverbooking;
-        private bool _isExcemptFromAttendanceLimits;
+        private bool _isExemptFromAttendanceLimits;
         private decimal _creditBalance;
         private decimal _debitBalance;
         private decimal _total;
@@ -42,7 +42,7 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         /// Reads the backing field directly, so it matches IsExemptFromAttendanceLimits without a
         /// property call.
         /// </summary>
-        public  string IsExcemptFromAttendanceLimitsText => _isExcemptFromAttendanceLimits ? "Yes" : "No";
+        public  string IsExemptFromAttendanceLimitsText => _isExemptFromAttendanceLimits ? "Yes" : "No";
 
         [DbColumn("id")]
         public int ActivityId 
@@ -121,8 +121,8 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         [DbColumn("attendance_exempt_ind", DbType = typeof(string))]
         public bool IsExemptFromAttendanceLimits
         {
-            get => _isExcemptFromAttendanceLimits;
-            set => SetValue(ref _isExcemptFromAttendanceLimits, value);
+            get => _isExemptFromAttendanceLimits;
+            set => SetValue(ref _isExemptFromAttendanceLimits, value);
         }
 
         /// <summary>

@@ -31,7 +31,7 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         private string _sponsorMemberName;
         private DateTime _updatedDate;
         private DateTime? _activityStartDate;
-        private string _attendeeEmailAddrses;
+        private string _attendeeEmailAddress;
         private string _attendeeName;
         private DateTime? _attendanceStartDate;
         private DateTime? _attendanceEndDate;
@@ -150,8 +150,8 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         [Browsable(false)]
         public string AttendeeEmailAddress
         {
-            get { return _attendeeEmailAddrses; }
-            set { SetValue(ref _attendeeEmailAddrses, value, () => AttendeeEmailAddress); }
+            get { return _attendeeEmailAddress; }
+            set { SetValue(ref _attendeeEmailAddress, value, () => AttendeeEmailAddress); }
         }
 
         // Read only. The asterisk added by the getter must never reach the database, so the column
