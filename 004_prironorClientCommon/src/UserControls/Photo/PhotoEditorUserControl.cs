@@ -51,8 +51,7 @@ namespace prironor.Client.Common.UserControls.Photo {
 
             // LoadImageFile is handed to the view model so it can open files into the editor.
             SourceVm = new PhotoEditorViewModel(VmSvcPkg, vdLaunch, LoadImageFile, blobService, directoryService);
-            var r1 = SourceVm.Initialize(this);
-            return r1;
+            return SourceVm.Initialize(this);
         }
 
         protected override IResult InitializeDataBindings() {

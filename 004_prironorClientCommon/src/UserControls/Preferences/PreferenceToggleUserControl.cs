@@ -67,8 +67,7 @@ namespace prironor.Client.Common.UserControls.Preferences {
         public override bool SaveChanges() {
             if (!ValidateChildren()) return false;
 
-            var q = SourceVm.SaveChanges();
-            return q;
+            return SourceVm.SaveChanges();
         }
 
         public override void CancelChanges() {

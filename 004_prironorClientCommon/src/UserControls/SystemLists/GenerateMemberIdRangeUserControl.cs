@@ -124,8 +124,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             var dto= (MemberIdRangeDto)args[1];
 
             this.SourceVm = new GenerateMemberIdRangeViewModel(VmSvcPkg,dto); 
-            var initVm = SourceVm.Initialize(this);
-            return initVm;
+            return SourceVm.Initialize(this);
         }
 
         #endregion
