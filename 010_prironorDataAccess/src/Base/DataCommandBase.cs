@@ -87,7 +87,7 @@ namespace prironor.DataAccess.Base
         {
             // The result is discarded. Only the call's side effects and any exception from the
             // data service matter here, and ReturnValue is not checked.
-            ResultsDto results = this.GetResultDto(procName, parameterNames, parameterValues);
+            this.GetResultDto(procName, parameterNames, parameterValues);
         }
 
         /// <summary>

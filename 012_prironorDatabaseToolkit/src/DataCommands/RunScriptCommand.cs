@@ -43,7 +43,6 @@ namespace prironor.DatabaseToolkit.DataCommands
 		{
 			string scriptToRun;
 			string scriptOutput;
-			CursorWait waitCursor;
 
 			// Check that the indicated file exists.
 			if (!File.Exists(_scriptData.FilePath))
@@ -53,7 +52,7 @@ namespace prironor.DatabaseToolkit.DataCommands
 			_encryptionService = new EncryptionService();
 
 			// The early returns inside this block still dispose the wait cursor.
-			using (waitCursor = new CursorWait())
+			using (new CursorWait())
 			{
 				var result = _encryptionService.GetDecryptedFileContents(_scriptData.ScriptKey, _scriptData.FilePath, out scriptToRun);
 				if (result.IsError)
@@ -64,7 +63,7 @@ namespace prironor.DatabaseToolkit.DataCommands
 			}
 
 			// Now run the script.
-			using (waitCursor = new CursorWait())
+			using (new CursorWait())
 			{
 				// Only the first value of the script's result is kept and logged; null means the
 				// script returned nothing.

@@ -142,13 +142,13 @@ namespace prironor.Shared.Helpers {
                 File.Create(file).Close();
 
                 return true;
-            } catch (Exception ex) {
+            } catch (Exception) {
                 return false;
             } finally {
                 if (File.Exists(file)) {
                     try {
                         File.Delete(file);
-                    } catch (Exception ex) {
+                    } catch (Exception) {
                         // Nothing to do but ignore.
                     }
                 }

@@ -32,7 +32,6 @@ namespace prironor.Client.Common.UserControls.Email
 
         protected override void SourceVm_OnRecordToEditChanged(object sender, EventArgs e)
         {
-            var recordToEdit = SourceVm.RecordToEdit;
         }
 
         protected override IResult InitializeStart(object[] args)
