@@ -15,7 +15,7 @@ namespace prironor.DataAccess.Services
 
 		public static IDataAccessService<T> GetDataAccessService<T>() where T : class, IDto, new()
 		{
-			IDataAccessService<T> svc = null;
+			IDataAccessService<T> svc;
 
 			try
 			{

@@ -81,7 +81,7 @@ namespace prironor.Shared.ViewModels
 
         protected override IResult OnInitialize(object[] args)
         {
-            string description = null;
+            string description;
             if (_viewData.Source == InfoRequestSource.UsingInformation)
             {
                 description = "system information";

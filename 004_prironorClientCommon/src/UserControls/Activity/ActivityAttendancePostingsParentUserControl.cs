@@ -38,7 +38,7 @@ namespace prironor.Client.Common.UserControls.Activity
         /// <returns>An i result</returns>
         protected override IResult InitializeStart(object[] args)
         {
-            IResult retval = new Ok();
+            IResult retval;
             // The single argument must be the attendee postings view data; it supplies the
             // attendee name for the title and feeds the view model.
             if (!CheckArgs(args, typeof(prironor.Shared.DTOs.ViewData.ViewDataAttendeePostingsMaintDto)))

@@ -346,7 +346,7 @@ namespace prironor.Client.Common.ViewModels.Import
         public bool CheckRequiredMappings(ref string errorMsg)
         {
             var importType = _generalSettings.ImportType.DataValueProperty.GetEnumById<ImportTypeEnum>();
-            var mapValid = true;
+            bool mapValid;
             switch (importType)
             {
                 case ImportTypeEnum.MemberAdditionalAddress:
