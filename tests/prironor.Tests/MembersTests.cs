@@ -403,7 +403,7 @@ namespace prironor.Tests
                     foreach (var button in view.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[0].Items.OfType<CommandBarButton>())
                     {
                         button.PerformClick();
-                        // The files tab is [Q]'s: its list accepts no member workspace yet.
+                        // The files tab is left out here: ImportToDoFilesTests.FilesTab_StoresAFileOnAMember opens it.
                         if (sent.Last() == TabSectionEnum.MbrFile) continue;
                         OpenTab(view, sent.Last());
                         opened.Add(view.Text);
