@@ -37,7 +37,7 @@ namespace prironor.Client.Activities.UserControls
 
         protected override void SourceVm_OnRecordToEditChanged(object sender, EventArgs e)
         {
-            BindingService.Remove((Control)_saveCloseButtons.SaveButton);
+            BindingService.Remove(_saveCloseButtons.SaveButton);
             BindingService.Remove(tbAttendee);
             BindingService.Remove(dtStartDate);
             BindingService.Remove(dtEndDate);
@@ -45,7 +45,7 @@ namespace prironor.Client.Activities.UserControls
 
             if (SourceVm.RecordToEdit == null) return;
 
-            BindingService.SetOneWay((Control)_saveCloseButtons.SaveButton, "Enabled", SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.IsDirty);
+            BindingService.SetOneWay(_saveCloseButtons.SaveButton, "Enabled", SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.IsDirty);
             BindingService.SetOneWay(tbAttendee, "Text", SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.AttendeeName);
             BindingService.Set(dtStartDate, "NullableValue", SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.AttendanceStartDate, DataSourceUpdateMode.OnPropertyChanged, true);
             BindingService.Set(dtEndDate, "NullableValue", SourceVm.RecordToEdit, () => SourceVm.RecordToEdit.AttendanceEndDate, DataSourceUpdateMode.OnPropertyChanged, true);

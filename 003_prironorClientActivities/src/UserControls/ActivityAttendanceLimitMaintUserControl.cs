@@ -38,8 +38,8 @@ namespace prironor.Client.Activities.UserControls
             if (!CheckArgs(args, new[] { typeof(ViewDataTDto<ActivityStatusAttendanceLimitDto>), typeof(SaveCloseUserControl) })) { return new AppErrorInvalidArg(GetType().Name, "Invalid parameter."); }
             var viewData = (ViewDataTDto<ActivityStatusAttendanceLimitDto>)args[0];
             _buttonBar = (SaveCloseUserControl)args[1];
-            if (!CheckArgs((object[])viewData.Args, new[] { typeof(BindingList<ActivityStatusAttendanceLimitDto>) })) { return new AppErrorInvalidArg(GetType().Name, "Invalid parameter."); }
-            var list = (BindingList<ActivityStatusAttendanceLimitDto>)((object[])viewData.Args)[0];
+            if (!CheckArgs(viewData.Args, new[] { typeof(BindingList<ActivityStatusAttendanceLimitDto>) })) { return new AppErrorInvalidArg(GetType().Name, "Invalid parameter."); }
+            var list = (BindingList<ActivityStatusAttendanceLimitDto>)viewData.Args[0];
 
             SourceVm = new ActivityAttendanceLimitMaintViewModel(VmSvcPkg, viewData.Value, list);
             return SourceVm.Initialize(this);

@@ -57,9 +57,9 @@ namespace prironor.Client.Activities.UserControls
             _buttonBar = (SaveCloseUserControl)args[1];
             // The view data's Args must itself hold a BindingList of the same DTO type as its
             // first element; otherwise initialisation fails with the same invalid-argument error.
-            if (!CheckArgs((object[])viewData.Args, new[] { typeof(BindingList<ActivityAttendanceReportDto>) })) { return new AppErrorInvalidArg(GetType().Name, "Invalid parameter."); }
+            if (!CheckArgs(viewData.Args, new[] { typeof(BindingList<ActivityAttendanceReportDto>) })) { return new AppErrorInvalidArg(GetType().Name, "Invalid parameter."); }
             ActivityAttendanceReportDto dto = viewData.Value;
-            BindingList<ActivityAttendanceReportDto> list = (BindingList<ActivityAttendanceReportDto>)((object[])viewData.Args)[0];
+            BindingList<ActivityAttendanceReportDto> list = (BindingList<ActivityAttendanceReportDto>)viewData.Args[0];
 
             // The view model is built from the record being edited and the list it belongs to, so
             // data bindings can only be set up after this has succeeded.

@@ -72,7 +72,7 @@ namespace prironor.Client.Activities.UserControls
             this.Text = WindowTitle;
 
             // verify the activity has been created
-            if (((ActivityListDto)_activityData.GeneralData).ActivityId == 0)
+            if (_activityData.GeneralData.ActivityId == 0)
             {
                 // An activity with ID 0 has not been saved yet, so the sub-grids would have no
                 // record to attach to; ask the parent to save first and cancel instead of loading.

@@ -132,8 +132,8 @@ namespace prironor.Client.Activities.UserControls
         {
             // The other tabs may have recorded attendance or postings meanwhile.
             SourceVm.LoadTotals();
-            BindingService.Remove((Control)_saveCloseButtons.SaveButton);
-            BindingService.SetOneWay((Control)_saveCloseButtons.SaveButton, nameof(Enabled), ActivityData, () => ActivityData.IsAnyDirty);
+            BindingService.Remove(_saveCloseButtons.SaveButton);
+            BindingService.SetOneWay(_saveCloseButtons.SaveButton, nameof(Enabled), ActivityData, () => ActivityData.IsAnyDirty);
         }
 
         public override void SetInitialCursorPosition()

@@ -71,7 +71,7 @@ namespace prironor.Client.Activities.ViewModels.FrontDesk
             try
             {
                 // The procedure takes the date to limit to, or null for every date.
-                DateTime? limitToDate = IsTodayOnly ? DateTime.Today : (DateTime?)null;
+                DateTime? limitToDate = IsTodayOnly ? DateTime.Today : null;
                 list = DataSvc.GetCollection<FrontDeskAttendanceSummaryDto>(_activityId, limitToDate);
             }
             catch (Exception ex)
