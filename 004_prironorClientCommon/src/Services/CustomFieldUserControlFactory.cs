@@ -80,7 +80,7 @@ namespace prironor.Client.Common.Services
                 {
                     item.ColumnDisplayTypeId = (int)CustomFieldComboTypeEnum.SingleDate;
                     item.ColumnTypeId = (int)CustomFieldDataTypeEnum.PickList;
-                    item.CriteriaTypeId = (int)AdvCriteriaType.Boolean3State;
+                    item.CriteriaTypeId = AdvCriteriaType.Boolean3State;
                 }
 
                 var field = GetCustomFieldDataEntryControl(item);

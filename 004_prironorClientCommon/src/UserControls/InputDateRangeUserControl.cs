@@ -49,24 +49,24 @@ public class InputDateRangeUserControl : MtUserControlBase
                 typeof(SaveCloseUserControl),
                 typeof(InputDateRangeDto)
             }))
-            return (IResult)new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
+            return new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
         this._buttonBar = (SaveCloseUserControl)args[0];
         InputDateRangeDto inputDateRangeDto = (InputDateRangeDto)args[1];
-        ((Control)this.gbDates).Text = inputDateRangeDto.GeneralLabel;
+        this.gbDates.Text = inputDateRangeDto.GeneralLabel;
         this.SourceVm = new InputDateRangeViewModel(this.VmSvcPkg, inputDateRangeDto);
-        return this.SourceVm.Initialize((IMtViewModelParent)this);
+        return this.SourceVm.Initialize(this);
     }
 
     protected override IResult InitializeDataBindings()
     {
         // The save button belongs to the caller's bar, so this binding reaches outside the
         // control; InitializeStart must have stored the bar first.
-        BindingService.Set<bool>((Control)this._buttonBar.btnSave, "Enabled", (object)this.SourceVm, (Expression<Func<bool>>)(() => this.SourceVm.IsSaveAllowed), DataSourceUpdateMode.OnPropertyChanged, true);
+        BindingService.Set<bool>(this._buttonBar.btnSave, "Enabled", this.SourceVm, () => this.SourceVm.IsSaveAllowed, DataSourceUpdateMode.OnPropertyChanged, true);
         // The dates bind to the DTO, not the view model, so edits land directly in NewStartValue
         // and NewEndValue.
-        BindingService.Set<DateTime>((Control)this.dtStartDate, "Value", (object)this.SourceVm.InputDto, (Expression<Func<DateTime>>)(() => this.SourceVm.InputDto.NewStartValue), DataSourceUpdateMode.OnPropertyChanged, true);
-        BindingService.Set<DateTime>((Control)this.dtEndDate, "Value", (object)this.SourceVm.InputDto, (Expression<Func<DateTime>>)(() => this.SourceVm.InputDto.NewEndValue), DataSourceUpdateMode.OnPropertyChanged, true);
-        return (IResult)new Ok();
+        BindingService.Set<DateTime>(this.dtStartDate, "Value", this.SourceVm.InputDto, () => this.SourceVm.InputDto.NewStartValue, DataSourceUpdateMode.OnPropertyChanged, true);
+        BindingService.Set<DateTime>(this.dtEndDate, "Value", this.SourceVm.InputDto, () => this.SourceVm.InputDto.NewEndValue, DataSourceUpdateMode.OnPropertyChanged, true);
+        return new Ok();
     }
 
     protected override IResult InitializeValidation(ref List<ValidationRule> rules)
@@ -75,13 +75,13 @@ public class InputDateRangeUserControl : MtUserControlBase
         MtDateBox mctl = this.dtEndDate;
         ValidationRule validationRule = new ValidationRule()
         {
-            TargetControl = (Control)ctl,
+            TargetControl = ctl,
             ErrorMessage = "The start date must precede the end date.",
-            ValidationTest = (Func<bool>)(() =>
-                ctl.Value > (DateTime)((RadDateTimePicker)mctl).Value ? false : true)
+            ValidationTest = () =>
+                ctl.Value > mctl.Value ? false : true
         };
         rules.Add(validationRule);
-        return (IResult)new Ok();
+        return new Ok();
     }
 
     public override bool SaveChanges()
@@ -93,7 +93,7 @@ public class InputDateRangeUserControl : MtUserControlBase
 
     public override void SetInitialCursorPosition()
     {
-        ((Control)this.dtStartDate).Focus();
+        this.dtStartDate.Focus();
     }
 
     protected override void Dispose(bool disposing)
@@ -115,68 +115,68 @@ public class InputDateRangeUserControl : MtUserControlBase
         ((System.ComponentModel.ISupportInitialize)this.lblStartDate).BeginInit();
         ((System.ComponentModel.ISupportInitialize)this.lblEndDate).BeginInit();
         ((System.ComponentModel.ISupportInitialize)this.gbDates).BeginInit();
-        ((Control)this.gbDates).SuspendLayout();
+        this.gbDates.SuspendLayout();
         this.SuspendLayout();
-        ((Control)this.dtStartDate).AutoSize = false;
+        this.dtStartDate.AutoSize = false;
         this.dtStartDate.Disabled = false;
-        ((Control)this.dtStartDate).Font = new Font("Segoe UI", 8.25f);
-        ((RadDateTimePicker)this.dtStartDate).Format = DateTimePickerFormat.Short;
-        ((Control)this.dtStartDate).Location = new Point(84, 30);
-        ((RadDateTimePicker)this.dtStartDate).Name = "dtStartDate";
-        ((Control)this.dtStartDate).Size = new Size(95, 20);
-        ((Control)this.dtStartDate).TabIndex = 0;
-        ((Control)this.dtStartDate).TabStop = false;
-        ((Control)this.dtStartDate).Text = "01/01/2024";
+        this.dtStartDate.Font = new Font("Segoe UI", 8.25f);
+        this.dtStartDate.Format = DateTimePickerFormat.Short;
+        this.dtStartDate.Location = new Point(84, 30);
+        this.dtStartDate.Name = "dtStartDate";
+        this.dtStartDate.Size = new Size(95, 20);
+        this.dtStartDate.TabIndex = 0;
+        this.dtStartDate.TabStop = false;
+        this.dtStartDate.Text = "01/01/2024";
         ((RadControl)this.dtStartDate).ThemeName = "ControlDefault";
-        this.dtStartDate.ToolTipText = (string)null;
-        ((RadDateTimePicker)this.dtStartDate).Value = new DateTime(2024, 1, 1, 0, 0, 0, 0);
-        ((Control)this.dtEndDate).AutoSize = false;
+        this.dtStartDate.ToolTipText = null;
+        this.dtStartDate.Value = new DateTime(2024, 1, 1, 0, 0, 0, 0);
+        this.dtEndDate.AutoSize = false;
         this.dtEndDate.Disabled = false;
-        ((Control)this.dtEndDate).Font = new Font("Segoe UI", 8.25f);
-        ((RadDateTimePicker)this.dtEndDate).Format = DateTimePickerFormat.Short;
-        ((Control)this.dtEndDate).Location = new Point(84, 56);
-        ((RadDateTimePicker)this.dtEndDate).Name = "dtEndDate";
-        ((Control)this.dtEndDate).Size = new Size(95, 20);
-        ((Control)this.dtEndDate).TabIndex = 1;
-        ((Control)this.dtEndDate).TabStop = false;
-        ((Control)this.dtEndDate).Text = "01/01/2024";
+        this.dtEndDate.Font = new Font("Segoe UI", 8.25f);
+        this.dtEndDate.Format = DateTimePickerFormat.Short;
+        this.dtEndDate.Location = new Point(84, 56);
+        this.dtEndDate.Name = "dtEndDate";
+        this.dtEndDate.Size = new Size(95, 20);
+        this.dtEndDate.TabIndex = 1;
+        this.dtEndDate.TabStop = false;
+        this.dtEndDate.Text = "01/01/2024";
         ((RadControl)this.dtEndDate).ThemeName = "ControlDefault";
-        this.dtEndDate.ToolTipText = (string)null;
-        ((RadDateTimePicker)this.dtEndDate).Value = new DateTime(2024, 1, 1, 0, 0, 0, 0);
-        ((Control)this.lblStartDate).AutoSize = false;
-        ((Control)this.lblStartDate).Font = new Font("Segoe UI", 8.25f);
-        ((Control)this.lblStartDate).Location = new Point(23, 30);
-        ((Control)this.lblStartDate).Name = "lblStartDate";
-        ((Control)this.lblStartDate).Size = new Size(55, 20);
-        ((Control)this.lblStartDate).TabIndex = 1;
-        ((Control)this.lblStartDate).Text = "Start";
-        ((RadLabel)this.lblStartDate).TextAlignment = ContentAlignment.MiddleRight;
+        this.dtEndDate.ToolTipText = null;
+        this.dtEndDate.Value = new DateTime(2024, 1, 1, 0, 0, 0, 0);
+        this.lblStartDate.AutoSize = false;
+        this.lblStartDate.Font = new Font("Segoe UI", 8.25f);
+        this.lblStartDate.Location = new Point(23, 30);
+        this.lblStartDate.Name = "lblStartDate";
+        this.lblStartDate.Size = new Size(55, 20);
+        this.lblStartDate.TabIndex = 1;
+        this.lblStartDate.Text = "Start";
+        this.lblStartDate.TextAlignment = ContentAlignment.MiddleRight;
         ((RadControl)this.lblStartDate).ThemeName = "ControlDefault";
-        this.lblStartDate.ToolTipText = (string)null;
-        ((Control)this.lblEndDate).AutoSize = false;
-        ((Control)this.lblEndDate).Font = new Font("Segoe UI", 8.25f);
-        ((Control)this.lblEndDate).Location = new Point(23, 56);
-        ((Control)this.lblEndDate).Name = "lblEndDate";
-        ((Control)this.lblEndDate).Size = new Size(55, 20);
-        ((Control)this.lblEndDate).TabIndex = 1;
-        ((Control)this.lblEndDate).Text = "End";
-        ((RadLabel)this.lblEndDate).TextAlignment = ContentAlignment.MiddleRight;
+        this.lblStartDate.ToolTipText = null;
+        this.lblEndDate.AutoSize = false;
+        this.lblEndDate.Font = new Font("Segoe UI", 8.25f);
+        this.lblEndDate.Location = new Point(23, 56);
+        this.lblEndDate.Name = "lblEndDate";
+        this.lblEndDate.Size = new Size(55, 20);
+        this.lblEndDate.TabIndex = 1;
+        this.lblEndDate.Text = "End";
+        this.lblEndDate.TextAlignment = ContentAlignment.MiddleRight;
         ((RadControl)this.lblEndDate).ThemeName = "ControlDefault";
-        this.lblEndDate.ToolTipText = (string)null;
-        ((Control)this.gbDates).AccessibleRole = AccessibleRole.Grouping;
-        ((Control)this.gbDates).Controls.Add((Control)this.lblStartDate);
-        ((Control)this.gbDates).Controls.Add((Control)this.lblEndDate);
-        ((Control)this.gbDates).Controls.Add((Control)this.dtStartDate);
-        ((Control)this.gbDates).Controls.Add((Control)this.dtEndDate);
-        ((Control)this.gbDates).Font = new Font("Segoe UI", 8.25f);
-        ((RadGroupBox)this.gbDates).HeaderText = "Date Range";
-        ((Control)this.gbDates).Location = new Point(7, 3);
-        ((Control)this.gbDates).Name = "gbDates";
-        ((Control)this.gbDates).Size = new Size(211, 90);
-        ((Control)this.gbDates).TabIndex = 0;
-        ((Control)this.gbDates).Text = "Date Range";
+        this.lblEndDate.ToolTipText = null;
+        this.gbDates.AccessibleRole = AccessibleRole.Grouping;
+        this.gbDates.Controls.Add(this.lblStartDate);
+        this.gbDates.Controls.Add(this.lblEndDate);
+        this.gbDates.Controls.Add(this.dtStartDate);
+        this.gbDates.Controls.Add(this.dtEndDate);
+        this.gbDates.Font = new Font("Segoe UI", 8.25f);
+        this.gbDates.HeaderText = "Date Range";
+        this.gbDates.Location = new Point(7, 3);
+        this.gbDates.Name = "gbDates";
+        this.gbDates.Size = new Size(211, 90);
+        this.gbDates.TabIndex = 0;
+        this.gbDates.Text = "Date Range";
         this.AutoScaleMode = AutoScaleMode.None;
-        this.Controls.Add((Control)this.gbDates);
+        this.Controls.Add(this.gbDates);
         this.Name = nameof(InputDateRangeUserControl);
         this.Size = new Size(226, 100);
         ((System.ComponentModel.ISupportInitialize)this.dtStartDate).EndInit();
@@ -184,7 +184,7 @@ public class InputDateRangeUserControl : MtUserControlBase
         ((System.ComponentModel.ISupportInitialize)this.lblStartDate).EndInit();
         ((System.ComponentModel.ISupportInitialize)this.lblEndDate).EndInit();
         ((System.ComponentModel.ISupportInitialize)this.gbDates).EndInit();
-        ((Control)this.gbDates).ResumeLayout(false);
+        this.gbDates.ResumeLayout(false);
         this.ResumeLayout(false);
     }
 }

@@ -121,10 +121,10 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
             {
                 // Matches on DataValueProperty through IComboBoxIntDto, so list items and selected
                 // DTOs must both implement it. A selected value with no matching item is skipped.
-                var item = ddCheckedListBox.Items.FirstOrDefault(p => ((IComboBoxIntDto)(IMultiSelectDto)p.DataBoundItem).DataValueProperty == ((IComboBoxIntDto)dto).DataValueProperty);
+                var item = ddCheckedListBox.Items.FirstOrDefault(p => ((IMultiSelectDto)p.DataBoundItem).DataValueProperty == dto.DataValueProperty);
                 if (item != null)
                 {
-                    ((RadCheckedListDataItem)item).Checked = true;
+                    item.Checked = true;
                 }
             }
 

@@ -45,7 +45,7 @@ namespace prironor.Client.Common.UserControls.Frame
             SourceVm = new ChangePasswordViewModel(VmSvcPkg, userViewData.Value, ChangePasswordMode.UserMaintenance);
             // The view model is initialized before the buttons are set up. Its result is returned,
             // so a failed initialization still reaches the caller.
-            var res = SourceVm.Initialize((IMtViewModelParent)this);
+            var res = SourceVm.Initialize(this);
 
             SetupButtons();
 

@@ -145,11 +145,11 @@ namespace prironor.Client.Common.UserControls.Preferences
         /// </summary>
         private void SetPreferenceRestrictions()
         {
-            scFileKbLimit.Minimum = (decimal)SourceVm.MinFileSize;
-            scFileKbLimit.Maximum = (decimal)SourceVm.MaxFileSize;
+            scFileKbLimit.Minimum = SourceVm.MinFileSize;
+            scFileKbLimit.Maximum = SourceVm.MaxFileSize;
 
-            scPhotoKbLimit.Minimum = (decimal)SourceVm.MinPhotoSize;
-            scPhotoKbLimit.Maximum = (decimal)SourceVm.MaxPhotoSize;
+            scPhotoKbLimit.Minimum = SourceVm.MinPhotoSize;
+            scPhotoKbLimit.Maximum = SourceVm.MaxPhotoSize;
         }
 
         private void SetupButtons()

@@ -113,7 +113,7 @@ namespace prironor.Client.Common.UserControls.Search
             // The cancel button text follows the edit mode reported by the view model.
             SourceVm.OnChildRecordEditModeChanged += (sender, args) =>
             {
-                _saveCloseButtons.SetListMaintCancelText(((prironor.Shared.Interfaces.Args.EditModeChangedEventArgs)args).IsEditMode);
+                _saveCloseButtons.SetListMaintCancelText(args.IsEditMode);
             };
         }
 

@@ -47,7 +47,7 @@ namespace prironor.Client.Common.UserControls.StoredComments
             // bar alone); both handlers hooked below use it.
             _saveCloseButtons = (ISaveCloseButtonControl)args[0];
             SourceVm = new StoredCommentsChildViewModel(VmSvcPkg);
-            var result = ((MtViewModelBase)SourceVm).Initialize(this);
+            var result = SourceVm.Initialize(this);
             if (result.IsError)
                 return result;
             SourceVm.OnRecordToEditChanged += SourceVm_OnRecordToEditChanged;

@@ -23,7 +23,7 @@ namespace prironor.Client.Common.UserControls.StoredComments
         protected override IResult InitializeStart(object[] args)
         {
             SourceVm = new ViewModels.StoredComments.StoredCommentsParentViewModel(VmSvcPkg);
-            var result = ((IListMaintParentBaseViewModel)SourceVm).Initialize(this);
+            var result = SourceVm.Initialize(this);
             // If initialization fails, return at once; the view model is not attached, and title,
             // buttons and sort are left unset.
             if (result.IsError)

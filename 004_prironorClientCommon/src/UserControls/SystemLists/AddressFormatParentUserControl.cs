@@ -31,12 +31,12 @@ namespace prironor.Client.Common.UserControls.SystemLists
       this.SourceVm = new prironor.Client.Common.ViewModels.SystemLists.AddressFormatParentViewModel(this.VmSvcPkg);
       // Initialize gets this control as its first argument and an empty argument array; on error
       // the result is returned before the view model is bound or buttons are set up.
-      prironor.Shared.Interfaces.Exceptions.IResult result = ((IListMaintParentBaseViewModel)this.SourceVm).Initialize(this, Array.Empty<object>());
+      prironor.Shared.Interfaces.Exceptions.IResult result = this.SourceVm.Initialize(this, Array.Empty<object>());
       if (result.IsError)
         return result;
       // The view model must be bound before buttons and sorting are set, so those steps act on a
       // grid that already has the view model as its source.
-      this.SetSourceViewModel<AddressFormatDto>((IListMaintParentViewModel<AddressFormatDto>) this.SourceVm, true);
+      this.SetSourceViewModel<AddressFormatDto>(this.SourceVm, true);
       this.SetupButtons();
       this.gvList.SetSort<AddressFormatDto>();
       return result;

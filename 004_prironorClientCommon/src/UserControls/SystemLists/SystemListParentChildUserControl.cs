@@ -265,7 +265,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             }
             else
             {
-                ParentUserControl = (IListMaintParentUserControl)MefService.GetExportedValue<TParent>();
+                ParentUserControl = MefService.GetExportedValue<TParent>();
                 // Cached by the runtime type, which is the type TParent was requested as, so later
                 // lookups with typeof(TParent) find it.
                 _loadedParentControls.Add(ParentUserControl.GetType(), ParentUserControl);
@@ -293,7 +293,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             }
             else
             {
-                ChildUserControl = (IListMaintChildUserControl)MefService.GetExportedValue<TChild>();
+                ChildUserControl = MefService.GetExportedValue<TChild>();
                 // The panel height is set from the child's designed height, which is recorded when
                 // the control is first created and applied again when a cached child is reused. For
                 // example, a child 62 pixels high gives a panel height of 62 plus the panel's

@@ -77,10 +77,10 @@ namespace prironor.Client.Common.UserControls.Workspace
 
             // The nested Args must carry the workspace type first; it selects the record-type
             // wording and is handed to the view model.
-            if (!CheckArgs((object[])arg.Args, typeof(WorkspaceTypeEnum))) 
+            if (!CheckArgs(arg.Args, typeof(WorkspaceTypeEnum))) 
                 return new AppErrorInvalidArg(Name, nameof(WorkspaceTypeEnum));
 
-            _workspaceType = (WorkspaceTypeEnum)((object[])arg.Args)[0];
+            _workspaceType = (WorkspaceTypeEnum)arg.Args[0];
 
             // The view model must exist and initialize before the label, translation and button
             // setup below, all of which read SourceVm or _workspaceType.

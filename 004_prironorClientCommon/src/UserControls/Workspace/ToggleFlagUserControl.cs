@@ -43,11 +43,11 @@ namespace prironor.Client.Common.UserControls.Workspace
 
             // The view data carries its own argument array whose first item must be the workspace
             // type; the view model needs it to build the flag list.
-            if (!CheckArgs((object[]) args0.Args, new[] { typeof(WorkspaceTypeEnum) }))
+            if (!CheckArgs(args0.Args, new[] { typeof(WorkspaceTypeEnum) }))
             {
                 return new AppErrorInvalidArg(Name, nameof(WorkspaceTypeEnum));
             }
-            _workspaceType = (WorkspaceTypeEnum) ((object[]) args0.Args)[0];
+            _workspaceType = (WorkspaceTypeEnum) args0.Args[0];
             SourceVm = new ToggleFlagViewModel(VmSvcPkg, args0.Value, _workspaceType);
             var result = SourceVm.Initialize(this);
             if (result.IsError)

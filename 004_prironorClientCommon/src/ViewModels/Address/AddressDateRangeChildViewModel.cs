@@ -134,8 +134,8 @@ namespace prironor.Client.Common.ViewModels.Address
         {
             // The stored day numbers are looked up in their own lists, so each selection is an
             // item of the list it belongs to.
-            SelectedFromDayOfYearDto = DropDownSvc.GetSystemListRecordOrDefault((int)RecordToEdit.FromDayOfYear, FromDayOfYearList);
-            SelectedToDayOfYearDto = DropDownSvc.GetSystemListRecordOrDefault((int)RecordToEdit.ToDayOfYear, ToDayOfYearList);
+            SelectedFromDayOfYearDto = DropDownSvc.GetSystemListRecordOrDefault(RecordToEdit.FromDayOfYear, FromDayOfYearList);
+            SelectedToDayOfYearDto = DropDownSvc.GetSystemListRecordOrDefault(RecordToEdit.ToDayOfYear, ToDayOfYearList);
         }
 
         #endregion

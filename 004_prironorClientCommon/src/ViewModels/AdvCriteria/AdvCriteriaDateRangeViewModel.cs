@@ -68,8 +68,8 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
             var parts = criteria.DataValue.Split(RangeSeparator);
             if (parts.Length != 2) return;
 
-            DateEdit1 = DateTime.TryParse(parts[0], out var startDate) ? startDate : (DateTime?)null;
-            DateEdit2 = DateTime.TryParse(parts[1], out var endDate) ? endDate : (DateTime?)null;
+            DateEdit1 = DateTime.TryParse(parts[0], out var startDate) ? startDate : null;
+            DateEdit2 = DateTime.TryParse(parts[1], out var endDate) ? endDate : null;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace prironor.Client.Common.ViewModels.CustomFields
             // A value that is not a number clears the field.
             DoubleValue = double.TryParse(value?.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out var number)
                 ? number
-                : (double?)null;
+                : null;
             OriginalDataValue = DataValue;
         }
 

@@ -51,7 +51,7 @@ namespace prironor.Client.Common.ViewModels.Frame
         {
             // A security group id (from the users screen) shows that group's rules; without one
             // the current user's rules are shown.
-            return LoadData(args != null && args.Length == 1 && args[0] is int groupId ? groupId : (int?)null);
+            return LoadData(args != null && args.Length == 1 && args[0] is int groupId ? groupId : null);
         }
         private IResult LoadData(int? securityGroupId)
         {

@@ -457,7 +457,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             var fileInfo = new FileInfo(linkFile.FilePath);
             long fileSize = fileInfo.Length / 1024;
 
-            if (!_blobSvc.ValidateFileSizedForBlobType((int)linkFile.BlobTypeId, fileSize))
+            if (!_blobSvc.ValidateFileSizedForBlobType(linkFile.BlobTypeId, fileSize))
             {
                 AddToLog($"File size of {fileSize} kb exceeds the max allowed size.");
                 return false;

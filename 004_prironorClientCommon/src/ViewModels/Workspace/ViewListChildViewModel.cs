@@ -159,7 +159,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
         public void OpenColumnList()
         {
             var dataParm = new ViewDataTDto<ViewDto>(RecordToEdit);
-            ViewSvc.OpenDialogWithParm("ViewColumnsView", (ViewDataDto) dataParm, ParentForm);
+            ViewSvc.OpenDialogWithParm("ViewColumnsView", dataParm, ParentForm);
             
             // The dialog edits the view's columns directly, so any change to them marks the view
             // dirty and lets it be saved.
@@ -178,7 +178,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
             else
             {
                 var dataParm = new ViewDataTDto<ViewDto>(RecordToEdit);
-                ViewSvc.OpenDialogWithParm("ViewPreviewView", (ViewDataDto) dataParm, ParentForm);
+                ViewSvc.OpenDialogWithParm("ViewPreviewView", dataParm, ParentForm);
 
                 // Preview only changes widths and never deletes, so IsDeleted is not checked here.
                 if (RecordToEdit.ColumnList.FirstOrDefault(p => p.IsDirty || p.IsColumnOrderChanged) != null)

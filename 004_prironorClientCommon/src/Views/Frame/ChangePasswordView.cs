@@ -37,8 +37,8 @@ namespace prironor.Client.Common.Views.Frame
 
             // Args must be an object array whose first item is a ChangePasswordMode. The cast on
             // the next line relies on this check.
-            if (!CheckArgs((object[]) viewData.Args, typeof(ChangePasswordMode))) return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
-            ChangePasswordMode changeMode = (ChangePasswordMode) ((object[]) viewData.Args)[0];
+            if (!CheckArgs(viewData.Args, typeof(ChangePasswordMode))) return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
+            ChangePasswordMode changeMode = (ChangePasswordMode) viewData.Args[0];
 
             // default mode result
             IResult result;

@@ -74,10 +74,10 @@ namespace prironor.Client.Common.Views.TextControl
 
                     // The last argument is true only for the single-item action, the other item
                     // gets false.
-                    var sendButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Send", "Queue email for sending.", true);
+                    var sendButton = btnSendOptions.AddButtonItem("Send", "Queue email for sending.", true);
                     sendButton.Click += BtnSend_Click;
 
-                    var sendAllButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Send All", "Queue all pending email for sending.", false);
+                    var sendAllButton = btnSendOptions.AddButtonItem("Send All", "Queue all pending email for sending.", false);
                     sendAllButton.Click += BtnSendAll_Click;
 
                     SetHelpControlName("PreviewView_Email");
@@ -87,10 +87,10 @@ namespace prironor.Client.Common.Views.TextControl
 
                 case TextControlMode.Document:
 
-                    var printButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Print", "Print document.", true);
+                    var printButton = btnSendOptions.AddButtonItem("Print", "Print document.", true);
                     printButton.Click += BtnSend_Click;
 
-                    var printAllButton = (MtRadMenuItem)btnSendOptions.AddButtonItem("Print All", "Print all documents.", false);
+                    var printAllButton = btnSendOptions.AddButtonItem("Print All", "Print all documents.", false);
                     printAllButton.Click += BtnSendAll_Click;
 
                     SetHelpControlName("PreviewView_Doc");

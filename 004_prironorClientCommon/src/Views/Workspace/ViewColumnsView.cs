@@ -45,13 +45,13 @@ namespace prironor.Client.Common.Views.Workspace {
 
             // The child is initialized and made primary before the parent is loaded, so it is
             // ready when the parent is initialized and linked to it.
-            IResult result = ((MtUserControlBase)this.ucChild).Initialize(this.MainButtonBar, workspaceType);
+            IResult result = this.ucChild.Initialize(this.MainButtonBar, workspaceType);
             if (result.IsError) {
                 return result;
             }
             this.SetPrimaryUserControl(this.ucChild);
 
-            result = ((MtUserControlBase)this.ucParent).Initialize(viewDataViewDto);
+            result = this.ucParent.Initialize(viewDataViewDto);
             if (result.IsError) {
                 return result;
             }
