@@ -42,7 +42,7 @@ namespace prironor.Client.Groups.UserControls
 
             // The view model must initialize before it is bound; on error nothing is bound and the
             // title, buttons and sort stay unset.
-            var result = ((IListMaintParentBaseViewModel)SourceVm).Initialize(this, Array.Empty<object>());
+            var result = SourceVm.Initialize(this, Array.Empty<object>());
             if (result.IsError)
             {
                 return result;

@@ -175,8 +175,8 @@ namespace prironor.Client.Groups.ViewModels
             if (!RecordToEdit.IsLinkedToDatabase && RecordToEdit.GroupId == 0)
             {
                 RecordToEdit.UpdatedDate = DateTime.Now;
-                RecordToEdit.DateValue1 = _defaultNewItemDatesToToday ? DateTime.Today : (DateTime?)null;
-                RecordToEdit.DateValue2 = _defaultNewItemDatesToToday ? DateTime.Today : (DateTime?)null; 
+                RecordToEdit.DateValue1 = _defaultNewItemDatesToToday ? DateTime.Today : null;
+                RecordToEdit.DateValue2 = _defaultNewItemDatesToToday ? DateTime.Today : null; 
             }
             else
             {
