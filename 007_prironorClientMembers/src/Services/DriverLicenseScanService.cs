@@ -52,7 +52,7 @@ namespace prironor.Client.Members.Services
                 dataDto.Weight = Get(elements, "DAW");
                 dataDto.Race = Get(elements, "DCL");
                 dataDto.LicenseNumber = Get(elements, "DAQ");
-                dataDto.Veteran = elements.ContainsKey("DDL") ? Get(elements, "DDL") == "1" : (bool?)null;
+                dataDto.Veteran = elements.ContainsKey("DDL") ? Get(elements, "DDL") == "1" : null;
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace prironor.Client.Members.Services
             var format = isCanada ? "yyyyMMdd" : "MMddyyyy";
             return DateTime.TryParseExact(value.Trim(), format, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date)
                 ? date
-                : (DateTime?)null;
+                : null;
         }
 
         /// <summary>

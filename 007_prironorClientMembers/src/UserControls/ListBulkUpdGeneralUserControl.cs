@@ -329,8 +329,8 @@ namespace prironor.Client.Members.UserControls
             // The checks stop at the first invalid panel, in the order general, address, custom.
             // Only that panel's Text appears in the message.
             if (!ValidateChildren()) { failText = Text; isError = true; }
-            else if (!((IMtViewModelParent)_addressControl).ValidateChildren()) { failText = _addressControl.Text; isError = true; }
-            else if (!((IMtViewModelParent)_customControl).ValidateChildren()) { failText = _customControl.Text; isError = true; }
+            else if (!_addressControl.ValidateChildren()) { failText = _addressControl.Text; isError = true; }
+            else if (!_customControl.ValidateChildren()) { failText = _customControl.Text; isError = true; }
 
             if (isError)
             {

@@ -173,7 +173,7 @@ namespace prironor.Client.Members.UserControls
         {
             var r = new ValidationRule()
             {
-                TargetControl = ddGender as Control,
+                TargetControl = ddGender,
                 ErrorMessage = "Please select a value.",
                 ValidationTest = (() =>
                 {

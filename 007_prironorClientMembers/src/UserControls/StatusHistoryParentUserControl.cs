@@ -54,7 +54,7 @@ namespace prironor.Client.Members.UserControls
 
             // The view model must initialize before it is handed to the base control, so a failed
             // initialize leaves no source set.
-            IResult result = ((IListMaintParentBaseViewModel)SourceVm).Initialize(this);
+            IResult result = SourceVm.Initialize(this);
             if(result.IsError)
             {
                 return result;

@@ -177,8 +177,8 @@ namespace prironor.Client.Members.ViewModels
             if (!RecordToEdit.IsLinkedToDatabase && RecordToEdit.MemberId == 0)
             {
                 RecordToEdit.UpdatedDate = DateTime.Now;
-                RecordToEdit.DateValue1 = _defaultNewItemDatesToToday ? DateTime.Today : (DateTime?)null;
-                RecordToEdit.DateValue2 = _defaultNewItemDatesToToday ? DateTime.Today : (DateTime?)null; 
+                RecordToEdit.DateValue1 = _defaultNewItemDatesToToday ? DateTime.Today : null;
+                RecordToEdit.DateValue2 = _defaultNewItemDatesToToday ? DateTime.Today : null; 
             }
             else
             {

@@ -184,7 +184,7 @@ namespace prironor.Client.Members.ViewModels
                 // The record's photo id follows the saved blob in memory only; it is marked clean
                 // so it is not written back by this save.
                 var wasDirty = MemberData.GeneralData.IsDirty;
-                MemberData.GeneralData.MemberPhotoId = isDeleted ? (int?)null : _photoViewData.PhotoDto.Id;
+                MemberData.GeneralData.MemberPhotoId = isDeleted ? null : _photoViewData.PhotoDto.Id;
                 MemberData.GeneralData.IsDirty = wasDirty;
                 if (isDeleted)
                 {

@@ -57,7 +57,7 @@ namespace prironor.Client.Members.ViewModels
 
                 try
                 {
-                    ToDoList = DataSvc.GetCollection<MemberToDoDto>((int)ToDoTypeEnum.Member, _memberId);
+                    ToDoList = DataSvc.GetCollection<MemberToDoDto>(ToDoTypeEnum.Member, _memberId);
                 }
                 catch (Exception ex)
                 {

@@ -61,7 +61,7 @@ namespace prironor.Client.Members.Views
 				return new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
 			}
 
-			base.WorkspaceData = MefService.GetExportedValue<MemberDataContainer>() as IWorkspaceDataContainer;
+			base.WorkspaceData = MefService.GetExportedValue<MemberDataContainer>();
 			// Reset runs before SetViewData so the view data is loaded into a cleared container.
 			this.WorkspaceData.Reset();
 			this.WorkspaceData.SetViewData(viewData, SecurityKey.Members);

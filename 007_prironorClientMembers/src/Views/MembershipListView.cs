@@ -48,7 +48,7 @@ namespace prironor.Client.Members.Views
 			}
 
 			// Log Open
-			base.LogOpenCloseEvent(EventLogArea.Member, ((Form)this).Text);
+			base.LogOpenCloseEvent(EventLogArea.Member, this.Text);
 
 			return new Ok();
 
