@@ -227,7 +227,7 @@ namespace prironor.Client.Reports.Services
 
             // rpt details must allow it to be printed horizontally across all pages.
             rpt.Width = fmt.ColumnWidthCalc;
-            rpt.PageSettings.ColumnCount = (int)fmt.ColumnCount;
+            rpt.PageSettings.ColumnCount = fmt.ColumnCount;
 
             var detail = ReportHelper.GetDetailSection(rpt);
             detail.Height = fmt.ColumnHeightCalc;

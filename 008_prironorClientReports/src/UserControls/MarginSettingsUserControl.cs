@@ -55,7 +55,7 @@ namespace prironor.Client.Reports.UserControls
             SourceVm = new MarginSettingsViewModel(VmSvcPkg, _viewData);
             // A view model initialization error is returned unchanged, so the caller sees the
             // original failure.
-            var initializeResult = SourceVm.Initialize((IMtViewModelParent) this);
+            var initializeResult = SourceVm.Initialize(this);
             if (initializeResult.IsError)
             {
                 return initializeResult;

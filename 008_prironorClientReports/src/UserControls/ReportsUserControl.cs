@@ -22,20 +22,20 @@ namespace prironor.Client.Reports.UserControls
             InitializeComponent();
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, 
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByCanteen, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.ReportListGroupedByCanteen, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByCanteenPublished, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.ReportListGroupedByCanteenPublished, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByWindow, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.ReportListGroupedByWindow, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByWindowPublished, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.ReportListGroupedByWindowPublished, ProcessWorkspaceListSearchRequestMessage);
 
-            Messenger.Default.Register<ActionPrintPreviewMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionPrintPreviewMessage);
+            Messenger.Default.Register<ActionPrintPreviewMessage>(this, MessageToken.CommandsPreview, ProcessActionPrintPreviewMessage);
 
-            Messenger.Default.Register<ActionPrintRecordMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionPrintRecordMessage);
+            Messenger.Default.Register<ActionPrintRecordMessage>(this, MessageToken.CommandsPreview, ProcessActionPrintRecordMessage);
 
             Messenger.Default.Register<ActionSearchInReportMessage>(this, ProcessActionSearchInReportMessage);
             Messenger.Default.Register<ActionOpenReportMessage>(this, ProcessActionOpenReportMessage);
@@ -49,9 +49,9 @@ namespace prironor.Client.Reports.UserControls
             Messenger.Default.Register<ActionClearFlagMessage>(this, ProcessActionClearFlagMessage);
 
             Messenger.Default.Register<ActionOpenReportMarginSettingsMessage>(this, ProcessActionOpenReportMarginSettingsMessage);
-            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionShowDetailBordersMessage);
+            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, MessageToken.CommandsPreview, ProcessActionShowDetailBordersMessage);
 
-            Messenger.Default.Register<WorkspaceRibbonTabSelectedMessage>(this, (WorkspaceTypeEnum)WorkspaceTypeEnum.Reports, ProcessWorkspaceRibbonTabSelectedMessage);
+            Messenger.Default.Register<WorkspaceRibbonTabSelectedMessage>(this, WorkspaceTypeEnum.Reports, ProcessWorkspaceRibbonTabSelectedMessage);
 
             Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.AltNameOnLabels, ProcessAltNamePrefChange);
             Messenger.Default.Register<PreferenceSavedMessage>(this, (int)UserPreferenceIdEnum.AltNameOnCards, ProcessAltNamePrefChange);

@@ -88,31 +88,31 @@ namespace prironor.Client.Reports.UserControls
             BindingService.SetOneWay(this.pnlFormatSettings, "Visible", SourceVm, () => SourceVm.IsFormatPanelVisible);
 
             this.ddReportType.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddReportType as Control, "DataSource", SourceVm, () => SourceVm.ReportTypeList, DataSourceUpdateMode.OnPropertyChanged);
-            BindingService.Set(this.ddReportType as Control, "SelectedValue", SourceVm, () => SourceVm.SelectedReportType, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddReportType, "DataSource", SourceVm, () => SourceVm.ReportTypeList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddReportType, "SelectedValue", SourceVm, () => SourceVm.SelectedReportType, DataSourceUpdateMode.OnPropertyChanged);
 
             this.ddPaperKind.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddPaperKind as Control, "DataSource", SourceVm, () => SourceVm.PaperKindList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddPaperKind, "DataSource", SourceVm, () => SourceVm.PaperKindList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddPaperKind, "SelectedValue", SourceVm, () => SourceVm.SelectedPaperKind, DataSourceUpdateMode.OnPropertyChanged);
 
             this.ddFormat.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddFormat as Control, "DataSource", SourceVm, () => SourceVm.ReportFormatList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddFormat, "DataSource", SourceVm, () => SourceVm.ReportFormatList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddFormat, "SelectedValue", SourceVm, () => SourceVm.SelectedReportFormat, DataSourceUpdateMode.OnPropertyChanged);
 
-            BindingService.SetOneWay(this.lblFormatDetails as Control, "Text", SourceVm, () => SourceVm.FormatDetailText);
+            BindingService.SetOneWay(this.lblFormatDetails, "Text", SourceVm, () => SourceVm.FormatDetailText);
 
             this.ddOrientation.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddOrientation as Control, "DataSource", SourceVm, () => SourceVm.ReportOrientationList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddOrientation, "DataSource", SourceVm, () => SourceVm.ReportOrientationList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddOrientation, "SelectedValue", SourceVm, () => SourceVm.SelectedReportOrientation, DataSourceUpdateMode.OnPropertyChanged);
 
             BindingService.SetOneWay(this.ddWorkspaceType, "Enabled", SourceVm, () => SourceVm.IsWorkspaceTypeEnabled);
             this.ddWorkspaceType.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddWorkspaceType as Control, "DataSource", SourceVm, () => SourceVm.ReportWorkspaceTypeList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddWorkspaceType, "DataSource", SourceVm, () => SourceVm.ReportWorkspaceTypeList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddWorkspaceType, "SelectedValue", SourceVm, () => SourceVm.SelectedReportWorkspaceType, DataSourceUpdateMode.OnPropertyChanged);
 
             BindingService.SetOneWay(this.pnlRosterOptions, "Visible", SourceVm, () => SourceVm.IsRoster);
             this.ddRosterLayout.DisplayMember = "DisplayValueProperty";
-            BindingService.Set(this.ddRosterLayout as Control, "DataSource", SourceVm, () => SourceVm.RosterLayoutList, DataSourceUpdateMode.OnPropertyChanged);
+            BindingService.Set(this.ddRosterLayout, "DataSource", SourceVm, () => SourceVm.RosterLayoutList, DataSourceUpdateMode.OnPropertyChanged);
             BindingService.Set(this.ddRosterLayout, "SelectedValue", SourceVm, () => SourceVm.SelectedRosterLayout, DataSourceUpdateMode.OnPropertyChanged);
 
             BindingService.SetOneWay(this.pnlPostCardOptions, "Visible", SourceVm, () => SourceVm.IsPostCard);

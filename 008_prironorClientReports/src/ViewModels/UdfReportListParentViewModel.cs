@@ -111,7 +111,7 @@ namespace prironor.Client.Reports.ViewModels
 
                 // The export result's return value is shown to the user as the success
                 // notification text.
-                Messenger.Default.Send<NotificationOkMessage>(new NotificationOkMessage(((object)result.OkReturnValue).ToString()));
+                Messenger.Default.Send<NotificationOkMessage>(new NotificationOkMessage(result.OkReturnValue.ToString()));
                 return;
             }
             catch (Exception ex)

@@ -98,7 +98,7 @@ namespace prironor.Client.Reports.ViewModels
                             this.WorkingLogoBlobDto = Mapper.DeepClone(orig);
                             this.WorkingLogoBlobDto.BlobDataId = 0;
                             this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
-                            ((DtoBase)this.WorkingLogoBlobDto).IsLinkedToDatabase = false;
+                            this.WorkingLogoBlobDto.IsLinkedToDatabase = false;
                         }
                     }
                     else
@@ -152,7 +152,7 @@ namespace prironor.Client.Reports.ViewModels
                 this.WorkingLogoBlobDto.BlobDataId = 0;
                 this.WorkingLogoBlobDto.BlobData = data;
                 this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
-                ((DtoBase)this.WorkingLogoBlobDto).IsLinkedToDatabase = false;
+                this.WorkingLogoBlobDto.IsLinkedToDatabase = false;
                 this.WorkingLogoBlobDto.FileType = fileType;
             }
         }

@@ -37,7 +37,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             var result = SourceVm.Initialize(this);
             // An error from the view model is passed through unchanged; any other result becomes a
             // fresh Ok.
-            return result.IsError ? result : (Ok)new Ok();
+            return result.IsError ? result : new Ok();
         }
 
         protected override IResult InitializeDataBindings()
