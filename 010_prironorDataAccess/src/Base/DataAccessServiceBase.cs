@@ -115,7 +115,7 @@ namespace prironor.DataAccess.Base
             {
                 // No IsCollection propertys in type
                 // If no rows found, return object with default values:
-                if (dataSet.Tables[0].Rows.Count == 0) return (IDto)CreateObject(classMetadata, null);
+                if (dataSet.Tables[0].Rows.Count == 0) return CreateObject(classMetadata, null);
                 // Extra rows are only logged, and the first row is used.
                 if (dataSet.Tables[0].Rows.Count > 1) Log.Error("DataAccessService: Multiple values returned when only one value expected for a GET operation in " + storedProcedureName + ".");
 

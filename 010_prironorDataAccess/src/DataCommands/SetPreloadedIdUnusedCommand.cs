@@ -62,8 +62,8 @@ namespace prironor.DataAccess.DataCommands
                     {
                         PreloadedId = preloadedId, DisplayId = _preloadedIdValue, IsActive = true, IsUsed = false
                     };
-                    ((DtoBase)dto).IsLinkedToDatabase = true;
-                    ((DtoBase)dto).IsDirty = true;
+                    dto.IsLinkedToDatabase = true;
+                    dto.IsDirty = true;
 
                     return DataSvc.Update(dto);
                 }
