@@ -163,7 +163,7 @@ namespace prironor.DataAccessCustom.Services
             mtdbConfig.DatabaseProfiles = dbProfiles.ToArray();
 
             // save all of our profile data
-            var rtnVal = (bool) DataService.DeserializeToXml<MtdbConfigDto>(mtdbConfig);
+            var rtnVal = DataService.DeserializeToXml<MtdbConfigDto>(mtdbConfig);
 
             // tell the system the profile data is no longer dirty
             if (rtnVal)
