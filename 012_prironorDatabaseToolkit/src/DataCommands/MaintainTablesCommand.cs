@@ -122,7 +122,7 @@ namespace prironor.DatabaseToolkit.DataCommands
 			ProgressCurrent = 0;
 			// One step beyond the tables covers recording the date. With 3 tables the max is 4,
 			// giving 25, 50, 75, then 100 after the loop. With no tables it jumps straight to 100.
-			ProgressMax = (decimal) (ActiveTableList.Count + 1);
+			ProgressMax = ActiveTableList.Count + 1;
 
 			ProgressUpdateCallback?.Invoke(ProgressCurrent, "Preparing...");
 			foreach (var dbFile in ActiveTableList)

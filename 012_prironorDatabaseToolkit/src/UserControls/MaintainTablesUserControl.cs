@@ -60,7 +60,7 @@ namespace prironor.DatabaseToolkit.UserControls
             SetTransparentBackground();
 
             //Disable run button until initialization is complete
-            ((System.Windows.Forms.Control)btnRun).Enabled = false;
+            btnRun.Enabled = false;
         }
 
         #endregion
