@@ -6,8 +6,8 @@ namespace prironor.Enum
     /// </summary>
     public enum BlobTypeEnum
     {
-        Photo = (int)BlobDataType.MemberPhoto,
-        Logo = (int)BlobDataType.ReportLogo,
-        SignatureImage = (int)BlobDataType.EmailHtmlSignature
+        Photo = BlobDataType.MemberPhoto,
+        Logo = BlobDataType.ReportLogo,
+        SignatureImage = BlobDataType.EmailHtmlSignature
     }
 }

@@ -6,18 +6,18 @@ namespace prironor.Enum
     /// </summary>
     public enum ClientBackgroundImportTypeEnum
     {
-        IndividualData = (int)ImportTypeEnum.Members,
-        IndividualAssociates = (int)ImportTypeEnum.MemberAssociatedMembers,
-        IndividualAssociatedFriendsFamily = (int)ImportTypeEnum.MemberFriendFamily,
-        IndividualCategories = (int)ImportTypeEnum.MemberAssignedItems,
-        IndividualAdditionalAddress = (int)ImportTypeEnum.MemberAdditionalAddresses,
-        IndividualAnnualDue = (int)ImportTypeEnum.MemberDues,
-        IndividualDonation = (int)ImportTypeEnum.MemberDonations,
-        OrganizationData = (int)ImportTypeEnum.Groups,
-        OrganizationAssociates = (int)ImportTypeEnum.GroupAssociatedMembers,
-        OrganizationCategories = (int)ImportTypeEnum.GroupAssignedItems,
-        OrganizationAnnualDue = (int)ImportTypeEnum.GroupDues,
-        ActivityData = (int)ImportTypeEnum.Activities,
-        ActivityAttendance = (int)ImportTypeEnum.ActivityAttendance
+        IndividualData = ImportTypeEnum.Members,
+        IndividualAssociates = ImportTypeEnum.MemberAssociatedMembers,
+        IndividualAssociatedFriendsFamily = ImportTypeEnum.MemberFriendFamily,
+        IndividualCategories = ImportTypeEnum.MemberAssignedItems,
+        IndividualAdditionalAddress = ImportTypeEnum.MemberAdditionalAddresses,
+        IndividualAnnualDue = ImportTypeEnum.MemberDues,
+        IndividualDonation = ImportTypeEnum.MemberDonations,
+        OrganizationData = ImportTypeEnum.Groups,
+        OrganizationAssociates = ImportTypeEnum.GroupAssociatedMembers,
+        OrganizationCategories = ImportTypeEnum.GroupAssignedItems,
+        OrganizationAnnualDue = ImportTypeEnum.GroupDues,
+        ActivityData = ImportTypeEnum.Activities,
+        ActivityAttendance = ImportTypeEnum.ActivityAttendance
     }
 }

@@ -5,6 +5,6 @@ namespace prironor.Enum
     /// </summary>
     public enum CustomColumnDisplayTypeEnum
     {
-        Checkbox = (int)ColumnDisplayTypeEnum.Checkbox
+        Checkbox = ColumnDisplayTypeEnum.Checkbox
     }
 }

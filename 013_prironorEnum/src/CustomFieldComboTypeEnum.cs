@@ -5,7 +5,7 @@ namespace prironor.Enum
     /// </summary>
     public enum CustomFieldComboTypeEnum
     {
-        SingleNone = (int)ColumnDisplayTypeEnum.NeverDisplayed,
-        SingleDate = (int)ColumnDisplayTypeEnum.Date
+        SingleNone = ColumnDisplayTypeEnum.NeverDisplayed,
+        SingleDate = ColumnDisplayTypeEnum.Date
     }
 }

@@ -5,6 +5,6 @@ namespace prironor.Enum
     /// </summary>
     public enum CustomFieldDataTypeEnum
     {
-        PickList = (int)CustomFieldCriteriaType.List
+        PickList = CustomFieldCriteriaType.List
     }
 }

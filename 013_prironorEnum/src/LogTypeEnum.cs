@@ -5,6 +5,6 @@ namespace prironor.Enum
     /// </summary>
     public enum LogTypeEnum
     {
-        Detailed = (int)EmailLogTypeEnum.Detailed
+        Detailed = EmailLogTypeEnum.Detailed
     }
 }

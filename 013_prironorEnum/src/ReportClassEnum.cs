@@ -6,12 +6,12 @@ namespace prironor.Enum
     /// </summary>
     public enum ReportClassEnum
     {
-        String = (int)ColumnDataType.Text,
-        DateTime = (int)ColumnDataType.DateTime,
-        Date = (int)ColumnDataType.Date,
-        Number = (int)ColumnDataType.Number,
-        Decimal = (int)ColumnDataType.Decimal,
-        Time = (int)ColumnDataType.Time,
-        Currency = (int)ColumnDataType.Currency
+        String = ColumnDataType.Text,
+        DateTime = ColumnDataType.DateTime,
+        Date = ColumnDataType.Date,
+        Number = ColumnDataType.Number,
+        Decimal = ColumnDataType.Decimal,
+        Time = ColumnDataType.Time,
+        Currency = ColumnDataType.Currency
     }
 }

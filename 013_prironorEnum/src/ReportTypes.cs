@@ -6,13 +6,13 @@ namespace prironor.Enum
     /// </summary>
     public enum ReportTypes
     {
-        MultilineCustomUser = (int)ReportTypeEnum.Roster,
-        BusinessCardUser = (int)ReportTypeEnum.BusinessCard,
-        PhotoCardUser = (int)ReportTypeEnum.PhotoCard,
-        LabelCustomUser = (int)ReportTypeEnum.Label,
-        PostCardUser = (int)ReportTypeEnum.PostCard,
-        LogoCardUser = (int)ReportTypeEnum.LogoCard,
-        FolderCustomUser = (int)ReportTypeEnum.Report,
-        GenericReturnAddress = (int)ReportTypeEnum.AddressGeneral
+        MultilineCustomUser = ReportTypeEnum.Roster,
+        BusinessCardUser = ReportTypeEnum.BusinessCard,
+        PhotoCardUser = ReportTypeEnum.PhotoCard,
+        LabelCustomUser = ReportTypeEnum.Label,
+        PostCardUser = ReportTypeEnum.PostCard,
+        LogoCardUser = ReportTypeEnum.LogoCard,
+        FolderCustomUser = ReportTypeEnum.Report,
+        GenericReturnAddress = ReportTypeEnum.AddressGeneral
     }
 }

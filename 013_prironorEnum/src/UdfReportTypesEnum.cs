@@ -6,12 +6,12 @@ namespace prironor.Enum
     /// </summary>
     public enum UdfReportTypesEnum
     {
-        List = (int)ReportTypeEnum.List,
-        Card = (int)ReportTypeEnum.BusinessCard,
-        Badge = (int)ReportTypeEnum.PhotoCard,
-        Mail = (int)ReportTypeEnum.Label,
-        PostCard = (int)ReportTypeEnum.PostCard,
-        LogoCard = (int)ReportTypeEnum.LogoCard,
-        Roster = (int)ReportTypeEnum.Roster
+        List = ReportTypeEnum.List,
+        Card = ReportTypeEnum.BusinessCard,
+        Badge = ReportTypeEnum.PhotoCard,
+        Mail = ReportTypeEnum.Label,
+        PostCard = ReportTypeEnum.PostCard,
+        LogoCard = ReportTypeEnum.LogoCard,
+        Roster = ReportTypeEnum.Roster
     }
 }

@@ -5,10 +5,10 @@ namespace prironor.Enum
     /// </summary>
     public enum UserPreferenceIdEnum
     {
-        ExtraLabelInfoType = (int)Preference.ReportExtraInfoType,
-        ExtraLabelInfoText = (int)Preference.ReportExtraInfoText,
-        AltNameOnLabels = (int)Preference.ReportUseAltNameLabel,
-        AltNameOnCards = (int)Preference.ReportUseAltNameCard,
-        AltNameOnGeneral = (int)Preference.ReportUseAltNameGeneral
+        ExtraLabelInfoType = Preference.ReportExtraInfoType,
+        ExtraLabelInfoText = Preference.ReportExtraInfoText,
+        AltNameOnLabels = Preference.ReportUseAltNameLabel,
+        AltNameOnCards = Preference.ReportUseAltNameCard,
+        AltNameOnGeneral = Preference.ReportUseAltNameGeneral
     }
 }

@@ -5,6 +5,6 @@ namespace prironor.Enum
     /// </summary>
     public enum WindowFieldTypeEnum
     {
-        Text = (int)ColumnDataType.Text
+        Text = ColumnDataType.Text
     }
 }

@@ -7,10 +7,10 @@ namespace prironor.Enum
     /// </summary>
     public enum enReportType
     {
-        Labels = (int)ReportTypeEnum.Label,
-        BusinessCards = (int)ReportTypeEnum.BusinessCard,
-        BusinessCardsNoAddess = (int)ReportTypeEnum.PhotoCard,
-        BusinessCardsAddress = (int)ReportTypeEnum.LogoCard,
-        PostCards = (int)ReportTypeEnum.PostCard
+        Labels = ReportTypeEnum.Label,
+        BusinessCards = ReportTypeEnum.BusinessCard,
+        BusinessCardsNoAddess = ReportTypeEnum.PhotoCard,
+        BusinessCardsAddress = ReportTypeEnum.LogoCard,
+        PostCards = ReportTypeEnum.PostCard
     }
 }
