@@ -178,7 +178,7 @@ namespace prironor.Mail.Services
                 ToRecordId = data.RecordId,
                 ToName = data.RecordName,
                 ToAddressList = data.ToAddress,
-                Message = ((TextControlDocumentDto)data).Document
+                Message = data.Document
             };
 
             var results = DataSvc.Update(dto);
@@ -203,7 +203,7 @@ namespace prironor.Mail.Services
                 ToAddressList = data.ToAddressList,
                 CcAddressList = data.CcAddressList,
                 BccAddressList = data.BccAddressList,
-                Message = ((TextControlDocumentDto)data).Document
+                Message = data.Document
             };
 
             var results = DataSvc.Update(dto);
