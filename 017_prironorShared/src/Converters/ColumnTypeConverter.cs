@@ -13,7 +13,7 @@ namespace prironor.Shared.Converters {
         public static int ColumnTypeToDisplayType(int columnTypeId, int criteriaTypeId) {
             switch (columnTypeId) {
                 case (int)ColumnTypeEnum.character:
-                    if (criteriaTypeId == (int)CriteriaTypeEnum.multiple || criteriaTypeId == (int)CriteriaTypeEnum.list) {
+                    if (criteriaTypeId == CriteriaTypeEnum.multiple || criteriaTypeId == CriteriaTypeEnum.list) {
                         return (int)ColumnDisplayTypeEnum.listString;
                     }
                     return (int)ColumnDisplayTypeEnum.alphanumericDefault;

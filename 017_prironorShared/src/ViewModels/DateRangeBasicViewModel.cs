@@ -264,7 +264,7 @@ namespace prironor.Shared.ViewModels
             }
 
             var message = new DateRangeSearchChangedMessage(dateRangeOperator, baseDate, dateRange);
-            prironor.Mvvm.Messenging.Messenger.Default.Send(message, (object)_rangeData.EventMessageKey);
+            prironor.Mvvm.Messenging.Messenger.Default.Send(message, _rangeData.EventMessageKey);
         }
 
         #endregion

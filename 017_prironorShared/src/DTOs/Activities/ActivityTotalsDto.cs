@@ -104,7 +104,7 @@ namespace prironor.Shared.DTOs.Activities
                     return 0m;
 
                 // Returns a fraction, not a percentage: 30 attendees of capacity 40 gives 0.75.
-                return (decimal)TotalCount / (decimal)Capacity;
+                return TotalCount / (decimal)Capacity;
             }
         }
 

@@ -103,7 +103,7 @@ namespace prironor.Shared.DTOs.Members
         {
             // A null birth date yields a null age, which leaves the grid cell blank instead of
             // showing zero.
-            get { return BirthDate == null ? null : (int?)(((DateTime)BirthDate).Age()); }
+            get { return BirthDate == null ? null : ((DateTime)BirthDate).Age(); }
         }
 
         [GridColumnWidth(150)]

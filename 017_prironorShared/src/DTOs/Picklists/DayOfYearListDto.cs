@@ -110,7 +110,7 @@ namespace prironor.Shared.DTOs.Picklists
         /// Narrows the int value to short; values outside the short range wrap around in an
         /// unchecked context.
         /// </summary>
-        public int DataValueProperty { get => (int)DayOfYear; set => DayOfYear = (short)value; }
+        public int DataValueProperty { get => DayOfYear; set => DayOfYear = (short)value; }
         /// <summary>
         /// Always false and the setter does nothing, so no day is ever preselected as the default.
         /// </summary>

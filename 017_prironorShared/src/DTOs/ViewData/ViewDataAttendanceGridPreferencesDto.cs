@@ -36,7 +36,7 @@ namespace prironor.Shared.DTOs.ViewData
         public Enum.Preference ActivityIdPreferenceKey
             => CallerSource == Enum.GridPreferenceCallerSource.ActivityAttendanceMaint
                 ? (Enum.Preference)914
-                : (Enum.Preference)0;
+                : 0;
 
         /// <summary>
         /// The time frame key depends on the caller: 913 for attendance maintenance and 104 for all

@@ -200,7 +200,7 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk
         {
             // Zero or negative ages display as blank. Null also stays null, because a comparison
             // with a null decimal is false.
-            get { return (_age > 0 ? _age : (decimal?)null); }
+            get { return (_age > 0 ? _age : null); }
             set { SetValue(ref _age, value, () => Age); }
         }
 
