@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using prironor.DataAccess.Base;
+using prironor.Enum;
 using prironor.Shared.DTOs.Picklists;
 using prironor.Shared.Interfaces.Services;
 
@@ -18,8 +19,8 @@ namespace prironor.DataAccessCustom.Services
             var typeList = new BindingList<MemberOrClubChoiceListDto>
             {
                 new MemberOrClubChoiceListDto { WorkspaceTypeId = 0, DisplayName = "(Any)", SortOrder = 0 },
-                new MemberOrClubChoiceListDto { WorkspaceTypeId = 1, DisplayName = "Members", SortOrder = 1 },
-                new MemberOrClubChoiceListDto { WorkspaceTypeId = 2, DisplayName = "Groups", SortOrder = 2 }
+                new MemberOrClubChoiceListDto { WorkspaceTypeId = (int)WorkspaceTypeEnum.MembershipList, DisplayName = "Members", SortOrder = 1 },
+                new MemberOrClubChoiceListDto { WorkspaceTypeId = (int)WorkspaceTypeEnum.GroupList, DisplayName = "Groups", SortOrder = 2 }
             };
 
             return typeList;

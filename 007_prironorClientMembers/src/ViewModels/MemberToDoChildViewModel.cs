@@ -1,4 +1,5 @@
 using System;
+using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.ViewData;
@@ -105,7 +106,7 @@ namespace prironor.Client.Members.ViewModels
         RecordToEdit.CompletedByUserId = 0;
         RecordToEdit.IsComplete = false;
         RecordToEdit.AdvanceDays = 0;
-        RecordToEdit.RecordType = 1;
+        RecordToEdit.RecordType = ToDoTypeEnum.Member;
       }
       else
         RecordToEdit.UpdatedDate = DateTime.Now;

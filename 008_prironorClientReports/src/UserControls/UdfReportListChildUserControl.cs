@@ -304,19 +304,19 @@ namespace prironor.Client.Reports.UserControls
         private static bool FilterLabels(Telerik.WinControls.UI.RadListDataItem item)
         {
             var reportFormat = item.DataBoundItem as ReportFormatDto;
-            return (reportFormat != null && reportFormat.LabelTypeId == 10);
+            return (reportFormat != null && reportFormat.LabelTypeId == (int)LabelTypeEnum.MailingLabel);
         }
 
         private static bool FilterBizCards(Telerik.WinControls.UI.RadListDataItem item)
         {
             var reportFormat = item.DataBoundItem as ReportFormatDto;
-            return (reportFormat != null && reportFormat.LabelTypeId == 11);
+            return (reportFormat != null && reportFormat.LabelTypeId == (int)LabelTypeEnum.BusinessCard);
         }
 
         private static bool FilterPostCards(Telerik.WinControls.UI.RadListDataItem item)
         {
             var reportFormat = item.DataBoundItem as ReportFormatDto;
-            return (reportFormat != null && reportFormat.LabelTypeId == 12);
+            return (reportFormat != null && reportFormat.LabelTypeId == (int)LabelTypeEnum.PostCard);
         }
 
         private System.ComponentModel.IContainer components = null;

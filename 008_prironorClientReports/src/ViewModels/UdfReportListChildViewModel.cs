@@ -537,7 +537,7 @@ namespace prironor.Client.Reports.ViewModels
         {
             RecordToEdit.IsActive = true;
             RecordToEdit.ReportTypeId = (int)UdfReportTypesEnum.List;
-            RecordToEdit.WorkspaceTypeId = 104;
+            RecordToEdit.WorkspaceTypeId = (int)WorkspaceTypeEnum.MemberReports;
             RecordToEdit.ReportTitle = string.Empty;
             RecordToEdit.FormatUnits = "in";
             RecordToEdit.PaperKind = "LTR";

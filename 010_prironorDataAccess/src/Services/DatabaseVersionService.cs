@@ -408,7 +408,7 @@ namespace prironor.DataAccess.Services
             {
                 var version = new VersionDto()
                 {
-                    VersionTypeId = 2,
+                    VersionTypeId = (int)VersionTypeEnum.Database,
                     VersionSubtype = "",
                     MajorVersion = majorVersion,
                     MinorVersion = int.Parse(vParts[1]),
@@ -426,7 +426,7 @@ namespace prironor.DataAccess.Services
             {
                 var version = new VersionDto()
                 {
-                    VersionTypeId = 2,
+                    VersionTypeId = (int)VersionTypeEnum.Database,
                     VersionSubtype = "",
                     MajorVersion = majorVersion,
                     MinorVersion = vParts.Length > 1 ? int.Parse(vParts[1]) : 0,

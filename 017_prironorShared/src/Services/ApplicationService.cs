@@ -536,7 +536,7 @@ namespace prironor.Shared.Services
 
             RequiredDatabaseVersion = new VersionDto
             {
-                VersionTypeId = 2,
+                VersionTypeId = (int)VersionTypeEnum.Database,
                 MajorVersion = ver.Length > 0 ? int.Parse(ver[0]) : 0,
                 MinorVersion = ver.Length > 1 ? int.Parse(ver[1]) : 0,
                 PatchVersion = ver.Length > 2 ? int.Parse(ver[2]) : 0,
@@ -569,7 +569,7 @@ namespace prironor.Shared.Services
             // Build is left at its default. Databases older than 8.4.0 are below this threshold.
             MinimumUpgradableDatabaseVersion = new VersionDto
             {
-                VersionTypeId = 2,
+                VersionTypeId = (int)VersionTypeEnum.Database,
                 MajorVersion = 8,
                 MinorVersion = 4,
                 PatchVersion = 0

@@ -108,7 +108,7 @@ namespace prironor.Client.Common.Services.Import
         {
             // Columns with display type 102 are converted as bool. For any other type, dataType is
             // null and false is returned.
-            if (targetColumnDetailDto.ColumnDisplayTypeId == 102)
+            if (targetColumnDetailDto.ColumnDisplayTypeId == (int)ColumnDisplayTypeEnum.Checkbox)
             {
                 dataType = "bool";
                 return true;

@@ -70,9 +70,9 @@ namespace prironor.Client.Common.ViewModels.Email
         /// <summary>
         /// The To/Cc/Bcc panel shows only for type id 2, and the description only for type id 1.
         /// </summary>
-        public bool IsToCcBccPanelVisible => this.SelectedEmailType?.EmailTypeId == 2;
+        public bool IsToCcBccPanelVisible => this.SelectedEmailType?.EmailTypeId == (int)EmailType.Generic;
 
-        public bool IsDescriptionVisible => this.SelectedEmailType?.EmailTypeId == 1;
+        public bool IsDescriptionVisible => this.SelectedEmailType?.EmailTypeId == (int)EmailType.Personalized;
 
         public bool IsGenericEmailAllowed { get; private set; }
 
@@ -86,7 +86,7 @@ namespace prironor.Client.Common.ViewModels.Email
         {
             // When nothing has been chosen, the getter falls back to the type with id 1. It
             // returns null until EmailTypeList is loaded.
-            get => this._selectedEmailType ?? this.EmailTypeList?.FirstOrDefault(p => p.EmailTypeId == 1);
+            get => this._selectedEmailType ?? this.EmailTypeList?.FirstOrDefault(p => p.EmailTypeId == (int)EmailType.Personalized);
             set
             {
                 // During initialization the permission message is not shown. Afterwards, choosing

@@ -96,7 +96,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
         /// <summary>
         /// A check box always has a value (Y or N), so Required is forced on and cannot be edited.
         /// </summary>
-        public bool IsRequiredEditable => SelectedFieldCriteriaType?.CriteriaTypeId != 3; // True for everything except Check Box
+        public bool IsRequiredEditable => SelectedFieldCriteriaType?.CriteriaTypeId != (int)CustomFieldCriteriaType.Checkbox;
 
         /// <summary>
         /// Hides the size limit for types that disallow a length and for check boxes.
@@ -110,7 +110,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                     return false; // don't show limit for byte array and other binary data
                 }
 
-                if (SelectedFieldCriteriaType != null && SelectedFieldCriteriaType.CriteriaTypeId == 3) // Check Box
+                if (SelectedFieldCriteriaType != null && SelectedFieldCriteriaType.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox)
                 {
                     // This getter has a side effect: reading it while a check box is selected pins
                     // the size to 1, enough for a single Y or N. Bindings that read this property
@@ -204,7 +204,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                 RecordToEdit.CriteriaTypeId = value.CriteriaTypeId;
                 RecordToEdit.CriteriaTypeName = value.CriteriaTypeName;
 
-                if (value.CriteriaTypeId == 3) // Check Box - Set default value to 'N'
+                if (value.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox) // Set default value to 'N'
                 {
                     // A check box always stores a value, so Required is forced on. SaveChanges
                     // enforces this again in case the flag was changed afterwards.
@@ -331,7 +331,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             {
                 return false;
             }
-            if (SelectedFieldCriteriaType.CriteriaTypeId == 3) // Check Box
+            if (SelectedFieldCriteriaType.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox)
             {
                 RecordToEdit.IsRequired = true;
             }
@@ -468,11 +468,11 @@ namespace prironor.Client.Common.ViewModels.SystemLists
                 // New fields start as text (data type id 1) with criteria type 1 and the type's
                 // full length as the size. If the text type is missing, these defaults are
                 // skipped.
-                CustomFieldDataTypeDto defaultType = FieldDataTypeList.FirstOrDefault(p => p.DataTypeId == 1); // text data type
+                CustomFieldDataTypeDto defaultType = FieldDataTypeList.FirstOrDefault(p => p.DataTypeId == (int)ColumnDataType.Text);
                 if (defaultType != null)
                 {
                     RecordToEdit.ColumnTypeId = defaultType.DataTypeId;
-                    RecordToEdit.CriteriaTypeId = 1;
+                    RecordToEdit.CriteriaTypeId = (int)CustomFieldCriteriaType.Text;
                     RecordToEdit.FieldSizeLimit = defaultType.MaxFieldLength;
                     RecordToEdit.IsQueryable = true;
                     RecordToEdit.IsReportable = true;
@@ -513,7 +513,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             switch (_currentColumnDataType)
             {
                 case ColumnDataType.String:
-                    if (RecordToEdit.CriteriaTypeId == 3) // Check Box
+                    if (RecordToEdit.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox)
                     {
                         DefaultToggle = RecordToEdit.DefaultValue == "Y";
                     }
@@ -620,31 +620,31 @@ namespace prironor.Client.Common.ViewModels.SystemLists
             {
                 case ColumnDataType.String:
                     _textCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList
-                                                                                                .Where(p => p.CriteriaTypeId == 1 ||
-                                                                                                            p.CriteriaTypeId == 1000 ||
-                                                                                                            p.CriteriaTypeId == 1001 ||
-                                                                                                            p.CriteriaTypeId == 3).ToList()); // Check Box
+                                                                                                .Where(p => p.CriteriaTypeId == (int)CustomFieldCriteriaType.Text ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.List ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.ListEditable ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.Checkbox).ToList());
                     break;
                 case ColumnDataType.Decimal:
                     _decimalCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList
-                                                                                                .Where(p => p.CriteriaTypeId == 9 ||
-                                                                                                            p.CriteriaTypeId == 1000 ||
-                                                                                                            p.CriteriaTypeId == 1001).ToList());
+                                                                                                .Where(p => p.CriteriaTypeId == (int)CustomFieldCriteriaType.Decimal ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.List ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.ListEditable).ToList());
                     break;
                 case ColumnDataType.Number:
                     _numberCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList
-                                                                                                .Where(p => p.CriteriaTypeId == 7 ||
-                                                                                                            p.CriteriaTypeId == 1000 ||
-                                                                                                            p.CriteriaTypeId == 1001).ToList());
+                                                                                                .Where(p => p.CriteriaTypeId == (int)CustomFieldCriteriaType.Number ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.List ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.ListEditable).ToList());
                     break;
                 case ColumnDataType.Date:
-                    _dateCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList.Where(p => p.CriteriaTypeId == 5).ToList());
+                    _dateCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList.Where(p => p.CriteriaTypeId == (int)CustomFieldCriteriaType.Date).ToList());
                     break;
                 case ColumnDataType.Currency:
                     _currencyCriteriaTypes = new BindingList<CustomFieldCriteriaTypeDto>(_masterFieldCriteriaTypeList
-                                                                                                .Where(p => p.CriteriaTypeId == 2 ||
-                                                                                                            p.CriteriaTypeId == 1000 ||
-                                                                                                            p.CriteriaTypeId == 1001).ToList());
+                                                                                                .Where(p => p.CriteriaTypeId == (int)CustomFieldCriteriaType.Currency ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.List ||
+                                                                                                            p.CriteriaTypeId == (int)CustomFieldCriteriaType.ListEditable).ToList());
                     break;
                 default:
                     // The message reports _currentColumnDataType, not the dataTypeEnum argument

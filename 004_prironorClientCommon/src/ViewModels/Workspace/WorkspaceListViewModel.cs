@@ -55,7 +55,7 @@ namespace prironor.Client.Common.ViewModels.Workspace
         {
             // An undefined type or the value 999 leaves every property unset, so the token,
             // criteria service and workspace type stay at their defaults for such an instance.
-            if(workspaceType == WorkspaceTypeEnum.Undefined || (int)workspaceType == 999) return;
+            if(workspaceType == WorkspaceTypeEnum.Undefined || workspaceType == WorkspaceTypeEnum.None) return;
 
             WorkspaceType = workspaceType;
             ActionMenuMessageToken = actionMenuMessageToken;

@@ -53,9 +53,9 @@ namespace prironor.Client.Common.Views.Address {
             // it must come first.
             Text = ucParent.WindowTitle;
             // Workspace types other than 1 and 2 open without any open/close logging.
-            if (viewData.Value.WorkspaceTypeId == 1) {
+            if (viewData.Value.WorkspaceTypeId == (int)WorkspaceTypeEnum.MembershipList) {
                 LogOpenCloseEvent(EventLogArea.MemberMaint, Text);
-            } else if (viewData.Value.WorkspaceTypeId == 2) {
+            } else if (viewData.Value.WorkspaceTypeId == (int)WorkspaceTypeEnum.GroupList) {
                 LogOpenCloseEvent(EventLogArea.Billing, Text);
             }
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
+using prironor.Enum;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Reports;
 using prironor.Shared.Interfaces.Dtos;
@@ -59,7 +60,7 @@ namespace prironor.Client.Reports.ViewModels.Settings
             }
             else
             {
-                MaintDto.RosterType = 1;
+                MaintDto.RosterType = (int)StaticRosterTypeEnum.ActiveStatuses;
             }
 
             RosterTypeList = DataSvc.GetCollection<StaticRosterTypeListDto>();

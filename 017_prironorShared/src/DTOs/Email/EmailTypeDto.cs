@@ -1,3 +1,4 @@
+using prironor.Enum;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces;
 using prironor.Shared.Interfaces.Dtos;
@@ -35,7 +36,7 @@ namespace prironor.Shared.DTOs.Email
 	    /// <summary>
 	    /// Personalized is decided by id 1 alone, so renumbering email types changes this result.
 	    /// </summary>
-	    public bool IsPersonalized => EmailTypeId == 1; // hard coded to personalized id
+	    public bool IsPersonalized => EmailTypeId == (int)EmailType.Personalized;
 
         
         #endregion

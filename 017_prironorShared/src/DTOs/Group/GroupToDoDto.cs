@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.General;
@@ -27,7 +28,7 @@ namespace prironor.Shared.DTOs.Group
             set {
                 SetValue(ref _assignedGroupId, value, nameof(AssignedGroupId));
                 RecordId = value;
-                RecordType = 2;
+                RecordType = ToDoTypeEnum.Group;
             }
         }
     }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.DTOs.General;
 
@@ -23,7 +24,7 @@ namespace prironor.Shared.DTOs.Members
             set {
                 SetValue(ref _assignedMemberId, value, nameof(AssignedMemberId));
                 RecordId = value;
-                RecordType = 1;
+                RecordType = ToDoTypeEnum.Member;
             }
         }
         [Browsable(false)]

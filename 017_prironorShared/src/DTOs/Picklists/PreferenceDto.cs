@@ -1,3 +1,4 @@
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 using prironor.Resources;
@@ -124,7 +125,7 @@ namespace prironor.Shared.DTOs.Picklists
 
 		// Only scope 1 counts as system-wide; every other scope id is treated as a per-user
 		// setting by the image and tip below.
-		public bool IsSystemPreference => ScopeId == 1;
+		public bool IsSystemPreference => ScopeId == (int)PreferenceScopeEnum.System;
 		// Carries no DbColumn attribute, so it is never read from or written by the stored
 		// procedure and stays false until set in code.
 		public bool IsSecurityCheckPassed { get; set; }

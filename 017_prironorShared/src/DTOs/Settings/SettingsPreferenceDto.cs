@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 
@@ -59,7 +60,7 @@ namespace prironor.Shared.DTOs.Settings
         [Browsable(false)]
         [XmlIgnore]
         [JsonIgnore]
-        public bool IsSystemPreference => ScopeId == 1;
+        public bool IsSystemPreference => ScopeId == (int)PreferenceScopeEnum.System;
 
         /// <summary>
         /// True for a preference each user keeps for themselves.

@@ -1,3 +1,4 @@
+using prironor.Enum;
 using prironor.Shared.Attributes;
 using prironor.Shared.Base;
 using prironor.Shared.DTOs.Picklists;
@@ -52,7 +53,7 @@ namespace prironor.Shared.DTOs.Activities.FrontDesk {
                 if (intValue == 1 || intValue == 2 || intValue == 3) {
                     OperatingModeId = intValue;
                 } else {
-                    OperatingModeId = 1;
+                    OperatingModeId = (int)UnattendedOperatingMode.CheckIn;
                 }
             }
         }
