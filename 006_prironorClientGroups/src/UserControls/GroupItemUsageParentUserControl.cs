@@ -77,11 +77,11 @@ namespace prironor.Client.Groups.UserControls
                 AllowDelete = true,
                 AllowCopy = true,
 
-                AddSecurityKeyword = SecurityKey.HvGSectAdd,
-                EditSecurityKeyword = SecurityKey.HvGSectUpd,
-                DeleteSecurityKeyword = SecurityKey.HvGSectDel,
+                AddSecurityKeyword = SecurityKey.ADD_GROUP_ITEMS,
+                EditSecurityKeyword = SecurityKey.CHG_GROUP_ITEMS,
+                DeleteSecurityKeyword = SecurityKey.DEL_GROUP_ITEMS,
 
-                CopySecurityKeyword = SecurityKey.HvGSectAdd
+                CopySecurityKeyword = SecurityKey.ADD_GROUP_ITEMS
             };
 
             SetVisibleButtons(buttonBarSettings);

@@ -117,7 +117,7 @@ namespace prironor.Client.Groups.ViewModels
 
         public bool IsReceiptBookFieldsAvailable
         {
-            // Requires the modifyReceiptBook permission and a receipt-generating posting type; a
+            // Requires the CHG_RECEIPT_NBR permission and a receipt-generating posting type; a
             // null type counts as false.
             get{ return _isAllowModifyReceipt && SelectedPostingType?.IsGenerateReceipt == true; }
         }
@@ -253,7 +253,7 @@ namespace prironor.Client.Groups.ViewModels
             // Remove the print on save choice when it is not available.
             if (!_isPrintReceiptOnSaveAvailable)
             {
-                // "P" is the print-on-save entry; users without the quadplyPrint permission never
+                // "P" is the print-on-save entry; users without the DO_PRINT_RECEIPTS permission never
                 // see it.
                 var delete = PrintReceiptList.FirstOrDefault(p => p.DataValue == "P");
                 if (delete != null)
@@ -284,10 +284,10 @@ namespace prironor.Client.Groups.ViewModels
         private void SetupSecurity()
         {
             // Determine if the user can modify receipt book values.
-            _isAllowModifyReceipt = CheckSecurity(SecurityKey.modifyReceiptBook, false);
+            _isAllowModifyReceipt = CheckSecurity(SecurityKey.CHG_RECEIPT_NBR, false);
 
             // Check if this user has permissions to do the "Print on Save"
-            _isPrintReceiptOnSaveAvailable = CheckSecurity(SecurityKey.quadplyPrint, false);
+            _isPrintReceiptOnSaveAvailable = CheckSecurity(SecurityKey.DO_PRINT_RECEIPTS, false);
 
             // Check the preference to assign to a receipt book without popup dialog choice
             var pref = DataSvc.GetPreference(Preference.AssignNotificationReceiptNow);

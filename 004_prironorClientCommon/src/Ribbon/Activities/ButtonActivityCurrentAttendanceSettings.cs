@@ -19,7 +19,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         SmallImage = Images.MenuCurrentAttendanceInfo20,
         WorkspaceType = WorkspaceTypeEnum.Activity,
         MenuText = MenuTextEnum.ActivityCurrentAttendance, 
-        SecurityKeyword = SecurityKey.LsFrOccurrenceEnterUpdate,
+        SecurityKeyword = SecurityKey.WIN_ACT_ATTEND,
         DisplayWhen = MenuDisplayEnum.Cond02_WhenNoDialogOpen,
         MsgToken = MessageToken.ActivityWorkspace,
         IsProfessionalOnly = true,

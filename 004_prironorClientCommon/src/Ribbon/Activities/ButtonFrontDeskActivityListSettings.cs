@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Activities
       { 
         WorkspaceType = WorkspaceTypeEnum.FrontDesk, 
         MenuText = MenuTextEnum.ActivityList, 
-        SecurityKeyword = SecurityKey.LsFrOccurrenceSearch,
+        SecurityKeyword = SecurityKey.WIN_ACT_LIST,
         ClickAction = () => Messenger.Default.Send(new ActionExternalButtonClickRequest(), ButtonOpenActivityListSettings.ExternalRequestToken)
       };
 

@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Activities
       { 
         WorkspaceType = WorkspaceTypeEnum.FrontDesk, 
         MenuText = MenuTextEnum.GroupList, 
-        SecurityKeyword = SecurityKey.FrLookupAccess,
+        SecurityKeyword = SecurityKey.WIN_GROUP_LIST,
         ClickAction = () => Messenger.Default.Send(new ActionExternalButtonClickRequest(), ButtonOpenGroupListSettings.ExternalRequestToken)
       };
 

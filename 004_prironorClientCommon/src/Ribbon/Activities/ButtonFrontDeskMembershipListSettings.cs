@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Activities
       { 
         WorkspaceType = WorkspaceTypeEnum.FrontDesk, 
         MenuText = MenuTextEnum.MembershipList, 
-        SecurityKeyword = SecurityKey.FrMbSearch,
+        SecurityKeyword = SecurityKey.WIN_MEM_LIST,
         ClickAction = () => Messenger.Default.Send(new ActionExternalButtonClickRequest(), ButtonOpenMembershipListSettings.ExternalRequestToken)
       };
 

@@ -25,7 +25,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         WorkspaceType = WorkspaceTypeEnum.FrontDesk,
         MsgToken = MessageToken.FrontDeskWorkspace,
         MenuText = MenuTextEnum.EmailSend, 
-        SecurityKeyword = SecurityKey.LsFrEsHealthEvent,
+        SecurityKeyword = SecurityKey.DO_SEND_EMAIL,
         DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionEmailSendMessage(), MsgToken)

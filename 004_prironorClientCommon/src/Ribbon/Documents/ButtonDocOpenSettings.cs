@@ -23,7 +23,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         SmallImage = Images.MenuOpenDocument20,
         WorkspaceType = WorkspaceTypeEnum.FdOccurrenceDetailForm,
         MenuText = MenuTextEnum.OpenDocument, 
-        SecurityKeyword = SecurityKey.DmDocmntryAttchmnts,
+        SecurityKeyword = SecurityKey.WIN_DOC_RPT,
         DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenDocumentMessage(false))

@@ -20,7 +20,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         WorkspaceType = WorkspaceTypeEnum.FdOccurrenceDetailForm,
         ViewExportKey = "DocumentsView",
         MenuText = MenuTextEnum.Documents, 
-        SecurityKeyword = SecurityKey.DmDocmntryAttchmnts,
+        SecurityKeyword = SecurityKey.WIN_DOC_RPT,
         ClickAction = () => Messenger.Default.Send(new ActionOpenWorkspaceMessage(ExportKey))
       };
 

@@ -116,23 +116,23 @@ namespace prironor.Client.Common.UserControls.Files
             {
                 case WorkspaceTypeEnum.Member:
                 {
-                    addSecurityKey = SecurityKey.AllowAddTabFilesFreightInquire;
-                    editSecurityKey = SecurityKey.AllowEditTabFilesFreightInquire;
-                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFreightInquire;
+                    addSecurityKey = SecurityKey.ADD_MEM_FILE;
+                    editSecurityKey = SecurityKey.CHG_MEM_FILE;
+                    deleteSecurityKey = SecurityKey.DEL_MEM_FILE;
                     break;
                 }
                 case WorkspaceTypeEnum.Group:
                 {
-                    addSecurityKey = SecurityKey.AllowAddTabFilesFundInquire;
-                    editSecurityKey = SecurityKey.AllowEditTabFilesFundInquire;
-                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesFundInquire;
+                    addSecurityKey = SecurityKey.ADD_GROUP_FILE;
+                    editSecurityKey = SecurityKey.CHG_GROUP_FILE;
+                    deleteSecurityKey = SecurityKey.DEL_GROUP_FILE;
                     break;
                 }
                 case WorkspaceTypeEnum.Activity:
                 {
-                    addSecurityKey = SecurityKey.AllowAddTabFilesCreditInquire;
-                    editSecurityKey = SecurityKey.AllowEditTabFilesCreditInquire;
-                    deleteSecurityKey = SecurityKey.AllowDeleteTabFilesCreditInquire;
+                    addSecurityKey = SecurityKey.ADD_ACT_FILE;
+                    editSecurityKey = SecurityKey.CHG_ACT_FILE;
+                    deleteSecurityKey = SecurityKey.DEL_ACT_FILE;
                     break;
                 }
             }

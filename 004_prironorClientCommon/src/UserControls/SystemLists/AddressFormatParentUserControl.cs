@@ -44,8 +44,8 @@ namespace prironor.Client.Common.UserControls.SystemLists
 
     private void SetupButtons()
     {
-      // Edit is enabled, but the button is still gated by the btn_format_edit security keyword.
-      ListMaintButtonBarSettingsDto buttonSecurity = new ListMaintButtonBarSettingsDto() { AllowEdit = true, EditSecurityKeyword = SecurityKey.btn_format_edit };
+      // Edit is enabled, but the button is still gated by the CHG_ADDRESS_FORMAT security keyword.
+      ListMaintButtonBarSettingsDto buttonSecurity = new ListMaintButtonBarSettingsDto() { AllowEdit = true, EditSecurityKeyword = SecurityKey.CHG_ADDRESS_FORMAT };
       this.SetVisibleButtons(buttonSecurity);
     }
 

@@ -68,11 +68,11 @@ namespace prironor.Client.Common.UserControls.SystemLists
 				AllowDelete = true,
 				AllowCopy = true,
 				AllowMerge = true,
-				AddSecurityKeyword = SecurityKey.t_has_add_achosocclocagn,
-				EditSecurityKeyword = SecurityKey.t_has_edit_achosocclocagn,
-				DeleteSecurityKeyword = SecurityKey.t_has_delete_achosocclocagn,
-				CopySecurityKeyword = SecurityKey.t_has_add_achosocclocagn,
-				MergeSecurityKeyword = SecurityKey.t_has_edit_achosocclocagn,
+				AddSecurityKeyword = SecurityKey.ADD_REL_TYPE,
+				EditSecurityKeyword = SecurityKey.CHG_REL_TYPE,
+				DeleteSecurityKeyword = SecurityKey.DEL_REL_TYPE,
+				CopySecurityKeyword = SecurityKey.ADD_REL_TYPE,
+				MergeSecurityKeyword = SecurityKey.CHG_REL_TYPE,
 			};
 			SetVisibleButtons(buttonSettings);
 		}

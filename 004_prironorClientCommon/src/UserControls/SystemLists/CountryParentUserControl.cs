@@ -96,10 +96,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
                     AllowEdit = true, 
                     AllowDelete = true, 
                     AllowCopy = true, 
-                    AddSecurityKeyword = SecurityKey.LoviCountryAdd,
-                    EditSecurityKeyword = SecurityKey.LoviCountryEdit, 
-                    DeleteSecurityKeyword = SecurityKey.LoviCountryDelete,
-                    CopySecurityKeyword = SecurityKey.LoviCountryAdd
+                    AddSecurityKeyword = SecurityKey.ADD_COUNTRY,
+                    EditSecurityKeyword = SecurityKey.CHG_COUNTRY, 
+                    DeleteSecurityKeyword = SecurityKey.DEL_COUNTRY,
+                    CopySecurityKeyword = SecurityKey.ADD_COUNTRY
                 };
 
             SetVisibleButtons(visibleButtons);            

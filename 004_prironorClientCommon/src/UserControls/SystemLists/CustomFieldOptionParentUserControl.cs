@@ -73,9 +73,9 @@ namespace prironor.Client.Common.UserControls.SystemLists
                 AllowAdd = true,
                 AllowEdit = true,
                 AllowDelete = true,
-                AddSecurityKeyword = SecurityKey.LocateListAdd,
-                DeleteSecurityKeyword = SecurityKey.LocateListDelete,
-                EditSecurityKeyword = SecurityKey.LocateListEdit
+                AddSecurityKeyword = SecurityKey.ADD_CUSTOM_FIELD,
+                DeleteSecurityKeyword = SecurityKey.DEL_CUSTOM_FIELD,
+                EditSecurityKeyword = SecurityKey.CHG_CUSTOM_FIELD
             };
 
             SetVisibleButtons(buttonBarSettingsDto);

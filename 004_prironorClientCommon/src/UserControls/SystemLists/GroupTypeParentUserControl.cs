@@ -64,11 +64,11 @@ namespace prironor.Client.Common.UserControls.SystemLists
             vr.AllowDelete = true;
             vr.AllowCopy = true;
             vr.AllowMerge = true;
-            vr.AddSecurityKeyword = SecurityKey.Plugin_Picklists_007;
-            vr.EditSecurityKeyword = SecurityKey.Plugin_Picklists_008;
-            vr.DeleteSecurityKeyword = SecurityKey.Plugin_Picklists_009;
-            vr.CopySecurityKeyword = SecurityKey.Plugin_Picklists_007;
-            vr.MergeSecurityKeyword = SecurityKey.Plugin_Picklists_008;
+            vr.AddSecurityKeyword = SecurityKey.ADD_GROUP_TYPE;
+            vr.EditSecurityKeyword = SecurityKey.CHG_GROUP_TYPE;
+            vr.DeleteSecurityKeyword = SecurityKey.DEL_GROUP_TYPE;
+            vr.CopySecurityKeyword = SecurityKey.ADD_GROUP_TYPE;
+            vr.MergeSecurityKeyword = SecurityKey.CHG_GROUP_TYPE;
             SetVisibleButtons(vr);
         }
 

@@ -108,9 +108,9 @@ namespace prironor.Client.Common.UserControls.SystemLists
                     AllowAdd = true, 
                     AllowEdit = true, 
                     AllowDelete = true, 
-                    AddSecurityKeyword = SecurityKey.LoviMemberIdAdd,
-                    EditSecurityKeyword = SecurityKey.LoviMemberIdEdit, 
-                    DeleteSecurityKeyword = SecurityKey.LoviMemberIdDelete 
+                    AddSecurityKeyword = SecurityKey.ADD_PRELOAD_MEMID,
+                    EditSecurityKeyword = SecurityKey.CHG_PRELOAD_MEMID, 
+                    DeleteSecurityKeyword = SecurityKey.DEL_PRELOAD_MEMID 
                 };
 
             SetVisibleButtons(visibleButtons);
@@ -124,13 +124,13 @@ namespace prironor.Client.Common.UserControls.SystemLists
             btnGenerateIds.ClickSecure += (s, e) => { vm.GenerateIdList(); };
             // Generating IDs creates records, so it is gated by the same add right as the Add
             // button.
-            btnGenerateIds.SecurityKeyword = SecurityKey.LoviMemberIdAdd;
+            btnGenerateIds.SecurityKeyword = SecurityKey.ADD_PRELOAD_MEMID;
 
             btnImportIds.Image = Images.ButtonFolderBrowse24;
             btnImportIds.ToolTipText = "Import a list of IDs from a text file.";
             btnImportIds.ClickSecure += (s, e) => { vm.ImportIdList(); };
             // Importing also creates records and shares the add right.
-            btnImportIds.SecurityKeyword = SecurityKey.LoviMemberIdAdd;
+            btnImportIds.SecurityKeyword = SecurityKey.ADD_PRELOAD_MEMID;
         }
 
         private void 

@@ -64,11 +64,11 @@ namespace prironor.Client.Common.UserControls.SystemLists
             vr.AllowDelete = true;
             vr.AllowCopy = true;
             vr.AllowMerge = true;
-            vr.AddSecurityKeyword = SecurityKey.Plugin_Picklists_001;
-            vr.EditSecurityKeyword = SecurityKey.Plugin_Picklists_002;
-            vr.DeleteSecurityKeyword = SecurityKey.Plugin_Picklists_003;
-            vr.CopySecurityKeyword = SecurityKey.Plugin_Picklists_001;
-            vr.MergeSecurityKeyword = SecurityKey.Plugin_Picklists_002;
+            vr.AddSecurityKeyword = SecurityKey.ADD_OCCUPATION;
+            vr.EditSecurityKeyword = SecurityKey.CHG_OCCUPATION;
+            vr.DeleteSecurityKeyword = SecurityKey.DEL_OCCUPATION;
+            vr.CopySecurityKeyword = SecurityKey.ADD_OCCUPATION;
+            vr.MergeSecurityKeyword = SecurityKey.CHG_OCCUPATION;
             SetVisibleButtons(vr);
         }
 

@@ -96,10 +96,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
                     AllowEdit = true, 
                     AllowDelete = true, 
                     AllowCopy = true, 
-                    AddSecurityKeyword = SecurityKey.LoviStateAdd,
-                    EditSecurityKeyword = SecurityKey.LoviStateEdit, 
-                    DeleteSecurityKeyword = SecurityKey.LoviStateDelete,
-                    CopySecurityKeyword = SecurityKey.LoviStateAdd
+                    AddSecurityKeyword = SecurityKey.ADD_STATE,
+                    EditSecurityKeyword = SecurityKey.CHG_STATE, 
+                    DeleteSecurityKeyword = SecurityKey.DEL_STATE,
+                    CopySecurityKeyword = SecurityKey.ADD_STATE
                 };
 
             SetVisibleButtons(visibleButtons);            

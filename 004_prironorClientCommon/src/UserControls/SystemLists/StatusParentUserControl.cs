@@ -78,10 +78,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
 				AllowEdit = true,
 				AllowDelete = true,
 				AllowCopy = true,
-				AddSecurityKeyword = SecurityKey.table_CodeStatus_Create,
-				EditSecurityKeyword = SecurityKey.Table_CodeStatus_OnScreens_Basic,
-				DeleteSecurityKeyword = SecurityKey.table_CodeStatus_Delete,
-				CopySecurityKeyword = SecurityKey.table_CodeStatus_Create,
+				AddSecurityKeyword = SecurityKey.ADD_STATUS_CODE,
+				EditSecurityKeyword = SecurityKey.CHG_STATUS_CODE,
+				DeleteSecurityKeyword = SecurityKey.DEL_STATUS_CODE,
+				CopySecurityKeyword = SecurityKey.ADD_STATUS_CODE,
 			};
 
 			//enable the buttons based on the settings

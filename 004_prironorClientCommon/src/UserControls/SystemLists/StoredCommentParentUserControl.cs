@@ -97,10 +97,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
                     AllowEdit = true, 
                     AllowDelete = true, 
                     AllowCopy = true, 
-                    AddSecurityKeyword = SecurityKey.LoviStoredCommentAdd,
-                    EditSecurityKeyword = SecurityKey.LoviStoredCommentEdit, 
-                    DeleteSecurityKeyword = SecurityKey.LoviStoredCommentDelete,
-                    CopySecurityKeyword = SecurityKey.LoviStoredCommentAdd
+                    AddSecurityKeyword = SecurityKey.ADD_STORED_COMMENT,
+                    EditSecurityKeyword = SecurityKey.CHG_STORED_COMMENT, 
+                    DeleteSecurityKeyword = SecurityKey.DEL_STORED_COMMENT,
+                    CopySecurityKeyword = SecurityKey.ADD_STORED_COMMENT
                 };
 
             SetVisibleButtons(visibleButtons);            
