@@ -108,7 +108,7 @@ namespace prironor.Client.Activities.UserControls
         {
             // Both menu items and the opening handler are added only when this permission check
             // passes. Otherwise the grid gets no custom context menu.
-            if (!SecuritySvc.CheckAllowed(SecurityKey.AddressAdd, false))
+            if (!SecuritySvc.CheckAllowed(SecurityKey.WIN_MEM, false))
             {
                 return;
             }

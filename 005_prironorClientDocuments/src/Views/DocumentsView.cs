@@ -40,7 +40,7 @@ namespace prironor.Client.Documents.Views
 		{
 			// Access is checked first, so a denied user gets no page handler, no log entry and no
 			// initialized editor.
-			if (!SecuritySvc.CheckAllowed(SecurityKey.Query, true))
+			if (!SecuritySvc.CheckAllowed(SecurityKey.WIN_DOC_RPT, true))
 				return new SecurityFail();
 
 			_exceptionSvc = MefService.GetExportedValue<IExceptionService>();

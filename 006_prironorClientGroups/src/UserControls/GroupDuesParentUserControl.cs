@@ -77,10 +77,10 @@ namespace prironor.Client.Groups.UserControls
             AllowEdit = true,
             AllowDelete = true,
             AllowCopy = true,
-            AddSecurityKeyword = SecurityKey.ReceiptAdd,
-            EditSecurityKeyword = SecurityKey.ReceiptEdit,
-            DeleteSecurityKeyword = SecurityKey.ReceiptDelete,
-            CopySecurityKeyword = SecurityKey.ReceiptAdd
+            AddSecurityKeyword = SecurityKey.ADD_GROUP_DUES,
+            EditSecurityKeyword = SecurityKey.CHG_GROUP_DUES,
+            DeleteSecurityKeyword = SecurityKey.DEL_GROUP_DUES,
+            CopySecurityKeyword = SecurityKey.ADD_GROUP_DUES
          };
 
          SetVisibleButtons(settings);
@@ -97,7 +97,7 @@ namespace prironor.Client.Groups.UserControls
          if (!ApplicationService.IsProfessionalVersion)
             return;
 
-         if (!SecuritySvc.CheckAllowed(SecurityKey.Reports, false))
+         if (!SecuritySvc.CheckAllowed(SecurityKey.DO_PRINT_RECEIPTS, false))
             return;
 
          var menuItemPrint = new RadMenuItem("Print Receipt");

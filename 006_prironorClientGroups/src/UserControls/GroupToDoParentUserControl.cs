@@ -69,10 +69,10 @@ namespace prironor.Client.Groups.UserControls
                 AllowEdit = true,
                 AllowDelete = true,
                 AllowCopy = true,
-                AddSecurityKeyword = SecurityKey.GroupCreate,
-                EditSecurityKeyword = SecurityKey.GroupUpdate,
+                AddSecurityKeyword = SecurityKey.ADD_GROUP_TODO,
+                EditSecurityKeyword = SecurityKey.CHG_GROUP_TODO,
                 DeleteSecurityKeyword = SecurityKey.DEL_GROUP_TODO,
-                CopySecurityKeyword = SecurityKey.GroupCreate
+                CopySecurityKeyword = SecurityKey.ADD_GROUP_TODO
             };
             SetVisibleButtons(pButtonSettings);
         }

@@ -85,9 +85,9 @@ namespace prironor.Client.Members.UserControls
 
             btnPrint.Image = Images.MenuPrint20;
             btnPrint.ToolTipText = "Print";
-            // Printing is gated by the administrator reports key and opening by the administrator
-            // manage key; the Choose button keeps the designer's key of None.
-            btnPrint.SecurityKeyword = SecurityKey.AdministratorReports;
+            // Printing is gated by the print reports key and opening by the member window key; the
+            // Choose button keeps the designer's key of None.
+            btnPrint.SecurityKeyword = SecurityKey.DO_PRINT_REPORTS;
             btnPrint.ClickSecure += (object e, EventArgs p) =>
             {
                 SourceVm.PrintList();
@@ -95,7 +95,7 @@ namespace prironor.Client.Members.UserControls
 
             btnOpen.Image = Images.MenuEdit20;
             btnOpen.ToolTipText = "Edit";
-            btnOpen.SecurityKeyword = SecurityKey.AdministratorManage;
+            btnOpen.SecurityKeyword = SecurityKey.WIN_MEM;
             btnOpen.ClickSecure += (object e, EventArgs p) =>
             {
                 SourceVm.OpenSelectedMember();

@@ -177,9 +177,9 @@ namespace prironor.Client.Members.UserControls
                                      {
                                          SourceVm.AddNewAssoc();
                                      };
-            // Adding a new member requires the MemberSubmit permission. The designer sets this
+            // Adding a new member requires the ADD_MEM permission. The designer sets this
             // button's keyword to None, so this line is what applies the check.
-            btnAddNew.SecurityKeyword = SecurityKey.MemberSubmit;
+            btnAddNew.SecurityKeyword = SecurityKey.ADD_MEM;
         }
 
         protected override void Dispose(bool disposing)

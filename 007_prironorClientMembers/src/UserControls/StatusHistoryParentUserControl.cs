@@ -80,9 +80,9 @@ namespace prironor.Client.Members.UserControls
                 AllowAdd = true,
                 AllowEdit = true,
                 AllowDelete = true,
-                AddSecurityKeyword = SecurityKey.UserCanAdd,
-                EditSecurityKeyword = SecurityKey.UserCanEdit,
-                DeleteSecurityKeyword = SecurityKey.UserCanDelete,
+                AddSecurityKeyword = SecurityKey.ADD_STATUS_HIST,
+                EditSecurityKeyword = SecurityKey.CHG_STATUS_HIST,
+                DeleteSecurityKeyword = SecurityKey.DEL_STATUS_HIST,
             };
 
             SetVisibleButtons(config);

@@ -464,7 +464,7 @@ namespace prironor.Client.Activities.UserControls.FrontDesk
             this.btnDetails.CausesValidation = false;
             this.btnDetails.Location = new System.Drawing.Point(57, 106);
             this.btnDetails.Name = "btnDetails";
-            this.btnDetails.SecurityKeyword = SecurityKey.LibraryCollection;
+            this.btnDetails.SecurityKeyword = SecurityKey.WIN_ACT;
             this.btnDetails.Size = new System.Drawing.Size(110, 24);
             this.btnDetails.TabIndex = 23;
             this.btnDetails.Text = "Details...";

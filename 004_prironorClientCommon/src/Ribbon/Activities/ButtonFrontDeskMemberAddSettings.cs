@@ -9,7 +9,7 @@ using prironor.Shared.Messages.FrontDesk;
 namespace prironor.Client.Common.Ribbon.Activities
 {
     /// <summary>
-    /// Front desk button that adds a member; needs the UpdateMembers key.
+    /// Front desk button that adds a member; needs the ADD_MEM key.
     /// </summary>
     public class ButtonFrontDeskMemberAddSettings : MtRibbonMenuSettingsBase
     {
@@ -23,7 +23,7 @@ namespace prironor.Client.Common.Ribbon.Activities
                 ItemImage = Images.MenuAdd32,
                 SmallImage = Images.MenuAdd20,
                 DisplayWhen = MenuDisplayEnum.Any,
-                SecurityKeyword = SecurityKey.UpdateMembers,
+                SecurityKeyword = SecurityKey.ADD_MEM,
                 ClickAction = () =>
                 {
                     Messenger.Default.Send(new FrontDeskAddMemberMessage());

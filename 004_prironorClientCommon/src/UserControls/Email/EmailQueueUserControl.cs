@@ -146,7 +146,7 @@ namespace prironor.Client.Common.UserControls.Email
             };
             // Both delete buttons use the same security key, which replaces the one assigned by
             // the designer.
-            btnDeleteQueue.SecurityKeyword = SecurityKey.EmailAdd;
+            btnDeleteQueue.SecurityKeyword = SecurityKey.DEL_EMAIL_MSG;
 
 
             btnDeleteMessage.Image = Images.ButtonDelete24;
@@ -155,7 +155,7 @@ namespace prironor.Client.Common.UserControls.Email
             {
                 SourceVm.DeleteSelectedMessages();
             };
-            btnDeleteMessage.SecurityKeyword = SecurityKey.EmailAdd;
+            btnDeleteMessage.SecurityKeyword = SecurityKey.DEL_EMAIL_MSG;
 
 
 
@@ -168,7 +168,7 @@ namespace prironor.Client.Common.UserControls.Email
             };
             btnStartQueue.ToolTipText = "Start processing email in the selected queue.";
             // The start and stop buttons use a security key different from the delete buttons.
-            btnStartQueue.SecurityKeyword = SecurityKey.ReportUse;
+            btnStartQueue.SecurityKeyword = SecurityKey.DO_SEND_EMAIL;
 
 
             btnStopQueue.Image = Images.ButtonStop24;
@@ -177,7 +177,7 @@ namespace prironor.Client.Common.UserControls.Email
                 SourceVm.StopSelectedQueue();
             };
             btnStopQueue.ToolTipText = "Stop processing the selected queue.";
-            btnStopQueue.SecurityKeyword = SecurityKey.ReportUse;
+            btnStopQueue.SecurityKeyword = SecurityKey.DO_SEND_EMAIL;
 
             btnRefreshQueues.Image = Images.ButtonRefresh24;
             btnRefreshQueues.ToolTipText = "Refresh the list.";

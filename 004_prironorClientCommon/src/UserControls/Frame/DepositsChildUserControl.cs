@@ -112,9 +112,9 @@ namespace prironor.Client.Common.UserControls.Frame
                 _saveCloseButtons.SetListMaintCancelText(args.IsEditMode);
             };
 
-            // Search and delete both check the same PostingsAdd key, so one permission covers
+            // Search and delete both check the same CHG_DEPOSIT key, so one permission covers
             // adding and removing postings.
-            btnSearch.SecurityKeyword = SecurityKey.PostingsAdd;
+            btnSearch.SecurityKeyword = SecurityKey.CHG_DEPOSIT;
             btnSearch.Image = Images.ButtonSearchList24;
             btnSearch.ClickSecure += (s, e) => GetPostings();
             // This appends to the designer's empty tooltip, so only this text shows after one
@@ -122,7 +122,7 @@ namespace prironor.Client.Common.UserControls.Frame
             btnSearch.ToolTipText += "Choose postings to add to the deposit.";
 
             // set up the list-delete button
-            btnDelete.SetTarget(gvPostings, SourceVm.DeletePostings, SecurityKey.PostingsAdd);
+            btnDelete.SetTarget(gvPostings, SourceVm.DeletePostings, SecurityKey.CHG_DEPOSIT);
         }
 
         /// <summary>

@@ -111,23 +111,23 @@ namespace prironor.Client.Common.UserControls.Frame {
 
         private void SetupButtons() {
 
-            // All three buttons are raised from the designer's GeneralUser level to SysAdmin, so
-            // only administrators can delete, clear or save.
+            // All three buttons are raised from the designer's NONE (no check) to CHG_EVENT_LOG, so
+            // only users allowed to change the event log can delete, clear or save.
             btnDelete.SetTarget(gvMain,
-                SourceVm.DeleteRecord, SecurityKey.SysAdmin);
+                SourceVm.DeleteRecord, SecurityKey.CHG_EVENT_LOG);
 
             btnClearLog.Image = Images.ButtonDeleteFolder24;
             btnClearLog.ClickSecure += (b, e) => {
                 SourceVm.ClearLog();
             };
-            btnClearLog.SecurityKeyword = SecurityKey.SysAdmin;
+            btnClearLog.SecurityKeyword = SecurityKey.CHG_EVENT_LOG;
             btnClearLog.ToolTipText = "Delete the entire log.";
 
             btnSaveToFile.Image = Images.ButtonSaveToFile24;
             btnSaveToFile.ClickSecure += (b, e) => {
                 SourceVm.SaveLog();
             };
-            btnSaveToFile.SecurityKeyword = SecurityKey.SysAdmin;
+            btnSaveToFile.SecurityKeyword = SecurityKey.CHG_EVENT_LOG;
             btnSaveToFile.ToolTipText = "Save the log contents to a file.";
         }
     }

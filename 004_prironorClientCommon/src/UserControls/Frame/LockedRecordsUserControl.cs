@@ -115,9 +115,9 @@ namespace prironor.Client.Common.UserControls.Frame
             // tooltip.
             this.btnUnlock.ToolTipText = "Unlock the selected record to make it available again. Be sure the record is not in use before removing a lock.";
             // The handler is attached to ClickSecure. The keyword below replaces the designer's
-            // SecurityKey.None with Erase, so releasing a lock is tied to the Erase key.
+            // SecurityKey.None with DO_UNLOCK_RECORDS, so releasing a lock is tied to that key.
             this.btnUnlock.ClickSecure += (s, e) => { this.SourceVm.UnlockRecord(); };
-            this.btnUnlock.SecurityKeyword = prironor.Enum.SecurityKey.Erase;
+            this.btnUnlock.SecurityKeyword = prironor.Enum.SecurityKey.DO_UNLOCK_RECORDS;
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace prironor.Client.Common.UserControls.Preferences
             btnChangeReceiptNbr.ToolTipText = "Toggles whether the Next Receipt Number is editable.";
             // The secure click fires only for a user holding security administration rights, so
             // changing the receipt number needs more than passing the preference check.
-            btnChangeReceiptNbr.SecurityKeyword = SecurityKey.SystemSecuritySecurityAdministration;
+            btnChangeReceiptNbr.SecurityKeyword = SecurityKey.CHG_RECEIPT_NBR;
             // Unsubscribing before subscribing keeps one handler even if SetupButtons runs again,
             // so one click never toggles twice and cancels itself.
             btnChangeReceiptNbr.ClickSecure -= BtnChangeReceiptNbr_ClickSecure;

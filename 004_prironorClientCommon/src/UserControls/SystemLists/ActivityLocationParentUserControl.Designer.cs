@@ -71,10 +71,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
                 AllowEdit = true,
                 AllowDelete = true,
                 AllowCopy = true,
-                AddSecurityKeyword = SecurityKey.ActivitySummaryNew,
-                EditSecurityKeyword = SecurityKey.ActivitySummaryModify,
-                DeleteSecurityKeyword = SecurityKey.ActivitySummaryDelete,
-                CopySecurityKeyword = SecurityKey.ActivitySummaryNew
+                AddSecurityKeyword = SecurityKey.ADD_LOC,
+                EditSecurityKeyword = SecurityKey.CHG_LOC,
+                DeleteSecurityKeyword = SecurityKey.DEL_LOC,
+                CopySecurityKeyword = SecurityKey.ADD_LOC
             };
 
             base.SetVisibleButtons(buttonBarSettings);

@@ -65,9 +65,8 @@ namespace prironor.Client.Common.UserControls.SystemLists
 
         private void SetupButtons()
         {
-            // Add and Copy both check the view permission rather than a separate create
-            // permission. Merge checks the edit permission. A user with view rights only can
-            // therefore add and copy but not edit, delete or merge.
+            // Add and Copy both check the add permission. Merge checks the edit permission. A user
+            // with add rights only can therefore add and copy but not edit, delete or merge.
             var btnSettings = new ListMaintButtonBarSettingsDto
             {
                 AllowAdd = true,
@@ -75,10 +74,10 @@ namespace prironor.Client.Common.UserControls.SystemLists
                 AllowDelete = true,
                 AllowCopy = true,
                 AllowMerge = true,
-                AddSecurityKeyword = SecurityKey.PostingTypeView,        // Same as view. 
+                AddSecurityKeyword = SecurityKey.ADD_POST_TYPE,
                 EditSecurityKeyword = SecurityKey.PostingTypeEdit,
                 DeleteSecurityKeyword = SecurityKey.PostingTypeDelete,
-                CopySecurityKeyword = SecurityKey.PostingTypeView,       // Same as view. 
+                CopySecurityKeyword = SecurityKey.ADD_POST_TYPE,
                 MergeSecurityKeyword = SecurityKey.PostingTypeEdit,
             };
             SetVisibleButtons(btnSettings);

@@ -484,7 +484,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             this.btnStoredCommentRemitReturnAddr.Location = new System.Drawing.Point(339, 133);
             this.btnStoredCommentRemitReturnAddr.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredCommentRemitReturnAddr.Name = "btnStoredCommentRemitReturnAddr";
-            this.btnStoredCommentRemitReturnAddr.SecurityKeyword = prironor.Enum.SecurityKey.Admin;
+            this.btnStoredCommentRemitReturnAddr.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredCommentRemitReturnAddr.Size = new System.Drawing.Size(22, 22);
             this.btnStoredCommentRemitReturnAddr.TabIndex = 2;
             this.btnStoredCommentRemitReturnAddr.Text = "loadStoredCommentButton4";
@@ -500,7 +500,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             this.btnStoredCommentRemitTag.Location = new System.Drawing.Point(339, 181);
             this.btnStoredCommentRemitTag.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredCommentRemitTag.Name = "btnStoredCommentRemitTag";
-            this.btnStoredCommentRemitTag.SecurityKeyword = prironor.Enum.SecurityKey.Admin;
+            this.btnStoredCommentRemitTag.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredCommentRemitTag.Size = new System.Drawing.Size(22, 22);
             this.btnStoredCommentRemitTag.TabIndex = 4;
             this.btnStoredCommentRemitTag.Text = "loadStoredCommentButton3";
@@ -561,7 +561,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             this.btnStoredCommentFreeformBottom.Location = new System.Drawing.Point(274, 319);
             this.btnStoredCommentFreeformBottom.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredCommentFreeformBottom.Name = "btnStoredCommentFreeformBottom";
-            this.btnStoredCommentFreeformBottom.SecurityKeyword = prironor.Enum.SecurityKey.Admin;
+            this.btnStoredCommentFreeformBottom.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredCommentFreeformBottom.Size = new System.Drawing.Size(22, 22);
             this.btnStoredCommentFreeformBottom.TabIndex = 3;
             this.btnStoredCommentFreeformBottom.Text = "loadStoredCommentButton2";
@@ -578,7 +578,7 @@ namespace prironor.Client.Reports.UserControls.Settings
             this.btnStoredCommentFreeformTop.Location = new System.Drawing.Point(274, 155);
             this.btnStoredCommentFreeformTop.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredCommentFreeformTop.Name = "btnStoredCommentFreeformTop";
-            this.btnStoredCommentFreeformTop.SecurityKeyword = prironor.Enum.SecurityKey.Admin;
+            this.btnStoredCommentFreeformTop.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredCommentFreeformTop.Size = new System.Drawing.Size(22, 22);
             this.btnStoredCommentFreeformTop.TabIndex = 1;
             this.btnStoredCommentFreeformTop.Text = "loadStoredCommentButton1";
