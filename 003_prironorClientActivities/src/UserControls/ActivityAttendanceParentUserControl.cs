@@ -81,7 +81,7 @@ namespace prironor.Client.Activities.UserControls
                 AddSecurityKeyword = SecurityKey.ActivityAttendanceAdd,
                 EditSecurityKeyword = SecurityKey.ActivityAttendanceEdit,
                 DeleteSecurityKeyword = SecurityKey.ActivityAttendanceDelete,
-                ListSettingsSecurityKeyword = SecurityKey.AdminGridSettings
+                ListSettingsSecurityKeyword = SecurityKey.NONE
             };
             // Each button is shown only if it is allowed here and the user holds its security key.
             SetVisibleButtons(gridButtonSettings);

@@ -225,7 +225,7 @@ namespace prironor.Client.Common.Views
             this.btnGenerate.CausesValidation = false;
             this.btnGenerate.Location = new System.Drawing.Point(114, 182);
             this.btnGenerate.Name = "btnGenerate";
-            this.btnGenerate.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+            this.btnGenerate.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnGenerate.Size = new System.Drawing.Size(110, 24);
             this.btnGenerate.TabIndex = 10;
             this.btnGenerate.Text = "Generate";

@@ -52,7 +52,7 @@ namespace prironor.Client.Documents.Views
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.RootElement.EnableBorderHighlight = false;
 			this.btnDelete.RootElement.EnableFocusBorder = false;
-			this.btnDelete.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+			this.btnDelete.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnDelete.Size = new System.Drawing.Size(29, 29);
 			this.btnDelete.TabIndex = 2;
 			this.btnDelete.ThemeName = "ControlDefault";

@@ -117,7 +117,7 @@ namespace prironor.Client.Groups.UserControls
             this.btnMemberQuickSelect.Location = new System.Drawing.Point(415, 3);
             this.btnMemberQuickSelect.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnMemberQuickSelect.Name = "btnMemberQuickSelect";
-            this.btnMemberQuickSelect.SecurityKeyword = prironor.Enum.SecurityKey.AllowAccess;
+            this.btnMemberQuickSelect.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnMemberQuickSelect.Size = new System.Drawing.Size(22, 22);
             this.btnMemberQuickSelect.TabIndex = 48;
             this.btnMemberQuickSelect.ThemeName = "ControlDefault";

@@ -309,7 +309,7 @@ namespace prironor.Client.Groups.UserControls
             this.btnStoredComments.Location = new System.Drawing.Point(423, 199);
             this.btnStoredComments.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredComments.Name = "btnStoredComments";
-            this.btnStoredComments.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+            this.btnStoredComments.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredComments.Size = new System.Drawing.Size(22, 22);
             this.btnStoredComments.TabIndex = 11;
             this.btnStoredComments.Text = "loadStoredCommentButton1";

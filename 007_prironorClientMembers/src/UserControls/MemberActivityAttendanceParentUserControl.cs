@@ -97,7 +97,7 @@ namespace prironor.Client.Members.UserControls
 				EditSecurityKeyword = SecurityKey.MbrActTableEdit,
 				DeleteSecurityKeyword = SecurityKey.MbrActTableDelete,
 				AllowListSettings = true,
-				ListSettingsSecurityKeyword = SecurityKey.FeatureGridSettings,
+				ListSettingsSecurityKeyword = SecurityKey.NONE,
 			};
 
 			// Set visible buttons.

@@ -536,7 +536,7 @@ namespace prironor.Client.Members.UserControls {
 			this.btnStoredComments.Location = new System.Drawing.Point(590, 568);
 			this.btnStoredComments.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
 			this.btnStoredComments.Name = "btnStoredComments";
-			this.btnStoredComments.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+			this.btnStoredComments.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnStoredComments.Size = new System.Drawing.Size(22, 22);
 			this.btnStoredComments.TabIndex = 21;
 			this.btnStoredComments.Text = "loadStoredCommentButton1";
@@ -552,7 +552,7 @@ namespace prironor.Client.Members.UserControls {
 			this.btnOpenWebsite.Location = new System.Drawing.Point(455, 464);
 			this.btnOpenWebsite.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
 			this.btnOpenWebsite.Name = "btnOpenWebsite";
-			this.btnOpenWebsite.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+			this.btnOpenWebsite.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnOpenWebsite.Size = new System.Drawing.Size(22, 22);
 			this.btnOpenWebsite.TabIndex = 18;
 			this.btnOpenWebsite.Text = "openWebsiteButton1";
@@ -568,7 +568,7 @@ namespace prironor.Client.Members.UserControls {
 			this.btnOpenSentMail.Location = new System.Drawing.Point(575, 439);
 			this.btnOpenSentMail.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
 			this.btnOpenSentMail.Name = "btnOpenSentMail";
-			this.btnOpenSentMail.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+			this.btnOpenSentMail.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnOpenSentMail.Size = new System.Drawing.Size(22, 22);
 			this.btnOpenSentMail.TabIndex = 16;
 			this.btnOpenSentMail.Text = "openSentMailButton1";
@@ -584,7 +584,7 @@ namespace prironor.Client.Members.UserControls {
 			this.btnSendEmail.Location = new System.Drawing.Point(550, 439);
 			this.btnSendEmail.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
 			this.btnSendEmail.Name = "btnSendEmail";
-			this.btnSendEmail.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+			this.btnSendEmail.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnSendEmail.Size = new System.Drawing.Size(22, 22);
 			this.btnSendEmail.TabIndex = 15;
 			this.btnSendEmail.Text = "sendEmailButton1";
@@ -627,7 +627,7 @@ namespace prironor.Client.Members.UserControls {
 			this.btnDateStamp.Location = new System.Drawing.Point(590, 542);
 			this.btnDateStamp.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
 			this.btnDateStamp.Name = "btnDateStamp";
-			this.btnDateStamp.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+			this.btnDateStamp.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
 			this.btnDateStamp.Size = new System.Drawing.Size(22, 22);
 			this.btnDateStamp.TabIndex = 20;
 			this.btnDateStamp.Text = "insertDateStampButton1";

@@ -279,7 +279,7 @@ namespace prironor.DatabaseToolkit.UserControls
             this.btnRun.Hidden = false;
             this.btnRun.Location = new System.Drawing.Point(122, 199);
             this.btnRun.Name = "btnRun";
-            this.btnRun.SecurityKeyword = prironor.Enum.SecurityKey.Nothing;
+            this.btnRun.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnRun.Size = new System.Drawing.Size(110, 24);
             this.btnRun.TabIndex = 3;
             this.btnRun.Text = "Backup Now";
@@ -336,7 +336,7 @@ namespace prironor.DatabaseToolkit.UserControls
             this.pbBrowse.Location = new System.Drawing.Point(460, 131);
             this.pbBrowse.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.pbBrowse.Name = "pbBrowse";
-            this.pbBrowse.SecurityKeyword = prironor.Enum.SecurityKey.Nothing;
+            this.pbBrowse.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.pbBrowse.Size = new System.Drawing.Size(22, 22);
             this.pbBrowse.TabIndex = 18;
             this.pbBrowse.ThemeName = "ControlDefault";
@@ -454,7 +454,7 @@ namespace prironor.DatabaseToolkit.UserControls
             // 
             this.pbResultImage.RootElement.EnableBorderHighlight = false;
             this.pbResultImage.RootElement.EnableFocusBorder = false;
-            this.pbResultImage.SecurityKeyword = prironor.Enum.SecurityKey.Nothing;
+            this.pbResultImage.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.pbResultImage.Size = new System.Drawing.Size(29, 29);
             this.pbResultImage.TabIndex = 27;
             this.pbResultImage.ThemeName = "ControlDefault";

@@ -192,7 +192,7 @@ namespace prironor.DatabaseToolkit.UserControls
       this.btnRun.Hidden = false;
       this.btnRun.Location = new System.Drawing.Point(122, 181);
       this.btnRun.Name = "btnRun";
-      this.btnRun.SecurityKeyword = prironor.Enum.SecurityKey.NotSet;
+      this.btnRun.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
       this.btnRun.Size = new System.Drawing.Size(110, 24);
       this.btnRun.TabIndex = 2;
       this.btnRun.Text = "Reload Now";
@@ -241,7 +241,7 @@ namespace prironor.DatabaseToolkit.UserControls
       this.pbResultImage.Name = "pbResultImage";
       this.pbResultImage.RootElement.EnableBorderHighlight = false;
       this.pbResultImage.RootElement.EnableFocusBorder = false;
-      this.pbResultImage.SecurityKeyword = prironor.Enum.SecurityKey.NotSet;
+      this.pbResultImage.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
       this.pbResultImage.Size = new System.Drawing.Size(29, 29);
       this.pbResultImage.TabIndex = 30;
       this.pbResultImage.ThemeName = "ControlDefault";

@@ -42,7 +42,7 @@ namespace prironor.ServerUtility.Views {
             this.btnExitApp.Location = new System.Drawing.Point(566, 454);
             this.btnExitApp.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnExitApp.Name = "btnExitApp";
-            this.btnExitApp.SecurityKeyword = prironor.Enum.SecurityKey._;
+            this.btnExitApp.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnExitApp.Size = new System.Drawing.Size(110, 24);
             this.btnExitApp.TabIndex = 1;
             this.btnExitApp.Text = "Close";

@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Documents
                 DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = true,
                 //defaults to security keyword none - needs to be accessible by all
-                SecurityKeyword = SecurityKey.NotApplicable,
+                SecurityKeyword = SecurityKey.NONE,
                 ClickAction = () => Messenger.Default.Send(new ActionOpenDocumentMessage(true))
             };
             Initialize(dto);

@@ -11,7 +11,7 @@ namespace prironor.Client.Common.Ribbon.Groups
 {
     /// <summary>
     /// Group workspace button that opens a website for the selection. SecurityKeyword is
-    /// NotApplicable, so it is tied to no specific right.
+    /// NONE, so it is tied to no specific right.
     /// </summary>
     public class ButtonGroupOpenWebsiteSettings : MtRibbonMenuSettingsBase
     {
@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Groups
                 MsgToken = MessageToken.ActiveWorkspaceScreenUpdated,
                 DisplayWhen = MenuDisplayEnum.SelectionMade,
                 IsProfessionalOnly = false,
-                SecurityKeyword = SecurityKey.NotApplicable,
+                SecurityKeyword = SecurityKey.NONE,
                 ClickAction = () => Messenger.Default.Send(new ActionOpenWebsiteMessage(), MsgToken)
             };
             Initialize(dto);

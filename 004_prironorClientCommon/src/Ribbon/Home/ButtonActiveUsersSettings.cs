@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button that lists active users, gated by the HelpAbout key. Only the 20 pixel image
+    /// Ribbon button that lists active users, under the NONE key (no check). Only the 20 pixel image
     /// is set, as ItemImage, with no SmallImage. The key names ActiveUsersView. The click sends
     /// ActionShowActiveUsersMessage without a token, so it goes to untokened receivers in the Main
     /// workspace.
@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 ItemImage = Resources.Images.MenuShowActiveUsers20,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ClickAction = new Action(() =>
                 {

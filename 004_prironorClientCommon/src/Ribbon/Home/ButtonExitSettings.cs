@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button that exits the application, gated by the HelpAbout key. It has no
+    /// Ribbon button that exits the application, under the NONE key (no check). It has no
     /// ViewExportKey because it opens no view. The click sends ExitApplicationMessage without a
     /// token, and the receiver of that message decides how the application shuts down, so the
     /// button does not close anything itself.
@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 MenuText = Enum.MenuTextEnum.ExitApplication,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ItemImage = Resources.Images.MenuExit32,
                 SmallImage = Resources.Images.MenuExit20,

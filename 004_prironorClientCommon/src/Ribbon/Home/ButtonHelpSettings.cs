@@ -5,7 +5,7 @@ namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
     /// Help button whose workspace comes from the caller, so one class can serve several
-    /// workspaces. It is gated by the HelpAbout key. The help message carries GetType().Name, which
+    /// workspaces. It uses the NONE key (no check). The help message carries GetType().Name, which
     /// is ButtonHelpSettings, so renaming the class changes what the handler receives.
     /// </summary>
     public class ButtonHelpSettings : MtRibbonMenuSettingsBase
@@ -22,7 +22,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 WorkspaceType = workspaceType,
                 // *
                 MenuText = Enum.MenuTextEnum.Help,
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ItemImage = Resources.Images.MenuHelp32,
                 SmallImage = Resources.Images.MenuHelp20,

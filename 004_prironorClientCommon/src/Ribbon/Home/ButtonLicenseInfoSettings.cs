@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button that shows licence information, gated by the HelpAbout key. It sets both the
+    /// Ribbon button that shows licence information, under the NONE key (no check). It sets both the
     /// large and small images. The key names LicenseInfoView through nameof, so renaming that view
     /// keeps the key in step. The click sends ActionViewLicenseInfoMessage without a token, in the
     /// Main workspace.
@@ -28,7 +28,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 ItemImage = Resources.Images.MenuLicenseInfo32,
                 SmallImage = Resources.Images.MenuLicenseInfo20,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ClickAction = new Action(() =>
                 {

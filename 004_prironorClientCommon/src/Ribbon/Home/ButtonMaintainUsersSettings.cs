@@ -7,7 +7,7 @@ namespace prironor.Client.Common.Ribbon.Home
     /// Ribbon button for user maintenance in the Main workspace. Its ViewExportKey names
     /// UsersMaintView, but the click does not send an open-workspace message with that key. It
     /// sends ActionMaintainUsersMessage, with no token, and that message decides what opens. Access
-    /// uses the HelpAbout key.
+    /// uses the NONE key (no check).
     /// </summary>
     public class ButtonMaintainUsersSettings : MtRibbonMenuSettingsBase
     {
@@ -28,7 +28,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 ItemImage = Resources.Images.MenuMaintainUsers32,
                 SmallImage = Resources.Images.MenuMaintainUsers20,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ClickAction = new Action(() =>
                 {

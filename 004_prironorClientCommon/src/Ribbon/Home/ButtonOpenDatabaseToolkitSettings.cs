@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button for the database toolkit, gated by the HelpAbout key. Like the server utility
+    /// Ribbon button for the database toolkit, under the NONE key (no check). Like the server utility
     /// button, only the 20 pixel image is set, as ItemImage, and no SmallImage is given. The key
     /// names ToolkitView. The click sends ActionOpenDatabaseToolkitMessage with no token, and that
     /// message decides what opens.
@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 ItemImage = Resources.Images.MenuDatabaseToolkit20,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ClickAction = new Action(() =>
                 {

@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button for the server utility, gated by the HelpAbout key. Only ItemImage is set, and
+    /// Ribbon button for the server utility, under the NONE key (no check). Only ItemImage is set, and
     /// to the 20 pixel image, with no SmallImage, so how it shows at small size depends on the base
     /// class. The click sends ActionOpenServerUtilityMessage with no token.
     /// </summary>
@@ -26,7 +26,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 ItemImage = Resources.Images.MenuServerUtility20,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ClickAction = new Action(() =>
                 {

@@ -4,7 +4,7 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button that shows program information, gated by the HelpAbout key. The key names
+    /// Ribbon button that shows program information, under the NONE key (no check). The key names
     /// ProgramInfoView through nameof, so renaming that view updates the key. The click sends
     /// ActionViewProgramInfoMessage without a token. Both images are set so the button can show
     /// large or small.
@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 ViewExportKey = Enum.ExportKeys.ProgramInfo,
                 // *
                 MenuText = Enum.MenuTextEnum.ProgramInfo,
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ItemImage = Resources.Images.MenuProgramInfo32,
                 SmallImage = Resources.Images.MenuProgramInfo20,

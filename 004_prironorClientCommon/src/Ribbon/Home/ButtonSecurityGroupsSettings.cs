@@ -5,7 +5,7 @@ namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
     /// Ribbon button for security group maintenance. It needs EditSecurityGroups, which is stricter
-    /// than the HelpAbout key used by the security view button. Both buttons share
+    /// than the NONE key (no check) of the security view button. Both buttons share
     /// SecurityGroupAssignmentView and the same images but send different messages. This one sends
     /// ActionMaintainSecurityGroupsMessage without a token.
     /// </summary>

@@ -4,8 +4,8 @@ using prironor.Shared.Base;
 namespace prironor.Client.Common.Ribbon.Home
 {
     /// <summary>
-    /// Ribbon button that shows the security settings view, in the Main workspace. It is gated by
-    /// the HelpAbout key, as the exit and information buttons are. It points at
+    /// Ribbon button that shows the security settings view, in the Main workspace. It uses the
+    /// NONE key (no check), as the exit and information buttons do. It points at
     /// SecurityGroupAssignmentView, the same view as the security groups button, and the click
     /// message is sent without a token.
     /// </summary>
@@ -25,7 +25,7 @@ namespace prironor.Client.Common.Ribbon.Home
                 // *
                 MenuText = Enum.MenuTextEnum.SecurityView,
                 // *
-                SecurityKeyword = Enum.SecurityKey.HelpAbout,
+                SecurityKeyword = Enum.SecurityKey.NONE,
                 // *
                 ItemImage = Resources.Images.MenuSecurityGroups32,
                 SmallImage = Resources.Images.MenuSecurityGroups20,

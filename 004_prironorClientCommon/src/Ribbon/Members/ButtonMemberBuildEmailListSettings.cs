@@ -55,7 +55,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 SmallImage = Images.MenuRandomMembers20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
                 DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
-                SecurityKeyword = SecurityKey.MemberRandomVisible,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionChooseRandomMembersMessage())
@@ -120,7 +120,7 @@ namespace prironor.Client.Common.Ribbon.Members
     }
 
     /// <summary>
-    /// Shown only in the standard edition. EmptyKey means no specific permission keyword is checked
+    /// Shown only in the standard edition. NONE means no specific permission keyword is checked
     /// for it.
     /// </summary>
     public class ButtonMemberOpenWebsiteSettings : MtRibbonMenuSettingsBase
@@ -136,7 +136,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MsgToken = MessageToken.SelectedRibbonMenu,
                 DisplayWhen = MenuDisplayEnum.StandardOnly,
                 IsProfessionalOnly = false,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction  = ()
                     => Messenger.Default.Send(new ActionOpenWebsiteMessage(), MsgToken)
@@ -164,7 +164,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MsgToken = MessageToken.SelectedRibbonMenu,
                 DisplayWhen = MenuDisplayEnum.StandardOnly,
                 IsProfessionalOnly = false,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                SecurityKeyword = SecurityKey.NONE,
                 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionDisplayPhotoMessage())

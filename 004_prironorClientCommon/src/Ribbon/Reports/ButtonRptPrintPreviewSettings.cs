@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 SmallImage = Images.MenuPrintPreview20,
                 MsgToken = MessageToken.ReportViewerMenu,
                 DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = HandleToggleClick
             };

@@ -26,7 +26,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 SmallImage = Images.MenuPrint20,
                 MsgToken = MessageToken.ReportViewerMenu,
                 DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionPrintRecordMessage(), MsgToken)

@@ -31,7 +31,7 @@ namespace prironor.Client.Common.Ribbon.Reports
             };
 
             // CanPrintThroughRibbonButtons gates only this setup button. The print and preview
-            // buttons use EmptyKey instead.
+            // buttons use NONE (no check) instead.
             Initialize(settings);
             // Nothing is selected in the report viewer, so the button is not left waiting for a row
             // selection.

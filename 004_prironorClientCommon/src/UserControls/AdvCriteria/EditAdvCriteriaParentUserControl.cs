@@ -174,11 +174,11 @@ namespace prironor.Client.Common.UserControls.AdvCriteria
                 AllowEdit = true,
                 AllowDelete = true,
                 AllowCopy = true,
-                MoveSecurityKeyword = SecurityKey.Manual,
-                AddSecurityKeyword = SecurityKey.Manual,
-                EditSecurityKeyword = SecurityKey.Manual,
-                DeleteSecurityKeyword = SecurityKey.Manual,
-                CopySecurityKeyword = SecurityKey.Manual
+                MoveSecurityKeyword = SecurityKey.NONE,
+                AddSecurityKeyword = SecurityKey.NONE,
+                EditSecurityKeyword = SecurityKey.NONE,
+                DeleteSecurityKeyword = SecurityKey.NONE,
+                CopySecurityKeyword = SecurityKey.NONE
             };
             SetVisibleButtons(buttonSettings);
         }

@@ -86,7 +86,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnFields.Hidden = false;
             this.btnFields.Location = new System.Drawing.Point(234, 3);
             this.btnFields.Name = "btnFields";
-            this.btnFields.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+            this.btnFields.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnFields.Size = new System.Drawing.Size(62, 24);
             this.btnFields.TabIndex = 9;
             this.btnFields.Text = "Fields...";
@@ -101,7 +101,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnSaveMessage.Hidden = false;
             this.btnSaveMessage.Location = new System.Drawing.Point(118, 3);
             this.btnSaveMessage.Name = "btnSaveMessage";
-            this.btnSaveMessage.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+            this.btnSaveMessage.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnSaveMessage.Size = new System.Drawing.Size(110, 24);
             this.btnSaveMessage.TabIndex = 8;
             this.btnSaveMessage.Text = "Save Message";
@@ -116,7 +116,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnLoadMessage.Hidden = false;
             this.btnLoadMessage.Location = new System.Drawing.Point(3, 3);
             this.btnLoadMessage.Name = "btnLoadMessage";
-            this.btnLoadMessage.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+            this.btnLoadMessage.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnLoadMessage.Size = new System.Drawing.Size(110, 24);
             this.btnLoadMessage.TabIndex = 7;
             this.btnLoadMessage.Text = "Load Message";
@@ -159,7 +159,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnEditProfiles.Location = new System.Drawing.Point(699, 4);
             this.btnEditProfiles.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnEditProfiles.Name = "btnEditProfiles";
-            this.btnEditProfiles.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+            this.btnEditProfiles.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnEditProfiles.Size = new System.Drawing.Size(22, 22);
             this.btnEditProfiles.TabIndex = 18;
             this.btnEditProfiles.Text = "mtImageButtonField1";
@@ -337,7 +337,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnLink.Hidden = false;
             this.btnLink.Location = new System.Drawing.Point(302, 3);
             this.btnLink.Name = "btnLink";
-            this.btnLink.SecurityKeyword = prironor.Enum.SecurityKey.Unspecified;
+            this.btnLink.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnLink.Size = new System.Drawing.Size(60, 24);
             this.btnLink.TabIndex = 10;
             this.btnLink.Text = "Link...";

@@ -466,7 +466,7 @@ namespace prironor.Client.Common.UserControls.Email
       btnTestSmtp.Hidden = false;
       btnTestSmtp.Location = new System.Drawing.Point(146, 190);
       btnTestSmtp.Name = "btnTestSmtp";
-      btnTestSmtp.SecurityKeyword = prironor.Enum.SecurityKey.Undefined;
+      btnTestSmtp.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
       btnTestSmtp.Size = new System.Drawing.Size(89, 24);
       btnTestSmtp.TabIndex = 6;
       btnTestSmtp.Text = "Test Settings";

@@ -352,7 +352,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnDeleteQueue.Name = "btnDeleteQueue";
             this.btnDeleteQueue.RootElement.EnableBorderHighlight = false;
             this.btnDeleteQueue.RootElement.EnableFocusBorder = false;
-            this.btnDeleteQueue.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnDeleteQueue.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnDeleteQueue.Size = new System.Drawing.Size(27, 27);
             this.btnDeleteQueue.TabIndex = 3;
             this.btnDeleteQueue.TabStop = false;
@@ -397,7 +397,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnDeleteMessage.Name = "btnDeleteMessage";
             this.btnDeleteMessage.RootElement.EnableBorderHighlight = false;
             this.btnDeleteMessage.RootElement.EnableFocusBorder = false;
-            this.btnDeleteMessage.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnDeleteMessage.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnDeleteMessage.Size = new System.Drawing.Size(27, 27);
             this.btnDeleteMessage.TabIndex = 5;
             this.btnDeleteMessage.TabStop = false;
@@ -417,7 +417,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnStopQueue.Name = "btnStopQueue";
             this.btnStopQueue.RootElement.EnableBorderHighlight = false;
             this.btnStopQueue.RootElement.EnableFocusBorder = false;
-            this.btnStopQueue.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnStopQueue.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStopQueue.Size = new System.Drawing.Size(27, 27);
             this.btnStopQueue.TabIndex = 4;
             this.btnStopQueue.TabStop = false;
@@ -437,7 +437,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnStartQueue.Name = "btnStartQueue";
             this.btnStartQueue.RootElement.EnableBorderHighlight = false;
             this.btnStartQueue.RootElement.EnableFocusBorder = false;
-            this.btnStartQueue.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnStartQueue.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStartQueue.Size = new System.Drawing.Size(27, 27);
             this.btnStartQueue.TabIndex = 5;
             this.btnStartQueue.TabStop = false;
@@ -465,7 +465,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnShowEmail.Hidden = false;
             this.btnShowEmail.Location = new System.Drawing.Point(311, 154);
             this.btnShowEmail.Name = "btnShowEmail";
-            this.btnShowEmail.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnShowEmail.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnShowEmail.Size = new System.Drawing.Size(110, 24);
             this.btnShowEmail.TabIndex = 1;
             this.btnShowEmail.Text = "Show Email";
@@ -484,7 +484,7 @@ namespace prironor.Client.Common.UserControls.Email
             this.btnRefreshQueues.Name = "btnRefreshQueues";
             this.btnRefreshQueues.RootElement.EnableBorderHighlight = false;
             this.btnRefreshQueues.RootElement.EnableFocusBorder = false;
-            this.btnRefreshQueues.SecurityKeyword = prironor.Enum.SecurityKey.Reserved;
+            this.btnRefreshQueues.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnRefreshQueues.Size = new System.Drawing.Size(27, 27);
             this.btnRefreshQueues.TabIndex = 17;
             this.btnRefreshQueues.TabStop = false;

@@ -106,7 +106,7 @@ namespace prironor.Client.Common.UserControls.Files
             this.btnChooseFile.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnChooseFile.Name = "btnChooseFile";
             this.btnChooseFile.RootElement.ControlBounds = new System.Drawing.Rectangle(531, 12, 22, 22);
-            this.btnChooseFile.SecurityKeyword = prironor.Enum.SecurityKey.Zero;
+            this.btnChooseFile.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnChooseFile.Size = new System.Drawing.Size(22, 22);
             this.btnChooseFile.TabIndex = 0;
             this.btnChooseFile.Text = "mtImageButtonField1";

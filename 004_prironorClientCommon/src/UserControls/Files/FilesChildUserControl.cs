@@ -186,9 +186,9 @@ namespace prironor.Client.Common.UserControls.Files
             // Select File
             btnChooseFile.Image = Images.ButtonFolderBrowse24;
             btnChooseFile.ToolTipText = "Choose File";
-            // SecurityKey.Zero is set the same as in the designer. ClickSecure below still routes
+            // SecurityKey.NONE is set the same as in the designer. ClickSecure below still routes
             // the click through the secured button.
-            btnChooseFile.SecurityKeyword = SecurityKey.Zero;
+            btnChooseFile.SecurityKeyword = SecurityKey.NONE;
             btnChooseFile.ClickSecure += (b, e) =>
             {
                 SourceVm.ChooseFile();

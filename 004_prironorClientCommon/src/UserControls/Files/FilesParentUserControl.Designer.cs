@@ -42,7 +42,7 @@ namespace prironor.Client.Common.UserControls.Files
             this.btnOpenFile.CausesValidation = false;
             this.btnOpenFile.Location = new System.Drawing.Point(478, 6);
             this.btnOpenFile.Name = "btnOpenFile";
-            this.btnOpenFile.SecurityKeyword = prironor.Enum.SecurityKey.Zero;
+            this.btnOpenFile.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnOpenFile.Size = new System.Drawing.Size(110, 24);
             this.btnOpenFile.TabIndex = 5;
             this.btnOpenFile.Text = "Open File";

@@ -60,7 +60,7 @@ namespace prironor.Client.Common.UserControls.Files
             _workspaceType = dataContainer.WorkspaceType;
 
             // This check has to stay in step with the switch in SetupButtons. A workspace let
-            // through here without a case there would keep SecurityKey.Zero for add, edit and
+            // through here without a case there would keep SecurityKey.NONE for add, edit and
             // delete.
             if ((_workspaceType != WorkspaceTypeEnum.Member)
                 && (_workspaceType != WorkspaceTypeEnum.Group)
@@ -107,11 +107,11 @@ namespace prironor.Client.Common.UserControls.Files
         private void SetupButtons()
         {
 
-            // Zero is the fallback for any workspace the switch does not cover. InitializeStart
+            // NONE is the fallback for any workspace the switch does not cover. InitializeStart
             // returns before this point for every workspace other than the three cases.
-            SecurityKey addSecurityKey = SecurityKey.Zero;
-            SecurityKey editSecurityKey = SecurityKey.Zero;
-            SecurityKey deleteSecurityKey = SecurityKey.Zero;
+            SecurityKey addSecurityKey = SecurityKey.NONE;
+            SecurityKey editSecurityKey = SecurityKey.NONE;
+            SecurityKey deleteSecurityKey = SecurityKey.NONE;
             switch (_workspaceType)
             {
                 case WorkspaceTypeEnum.Member:

@@ -125,7 +125,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // 
             this.btnDelete.RootElement.EnableBorderHighlight = false;
             this.btnDelete.RootElement.EnableFocusBorder = false;
-            this.btnDelete.SecurityKeyword = prironor.Enum.SecurityKey.GeneralUser;
+            this.btnDelete.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnDelete.Size = new System.Drawing.Size(29, 29);
             this.btnDelete.TabIndex = 3;
             this.btnDelete.Text = "listDeleteButton1";
@@ -147,7 +147,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // 
             this.btnClearLog.RootElement.EnableBorderHighlight = false;
             this.btnClearLog.RootElement.EnableFocusBorder = false;
-            this.btnClearLog.SecurityKeyword = prironor.Enum.SecurityKey.GeneralUser;
+            this.btnClearLog.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnClearLog.Size = new System.Drawing.Size(29, 29);
             this.btnClearLog.TabIndex = 2;
             this.btnClearLog.Text = "mtImageButton1";
@@ -169,7 +169,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // 
             this.btnSaveToFile.RootElement.EnableBorderHighlight = false;
             this.btnSaveToFile.RootElement.EnableFocusBorder = false;
-            this.btnSaveToFile.SecurityKeyword = prironor.Enum.SecurityKey.GeneralUser;
+            this.btnSaveToFile.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnSaveToFile.Size = new System.Drawing.Size(29, 29);
             this.btnSaveToFile.TabIndex = 4;
             this.btnSaveToFile.Text = "mtImageButton1";

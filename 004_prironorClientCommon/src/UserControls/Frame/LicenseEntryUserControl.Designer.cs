@@ -54,7 +54,7 @@ namespace prironor.Client.Common.UserControls.Frame
             this.btnInstall.Hidden = false;
             this.btnInstall.Location = new System.Drawing.Point(690, 102);
             this.btnInstall.Name = "btnInstall";
-            this.btnInstall.SecurityKeyword = SecurityKey.Null;
+            this.btnInstall.SecurityKeyword = SecurityKey.NONE;
             this.btnInstall.Size = new System.Drawing.Size(110, 24);
             this.btnInstall.TabIndex = 1;
             this.btnInstall.Text = "Install";
@@ -69,7 +69,7 @@ namespace prironor.Client.Common.UserControls.Frame
             this.btnDismiss.Hidden = false;
             this.btnDismiss.Location = new System.Drawing.Point(806, 102);
             this.btnDismiss.Name = "btnDismiss";
-            this.btnDismiss.SecurityKeyword = SecurityKey.Null;
+            this.btnDismiss.SecurityKeyword = SecurityKey.NONE;
             this.btnDismiss.Size = new System.Drawing.Size(110, 24);
             this.btnDismiss.TabIndex = 2;
             this.btnDismiss.Text = "Dismiss";

@@ -205,7 +205,7 @@ namespace prironor.Client.Common.UserControls.Frame
             this.btnRestore.Disabled = false;
             this.btnRestore.Location = new System.Drawing.Point(140, 122);
             this.btnRestore.Name = "btnRestore";
-            this.btnRestore.SecurityKeyword = prironor.Enum.SecurityKey.ACDocumentExpirationSettingsAccess;
+            this.btnRestore.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnRestore.Size = new System.Drawing.Size(110, 24);
             this.btnRestore.TabIndex = 3;
             this.btnRestore.Text = "Restore Database";
@@ -249,7 +249,7 @@ namespace prironor.Client.Common.UserControls.Frame
             this.pbBrowse.Location = new System.Drawing.Point(540, 55);
             this.pbBrowse.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.pbBrowse.Name = "pbBrowse";
-            this.pbBrowse.SecurityKeyword = prironor.Enum.SecurityKey.ACDocumentExpirationSettingsAccess;
+            this.pbBrowse.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.pbBrowse.Size = new System.Drawing.Size(22, 22);
             this.pbBrowse.TabIndex = 1;
             this.pbBrowse.ThemeName = "ControlDefault";

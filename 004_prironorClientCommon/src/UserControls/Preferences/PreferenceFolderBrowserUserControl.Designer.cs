@@ -45,7 +45,7 @@ namespace prironor.Client.Common.UserControls.Preferences
             this.btnBrowse.Location = new System.Drawing.Point(401, 4);
             this.btnBrowse.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.SecurityKeyword = prironor.Enum.SecurityKey.Read;
+            this.btnBrowse.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnBrowse.Size = new System.Drawing.Size(22, 22);
             this.btnBrowse.TabIndex = 1;
             this.btnBrowse.Text = "mtImageButtonField1";

@@ -46,7 +46,7 @@ namespace prironor.Client.Common.UserControls.Preferences
             this.btnReset.Hidden = false;
             this.btnReset.Location = new System.Drawing.Point(7, 96);
             this.btnReset.Name = "btnReset";
-            this.btnReset.SecurityKeyword = prironor.Enum.SecurityKey.Read;
+            this.btnReset.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnReset.Size = new System.Drawing.Size(77, 24);
             this.btnReset.TabIndex = 1;
             this.btnReset.Text = "Reset";

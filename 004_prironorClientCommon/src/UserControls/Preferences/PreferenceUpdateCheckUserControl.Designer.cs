@@ -59,7 +59,7 @@ namespace prironor.Client.Common.UserControls.Preferences
             this.btnCheckNow.Hidden = false;
             this.btnCheckNow.Location = new System.Drawing.Point(4, 95);
             this.btnCheckNow.Name = "btnCheckNow";
-            this.btnCheckNow.SecurityKeyword = prironor.Enum.SecurityKey.Read;
+            this.btnCheckNow.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnCheckNow.Size = new System.Drawing.Size(77, 24);
             this.btnCheckNow.TabIndex = 2;
             this.btnCheckNow.Text = "Check Now";

@@ -253,7 +253,7 @@ namespace prironor.Client.Common.UserControls.Search
             this.btnSearch.Hidden = false;
             this.btnSearch.Location = new System.Drawing.Point(438, 4);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.SecurityKeyword = prironor.Enum.SecurityKey.Invalid;
+            this.btnSearch.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnSearch.Size = new System.Drawing.Size(110, 24);
             this.btnSearch.TabIndex = 9;
             this.btnSearch.Text = "Search";
@@ -268,7 +268,7 @@ namespace prironor.Client.Common.UserControls.Search
             this.btnReset.Hidden = false;
             this.btnReset.Location = new System.Drawing.Point(436, 81);
             this.btnReset.Name = "btnReset";
-            this.btnReset.SecurityKeyword = prironor.Enum.SecurityKey.Invalid;
+            this.btnReset.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnReset.Size = new System.Drawing.Size(110, 24);
             this.btnReset.TabIndex = 7;
             this.btnReset.Text = "Reset";
@@ -352,7 +352,7 @@ namespace prironor.Client.Common.UserControls.Search
             this.btnRemove.Hidden = false;
             this.btnRemove.Location = new System.Drawing.Point(4, 303);
             this.btnRemove.Name = "btnRemove";
-            this.btnRemove.SecurityKeyword = prironor.Enum.SecurityKey.Invalid;
+            this.btnRemove.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnRemove.Size = new System.Drawing.Size(110, 24);
             this.btnRemove.TabIndex = 11;
             this.btnRemove.Text = "Remove";

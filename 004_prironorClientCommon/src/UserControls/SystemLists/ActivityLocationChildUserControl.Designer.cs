@@ -186,7 +186,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             this.btnStoredComment.Location = new System.Drawing.Point(421, 201);
             this.btnStoredComment.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnStoredComment.Name = "btnStoredComment";
-            this.btnStoredComment.SecurityKeyword = prironor.Enum.SecurityKey.AddEditActivityLocation;
+            this.btnStoredComment.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnStoredComment.Size = new System.Drawing.Size(22, 22);
             this.btnStoredComment.TabIndex = 7;
             this.btnStoredComment.Text = "loadStoredCommentButton1";
@@ -202,7 +202,7 @@ namespace prironor.Client.Common.UserControls.SystemLists
             this.btnDescStoredComment.Location = new System.Drawing.Point(421, 128);
             this.btnDescStoredComment.Margin = new System.Windows.Forms.Padding(0, 2, 2, 2);
             this.btnDescStoredComment.Name = "btnDescStoredComment";
-            this.btnDescStoredComment.SecurityKeyword = prironor.Enum.SecurityKey.AddEditActivityLocation;
+            this.btnDescStoredComment.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnDescStoredComment.Size = new System.Drawing.Size(22, 22);
             this.btnDescStoredComment.TabIndex = 5;
             this.btnDescStoredComment.Text = "loadStoredCommentButton2";

@@ -102,7 +102,7 @@ namespace prironor.Client.Common.UserControls.ToDo
                 AllowDelete = true,
                 AllowCopy = true,
                 AllowListSettings = true,
-                ListSettingsSecurityKeyword = SecurityKey.PaResourceListSettings
+                ListSettingsSecurityKeyword = SecurityKey.NONE
             };
             this.SetVisibleButtons(buttonBarInputs);
 
@@ -142,7 +142,7 @@ namespace prironor.Client.Common.UserControls.ToDo
                 EditSecurityKeyword = editSecurityKeyword,
                 DeleteSecurityKeyword = deleteSecurityKeyword,
                 CopySecurityKeyword = addSecurityKeyword,
-                ListSettingsSecurityKeyword = SecurityKey.PaResourceListSettings
+                ListSettingsSecurityKeyword = SecurityKey.NONE
             };
             this.SetButtonSecurityOnly(buttonBarSecurityInputs);
         }

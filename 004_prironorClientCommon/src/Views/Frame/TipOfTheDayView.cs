@@ -128,7 +128,7 @@ namespace prironor.Client.Common.Views.Frame
             btnNext.Name = "btnNext";
             btnNext.RootElement.EnableBorderHighlight = false;
             btnNext.RootElement.EnableFocusBorder = false;
-            btnNext.SecurityKeyword = prironor.Enum.SecurityKey.ReadOnly;
+            btnNext.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             btnNext.Size = new System.Drawing.Size(29, 29);
             btnNext.TabIndex = 3;
             btnNext.ThemeName = "ControlDefault";
@@ -146,7 +146,7 @@ namespace prironor.Client.Common.Views.Frame
             btnPrevious.Name = "btnPrevious";
             btnPrevious.RootElement.EnableBorderHighlight = false;
             btnPrevious.RootElement.EnableFocusBorder = false;
-            btnPrevious.SecurityKeyword = prironor.Enum.SecurityKey.ReadOnly;
+            btnPrevious.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             btnPrevious.Size = new System.Drawing.Size(29, 29);
             btnPrevious.TabIndex = 2;
             btnPrevious.ThemeName = "ControlDefault";

@@ -54,7 +54,7 @@ namespace prironor.Client.Common.Views.Search
             this.btnLoadQuery.Hidden = false;
             this.btnLoadQuery.Location = new System.Drawing.Point(12, 398);
             this.btnLoadQuery.Name = "btnLoadQuery";
-            this.btnLoadQuery.SecurityKeyword = prironor.Enum.SecurityKey.NotSecured;
+            this.btnLoadQuery.SecurityKeyword = prironor.Enum.SecurityKey.NONE;
             this.btnLoadQuery.Size = new System.Drawing.Size(110, 24);
             this.btnLoadQuery.TabIndex = 3;
             this.btnLoadQuery.Text = "Load";

@@ -55,7 +55,7 @@ namespace prironor.Client.Common.Views.TextControl
             btnClose.Hidden = false;
             btnClose.Location = new System.Drawing.Point(60, 382);
             btnClose.Name = "btnClose";
-            btnClose.SecurityKeyword = SecurityKey.Empty;
+            btnClose.SecurityKeyword = SecurityKey.NONE;
             btnClose.Size = new System.Drawing.Size(110, 24);
             btnClose.TabIndex = 1;
             btnClose.Text = "Done";
