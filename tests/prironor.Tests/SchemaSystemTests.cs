@@ -210,7 +210,7 @@ namespace prironor.Tests
             var reload = DataSvc.Get<SentMailReloadDto>(mail.SentEmailId);
             Assert.Equal("<html>Hello</html>", reload.Message);
             Assert.Equal("agenda.pdf", reload.AttachmentList);
-            Assert.Contains(DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.Ministry), r => r.MemberId == ada.MemberId && r.SentToAddress == "ada@example.org");
+            Assert.Contains(DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.MembershipList), r => r.MemberId == ada.MemberId && r.SentToAddress == "ada@example.org");
             Assert.Contains(DataSvc.GetCollection<EmailSenderListDto>(), s => s.UserSecId == DataSvc.CurrentUserId);
             Assert.Empty(DataSvc.GetCollection<SentMailListDto>(ada.MemberId, (int)WorkspaceTypeEnum.Members, DateTime.Today.AddDays(1), null));
 

@@ -202,8 +202,8 @@ namespace prironor.Client.Documents.UserControls
          // Unknown, which InitializeStart rejects.
          return WorkspaceType switch
          {
-            WorkspaceTypeEnum.WorkorderBilling => MessageToken.WorkorderBilling,
-            WorkspaceTypeEnum.WorkorderBase => MessageToken.WorkorderBase,
+            WorkspaceTypeEnum.MemberDocuments => MessageToken.WorkorderBilling,
+            WorkspaceTypeEnum.GroupDocuments => MessageToken.WorkorderBase,
             _ => MessageToken.Unknown,
          };
       }

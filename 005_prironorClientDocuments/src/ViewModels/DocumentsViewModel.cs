@@ -502,11 +502,11 @@ namespace prironor.Client.Documents.ViewModels
             switch (SelectedDocumentType.DataValueProperty)
             {
                 case (int)DocumentTypeEnum.Word:
-                    ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.WordDocument;
+                    ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.MemberDocuments;
                     break;
 
                 case (int)DocumentTypeEnum.HTML:
-                    ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.HtmlDocument;
+                    ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.GroupDocuments;
                     break;
             }
         }

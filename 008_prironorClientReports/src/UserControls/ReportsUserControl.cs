@@ -22,16 +22,16 @@ namespace prironor.Client.Reports.UserControls
             InitializeComponent();
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, 
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByCanteen, ProcessWorkspaceListSearchRequestMessage);
+                (WorkspaceTypeEnum)WorkspaceTypeEnum.MemberReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByCanteenPublished, ProcessWorkspaceListSearchRequestMessage);
+                (WorkspaceTypeEnum)WorkspaceTypeEnum.GroupReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByWindow, ProcessWorkspaceListSearchRequestMessage);
+                (WorkspaceTypeEnum)WorkspaceTypeEnum.ActivityReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                (WorkspaceTypeEnum)WorkspaceTypeEnum.ReportListGroupedByWindowPublished, ProcessWorkspaceListSearchRequestMessage);
+                (WorkspaceTypeEnum)WorkspaceTypeEnum.PostingReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<ActionPrintPreviewMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionPrintPreviewMessage);
 

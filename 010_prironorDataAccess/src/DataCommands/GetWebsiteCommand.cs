@@ -32,7 +32,7 @@ namespace prironor.DataAccess.DataCommands
             {
                 sqlStatement = $"select website from members where id = {_recordId}";
             }
-            else if (_workspaceType == Enum.WorkspaceTypeEnum.Clubs)
+            else if (_workspaceType == Enum.WorkspaceTypeEnum.GroupList)
             {
                 sqlStatement = $"select club_website from clubs where id = {_recordId}";
             }

@@ -43,7 +43,7 @@ namespace prironor.Shared.UserControls
         private void OnClickSecure(object sender, EventArgs e)
         {
             // A record id of 0 counts as unset, so it can never be opened here.
-            if (_targetRecordId == 0 || _targetWorkspaceType == WorkspaceTypeEnum.bvNotSet)
+            if (_targetRecordId == 0 || _targetWorkspaceType == WorkspaceTypeEnum.Undefined)
             {
                 throw new ApplicationException($"{Name} targets are not set. Call SetTarget before using.");
             }

@@ -24,7 +24,7 @@ namespace prironor.Shared.UserControls
         {
             InitializeComponent();
             ClickSecure += OnClickSecure;
-            _workspaceType = WorkspaceTypeEnum.bvNotSet;
+            _workspaceType = WorkspaceTypeEnum.Undefined;
         }
 
         /// <summary>
@@ -49,8 +49,8 @@ namespace prironor.Shared.UserControls
 
         private void OnClickSecure(object sender, EventArgs e)
         {
-            // bvNotSet is the constructor's marker for "SetTargets not called yet".
-            if (_workspaceType == WorkspaceTypeEnum.bvNotSet)
+            // Undefined is the constructor's marker for "SetTargets not called yet".
+            if (_workspaceType == WorkspaceTypeEnum.Undefined)
             {
                 throw new ApplicationException($"{Name} Workspace Type is not set. Call SetTargets before using.");
             }

@@ -112,16 +112,16 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
                     case (int) CriteriaDataTypeEnum.ColumnListItemCategoryName:
                         // The same list type is loaded per workspace: the ministry workspace here
                         // and the publishing workspace for the Biblio variant below.
-                        list = DataSvc.GetCollection<ItemCategoryListDto>(WorkspaceTypeEnum.Ministry);
+                        list = DataSvc.GetCollection<ItemCategoryListDto>(WorkspaceTypeEnum.MembershipList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListItemCategoryNameBiblio:
-                        list = DataSvc.GetCollection<ItemCategoryListDto>(WorkspaceTypeEnum.Publishing);
+                        list = DataSvc.GetCollection<ItemCategoryListDto>(WorkspaceTypeEnum.GroupList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListItemName:
-                        list = DataSvc.GetCollection<ItemListDto>(WorkspaceTypeEnum.Ministry);
+                        list = DataSvc.GetCollection<ItemListDto>(WorkspaceTypeEnum.MembershipList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListItemNameBiblio:
-                        list = DataSvc.GetCollection<ItemListDto>(WorkspaceTypeEnum.Publishing);
+                        list = DataSvc.GetCollection<ItemListDto>(WorkspaceTypeEnum.GroupList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListMemberRoleName:
                         list = DataSvc.GetCollection<AttendanceRoleListDto>();
@@ -160,10 +160,10 @@ namespace prironor.Client.Common.ViewModels.AdvCriteria
                         list = DataSvc.GetCollection<EmailSenderListDto>();
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListEmailRecipient:
-                        list = DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.Ministry);
+                        list = DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.MembershipList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListEmailRecipientBiblio:
-                        list = DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.Publishing);
+                        list = DataSvc.GetCollection<EmailRecipientListDto>(WorkspaceTypeEnum.GroupList);
                         break;
                     case (int) CriteriaDataTypeEnum.ColumnListMemberState:
                         list = DataSvc.GetCollection<StateNameListDto>();

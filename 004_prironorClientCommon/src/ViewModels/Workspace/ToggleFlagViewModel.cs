@@ -129,10 +129,10 @@ namespace prironor.Client.Common.ViewModels.Workspace
                 // than returning an error result.
                 switch (_workspaceType)
                 {
-                    case WorkspaceTypeEnum.LoadType:
+                    case WorkspaceTypeEnum.MembershipList:
                         usageType = RecordUsageTypeEnum.Load;
                         break;
-                    case WorkspaceTypeEnum.Task:
+                    case WorkspaceTypeEnum.GroupList:
                         usageType = RecordUsageTypeEnum.Task;
                         break;
                     default:

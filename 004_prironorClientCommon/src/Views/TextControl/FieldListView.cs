@@ -65,12 +65,12 @@ namespace prironor.Client.Common.Views.TextControl
                 Close();
             };
 
-            // Letter and Form share the document help page and log area; every other workspace
-            // type is handled as email.
+            // Member and group documents share the document help page and log area; every other
+            // workspace type is handled as email.
             switch (_workspaceType)
             {
-                case WorkspaceTypeEnum.Letter:
-                case WorkspaceTypeEnum.Form:
+                case WorkspaceTypeEnum.MemberDocuments:
+                case WorkspaceTypeEnum.GroupDocuments:
 
                     SetHelpControlName("FieldListView_Doc");
                     LogOpenCloseEvent(EventLogArea.DocumentEditor, Text);
@@ -85,15 +85,15 @@ namespace prironor.Client.Common.Views.TextControl
         }
 
         /// <summary>
-        /// Uses the same Letter/Form split as InitializeForm, so the close message matches the kind
+        /// Uses the same document/email split as InitializeForm, so the close message matches the kind
         /// of editor the list was opened for.
         /// </summary>
         private void EmailFieldListView_Closed(object sender, EventArgs e)
         {
             switch (_workspaceType)
             {
-                case WorkspaceTypeEnum.Letter:
-                case WorkspaceTypeEnum.Form:
+                case WorkspaceTypeEnum.MemberDocuments:
+                case WorkspaceTypeEnum.GroupDocuments:
                     // Tell any parent components the Field List has been closed.
                     Messenger.Default.Send(new DocumentFieldListClosedMessage());
                     break;
