@@ -671,7 +671,7 @@ namespace prironor.Tests
             var missing = Unique("NO-");
             Assert.False(desk.ProcessScan(missing));
             Assert.Equal($"ID {missing} was not found.", desk.ScanMessage);
-            Messenger.Default.Send(new ActionUnattendedModeCloseMessage(), MessageToken.FdeUnattended);
+            Messenger.Default.Send(new ActionUnattendedModeCloseMessage(), MessageToken.UnattendedModeAction);
             Messenger.Default.Unregister(this);
             Assert.False(desk.IsUnattendedMode || active == true);
 

@@ -78,7 +78,7 @@ namespace prironor.Tests
 
                     nameBox.Text = name;
                     Find<SaveCloseUserControl>(record).btnSave.PerformClick();
-                }, () => Messenger.Default.Send(new ActionAddRecordMessage(), MessageToken.GroupsWorkspace));
+                }, () => Messenger.Default.Send(new ActionAddRecordMessage(), MessageToken.ActiveWorkspaceScreenUpdated));
                 var groupId = int.Parse(Db($"SELECT id FROM {{db}}.clubs WHERE clubname = '{name}'"));
                 ClientFixture.WaitFor(() => vm.MainListData.Any(r => r.RecordId == groupId));
 
@@ -88,7 +88,7 @@ namespace prironor.Tests
                 {
                     Find<MtTextBoxControl>(record, "tbGroupName").Text = name + " A";
                     SaveButton(record).PerformClick();
-                }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.GroupsWorkspace));
+                }, () => Messenger.Default.Send(new ActionEditRecordMessage(), MessageToken.ActiveWorkspaceScreenUpdated));
                 ClientFixture.WaitFor(() => vm.MainListData.Any(r => r.RecordId == groupId && r.SearchName == name + " A"));
                 name += " A";
 
@@ -98,7 +98,7 @@ namespace prironor.Tests
                 {
                     Find<MtTextBoxControl>(copy, "tbNewGroupName").Text = name + " 2";
                     Find<SaveCloseUserControl>(copy).btnSave.PerformClick();
-                }, () => Messenger.Default.Send(new ActionCopyRecordMessage(), MessageToken.GroupsWorkspace));
+                }, () => Messenger.Default.Send(new ActionCopyRecordMessage(), MessageToken.ActiveWorkspaceScreenUpdated));
                 Assert.Equal("sings", Db($"SELECT comments FROM {{db}}.clubs WHERE clubname = '{name} 2'"));
 
                 // Delete the copy.
@@ -106,7 +106,7 @@ namespace prironor.Tests
                 ClientFixture.WaitFor(() => vm.MainListData.Any(r => r.RecordId == copyId));
                 _f.AnswerYes = true;
                 Select(list, copyId);
-                Messenger.Default.Send(new ActionDeleteRecordMessage(), MessageToken.GroupsWorkspace);
+                Messenger.Default.Send(new ActionDeleteRecordMessage(), MessageToken.ActiveWorkspaceScreenUpdated);
                 Assert.Equal("0", Db($"SELECT COUNT(*) FROM {{db}}.clubs WHERE id = {copyId}"));
                 Assert.DoesNotContain(vm.MainListData, r => r.RecordId == copyId);
             }, () => ViewSvc.OpenDialog("GroupListView", null));
@@ -323,7 +323,7 @@ namespace prironor.Tests
                     Find<MtToggle>(delete, "tgGroup").Value = true;
                     Find<MtToggle>(delete, "tgSelectedRecordsOnly").Value = true;
                     SaveButton(delete).PerformClick();
-                }, () => Messenger.Default.Send(new ActionDeleteBulkPostingsMessage(), MessageToken.GroupsWorkspace));
+                }, () => Messenger.Default.Send(new ActionDeleteBulkPostingsMessage(), MessageToken.ActiveWorkspaceScreenUpdated));
             }, () => ViewSvc.OpenDialog("GroupListView", null));
 
             Assert.Contains("Delete completed.\n\n\tDues: 0\n\tDonations: 0\n\tActivities: 0\n\tGroup Dues: 1", _f.Shown);
@@ -378,7 +378,7 @@ namespace prironor.Tests
                 _f.AnswerYes = true;
                 WhileOpen<EmailView>(email =>
                     recipients = ((IEmailContainer)email.GetType().GetField("_emailContainer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(email)).RecipientList,
-                    () => Messenger.Default.Send(new ActionEmailSendMessage(), MessageToken.GroupsWorkspace));
+                    () => Messenger.Default.Send(new ActionEmailSendMessage(), MessageToken.ActiveWorkspaceScreenUpdated));
             }, () => ViewSvc.OpenDialog("GroupListView", null));
 
             Assert.Contains("Include email addresses for all group members?\n\nChoose Yes for all members, or No to use the contact email for the group.", _f.Shown);
@@ -394,7 +394,7 @@ namespace prironor.Tests
             {
                 ListVm(list);
                 Select(list, group.GroupId);
-                Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.GroupsWorkspace);
+                Messenger.Default.Send(new ActionOpenWebsiteMessage(), MessageToken.ActiveWorkspaceScreenUpdated);
             }, () => ViewSvc.OpenDialog("GroupListView", null)));
 
             Assert.Equal("https://a.example.org", opened);

@@ -41,7 +41,7 @@ namespace prironor.Tests
     [Collection("Client")]
     public class WorkspacesTests
     {
-        private const MessageToken MembersTab = MessageToken.StatusDisplayMember;
+        private const MessageToken MembersTab = MessageToken.SelectedRibbonMenu;
         private readonly ClientFixture _f;
 
         public WorkspacesTests(ClientFixture fixture)
@@ -249,7 +249,7 @@ namespace prironor.Tests
             choose.SelectedLeftPreview = choose.LeftPreviewTypes.Single(p => p.DisplayName == "Attendance Counts");
             var reloads = 0;
             var recipient = new object();
-            Messenger.Default.Register<ReloadPreviewsMessage>(recipient, MessageToken.ActivityWorkspace, m => reloads++);
+            Messenger.Default.Register<ReloadPreviewsMessage>(recipient, MessageToken.MainToken, m => reloads++);
             try { Assert.True(choose.SaveChanges()); }
             finally { Messenger.Default.Unregister(recipient); }
             Assert.Equal(1, reloads);

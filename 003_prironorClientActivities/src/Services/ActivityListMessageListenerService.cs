@@ -38,7 +38,7 @@ namespace prironor.Client.Activities.Services
             _mainGrid = mainGrid;
             _parentForm = workspaceList;
             // The Activities tab sends its buttons under the activity workspace's token.
-            Messenger.Default.Register<ActionOpenCurrentAttendanceMessage>(this, MessageToken.ActivityWorkspace, ProcessActionOpenCurrentAttendanceMessage);
+            Messenger.Default.Register<ActionOpenCurrentAttendanceMessage>(this, MessageToken.MainToken, ProcessActionOpenCurrentAttendanceMessage);
         }
 
         /// <summary>

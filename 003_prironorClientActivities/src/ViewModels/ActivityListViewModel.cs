@@ -32,7 +32,7 @@ namespace prironor.Client.Activities.ViewModels
 
         [ImportingConstructor]
         public ActivityListViewModel(VmServicePkg svcPkg, ISearchCriteriaService searchCriteriaSvc) :
-            base(svcPkg, WorkspaceTypeEnum.Activity, MessageToken.ActivityWorkspace, searchCriteriaSvc)
+            base(svcPkg, WorkspaceTypeEnum.Activity, MessageToken.MainToken, searchCriteriaSvc)
         {
             WorkspaceImage = Images.MenuTabActivities;
         }

@@ -35,9 +35,9 @@ namespace prironor.Client.Activities.Views
 			// Check Security First!
 			if (!SecuritySvc.CheckAllowed(SecurityKey.ActivityAccess, true)) return new SecurityFail(null);
 
-			SetWorkspaceInfo(WorkspaceTypeEnum.ActivityList, MessageToken.ActivityWorkspace);
+			SetWorkspaceInfo(WorkspaceTypeEnum.ActivityList, MessageToken.MainToken);
 
-			var initRslt = this.ucActivityList.Initialize(nameof(ActivityListView), WorkspaceTypeEnum.ActivityList, MessageToken.ActivityWorkspace);
+			var initRslt = this.ucActivityList.Initialize(nameof(ActivityListView), WorkspaceTypeEnum.ActivityList, MessageToken.MainToken);
 			if (initRslt.IsError)
 			{
 				return initRslt;

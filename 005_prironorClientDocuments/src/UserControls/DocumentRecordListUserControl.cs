@@ -202,8 +202,8 @@ namespace prironor.Client.Documents.UserControls
          // Unknown, which InitializeStart rejects.
          return WorkspaceType switch
          {
-            WorkspaceTypeEnum.MemberDocuments => MessageToken.WorkorderBilling,
-            WorkspaceTypeEnum.GroupDocuments => MessageToken.WorkorderBase,
+            WorkspaceTypeEnum.MemberDocuments => MessageToken.DocumentsMemberSearchAction,
+            WorkspaceTypeEnum.GroupDocuments => MessageToken.DocumentsGroupSearchAction,
             _ => MessageToken.Unknown,
          };
       }

@@ -31,7 +31,7 @@ namespace prironor.Client.Groups.ViewModels
 
         [ImportingConstructor]
         public GroupListViewModel(VmServicePkg svcPkg, ISearchCriteriaService searchCriteriaSvc) :
-            base(svcPkg, WorkspaceTypeEnum.Group, MessageToken.SearchList, searchCriteriaSvc)
+            base(svcPkg, WorkspaceTypeEnum.Group, MessageToken.ActiveWorkspaceScreenUpdated, searchCriteriaSvc)
         {
             WorkspaceImage = Images.MenuTabGroups;
         }

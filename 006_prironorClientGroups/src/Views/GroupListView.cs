@@ -37,10 +37,10 @@ namespace prironor.Client.Groups.Views
                 return new SecurityFail();
 
             // Set the StandardCommand Bar
-            this.SetWorkspaceInfo(WorkspaceTypeEnum.GroupList, MessageToken.GroupsWorkspace);
+            this.SetWorkspaceInfo(WorkspaceTypeEnum.GroupList, MessageToken.ActiveWorkspaceScreenUpdated);
 
             // Initialize User Controls
-            IResult resultFromInitializeCommon = ucGroupList.Initialize(new object[] { "GroupListView", WorkspaceTypeEnum.GroupList, MessageToken.GroupsWorkspace });
+            IResult resultFromInitializeCommon = ucGroupList.Initialize(new object[] { "GroupListView", WorkspaceTypeEnum.GroupList, MessageToken.ActiveWorkspaceScreenUpdated });
             if (resultFromInitializeCommon.IsError)
                 return resultFromInitializeCommon;
 

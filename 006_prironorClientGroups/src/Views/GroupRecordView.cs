@@ -72,7 +72,7 @@ namespace prironor.Client.Groups.Views
 
             // Set the Workspace-Typeand Workspace-Title and then call SetupCommandBar
             IResult setupResult =
-                SetupCommandBar(workspaceTypeEnum: WorkspaceTypeEnum.GroupList, messageTokenEnum: MessageToken.GroupsWorkspace);
+                SetupCommandBar(workspaceTypeEnum: WorkspaceTypeEnum.GroupList, messageTokenEnum: MessageToken.ActiveWorkspaceScreenUpdated);
 
             if (setupResult.IsError)
                 return setupResult;

@@ -33,7 +33,7 @@ namespace prironor.Client.Members.ViewModels
 
         [ImportingConstructor]
         public MembershipListViewModel(VmServicePkg svcPkg, ILicenseHelperService licenseHelperService, ISearchCriteriaService searchCriteriaSvc) :
-            base(svcPkg, WorkspaceTypeEnum.Membership, MessageToken.WorkspaceList, searchCriteriaSvc)
+            base(svcPkg, WorkspaceTypeEnum.Membership, MessageToken.SelectedRibbonMenu, searchCriteriaSvc)
         {
             WorkspaceImage = Images.MenuTabMembers;
             _licenseHelperSvc = licenseHelperService;

@@ -39,9 +39,9 @@ namespace prironor.Client.Members.Views
 			var securityOk = base.SecuritySvc.CheckAllowed(SecurityKey.WIN_MEM_LIST, true);
 			if (!securityOk) return new SecurityFail(null);
 
-			base.SetWorkspaceInfo(WorkspaceTypeEnum.Member, MessageToken.StatusDisplayMember);
+			base.SetWorkspaceInfo(WorkspaceTypeEnum.Member, MessageToken.SelectedRibbonMenu);
 
-			var initRslt = this.ucMembershipList.Initialize(nameof(MembershipListView), WorkspaceTypeEnum.Member, MessageToken.StatusDisplayMember);
+			var initRslt = this.ucMembershipList.Initialize(nameof(MembershipListView), WorkspaceTypeEnum.Member, MessageToken.SelectedRibbonMenu);
 			if (initRslt.IsError)
 			{
 				return initRslt;

@@ -33,9 +33,9 @@ namespace prironor.Client.Reports.UserControls
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
                 (WorkspaceTypeEnum)WorkspaceTypeEnum.PostingReports, ProcessWorkspaceListSearchRequestMessage);
 
-            Messenger.Default.Register<ActionPrintPreviewMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionPrintPreviewMessage);
+            Messenger.Default.Register<ActionPrintPreviewMessage>(this, (MessageToken)MessageToken.ReportViewerMenu, ProcessActionPrintPreviewMessage);
 
-            Messenger.Default.Register<ActionPrintRecordMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionPrintRecordMessage);
+            Messenger.Default.Register<ActionPrintRecordMessage>(this, (MessageToken)MessageToken.ReportViewerMenu, ProcessActionPrintRecordMessage);
 
             Messenger.Default.Register<ActionSearchInReportMessage>(this, ProcessActionSearchInReportMessage);
             Messenger.Default.Register<ActionOpenReportMessage>(this, ProcessActionOpenReportMessage);
@@ -49,7 +49,7 @@ namespace prironor.Client.Reports.UserControls
             Messenger.Default.Register<ActionClearFlagMessage>(this, ProcessActionClearFlagMessage);
 
             Messenger.Default.Register<ActionOpenReportMarginSettingsMessage>(this, ProcessActionOpenReportMarginSettingsMessage);
-            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, (MessageToken)MessageToken.CommandsPreview, ProcessActionShowDetailBordersMessage);
+            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, (MessageToken)MessageToken.ReportViewerMenu, ProcessActionShowDetailBordersMessage);
 
             Messenger.Default.Register<WorkspaceRibbonTabSelectedMessage>(this, (WorkspaceTypeEnum)WorkspaceTypeEnum.Reports, ProcessWorkspaceRibbonTabSelectedMessage);
 

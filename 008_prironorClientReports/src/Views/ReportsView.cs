@@ -74,7 +74,7 @@ namespace prironor.Client.Reports.Views
             } 
             else if (e.Control && e.Shift && e.KeyCode == Keys.B)
             {
-                Messenger.Default.Send(new ActionShowDetailBordersMessage(), MessageToken.CommandsPreview);
+                Messenger.Default.Send(new ActionShowDetailBordersMessage(), MessageToken.ReportViewerMenu);
             }
         }
     }

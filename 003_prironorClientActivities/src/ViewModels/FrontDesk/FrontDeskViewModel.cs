@@ -161,7 +161,7 @@ namespace prironor.Client.Activities.ViewModels.FrontDesk
             Messenger.Default.Register<ActionUnattendedModeOpenMessage>(this, m => OpenUnattendedMode());
             Messenger.Default.Register<ActionUnattendedModeOptionsMessage>(this, m => OpenUnattendedOptions());
             Messenger.Default.Register<ActionUnattendedModeNfLogMessage>(this, m => ViewSvc.OpenDialog(ExportKeys.UnattendedNotFoundLog, ParentForm));
-            Messenger.Default.Register<ActionUnattendedModeCloseMessage>(this, MessageToken.FdeUnattended, m => CloseUnattendedMode());
+            Messenger.Default.Register<ActionUnattendedModeCloseMessage>(this, MessageToken.UnattendedModeAction, m => CloseUnattendedMode());
             Messenger.Default.Register<ActionEmailSendMessage>(this, MessageToken.FrontDeskWorkspace, m => SendEmail());
             if (ParentControl is Control control)
                 control.Disposed += (s, e) => Messenger.Default.Unregister(this);

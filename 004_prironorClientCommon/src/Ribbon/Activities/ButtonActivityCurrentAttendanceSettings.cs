@@ -21,7 +21,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         MenuText = MenuTextEnum.ActivityCurrentAttendance, 
         SecurityKeyword = SecurityKey.WIN_ACT_ATTEND,
         DisplayWhen = MenuDisplayEnum.Cond02_WhenNoDialogOpen,
-        MsgToken = MessageToken.ActivityWorkspace,
+        MsgToken = MessageToken.MainToken,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenCurrentAttendanceMessage(), MsgToken)
       };

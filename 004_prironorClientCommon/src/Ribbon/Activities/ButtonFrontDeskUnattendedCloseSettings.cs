@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         SecurityKeyword = SecurityKey.None,
         DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
         IsProfessionalOnly = true,
-        MsgToken = MessageToken.FdeUnattended,
+        MsgToken = MessageToken.UnattendedModeAction,
         ClickAction = () => Messenger.Default.Send(new ActionUnattendedModeCloseMessage(), MsgToken)
       };
 

@@ -5,7 +5,7 @@ namespace prironor.Client.Common.Ribbon.Members
 {
     /// <summary>
     /// Ribbon button that adds a new member, gated by the Add permission. DisplayWhen is Always, so
-    /// it does not need a selection. The click sends ActionAddRecordMessage on the Primary token.
+    /// it does not need a selection. The click sends ActionAddRecordMessage on the SelectedRibbonMenu token.
     /// ViewExportKey is empty because the button sends a request rather than opening a workspace
     /// view by name.
     /// </summary>
@@ -29,7 +29,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuAdd32,
                 SmallImage = Resources.Images.MenuAdd20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 DisplayWhen = Enum.MenuDisplayEnum.Always,
                 // *

@@ -7,7 +7,7 @@ namespace prironor.Client.Common.Ribbon.Members
     /// Ribbon button that copies the current member record. Copying creates a new record, so it is
     /// gated by the Add permission rather than a copy key. DisplayWhen is AlwaysWithWorkspace,
     /// which ties it to the Member workspace being open. The click sends ActionCopyRecordMessage on
-    /// the Primary token. ViewExportKey is empty because this button opens no view of its own.
+    /// the SelectedRibbonMenu token. ViewExportKey is empty because this button opens no view of its own.
     /// </summary>
     public class ButtonMemberCopySettings : MtRibbonMenuSettingsBase
     {
@@ -29,7 +29,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuCopy32,
                 SmallImage = Resources.Images.MenuCopy20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 DisplayWhen = Enum.MenuDisplayEnum.AlwaysWithWorkspace,
                 // *

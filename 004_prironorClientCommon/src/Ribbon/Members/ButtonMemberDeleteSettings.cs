@@ -6,7 +6,7 @@ namespace prironor.Client.Common.Ribbon.Members
     /// <summary>
     /// Ribbon button that deletes a member record and needs the Delete permission. Unlike Add and
     /// Copy, DisplayWhen is Selection, so the button is offered only while a record is selected.
-    /// The click sends ActionDeleteRecordMessage on the Primary token, and whatever handles that
+    /// The click sends ActionDeleteRecordMessage on the SelectedRibbonMenu token, and whatever handles that
     /// message decides what gets deleted. ViewExportKey is empty because no workspace view is
     /// opened.
     /// </summary>
@@ -30,7 +30,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuDelete32,
                 SmallImage = Resources.Images.MenuDelete20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 DisplayWhen = Enum.MenuDisplayEnum.Selection,
                 // *

@@ -17,7 +17,7 @@ namespace prironor.Client.Common.Ribbon.Members
         public ButtonMemberEditSettings(Shared.Interfaces.Services.ISecurityService securitySvc, Telerik.WinControls.RadItem item) : base(securitySvc, item)
         {
             // init external settings ******************************************************
-            var extMessageToken = $"{Enum.MessageToken.Primary}{Enum.MessageToken.ExternalRequest}";
+            var extMessageToken = $"{Enum.MessageToken.SelectedRibbonMenu}{Enum.MessageToken.ExternalRequest}";
             // ========> Register when this message fired
             Mvvm.Messenging.Messenger.Default.Register<Shared.Messages.Menu.ActionExternalButtonClickRequest>(this, extMessageToken, (requestExt) =>
             {
@@ -39,7 +39,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuEdit32,
                 SmallImage = Resources.Images.MenuEdit20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 DisplayWhen = Enum.MenuDisplayEnum.AlwaysWithWorkspace,
                 // *

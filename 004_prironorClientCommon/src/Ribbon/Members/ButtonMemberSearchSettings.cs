@@ -7,7 +7,7 @@ namespace prironor.Client.Common.Ribbon.Members
     /// Ribbon button for the member search list. ViewExportKey is taken with nameof from
     /// WorkspaceSearchView, so renaming that view keeps this key in step. The DTO sets no
     /// SecurityKeyword and no DisplayWhen, so both take the DTO defaults. The click sends
-    /// ActionSearchListMessage on the Primary token.
+    /// ActionSearchListMessage on the SelectedRibbonMenu token.
     /// </summary>
     public class ButtonMemberSearchSettings : MtRibbonMenuSettingsBase
     {
@@ -29,7 +29,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuSearchList32,
                 SmallImage = Resources.Images.MenuSearchList20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 ClickAction = new Action(() =>
                 {

@@ -6,7 +6,7 @@ namespace prironor.Client.Common.Ribbon.Members
     /// <summary>
     /// Ribbon button for maintaining member views, shown in the Member workspace and only in the
     /// professional edition. DisplayWhen is Always, so it stays visible whether or not a record is
-    /// selected. The click sends ActionMaintainViewsMessage on the Primary token, and only
+    /// selected. The click sends ActionMaintainViewsMessage on the SelectedRibbonMenu token, and only
     /// receivers registered for that token get it.
     /// </summary>
     public class ButtonMemberViewsSettings : MtRibbonMenuSettingsBase
@@ -27,7 +27,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Resources.Images.MenuViews32,
                 SmallImage = Resources.Images.MenuViews20,
                 // *
-                MsgToken = Enum.MessageToken.Primary,
+                MsgToken = Enum.MessageToken.SelectedRibbonMenu,
                 // *
                 DisplayWhen = Enum.MenuDisplayEnum.Always,
                 IsProfessionalOnly = true,

@@ -318,13 +318,13 @@ namespace prironor.Client.Common.ViewModels.Workspace
             switch (WorkspaceType)
             {
                 case WorkspaceTypeEnum.MembershipList:
-                    token = MessageToken.StatusDisplayMember;
+                    token = MessageToken.SelectedRibbonMenu;
                     break;
                 case WorkspaceTypeEnum.GroupList:
-                    token = MessageToken.GroupsWorkspace;
+                    token = MessageToken.ActiveWorkspaceScreenUpdated;
                     break;
                 case WorkspaceTypeEnum.ActivityList:
-                    token = MessageToken.ActivityWorkspace;
+                    token = MessageToken.MainToken;
                     break;
             }
 
