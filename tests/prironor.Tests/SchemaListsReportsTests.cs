@@ -96,9 +96,9 @@ namespace prironor.Tests
             Assert.Equal("IS", read.CountryAbbr);
             Assert.Equal("Standard", read.AddressFormatName);
 
-            var colour = new CustomFieldDefinitionDto { CustomFieldName = "Colour", RecordUsageId = (int)RecordUsageTypeEnum.CrmMember, ColumnTypeId = 1, CriteriaTypeId = 1000 };
-            var size = new CustomFieldDefinitionDto { CustomFieldName = "Size", RecordUsageId = (int)RecordUsageTypeEnum.CrmMember, ColumnTypeId = 1, CriteriaTypeId = 1000 };
-            var groupField = new CustomFieldDefinitionDto { CustomFieldName = "Region", RecordUsageId = (int)RecordUsageTypeEnum.SPIMembership, ColumnTypeId = 1, CriteriaTypeId = 1 };
+            var colour = new CustomFieldDefinitionDto { CustomFieldName = "Colour", RecordUsageId = (int)RecordUsageTypeEnum.Members, ColumnTypeId = 1, CriteriaTypeId = 1000 };
+            var size = new CustomFieldDefinitionDto { CustomFieldName = "Size", RecordUsageId = (int)RecordUsageTypeEnum.Members, ColumnTypeId = 1, CriteriaTypeId = 1000 };
+            var groupField = new CustomFieldDefinitionDto { CustomFieldName = "Region", RecordUsageId = (int)RecordUsageTypeEnum.Groups, ColumnTypeId = 1, CriteriaTypeId = 1 };
             Save(colour);
             Save(size);
             Save(groupField);
@@ -108,7 +108,7 @@ namespace prironor.Tests
 
             Assert.Equal(new[] { "Blue", "Red" }, DataSvc.GetCollection<CustomFieldOptionListDto>(colour.CustomFieldColumnId).Select(o => o.OptionValue));
             Assert.Equal(new[] { "Large" }, DataSvc.GetCollection<CustomFieldOptionListForCriteriaDto>(size.CustomFieldColumnId).Select(o => o.DataValueProperty));
-            var memberFields = DataSvc.GetCollection<CustomFieldDefinitionDto>((int)RecordUsageTypeEnum.CrmMember);
+            var memberFields = DataSvc.GetCollection<CustomFieldDefinitionDto>((int)RecordUsageTypeEnum.Members);
             Assert.Contains(memberFields, f => f.CustomFieldColumnId == colour.CustomFieldColumnId && f.ColumnTypeName == "Text" && f.CriteriaTypeName == "List");
             Assert.DoesNotContain(memberFields, f => f.CustomFieldColumnId == groupField.CustomFieldColumnId);
         }

@@ -218,17 +218,17 @@ namespace prironor.Client.Common.UserControls.SystemLists {
                     // only in the RecordUsageTypeEnum passed in; the argument getters must be set
                     // before InitializeParentChild.
                     ucParentChild.SetChildArgumentsGetter(() =>
-                        new object[] {_buttonBar, RecordUsageTypeEnum.SPIMembership});
+                        new object[] {_buttonBar, RecordUsageTypeEnum.Groups});
                     ucParentChild.SetParentArgumentsGetter(() =>
-                        new object[] {RecordUsageTypeEnum.SPIMembership});
+                        new object[] {RecordUsageTypeEnum.Groups});
                     result = ucParentChild.InitializeParentChild<CustomFieldDefinitionDto,
                         CustomFieldDefinitionParentUserControl, CustomFieldDefinitionChildUserControl>();
                     break;
                 case SystemListEnum.alistCustomFieldsMember:
                     ucParentChild.SetChildArgumentsGetter(() =>
-                        new object[] {_buttonBar, RecordUsageTypeEnum.CrmMember});
+                        new object[] {_buttonBar, RecordUsageTypeEnum.Members});
                     ucParentChild.SetParentArgumentsGetter(() =>
-                        new object[] {RecordUsageTypeEnum.CrmMember});
+                        new object[] {RecordUsageTypeEnum.Members});
                     result = ucParentChild.InitializeParentChild<CustomFieldDefinitionDto,
                         CustomFieldDefinitionParentUserControl, CustomFieldDefinitionChildUserControl>();
                     break;

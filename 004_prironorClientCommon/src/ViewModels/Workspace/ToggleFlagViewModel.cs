@@ -124,16 +124,16 @@ namespace prironor.Client.Common.ViewModels.Workspace
             try
             {
                 RecordUsageTypeEnum usageType;
-                // Only load-type and task workspaces have flags; any other type throws here, and
+                // Only the member and group lists have flags; any other type throws here, and
                 // the catch writes the error to the console and rethrows it to the caller rather
                 // than returning an error result.
                 switch (_workspaceType)
                 {
                     case WorkspaceTypeEnum.MembershipList:
-                        usageType = RecordUsageTypeEnum.Load;
+                        usageType = RecordUsageTypeEnum.MembersAndGroups;
                         break;
                     case WorkspaceTypeEnum.GroupList:
-                        usageType = RecordUsageTypeEnum.Task;
+                        usageType = RecordUsageTypeEnum.Item;
                         break;
                     default:
                         throw new ApplicationException($"Unsupported workspace type {_workspaceType} for toggle flags.");
