@@ -415,7 +415,7 @@ namespace prironor.Tests
             }
             finally
             {
-                SetPreference(Preference.ReceiptBookNumber, string.Empty);
+                SetPreference(Preference.DuesCurrentBookNbr, string.Empty);
             }
         }
 

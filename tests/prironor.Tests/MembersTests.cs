@@ -609,7 +609,7 @@ namespace prironor.Tests
             Assert.Contains("Posted to 2 members.\n\nWould you like to open the log file?", _f.Shown);
             foreach (var member in new[] { a, b })
             {
-                Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Active).Single().Amount);
+                Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Dues).Single().Amount);
             }
         }
 

@@ -76,7 +76,7 @@ namespace prironor.Client.Common.Services
 
             // Only reached when at least one record is marked for deletion; with the prompt
             // preference off, deletion goes ahead without asking.
-            bool doPrompt = DataSvc.GetPreference(Preference.PromptBeforeSave).BoolValueDisplay;
+            bool doPrompt = DataSvc.GetPreference(Preference.MiscDeletePrompt).BoolValueDisplay;
             Log.Info("Preference to prompt before deleting is " + (doPrompt ? "YES" : "NO"));
 
             if (doPrompt)

@@ -39,7 +39,7 @@ namespace prironor.Client.Members.UserControls
 
             MemberDataContainer memberContainer = (MemberDataContainer) args[0];
             IRemoteReportService remoteReportSvc = MefService.GetExportedValue<IRemoteReportService>();
-            SourceVm = new MemberPostingsParentViewModel(VmSvcPkg, memberContainer, PostingAvailabilityType.Memberonly,
+            SourceVm = new MemberPostingsParentViewModel(VmSvcPkg, memberContainer, PostingAvailabilityType.Donations,
                 remoteReportSvc);
             IResult result = SourceVm.Initialize(this);
 

@@ -40,7 +40,7 @@ namespace prironor.Client.Members.UserControls
         /// <summary>
         /// The posting area the hosting tab edits: dues unless the tab sets another (the donations tab sets Donations).
         /// </summary>
-        public PostingAvailabilityType AvailabilityType { get; set; } = PostingAvailabilityType.Active;
+        public PostingAvailabilityType AvailabilityType { get; set; } = PostingAvailabilityType.Dues;
         #endregion
 
         #region Control Event Handlers

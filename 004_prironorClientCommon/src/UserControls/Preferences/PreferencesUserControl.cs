@@ -488,10 +488,10 @@ namespace prironor.Client.Common.UserControls.Preferences
 
                     break;
 
-                case Preference.ReceiptBookNumber:
-                case Preference.PmtReceiptBookNumber:
-                case Preference.ViewerBookNumber:
-                case Preference.PostingReceiptWindow:
+                case Preference.DuesCurrentBookNbr:
+                case Preference.DonationsCurrentBookNbr:
+                case Preference.GroupsCurrentBookNbr:
+                case Preference.ActivitiesCurrentBookNbr:
                     control = this.FindLoadedControl(typeof(PreferenceReceiptBookNumberUserControl));
                     if (control == null)
                     {
@@ -531,7 +531,7 @@ namespace prironor.Client.Common.UserControls.Preferences
 
                     break;
 
-                case Preference.ExchangePhotos:
+                case Preference.DatabaseAllFileStorageOptions:
                     control = this.FindLoadedControl(typeof(PreferenceFilePhotoStorageUserControl));
                     if (control == null)
                     {

@@ -183,18 +183,18 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
             switch (prefEnum)
             {
-                case Preference.NextReceiptNumberForOperatingFees:
+                case Preference.ActivitiesCurrentBookNbr:
                     // Passing false is the same for every receipt book.
-                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.OperatingFees, false);
+                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.Activities, false);
                     break;
-                case Preference.NextReceiptNumberForHealthInsuranceClaims:
-                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.HealthInsuranceClaims, false);
+                case Preference.DonationsCurrentBookNbr:
+                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.Donations, false);
                     break;
-                case Preference.NextReceiptNumberForAddressChargeCalcs:
-                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.AddressChargeCalculations, false);
+                case Preference.GroupsCurrentBookNbr:
+                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.GroupDues, false);
                     break;
-                case Preference.NextReceiptNumberForDuesRemittanceReport:
-                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.DuesRemittanceReport, false);
+                case Preference.DuesCurrentBookNbr:
+                    ReceiptNumberData = _duesHelper.GetReceiptNumber(PostingAvailabilityType.Dues, false);
                     break;
                 default:
                     throw new ArgumentException($"Unknown receipt number preference {prefEnum}");

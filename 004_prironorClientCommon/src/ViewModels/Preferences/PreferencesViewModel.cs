@@ -37,7 +37,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             Messenger.Default.Register<PreferenceSavedMessage>(this, (int)Preference.DefaultMembersIdPrefix,
                 ProcessMembersIdPrefixChange);
 
-            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)Preference.NumbericMemId,
+            Messenger.Default.Register<PreferenceSavedMessage>(this, (int)Preference.MiscNumericMemId,
                 ProcessNumericMemIdChange);
         }
 
@@ -120,7 +120,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
             //---Check that the pref is not empty
             if (!string.IsNullOrEmpty(msg.UserPreference.PreferenceValue))
             {
-                UserPreferenceDto numericMemIdPref = DataSvc.GetPreference(Preference.NumbericMemId);
+                UserPreferenceDto numericMemIdPref = DataSvc.GetPreference(Preference.MiscNumericMemId);
                 if (numericMemIdPref != null)
                 {
                     if (numericMemIdPref.BoolValueDisplay != false)

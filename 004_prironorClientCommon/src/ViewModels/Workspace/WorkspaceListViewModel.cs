@@ -602,13 +602,13 @@ namespace prironor.Client.Common.ViewModels.Workspace
             switch (WorkspaceType)
             {
                 case WorkspaceTypeEnum.Activities:
-                    useSearch = DataSvc.GetPreference(Preference.ActUserPrefFocusSearch).BoolValueDisplay;
+                    useSearch = DataSvc.GetPreference(Preference.ActivitiesStartInSearch).BoolValueDisplay;
                     break;
                 case WorkspaceTypeEnum.Groups:
-                    useSearch = DataSvc.GetPreference(Preference.GruUserPrefFocusSearch).BoolValueDisplay;
+                    useSearch = DataSvc.GetPreference(Preference.GroupsStartInSearch).BoolValueDisplay;
                     break;
                 case WorkspaceTypeEnum.Members:
-                    useSearch = DataSvc.GetPreference(Preference.MemUserPrefFocusSearch).BoolValueDisplay;
+                    useSearch = DataSvc.GetPreference(Preference.MembersStartInSearch).BoolValueDisplay;
                     break;
             }
 
