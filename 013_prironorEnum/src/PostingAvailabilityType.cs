@@ -24,20 +24,11 @@ namespace prironor.Enum
         GroupDuesAndPayment = GroupDues,
         DonationOnly = Donations,
         MemberFees = Dues,
-        // The member record's donations tab.
-        Memberonly = Donations,
 
         Both = 5,
         AvailablePostings = 6,
         // sp_LST_GetPostingTypes gives every posting type for 0.
         All = 0,
-        // The areas whose receipt counters the receipt book preferences edit.
-        OperatingFees = Activities,
-        HealthInsuranceClaims = Donations,
-        AddressChargeCalculations = GroupDues,
-        DuesRemittanceReport = Dues,
-        // The member record's dues posting editor.
-        Active = Dues,
         Member = Dues,
         FrontDesk = Activities,
     }

@@ -24,11 +24,5 @@ namespace prironor.Enum
 		MemberGroup = MembersAndGroups,
 
 		Item = 15,
-		// The group and member custom field lists (the custom fields' record usage, 2 and 1).
-		SPIMembership = Groups,
-		CrmMember = Members,
-		// The flags of member records and of group records (ToggleFlagDataAccessService).
-		Load = MembersAndGroups,
-		Task = Item,
 	}
 }
