@@ -13,6 +13,6 @@ namespace prironor.Enum
         PostCardUser = (int)ReportTypeEnum.PostCard,
         LogoCardUser = (int)ReportTypeEnum.LogoCard,
         FolderCustomUser = (int)ReportTypeEnum.Report,
-        GenericReturnAddress = (int)ReportTypeEnum.AddressGeneral
+        GenericReturnAddress = (int)ReportTypeEnum.PostCard
     }
 }

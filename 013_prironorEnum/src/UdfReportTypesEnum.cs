@@ -6,7 +6,7 @@ namespace prironor.Enum
     /// </summary>
     public enum UdfReportTypesEnum
     {
-        List = (int)ReportTypeEnum.List,
+        List = (int)ReportTypeEnum.Report,
         Card = (int)ReportTypeEnum.BusinessCard,
         Badge = (int)ReportTypeEnum.PhotoCard,
         Mail = (int)ReportTypeEnum.Label,

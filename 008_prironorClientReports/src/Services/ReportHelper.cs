@@ -152,14 +152,14 @@ namespace prironor.Client.Reports.Services
         {
             switch(reportTypeId)
             {
-                case (int)ReportTypeEnum.List:
+                case (int)ReportTypeEnum.Report:
                     return false;
-                case (int) ReportTypeEnum.FormattedLabel:
-                case (int) ReportTypeEnum.DynamicMergeLabel:
-                case (int) ReportTypeEnum.Envelope:
-                case (int) ReportTypeEnum.MailingLabel:
-                case (int) ReportTypeEnum.AddressGeneral:
-                case (int) ReportTypeEnum.IdCard:
+                case (int) ReportTypeEnum.Label:
+                case (int) ReportTypeEnum.LogoCard:
+                case (int) ReportTypeEnum.BusinessCard:
+                case (int) ReportTypeEnum.PhotoCard:
+                case (int) ReportTypeEnum.PostCard:
+                case (int) ReportTypeEnum.Roster:
                     return true;
             }
             // Any report type id that is not listed throws, in the same way as
@@ -171,14 +171,14 @@ namespace prironor.Client.Reports.Services
         {
             switch (reportTypeId)
             {
-                case (int)ReportTypeEnum.FormattedLabel:
-                case (int)ReportTypeEnum.DynamicMergeLabel:
-                case (int)ReportTypeEnum.Envelope:
-                case (int)ReportTypeEnum.MailingLabel:
-                case (int)ReportTypeEnum.AddressGeneral:
+                case (int)ReportTypeEnum.Label:
+                case (int)ReportTypeEnum.LogoCard:
+                case (int)ReportTypeEnum.BusinessCard:
+                case (int)ReportTypeEnum.PhotoCard:
+                case (int)ReportTypeEnum.PostCard:
                     return true;
-                case (int)ReportTypeEnum.IdCard:
-                case (int)ReportTypeEnum.List:
+                case (int)ReportTypeEnum.Roster:
+                case (int)ReportTypeEnum.Report:
                     return false;
             }
             throw new UserReportException("Unkown report type, cannot determine label type.");
@@ -251,9 +251,9 @@ namespace prironor.Client.Reports.Services
             {
                 maxLines = formatData.MaxLabelLines; // labels reports
             }
-            else if (reportTypeId == (int)ReportTypeEnum.IdCard)
+            else if (reportTypeId == (int)ReportTypeEnum.Roster)
             {
-                maxLines = 10; // ID cards
+                maxLines = 10; // rosters
             }
 
             return maxLines;
@@ -263,11 +263,11 @@ namespace prironor.Client.Reports.Services
         {
             switch (reportData.ReportTypeId)
             {
-                case (int)ReportTypeEnum.FormattedLabel:
-                case (int)ReportTypeEnum.DynamicMergeLabel:
-                case (int)ReportTypeEnum.Envelope:
-                case (int)ReportTypeEnum.MailingLabel:
-                case (int)ReportTypeEnum.AddressGeneral:
+                case (int)ReportTypeEnum.Label:
+                case (int)ReportTypeEnum.LogoCard:
+                case (int)ReportTypeEnum.BusinessCard:
+                case (int)ReportTypeEnum.PhotoCard:
+                case (int)ReportTypeEnum.PostCard:
                     // Label types cannot compute a width without format data, so a missing format
                     // throws here.
                     if(formatData == null)
@@ -275,9 +275,9 @@ namespace prironor.Client.Reports.Services
                         throw new UserReportException("Required format data not found for Design Width calculation.");
                     }
                     return GetLabelDesignWidth(reportData, formatData);
-                case (int)ReportTypeEnum.IdCard:
+                case (int)ReportTypeEnum.Roster:
                     return GetRosterDesignWidth(reportData);
-                case (int)ReportTypeEnum.List:
+                case (int)ReportTypeEnum.Report:
                     return GetStandardDesignWidth(reportData);
             }
             throw new UserReportException("Unsupported report type for Design Width calculation.");
@@ -289,19 +289,19 @@ namespace prironor.Client.Reports.Services
         }
 
         /// <summary>
-        /// ID cards, lists and unknown types return -1.
+        /// Rosters, reports and unknown types return -1.
         /// </summary>
         public static int GetLabelTypeForReportType(int reportTypeId)
         {
             switch (reportTypeId)
             {
-                case (int)ReportTypeEnum.AddressGeneral:
+                case (int)ReportTypeEnum.PostCard:
                     return (int)LabelTypeEnum.AddressGeneral;
-                case (int)ReportTypeEnum.Envelope:
-                case (int)ReportTypeEnum.MailingLabel:
-                case (int)ReportTypeEnum.DynamicMergeLabel:
+                case (int)ReportTypeEnum.BusinessCard:
+                case (int)ReportTypeEnum.PhotoCard:
+                case (int)ReportTypeEnum.LogoCard:
                     return (int)LabelTypeEnum.MailingLabel;
-                case (int)ReportTypeEnum.FormattedLabel:
+                case (int)ReportTypeEnum.Label:
                     return (int)LabelTypeEnum.FormattedLabel;
             }
             return -1;
@@ -314,25 +314,25 @@ namespace prironor.Client.Reports.Services
             double labelWidth;
             switch (reportData.ReportTypeId)
             {
-                case (int)ReportTypeEnum.FormattedLabel:
+                case (int)ReportTypeEnum.Label:
                     labelWidth = formatData.DetailWidth;
                     break;
-                case (int)ReportTypeEnum.Envelope:
-                    // The fixed allowances are inches: 0.1 for envelopes, 1.5 for mailing labels
-                    // and 1.7 for merge labels. They are converted to mm when the format is not
+                case (int)ReportTypeEnum.BusinessCard:
+                    // The fixed allowances are inches: 0.1 for business cards, 1.5 for photo cards
+                    // and 1.7 for logo cards. They are converted to mm when the format is not
                     // "in", e.g. 1.5 in becomes 38.1 mm.
-                    var envAdjustmentW = GetFormatAdjustment(0.1, formatData.FormatUnits);
-                    labelWidth = formatData.DetailWidth - envAdjustmentW;
+                    var businessCardAdjustmentW = GetFormatAdjustment(0.1, formatData.FormatUnits);
+                    labelWidth = formatData.DetailWidth - businessCardAdjustmentW;
                     break;
-                case (int)ReportTypeEnum.MailingLabel:
-                    var labelAdjustmentW = GetFormatAdjustment(1.5, formatData.FormatUnits);
-                    labelWidth = formatData.DetailWidth - labelAdjustmentW;
+                case (int)ReportTypeEnum.PhotoCard:
+                    var photoCardAdjustmentW = GetFormatAdjustment(1.5, formatData.FormatUnits);
+                    labelWidth = formatData.DetailWidth - photoCardAdjustmentW;
                     break;
-                case (int)ReportTypeEnum.DynamicMergeLabel:
-                    var mergeAdjustmentW = GetFormatAdjustment(1.7, formatData.FormatUnits);
-                    labelWidth = formatData.DetailWidth - mergeAdjustmentW;
+                case (int)ReportTypeEnum.LogoCard:
+                    var logoCardAdjustmentW = GetFormatAdjustment(1.7, formatData.FormatUnits);
+                    labelWidth = formatData.DetailWidth - logoCardAdjustmentW;
                     break;
-                case (int)ReportTypeEnum.AddressGeneral:
+                case (int)ReportTypeEnum.PostCard:
                     // Address blocks use half of the detail width.
                     labelWidth = formatData.DetailWidth / 2.0;
                     break;
