@@ -31,14 +31,14 @@ namespace prironor.DataAccessCustom.Services
             _returnCollection = new BindingList<SecurityGroupFilterDto>();
             // The fixed filters are added unconditionally and in this order, ahead of any area
             // filters.
-            AddToCollection(SecurityGroupFilter.Filter.AreasOnMenu);
-            AddToCollection(SecurityGroupFilter.Filter.FullAccessToAllModules);
-            AddToCollection(SecurityGroupFilter.Filter.ProgramsServicesData);
-            AddToCollection(SecurityGroupFilter.Filter.RemoteDataAccess);
-            AddToCollection(SecurityGroupFilter.Filter.ShowBackendAuditListing);
-            AddToCollection(SecurityGroupFilter.Filter.ShowInNotesList_WorkingOnIt);
-            AddToCollection(SecurityGroupFilter.Filter.ShowSocialMediaNotesInPreviousNotes);
-            AddToCollection(SecurityGroupFilter.Filter.SystemAdministratorPrivileges);
+            AddToCollection(SecurityGroupFilter.Filter.All);
+            AddToCollection(SecurityGroupFilter.Filter.AddActions);
+            AddToCollection(SecurityGroupFilter.Filter.EditActions);
+            AddToCollection(SecurityGroupFilter.Filter.DeleteActions);
+            AddToCollection(SecurityGroupFilter.Filter.Allowed);
+            AddToCollection(SecurityGroupFilter.Filter.Disallowed);
+            AddToCollection(SecurityGroupFilter.Filter.TabsWindows);
+            AddToCollection(SecurityGroupFilter.Filter.MiscActions);
 
             // The area list comes from the shared data service resolved through MEF; it is loaded
             // once per call before any area check.
@@ -47,17 +47,17 @@ namespace prironor.DataAccessCustom.Services
 
             // Each area's enum value is compared numerically with SecurityGroupAreaId, so the enum
             // numbers must match the stored area ids.
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.MemberAccess);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.MemberPosting);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.MemberRecords);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.MemberReports);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleCardFiling);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleEmail);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleLibrary);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleNotes);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleSms);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleTasks);
-            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.ModuleTelemarketing);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Members);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Groups);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Activities);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Reports);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Database);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Miscellaneous);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Address);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Financial);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Security);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Preferences);
+            AddAreaToCollectionIfActive(SecurityGroupFilter.Filter.Lists);
 
             return _returnCollection;
         }
