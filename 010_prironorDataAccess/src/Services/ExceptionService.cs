@@ -57,7 +57,7 @@ namespace prironor.DataAccess.Services {
             else if (errorLevel == ErrorLevel.Database) errorLevel = ErrorLevel.Exception;
 
             switch (errorLevel) {
-                case ErrorLevel.Info:
+                case ErrorLevel.ExitApp:
                     if (!string.IsNullOrEmpty(ex.Message))
                         Messenger.Default.Send(new NotificationOkMessage(messageText));
                     break;
