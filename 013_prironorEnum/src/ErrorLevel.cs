@@ -18,7 +18,6 @@ namespace prironor.Enum
         Ok = None,
         Exception = AppError,
         Database = DbError,
-        Info = ExitApp,
         Warn = Warning,
         DbFailure = DbError,
         UserCancel = Cancel,

@@ -62,28 +62,6 @@ namespace prironor.Enum
             IsPreferencesArea = Preferences,
             IsListsArea = Lists,
             Clear = All,
-
-            // The names the filter list (SecurityGroupFilterDataAccessService) builds from: the
-            // action filters, then the areas in the order of their ids (lst_security_group_areas).
-            AreasOnMenu = All,
-            FullAccessToAllModules = AddActions,
-            ProgramsServicesData = EditActions,
-            RemoteDataAccess = DeleteActions,
-            ShowBackendAuditListing = Allowed,
-            ShowInNotesList_WorkingOnIt = Disallowed,
-            ShowSocialMediaNotesInPreviousNotes = TabsWindows,
-            SystemAdministratorPrivileges = MiscActions,
-            MemberAccess = Members,
-            MemberPosting = Groups,
-            MemberRecords = Activities,
-            MemberReports = Reports,
-            ModuleCardFiling = Database,
-            ModuleEmail = Miscellaneous,
-            ModuleLibrary = Address,
-            ModuleNotes = Financial,
-            ModuleSms = Security,
-            ModuleTasks = Preferences,
-            ModuleTelemarketing = Lists,
         }
 
         #region Return text mapping
