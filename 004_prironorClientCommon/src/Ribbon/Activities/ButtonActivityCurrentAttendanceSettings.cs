@@ -20,7 +20,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         WorkspaceType = WorkspaceTypeEnum.Activity,
         MenuText = MenuTextEnum.ActivityCurrentAttendance, 
         SecurityKeyword = SecurityKey.WIN_ACT_ATTEND,
-        DisplayWhen = MenuDisplayEnum.Cond02_WhenNoDialogOpen,
+        DisplayWhen = MenuDisplayEnum.Always,
         MsgToken = MessageToken.MainToken,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenCurrentAttendanceMessage(), MsgToken)

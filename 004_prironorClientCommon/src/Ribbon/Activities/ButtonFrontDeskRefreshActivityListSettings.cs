@@ -25,7 +25,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         WorkspaceType = WorkspaceTypeEnum.FrontDesk,
         MenuText = MenuTextEnum.FrontDeskRefreshActivityList, 
         SecurityKeyword = SecurityKey.None,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new FrontDeskRefreshActivityListMessage())
       };

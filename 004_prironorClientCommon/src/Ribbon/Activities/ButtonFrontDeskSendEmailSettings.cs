@@ -26,7 +26,7 @@ namespace prironor.Client.Common.Ribbon.Activities
         MsgToken = MessageToken.FrontDeskWorkspace,
         MenuText = MenuTextEnum.EmailSend, 
         SecurityKeyword = SecurityKey.DO_SEND_EMAIL,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionEmailSendMessage(), MsgToken)
       };

@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         MsgToken = MessageToken.DocumentWorkspace,
         MenuText = MenuTextEnum.AddDocument, 
         SecurityKeyword = SecurityKey.None,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionAddDocumentMessage())
       };

@@ -26,7 +26,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         MenuText = MenuTextEnum.DeleteDocument,
         SecurityKeyword = SecurityKey.None,
         MsgToken = MessageToken.DocumentWorkspace,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionDeleteDocumentMessage())
       };

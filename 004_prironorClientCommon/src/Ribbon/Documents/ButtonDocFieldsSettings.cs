@@ -30,7 +30,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         MenuText = MenuTextEnum.ShowDocumentFields,
         SecurityKeyword = SecurityKey.None,
         MsgToken = MessageToken.DocumentWorkspace,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionInsertFieldMessage(), MsgToken)
       };

@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         WorkspaceType = WorkspaceTypeEnum.FdOccurrenceDetailForm,
         MenuText = MenuTextEnum.OpenDocument, 
         SecurityKeyword = SecurityKey.WIN_DOC_RPT,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenDocumentMessage(false))
       };

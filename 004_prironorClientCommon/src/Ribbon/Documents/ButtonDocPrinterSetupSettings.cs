@@ -23,7 +23,7 @@ namespace prironor.Client.Common.Ribbon.Documents
         WorkspaceType = WorkspaceTypeEnum.FdOccurrenceDetailForm,
         MenuText = MenuTextEnum.PrinterSetup, 
         SecurityKeyword = SecurityKey.None,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionPrinterSetupMessage())
       };

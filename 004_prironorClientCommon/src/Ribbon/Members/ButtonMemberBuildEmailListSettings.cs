@@ -25,7 +25,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuBuildEmailList32,
                 SmallImage = Images.MenuBuildEmailList20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberBuildEmailListVisible,
 
                 ClickAction = ()
@@ -54,7 +54,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuRandomMembers32,
                 SmallImage = Images.MenuRandomMembers20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = ()
@@ -108,7 +108,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuChangeData32,
                 SmallImage = Images.MenuChangeData20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberChangeDataVisible,
 
                 ClickAction = ()
@@ -134,7 +134,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuOpenWebsite32,
                 SmallImage = Images.MenuOpenWebsite20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = false,
                 SecurityKeyword = SecurityKey.NONE,
 
@@ -162,7 +162,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuShowPhoto32,
                 SmallImage = Images.MenuShowPhoto20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = false,
                 SecurityKeyword = SecurityKey.NONE,
                 
@@ -190,7 +190,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuToggleFlag32,
                 SmallImage = Images.MenuToggleFlag20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberToggleFlagVisible,
                 AndSecurityKeyword = SecurityKey.MemberChangeDataVisible,
 
@@ -229,8 +229,7 @@ namespace prironor.Client.Common.Ribbon.Members
     }
 
     /// <summary>
-    /// Bulk deletion of postings. IsProfessionalOnly narrows the DisplayWhen setting of
-    /// StandardOrProfessional.
+    /// Bulk deletion of postings. IsProfessionalOnly narrows the DisplayWhen setting of Always.
     /// </summary>
     public class ButtonMemberDeletePostingsSettings : MtRibbonMenuSettingsBase
     {
@@ -244,7 +243,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuDeleteBulkPostings32,
                 SmallImage = Images.MenuDeleteBulkPostings20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberDeleteBulkPostingsVisible,
                 IsProfessionalOnly = true,
 
@@ -272,7 +271,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuAddBulkPostings32,
                 SmallImage = Images.MenuAddBulkPostings20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberAddBulkPostingsVisible,
                 IsProfessionalOnly = true,
 
@@ -299,7 +298,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MenuText = MenuTextEnum.AssignGroup,
                 ItemImage = Images.MenuAssignGroup32,
                 SmallImage = Images.MenuAssignGroup20,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 MsgToken = MessageToken.SelectedRibbonMenu,
                 SecurityKeyword = SecurityKey.MemberAssignGroupVisible,
 
@@ -325,7 +324,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MenuText = MenuTextEnum.AssignActivity,
                 ItemImage = Images.MenuAssignActivity32,
                 SmallImage = Images.MenuAssignActivity20,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 MsgToken = MessageToken.SelectedRibbonMenu,
                 SecurityKeyword = SecurityKey.MemberAssignActivityVisible,
 
@@ -352,7 +351,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MenuText = MenuTextEnum.EmailRemoveAddress,
                 ItemImage = Images.MenuDeleteEmailAddress20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberEmailRemoveAddressVisible,
 
                 ClickAction = ()
@@ -378,7 +377,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 MenuText = MenuTextEnum.EmailBuildList,
                 ItemImage = Images.MenuBuildEmailList20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.ProfessionalOnly,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.MemberBuildEmailListVisible,
 
                 ClickAction = ()
@@ -414,7 +413,7 @@ namespace prironor.Client.Common.Ribbon.Members
     }
 
     /// <summary>
-    /// Chooses previews. Professional only, within a DisplayWhen setting of StandardOrProfessional.
+    /// Chooses previews. Professional only, within a DisplayWhen setting of Always.
     /// </summary>
     public class ButtonMemberPreviewsSettings : MtRibbonMenuSettingsBase
     {
@@ -427,7 +426,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuPreviews32,
                 SmallImage = Images.MenuPreviews20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = true,
                 SecurityKeyword = SecurityKey.MemberPreviewsVisible,
 
@@ -454,7 +453,7 @@ namespace prironor.Client.Common.Ribbon.Members
                 ItemImage = Images.MenuEmailSend32,
                 SmallImage = Images.MenuEmailSend20,
                 MsgToken = MessageToken.SelectedRibbonMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = true,
                 SecurityKeyword = SecurityKey.MemberSendEmailVisible,
 

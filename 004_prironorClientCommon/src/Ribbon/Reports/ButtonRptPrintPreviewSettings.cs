@@ -26,7 +26,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuPrintPreview32,
                 SmallImage = Images.MenuPrintPreview20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = HandleToggleClick

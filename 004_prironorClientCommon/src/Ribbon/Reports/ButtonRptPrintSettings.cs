@@ -25,7 +25,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuPrint32,
                 SmallImage = Images.MenuPrint20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = ()

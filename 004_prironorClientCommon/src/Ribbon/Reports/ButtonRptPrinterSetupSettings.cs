@@ -23,7 +23,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 MenuText = MenuTextEnum.PrinterSetup,
                 ItemImage = Images.MenuPrintSetup32,
                 SmallImage = Images.MenuPrintSetup20,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 SecurityKeyword = SecurityKey.CanPrintThroughRibbonButtons,
 
                 ClickAction = ()

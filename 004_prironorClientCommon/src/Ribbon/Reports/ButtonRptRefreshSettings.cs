@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 MenuText = MenuTextEnum.RefreshReport,
                 ItemImage = Images.MenuRefreshList32,
                 SmallImage = Images.MenuRefreshList20,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionRefreshReportMessage())

@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuSearchInReport32,
                 SmallImage = Images.MenuSearchInReport20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionSearchInReportMessage())

@@ -24,7 +24,7 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuUdfReports32,
                 SmallImage = Images.MenuUdfReports20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
+                DisplayWhen = MenuDisplayEnum.Always,
                 IsProfessionalOnly = true,
                 SecurityKeyword = SecurityKey.UdfReportsView,
 
