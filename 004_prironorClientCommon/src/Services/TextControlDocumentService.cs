@@ -229,15 +229,15 @@ namespace prironor.Client.Common.Services
     #region Private Methods
 
     /// <summary>
-    /// Loops while each batch reports the action it started with: ShowInViewer when previewing,
-    /// SaveFile otherwise. Any other action, such as SaveFile chosen from the viewer, ends the loop
+    /// Loops while each batch reports the action it started with: Send when previewing, SendAll
+    /// otherwise. Any other action, such as SendAll chosen from the viewer, ends the loop
     /// and is passed back to the caller.
     /// </summary>
     private async Task<ErrorOrOk> ProcessBatchesAsync(DataTable mainData, bool isPreviewActive, int batchCount)
     {
       var expectedResult = isPreviewActive
-        ? TextControlOutputAction.ShowInViewer
-        : TextControlOutputAction.SaveFile;
+        ? TextControlOutputAction.Send
+        : TextControlOutputAction.SendAll;
 
       var nextAction = expectedResult;
 
@@ -303,8 +303,8 @@ namespace prironor.Client.Common.Services
       }
 
       var nextAction = isPreviewActive
-        ? TextControlOutputAction.ShowInViewer
-        : TextControlOutputAction.SaveFile;
+        ? TextControlOutputAction.Send
+        : TextControlOutputAction.SendAll;
 
       var rowCount = await ServicePkg.TextControlObj.MergeEmbeddedFieldDataAsync(dataTable);
 
@@ -317,9 +317,9 @@ namespace prironor.Client.Common.Services
       {
         foreach (var tempDataRow in ServicePkg.TextControlObj.GetDocumentList())
         {
-          // Once the viewer returns an action other than ShowInViewer, the rest of this batch
+          // Once the viewer returns an action other than Send, the rest of this batch
           // skips the viewer and is handled under that action.
-          if (isPreviewActive && nextAction == TextControlOutputAction.ShowInViewer)
+          if (isPreviewActive && nextAction == TextControlOutputAction.Send)
           {
             nextAction = ServicePkg
               .TextControlObj
@@ -328,8 +328,8 @@ namespace prironor.Client.Common.Services
 
           switch (nextAction)
           {
-            case TextControlOutputAction.ShowInViewer:
-            case TextControlOutputAction.SaveFile:
+            case TextControlOutputAction.Send:
+            case TextControlOutputAction.SendAll:
               // Force progress bar to display after at least one successful Preview is ready
               _progressBarVisible = true;
 
