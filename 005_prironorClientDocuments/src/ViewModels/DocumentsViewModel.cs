@@ -469,8 +469,8 @@ namespace prironor.Client.Documents.ViewModels
         private void SetListSelections()
         {
             // document type list
-            var docType = ActiveDocument?.DocumentType ?? DocumentTypeEnum.Word;
-            // With no document open, the Word type is used as the default selection.
+            var docType = ActiveDocument?.DocumentType ?? DocumentTypeEnum.Member;
+            // With no document open, the Member type is used as the default selection.
             SelectedDocumentType = DropDownSvc.GetSystemListRecordOrDefault((int)docType, DocumentTypeList);
         }
 
@@ -501,11 +501,11 @@ namespace prironor.Client.Documents.ViewModels
             // change workspace type to match new list selection
             switch (SelectedDocumentType.DataValueProperty)
             {
-                case (int)DocumentTypeEnum.Word:
+                case (int)DocumentTypeEnum.Member:
                     ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.MemberDocuments;
                     break;
 
-                case (int)DocumentTypeEnum.HTML:
+                case (int)DocumentTypeEnum.Group:
                     ActiveDocument.WorkspaceTypeId = (int)WorkspaceTypeEnum.GroupDocuments;
                     break;
             }

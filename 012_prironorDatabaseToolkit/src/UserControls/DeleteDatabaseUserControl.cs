@@ -17,7 +17,7 @@ namespace prironor.DatabaseToolkit.UserControls
     [Export]
     public partial class DeleteDatabaseUserControl : ToolkitUserControlBase
     {
-        public DeleteDatabaseUserControl() : base(ToolkitToolType.Database)
+        public DeleteDatabaseUserControl() : base(ToolkitToolType.DeleteDatabase)
         {
             InitializeComponent();
 

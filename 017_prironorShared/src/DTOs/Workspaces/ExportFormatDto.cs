@@ -28,8 +28,8 @@ namespace prironor.Shared.DTOs.Workspaces
                     case (int)GridExportFormat.PDF:
                         return GridExportFormat.PDF;
 
-                    case (int)GridExportFormat.ExcelML:
-                        return GridExportFormat.ExcelML;
+                    case (int)GridExportFormat.XLSX:
+                        return GridExportFormat.XLSX;
 
                     case (int)GridExportFormat.CSV:
                         return GridExportFormat.CSV;

@@ -13,12 +13,12 @@ namespace prironor.Shared.Interfaces.Services
         /// <summary>
         /// Add a new Id item to the record list. To be displayed when the drop down value property is not set.
         /// </summary>
-        T AddListItem<T>(BindingList<T> recordList, string displayValue, int dataValue, bool setAsQueryDefault = false, DropdownListPosition position = DropdownListPosition.Paramount ) where T : IComboBoxIntDto, new();
+        T AddListItem<T>(BindingList<T> recordList, string displayValue, int dataValue, bool setAsQueryDefault = false, DropdownListPosition position = DropdownListPosition.First ) where T : IComboBoxIntDto, new();
 
         /// <summary>
         /// Add a new String item to the record list. To be displayed when the drop down value property is not set.
         /// </summary>
-        T AddListItem<T>(BindingList<T> recordList, string displayValue, string dataValue, bool setAsQueryDefault = false, DropdownListPosition position = DropdownListPosition.Paramount) where T : IComboBoxStringDto, new();
+        T AddListItem<T>(BindingList<T> recordList, string displayValue, string dataValue, bool setAsQueryDefault = false, DropdownListPosition position = DropdownListPosition.First) where T : IComboBoxStringDto, new();
 
         /// <summary>
         /// Add a blank Id item (Id 0) at the top of the record list and make it the list default.
