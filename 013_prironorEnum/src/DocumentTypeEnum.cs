@@ -8,8 +8,6 @@ namespace prironor.Enum
         Member = 0,
         Group = 1,
 
-        Word = Member,
-        HTML = Group,
         StandardMergeDocuments = Member,
         ListMergeDocuments = Group,
     }

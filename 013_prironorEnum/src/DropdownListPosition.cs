@@ -12,6 +12,5 @@ namespace prironor.Enum
         Top = First,
         AsFirst = First,
         End = Last,
-        Paramount = First,
     }
 }

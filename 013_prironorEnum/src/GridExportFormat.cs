@@ -11,7 +11,6 @@ namespace prironor.Enum
         CSV = 3,
 
         // Other names the callers use for the members above.
-        ExcelML = XLSX,
         Pdf = PDF,
         Excel = XLSX,
         Text = TXT,

@@ -21,16 +21,5 @@ namespace prironor.Enum
         AllSelected = WhenAtLeastOneRowSelected,
         OneSelected = WhenExactlyOneRowSelected,
         None = WhenNoRowsSelected,
-
-        // The edition a ribbon item belongs to (IsProfessionalOnly hides it in the other one); it
-        // needs no row selection.
-        StandardOrProfessional = Always,
-        ProfessionalOnly = Always,
-        StandardOnly = Always,
-
-        // Conditions on the screen rather than on its rows: a ribbon item can only be clicked
-        // while no dialog is open.
-        Cond01_WhenRecordIsCurrent = Always,
-        Cond02_WhenNoDialogOpen = Always,
     }
 }

@@ -26,8 +26,5 @@ namespace prironor.Enum
 		ProcessComplete = Completed,
 		SendCurrent = Send,
 		Cancelled = Cancel,
-
-		ShowInViewer = Send,
-		SaveFile = SendAll,
 	}
 }

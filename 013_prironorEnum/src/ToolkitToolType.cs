@@ -24,7 +24,6 @@ namespace prironor.Enum
 		CreateDbFromScratch = CreateDatabase,
 		Restore = RestoreDatabase,
 		MaintainDatabaseProfile = MaintainProfiles,
-		Database = DeleteDatabase,
 		Maintenance = MaintainTables,
 	}
 }
