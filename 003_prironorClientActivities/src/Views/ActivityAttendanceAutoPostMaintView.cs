@@ -42,7 +42,7 @@ namespace prironor.Client.Activities.Views
                 return result;
             }
 
-            SetOkCancelMode(OkCancelMode.Ok);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucEditControl);
 
             Text = "Automatic Posting";

@@ -43,7 +43,7 @@ namespace prironor.Client.Activities.Views
             }
 
             SetPrimaryUserControl(ucSettings);
-            SetOkCancelMode(OkCancelMode.Ok);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             Text = "Quick Edit Attendees";
             // Logged under the Browse area, not Dialog, even though this is a dialog.

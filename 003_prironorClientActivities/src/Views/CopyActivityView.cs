@@ -52,7 +52,7 @@ namespace prironor.Client.Activities.Views
             if (result.IsError)
                 return result;
 
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucCopyActivity);
             Text = "Copy Activity";
             LogOpenCloseEvent(EventLogArea.Interface, Text);

@@ -40,8 +40,7 @@ namespace prironor.Client.Activities.Views
                 return result;
             }
 
-            // Reset and Cancel are combined as flags, so this view shows both and no Ok.
-            SetOkCancelMode(OkCancelMode.Reset | OkCancelMode.Cancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucMain);
 
             Text = "Check-In/Check-Out Details";

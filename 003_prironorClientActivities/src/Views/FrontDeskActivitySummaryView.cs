@@ -39,8 +39,7 @@ namespace prironor.Client.Activities.Views
                 return result;
             }
 
-            // Reset and Cancel flags only, with no Ok button.
-            SetOkCancelMode(OkCancelMode.Reset | OkCancelMode.Cancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucMain);
 
             Text = "Activity Summary";

@@ -41,7 +41,7 @@ namespace prironor.Client.Activities.Views
                 return result;
             }
 
-            SetOkCancelMode(OkCancelMode.Ok);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucMain);
 
             Text = "Attendance";

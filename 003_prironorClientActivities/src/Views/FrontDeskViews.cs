@@ -49,7 +49,7 @@ namespace prironor.Client.Activities.Views
             // Set the primary user control
             SetPrimaryUserControl(ucMain);
             // Set the OK/Cancel mode
-            SetOkCancelMode(OkCancelMode.OkOnly);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // Set the dialog text
             Text = "Not Found Log";
 
@@ -161,7 +161,7 @@ namespace prironor.Client.Activities.Views
             // Set the primary user control
             SetPrimaryUserControl(ucMain);
             // Set the OK/Cancel mode
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // Set the dialog text
             Text = "Options";
 

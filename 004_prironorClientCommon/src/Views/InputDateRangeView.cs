@@ -48,9 +48,8 @@ namespace prironor.Client.Common.Views
             if (initResult.IsError) { return initResult; }
 
             SetPrimaryUserControl(ucInput);
-            // Only Cancel is offered here; confirming is left to the user control through the
-            // button bar.
-            SetOkCancelMode(OkCancelMode.CancelOnly);
+            // Confirming is left to the user control through the button bar.
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // Opening and closing are logged only when the caller names a log area.
             if (_inputDto.LogArea != EventLogArea.None)
             {

@@ -49,7 +49,7 @@ namespace prironor.Client.Documents.Views
 			// The save button acts as the choose action.
 			MainButtonBar.SaveButton.Text = "Use";
 			SetPrimaryUserControl(ucMain);
-			SetOkCancelMode(OkCancelMode.SaveCancel);
+			SetOkCancelMode(OkCancelMode.PopupDialog);
 
 			// Set before logging so the entry carries this caption.
 			Text = "Choose Document";

@@ -42,7 +42,7 @@ namespace prironor.Client.Groups.Views {
                 return result;
             }
 
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             base.SetPrimaryUserControl(this.ucCopyGroup);
             // The title uses the copy settings' name, so the text logged on the next line names
             // the group being copied.

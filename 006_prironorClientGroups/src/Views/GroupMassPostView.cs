@@ -42,7 +42,7 @@ namespace prironor.Client.Groups.Views
 
             // Unlike the copy dialog, OK/Cancel mode is set before the user control initialises,
             // so it is already set even if that initialisation fails.
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             var result = this.ucMain.Initialize(massPostDto, this.MainButtonBar);
             if (result.IsError) {
                 return result;

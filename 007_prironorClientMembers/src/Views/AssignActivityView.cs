@@ -66,8 +66,7 @@ namespace prironor.Client.Members.Views
 				return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
 				}
 
-			// Unlike group assignment, this dialog shows both OK and Cancel.
-			SetOkCancelMode(OkCancelMode.Both);
+			SetOkCancelMode(OkCancelMode.PopupDialog);
 
             IResult result = ucMain.Initialize(viewData, MainButtonBar);
 			if(result.IsError)

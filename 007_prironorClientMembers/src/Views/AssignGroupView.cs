@@ -67,9 +67,8 @@ namespace prironor.Client.Members.Views
 				return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
 				}
 
-			// Only Cancel is offered by the base dialog; any confirming action is left to the user
-			// control, which gets the button bar.
-			SetOkCancelMode(OkCancelMode.CancelOnly);
+			// Any confirming action is left to the user control, which gets the button bar.
+			SetOkCancelMode(OkCancelMode.PopupDialog);
 
 			// The argument order here is data first, then button bar, unlike the mass change
 			// dialog.

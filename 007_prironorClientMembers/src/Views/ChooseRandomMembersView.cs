@@ -31,7 +31,7 @@ namespace prironor.Client.Members.Views
                 return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
             }
 
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // Buttons are configured before the user control initializes, so a failure here leaves
             // the dialog untitled and unlogged.
             var result = ucMain.Initialize(viewData);

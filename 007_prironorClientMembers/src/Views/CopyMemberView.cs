@@ -37,7 +37,7 @@ namespace prironor.Client.Members.Views
         return new AppErrorInvalidArg(this.GetType().Name, "Invalid parameter.");
       }
 
-      this.SetOkCancelMode(OkCancelMode.OkCancel);
+      this.SetOkCancelMode(OkCancelMode.PopupDialog);
 
       // Initialize Copy Member user control
       var rslt = this.ucCopyMember.Initialize(viewData, MainButtonBar);

@@ -75,7 +75,7 @@ namespace prironor.Client.Members.Views
 				return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
 				}
 
-			SetOkCancelMode(OkCancelMode.Both);
+			SetOkCancelMode(OkCancelMode.PopupDialog);
 
 			// The general page control receives the address and custom field controls along with
 			// the button bar, so it drives all three pages; the other two are not initialized

@@ -70,7 +70,7 @@ namespace prironor.Client.Reports.Views
             MainButtonBar.SaveButton.Text = "Run Now";
 
             SetPrimaryUserControl(ucMain);
-            SetOkCancelMode(OkCancelMode.SaveCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // The title requires ReportData to be set on the view data.
             this.Text = "Settings: " + _viewData.ReportData.ReportName;
 

@@ -42,7 +42,7 @@ namespace prironor.Client.Reports.Views
 
             // Mode is set before the user control initializes, unlike the report settings dialogs
             // which set it afterwards.
-            SetOkCancelMode(OkCancelMode.Save);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             var initResult = ucMain.Initialize(viewData, MainButtonBar);
             if (initResult.IsError)

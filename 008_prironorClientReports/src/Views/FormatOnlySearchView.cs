@@ -56,7 +56,7 @@ namespace prironor.Client.Reports.Views
 
             SetPrimaryUserControl(ucMain);
 
-            SetOkCancelMode(OkCancelMode.Save);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // The caption carries the report name, which also becomes the text of the logged
             // event.

@@ -70,7 +70,7 @@ namespace prironor.Client.Reports.Views
             };
 
             SetPrimaryUserControl(ucMain);
-            SetOkCancelMode(OkCancelMode.SaveCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             this.Text = "Choose Report";
 
             // Logged after Text is set, so the entry carries "Choose Report".

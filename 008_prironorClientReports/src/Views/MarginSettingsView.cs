@@ -44,7 +44,7 @@ namespace prironor.Client.Reports.Views
                 return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
             }
 
-            SetOkCancelMode(OkCancelMode.Save);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // The user control receives the button bar so it can drive the Save and Cancel buttons
             // itself.

@@ -58,7 +58,7 @@ namespace prironor.Client.Reports.Views
 
             SetPrimaryUserControl(ucMain);
 
-            SetOkCancelMode(OkCancelMode.Save);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // The report name caption is also the text written to the open/close log.
             Text = $"Settings: {_viewData.ReportData.ReportName}";

@@ -65,9 +65,8 @@ namespace prironor.Client.Reports.Views
             MainButtonBar.SaveButton.Text = "Use";
 
             SetPrimaryUserControl(ucMain);
-            // This view uses OkCancelNoEdits, where the settings and report-choice dialogs use
-            // SaveCancel.
-            SetOkCancelMode(OkCancelMode.OkCancelNoEdits);
+            // This view uses PopupDialog, as the settings and report-choice dialogs do.
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             // The title is fixed and carries no report name.
             this.Text = "Report Spy";
 

@@ -49,7 +49,7 @@ namespace prironor.Client.Reports.Views
 
             // Set after the primary user control is registered, matching the order used by the
             // report settings dialogs.
-            SetOkCancelMode(OkCancelMode.Save);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             Text = $"User Report Logo";
 

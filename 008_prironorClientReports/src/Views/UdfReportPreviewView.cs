@@ -46,7 +46,7 @@ namespace prironor.Client.Reports.Views
 
             SetPrimaryUserControl(ucMain);
 
-            SetOkCancelMode(OkCancelMode.CancelOnly);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // A fixed title is used here, unlike the list dialogs, which take theirs from the
             // parent control.

@@ -51,7 +51,7 @@ namespace prironor.DatabaseToolkit.Views
       if(result.IsError) { return result; }
  
       SetPrimaryUserControl( ucInput );
-      SetOkCancelMode( OkCancelMode.OkCancel );
+      SetOkCancelMode( OkCancelMode.PopupDialog );
       LogOpenCloseEvent( EventLogArea.Form,Text );
       return new Ok();
     }

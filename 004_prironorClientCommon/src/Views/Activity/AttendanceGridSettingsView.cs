@@ -49,7 +49,7 @@ namespace prironor.Client.Common.Views.Activity
             }
 
             this.SetPrimaryUserControl(ucSettings);
-            this.SetOkCancelMode(OkCancelMode.SaveCancel);
+            this.SetOkCancelMode(OkCancelMode.PopupDialog);
             // Set here rather than in the designer, and before logging, because the log entry uses
             // this caption.
             this.Text = "List Settings";

@@ -32,8 +32,8 @@ namespace prironor.Client.Common.Views.Email
 
             // The user control becomes the primary one only after it initialised without error.
             SetPrimaryUserControl( ucAddRecipient );
-            // Sets the dialog's OK/Cancel buttons to UpdateClose mode.
-            SetOkCancelMode( OkCancelMode.UpdateClose );
+            // Sets the dialog's OK/Cancel buttons to PopupDialog mode.
+            SetOkCancelMode( OkCancelMode.PopupDialog );
 
             // Log open event.
             LogOpenCloseEvent( prironor.Enum.EventLogArea.ServerProcess, Text );

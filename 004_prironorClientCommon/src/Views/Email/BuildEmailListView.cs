@@ -49,8 +49,8 @@ namespace prironor.Client.Common.Views.Email
                 return new AppErrorInvalidArg(GetType().Name, "Invalid parameter.");
             }
 
-            // The Cancel mode is set before the user control receives MainButtonBar.
-            SetOkCancelMode(OkCancelMode.Cancel);
+            // The PopupDialog mode is set before the user control receives MainButtonBar.
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             var result = ucBuildEmailList.Initialize(vdPms, MainButtonBar);
 

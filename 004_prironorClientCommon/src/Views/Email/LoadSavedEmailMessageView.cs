@@ -49,7 +49,7 @@ namespace prironor.Client.Common.Views.Email {
             }
 
             this.SetPrimaryUserControl(this.ucLoadMessage);
-            this.SetOkCancelMode(OkCancelMode.SaveEnabledIsOk);
+            this.SetOkCancelMode(OkCancelMode.PopupDialog);
             this.SetupButtons();
             this.LogOpenCloseEvent(EventLogArea.Navigation, this.Text);
 

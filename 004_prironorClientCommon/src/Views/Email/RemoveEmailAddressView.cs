@@ -37,8 +37,8 @@ namespace prironor.Client.Common.Views.Email
         /// <summary>Called by ViewBase during initialize process.</summary>
         protected override IResult InitializeForm(object sender, EventArgs eventArgs, ViewDataDto viewDataParm)
         {
-            // OkDoneStayCancel mode is set before the user control receives MainButtonBar.
-            SetOkCancelMode(OkCancelMode.OkDoneStayCancel);
+            // The PopupPersistDialog mode is set before the user control receives MainButtonBar.
+            SetOkCancelMode(OkCancelMode.PopupPersistDialog);
 
             var result = ucRemoveAddress.Initialize(MainButtonBar);
 

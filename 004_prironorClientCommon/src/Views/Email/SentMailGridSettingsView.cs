@@ -55,7 +55,7 @@ namespace prironor.Client.Common.Views.Email
 
             // Unlike BuildEmailListView, the button mode is set after the user control has been
             // initialized with the button bar.
-            SetOkCancelMode(OkCancelMode.Cancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // Set view text.
             Text = "Sent Mail List Settings";

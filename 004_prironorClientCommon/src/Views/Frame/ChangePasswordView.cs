@@ -83,7 +83,7 @@ namespace prironor.Client.Common.Views.Frame
             }
 
             //default mode:
-            SetOkCancelMode(OkCancelMode.CancelOnly);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // Text is assigned before logging because the log entry uses the title built above.
             Text = formTitle;

@@ -40,7 +40,7 @@ namespace prironor.Client.Common.Views.Frame
             if (result.IsError) return result;
 
             // default mode
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucLicenseInfo);
 
             // The title is set before logging because the log entry reuses Text.

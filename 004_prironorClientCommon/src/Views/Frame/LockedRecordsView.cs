@@ -41,7 +41,7 @@ namespace prironor.Client.Common.Views.Frame
             if (result.IsError) return result;
 
             // default mode
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucLockedRecords);
 
             // The title is set first because the log call below reads Text.

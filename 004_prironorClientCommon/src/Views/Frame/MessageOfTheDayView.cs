@@ -44,7 +44,7 @@ namespace prironor.Client.Common.Views.Frame
             Text = "Message of the Day";
 
             SetPrimaryUserControl(ucMessage);
-            SetOkCancelMode(OkCancelMode.OkOnly);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             LogOpenCloseEvent(EventLogArea.Frame, Text);
 
             return result;

@@ -46,7 +46,7 @@ namespace prironor.Client.Common.Views.Frame
             if (result.IsError) return result;
 
             // default mode
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucProgramInfo);
 
             pbLogo.Image = Images.MyrroLogo;

@@ -43,7 +43,7 @@ namespace prironor.Client.Common.Views.Frame
                 return result;
             }
 
-            SetOkCancelMode(OkCancelMode.OkOnly);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             SetPrimaryUserControl(ucMain);
 

@@ -41,7 +41,7 @@ namespace prironor.Client.Common.Views.Search
             }
 
             this.SetPrimaryUserControl(ucSaveQuery);
-            this.SetOkCancelMode(OkCancelMode.RequireViewPersist);
+            this.SetOkCancelMode(OkCancelMode.PopupPersistDialog);
             this.LogOpenCloseEvent(EventLogArea.Posting, this.Text);
             return new Ok(); 
         }

@@ -46,7 +46,7 @@ namespace prironor.Client.Common.Views.StoredComments
             // insert.
             MainButtonBar.SaveButton.Text = "Use";
             SetPrimaryUserControl(ucLoadStoredComment);
-            SetOkCancelMode(OkCancelMode.Primary);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             Text = "Choose Stored Comment";
             LogOpenCloseEvent(EventLogArea.Document, Text);
             return new Ok();

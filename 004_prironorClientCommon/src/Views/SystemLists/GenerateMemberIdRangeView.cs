@@ -42,7 +42,7 @@ namespace prironor.Client.Common.Views.SystemLists
             IResult result = ucRange.Initialize(MainButtonBar, viewData.Value);
             if (result.IsError) return result;
 
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucRange);
 
             // The title is set first because the log call below reads Text.

@@ -40,7 +40,7 @@ namespace prironor.Client.Common.Views.SystemLists
             IResult result = ucMerge.Initialize(viewData, MainButtonBar);
             if (result.IsError) return result;
 
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             SetPrimaryUserControl(ucMerge);
 
             // The title is set first because the log call below reads Text.

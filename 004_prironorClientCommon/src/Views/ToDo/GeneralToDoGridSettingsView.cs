@@ -49,8 +49,7 @@ namespace prironor.Client.Common.Views.ToDo
             //----------------------------------------------------------
             SetPrimaryUserControl(ucSettings);
 
-            // Only an OK button is shown, with no Cancel.
-            SetOkCancelMode(OkCancelMode.Ok);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
             Text = "ToDo List Settings";
 
             LogOpenCloseEvent(EventLogArea.mtToDo, Text);

@@ -74,9 +74,7 @@ namespace prironor.Client.Common.Views.Workspace
             // position related controls correctly.
             SetPrimaryUserControl(ucChoosePreview);
 
-            // This form use an Apply and OK buttons, so tell the base class to use
-            // that mode for popping up IM dialogs.
-            SetOkCancelMode(OkCancelMode.ApplyOk);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // Logging happens only once every earlier step has succeeded, so a dialog that failed
             // setup logs nothing.

@@ -51,7 +51,7 @@ namespace prironor.Client.Common.Views.Workspace {
 
             // Save keeps the choices and closes with OK, which starts the export; Cancel closes
             // without exporting.
-            SetOkCancelMode(OkCancelMode.OkCancel);
+            SetOkCancelMode(OkCancelMode.PopupDialog);
 
             // Setup this dialog's single UC
             var rslt = ucMain.Initialize(dtoErr, MainButtonBar);

@@ -54,8 +54,7 @@ namespace prironor.Client.Common.Views.Workspace {
                 return new AppErrorInvalidArg(Name, nameof(WorkspaceTypeEnum));
             }
 
-            // This dialog has an "Apply" style button bar, not the normal "OKCancel"
-            SetOkCancelMode(OkCancelMode.Apply);            
+            SetOkCancelMode(OkCancelMode.PopupDialog);            
 
             // Setup this dialog's single UC
             var rslt = ucMain.Initialize(dtoErr, MainButtonBar);
