@@ -66,24 +66,7 @@ namespace prironor.Shared.Base
             None,
 
             // Other names the callers use for the members above.
-            OkCancel = PopupDialog,
-            Save = PopupDialog,
-            CancelOnly = PopupDialog,
-            Ok = PopupDialog,
-            Cancel = PopupDialog,
-            SaveCancel = PopupDialog,
-            OkOnly = PopupDialog,
-            Reset = PopupDialog,
-            Apply = PopupDialog,
             Close = CloseOnly,
-            Both = PopupDialog,
-            OkCancelNoEdits = PopupDialog,
-            ApplyOk = PopupDialog,
-            Primary = PopupDialog,
-            RequireViewPersist = PopupPersistDialog,
-            OkDoneStayCancel = PopupPersistDialog,
-            SaveEnabledIsOk = PopupDialog,
-            UpdateClose = PopupDialog,
         }
         /// <summary>
         /// Each handler is detached before it is attached, so running this again never subscribes a
