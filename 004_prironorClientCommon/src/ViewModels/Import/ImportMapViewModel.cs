@@ -352,7 +352,7 @@ namespace prironor.Client.Common.ViewModels.Import
                 case ImportTypeEnum.MemberAdditionalAddress:
                     errorMsg = "The Member ID and Address Type must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.xlfk_Additional_ID) &&
-                               CheckColumnMapped(ColumnDetailEnum.ent_addr_Type_Code);
+                               CheckColumnMapped(ColumnDetailEnum.MemberAddressType);
                     break;
                 case ImportTypeEnum.MemberAssociatedMembers:
                     errorMsg = "The Member ID and Associated Member ID must be mapped in order to import this type of data.";
@@ -366,25 +366,25 @@ namespace prironor.Client.Common.ViewModels.Import
                 case ImportTypeEnum.MemberAssignedItems:
                     errorMsg = "The Member ID, Item, and Category must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.xlfk_Additional_ID) &&
-                               CheckColumnMapped(ColumnDetailEnum.ProdName) &&
-                               CheckColumnMapped(ColumnDetailEnum.ProdCode);
+                               CheckColumnMapped(ColumnDetailEnum.MemberAssignedItemId) &&
+                               CheckColumnMapped(ColumnDetailEnum.MemberAssignedCategoryId);
                     break;
                 case ImportTypeEnum.MemberDues:
                     errorMsg = "The Member ID and Posting Type must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.xlfk_Additional_ID) &&
-                               CheckColumnMapped(ColumnDetailEnum.trp_Posting_Type);
+                               CheckColumnMapped(ColumnDetailEnum.PostingTypeId);
                     break;
                 case ImportTypeEnum.MemberDonations:
                     errorMsg = "The Member ID and Posting Type must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.xlfk_Additional_ID) &&
-                               CheckColumnMapped(ColumnDetailEnum.trp_Posting_Type);
+                               CheckColumnMapped(ColumnDetailEnum.PostingTypeId);
                     break;
                 case ImportTypeEnum.GroupAssignedItems:
                     errorMsg =
                         "The Group Name, Item, and Category must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.ccd_Code) &&
-                               CheckColumnMapped(ColumnDetailEnum.GroupProdName) &&
-                               CheckColumnMapped(ColumnDetailEnum.GroupProdCode);
+                               CheckColumnMapped(ColumnDetailEnum.GroupAssignedItemId) &&
+                               CheckColumnMapped(ColumnDetailEnum.GroupAssignedCategoryId);
                     break;
                 case ImportTypeEnum.GroupAssociatedMembers:
                     errorMsg =
@@ -396,7 +396,7 @@ namespace prironor.Client.Common.ViewModels.Import
                     errorMsg =
                         "The Group Name and Posting Type must be mapped in order to import this type of data.";
                     mapValid = CheckColumnMapped(ColumnDetailEnum.ccd_Code) &&
-                               CheckColumnMapped(ColumnDetailEnum.trp_Posting_Type);
+                               CheckColumnMapped(ColumnDetailEnum.PostingTypeId);
                     break;
                 case ImportTypeEnum.ActivityAttendance:
                     errorMsg = "The Activity Name and Member ID fields must be mapped in order to import this type of data.";
