@@ -39,7 +39,6 @@ namespace prironor.Enum
         GroupIncludeInMailings = 72,
 
         // Other names the callers use for the members above.
-        trp_Posting_Type = PostingTypeId,
         MemberName = SplitFirstLastName,
         MemberNameLastFirst = SplitLastFirstName,
         FirstName = MemberFirstName,
@@ -49,11 +48,6 @@ namespace prironor.Enum
         GROUPNAME = GroupName,
         NoColumn = IgnoreField,
         ACTIVITYNAME = ActivityName,
-        ent_addr_Type_Code = MemberAddressType,
-        ProdName = MemberAssignedItemId,
-        ProdCode = MemberAssignedCategoryId,
-        GroupProdName = GroupAssignedItemId,
-        GroupProdCode = GroupAssignedCategoryId,
         Activity = ActivityName,
 
         xlfk_Additional_ID = 1031,
