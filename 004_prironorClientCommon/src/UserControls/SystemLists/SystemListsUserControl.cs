@@ -168,52 +168,52 @@ namespace prironor.Client.Common.UserControls.SystemLists {
             // a list added to SystemListEnum needs its own case here, or it falls to the default
             // error.
             switch (_activeListEnum) {
-                case SystemListEnum.aListActivityLocation:
+                case SystemListEnum.ActivityLocations:
                     result = ucParentChild.InitializeParentChild<ActivityLocationListDto, ActivityLocationParentUserControl,
                         ActivityLocationChildUserControl>();
                     break;
-                case SystemListEnum.aListActivityLocationType:
+                case SystemListEnum.ActivityLocationTypes:
                     result = ucParentChild.InitializeParentChild<LocationTypeListDto, LocationTypeParentUserControl,
                         LocationTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistActivityType:
+                case SystemListEnum.ActivityTypes:
                     result = ucParentChild.InitializeParentChild<ActivityTypeListDto, ActivityTypeParentUserControl,
                         ActivityTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistAddressFormats:
+                case SystemListEnum.AddressFormats:
                     result = ucParentChild.InitializeParentChild<AddressFormatDto, AddressFormatParentUserControl,
                         AddressFormatChildUserControl>();
                     break;
-                case SystemListEnum.alistAddressTypes:
+                case SystemListEnum.AddressTypes:
                     result = ucParentChild.InitializeParentChild<AddressTypeListDto, AddressTypeParentUserControl,
                         AddressTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistAssocationTypes:
+                case SystemListEnum.AssociationTypes:
                     result = ucParentChild.InitializeParentChild<AssociationTypeListDto, AssociationTypeParentUserControl,
                         AssociationTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistAttendanceRoles:
+                case SystemListEnum.AttendanceRoles:
                     result = ucParentChild.InitializeParentChild<AttendanceRoleListDto, AttendanceRoleParentUserControl,
                         AttendanceRoleChildUserControl>();
                     break;
-                case SystemListEnum.alistAttendanceStatuses:
+                case SystemListEnum.AttendanceStatuses:
                     result = ucParentChild.InitializeParentChild<AttendanceStatusListDto, AttendanceStatusParentUserControl,
                         AttendanceStatusChildUserControl>();
                     break;
-                case SystemListEnum.alistCategoryItems:
+                case SystemListEnum.Categories:
                     result = ucParentChild.InitializeParentChild<ItemCategoryListDto, ItemCategoryParentUserControl,
                         ItemCategoryChildUserControl>();
                     break;
-                case SystemListEnum.alistCities:
+                case SystemListEnum.Cities:
                     result = ucParentChild.InitializeParentChild<CityListDto, CityParentUserControl, CityChildUserControl>();
                     break;
-                case SystemListEnum.alistCounties:
+                case SystemListEnum.Counties:
                     result = ucParentChild.InitializeParentChild<CountyListDto, CountyParentUserControl, CountyChildUserControl>();
                     break;
-                case SystemListEnum.alistCountry:
+                case SystemListEnum.Countries:
                     result = ucParentChild.InitializeParentChild<CountryListDto, CountryParentUserControl, CountryChildUserControl>();
                     break;
-                case SystemListEnum.alistCustomFieldsCommunity:
+                case SystemListEnum.CustomFieldsGroups:
                     // The two custom field lists share one DTO and one pair of editors and differ
                     // only in the RecordUsageTypeEnum passed in; the argument getters must be set
                     // before InitializeParentChild.
@@ -224,7 +224,7 @@ namespace prironor.Client.Common.UserControls.SystemLists {
                     result = ucParentChild.InitializeParentChild<CustomFieldDefinitionDto,
                         CustomFieldDefinitionParentUserControl, CustomFieldDefinitionChildUserControl>();
                     break;
-                case SystemListEnum.alistCustomFieldsMember:
+                case SystemListEnum.CustomFieldsMembers:
                     ucParentChild.SetChildArgumentsGetter(() =>
                         new object[] {_buttonBar, RecordUsageTypeEnum.Members});
                     ucParentChild.SetParentArgumentsGetter(() =>
@@ -232,59 +232,59 @@ namespace prironor.Client.Common.UserControls.SystemLists {
                     result = ucParentChild.InitializeParentChild<CustomFieldDefinitionDto,
                         CustomFieldDefinitionParentUserControl, CustomFieldDefinitionChildUserControl>();
                     break;
-                case SystemListEnum.alistGender:
+                case SystemListEnum.Genders:
                     result = ucParentChild.InitializeParentChild<GenderListDto, GenderParentUserControl, GenderChildUserControl>();
                     break;
-                case SystemListEnum.alistGroupTypes:
+                case SystemListEnum.GroupTypes:
                     result = ucParentChild.InitializeParentChild<GroupTypeListDto, GroupTypeParentUserControl,
                         GroupTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistItems:
+                case SystemListEnum.Items:
                     result = ucParentChild.InitializeParentChild<ItemListDto, ItemParentUserControl, ItemChildUserControl>();
                     break;
-                case SystemListEnum.alistItemLabels:
+                case SystemListEnum.ItemsEntryLabels:
                     result = ucParentChild.InitializeParentChild<ItemLabelListDto, ItemLabelParentUserControl,
                         ItemLabelChildUserControl>();
                     break;
-                case SystemListEnum.alistOccupations:
+                case SystemListEnum.OccupationNames:
                     result = ucParentChild.InitializeParentChild<OccupationListDto, OccupationParentUserControl,
                         OccupationChildUserControl>();
                     break;
-                case SystemListEnum.alistPaymentMethodTypes:
+                case SystemListEnum.PaymentMethodTypes:
                     result = ucParentChild.InitializeParentChild<PaymentMethodTypeListDto, PaymentMethodTypeParentUserControl,
                         PaymentMethodTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistPhoneTypes:
+                case SystemListEnum.PhoneTypes:
                     result = ucParentChild.InitializeParentChild<PhoneTypeListDto, PhoneTypeParentUserControl,
                         PhoneTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistPostingType:
+                case SystemListEnum.PostingTypes:
                     result = ucParentChild.InitializeParentChild<PostingTypeListDto, PostingTypeParentUserControl,
                         PostingTypeChildUserControl>();
                     break;
-                case SystemListEnum.alistPreloadedMemberIds:
+                case SystemListEnum.PreloadedMemberIDs:
                     result = ucParentChild.InitializeParentChild<PreloadedMemberIdDto, MemberIdParentUserControl,
                         MemberIdChildUserControl>();
                     break;
-                case SystemListEnum.alistReferences:
+                case SystemListEnum.References:
                     result = ucParentChild.InitializeParentChild<ReferenceListDto, ReferenceParentUserControl, ReferenceChildUserControl>();
                     break;
-                case SystemListEnum.alistState:
+                case SystemListEnum.States:
                     result = ucParentChild.InitializeParentChild<StateListDto, StateParentUserControl, StateChildUserControl>();
                     break;
-                case SystemListEnum.alistStatus:
+                case SystemListEnum.StatusGeneral:
                     result = ucParentChild.InitializeParentChild<StatusCodeListDto, StatusParentUserControl,
                         StatusChildUserControl>();
                     break;
-                case SystemListEnum.alistStatusInterest:
+                case SystemListEnum.StatusInterest:
                     result = ucParentChild.InitializeParentChild<StatusInterestListDto, StatusInterestParentUserControl,
                         StatusInterestChildUserControl>();
                     break;
-                case SystemListEnum.alistStatusAutoPost:
+                case SystemListEnum.StatusAutoPost:
                     result = ucParentChild.InitializeParentChild<StatusAutoPostListDto, StatusAutoPostParentUserControl,
                         StatusAutoPostChildUserControl>();
                     break;
-                case SystemListEnum.alistStoredComments:
+                case SystemListEnum.StoredComments:
                     result = ucParentChild.InitializeParentChild<StoredCommentListDto, StoredCommentParentUserControl,
                         StoredCommentChildUserControl>();
                     break;

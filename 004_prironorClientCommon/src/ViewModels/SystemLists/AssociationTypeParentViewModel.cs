@@ -80,7 +80,7 @@ namespace prironor.Client.Common.ViewModels.SystemLists
         /// </summary>
         public override void MergeRecords()
         {
-            var result = _mergeSvc.MergeRecords(SelectedRecords, RecordList, SystemListEnum.EmploymentRole);
+            var result = _mergeSvc.MergeRecords(SelectedRecords, RecordList, SystemListEnum.AssociationTypes);
 
             if (result.IsCancel)
             {
