@@ -194,7 +194,9 @@ namespace prironor.Enum
 		PrivateFieldLabel07 = 1508,
 		PrivateFieldLabel08 = 1509,
 
-		// Other names the callers use for the members above.
+		// Other names the callers use for the members above. Some are no longer used and still
+		// stay: these names are printed (log lines, messages), and the name printed for a value
+		// with several names depends on all of them.
 		None = Undefined,
 		DefaultBrowser = MiscDefaultBrowser,
 		HelpFile = MiscHtmlHelpDir,
@@ -317,7 +319,7 @@ namespace prironor.Enum
 		PhotoLocation = 927,
 		DefaultDocumentLoadFolder = 1050,
 		ExtLicense = 306,
-		// The receipt book preferences under the names their editor's view model gives them.
+		// Other names of the receipt book preferences.
 		NextReceiptNumberForOperatingFees = ActivitiesCurrentBookNbr,
 		NextReceiptNumberForHealthInsuranceClaims = DonationsCurrentBookNbr,
 		NextReceiptNumberForAddressChargeCalcs = GroupsCurrentBookNbr,

@@ -37,7 +37,9 @@ namespace prironor.Enum
 
 		None = 999,
 
-		// Other names the callers use for the members above.
+		// Other names the callers use for the members above. Some are no longer used and still
+		// stay: these names are printed (log lines, messages), and the name printed for a value
+		// with several names depends on all of them.
 		Member = MembershipList,
 		Activity = ActivityList,
 		Groups = GroupList,
