@@ -13,6 +13,6 @@ namespace prironor.Enum
         PostCardUser = ReportTypeEnum.PostCard,
         LogoCardUser = ReportTypeEnum.LogoCard,
         FolderCustomUser = ReportTypeEnum.Report,
-        GenericReturnAddress = ReportTypeEnum.AddressGeneral
+        GenericReturnAddress = ReportTypeEnum.PostCard
     }
 }

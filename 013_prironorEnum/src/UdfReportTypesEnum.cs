@@ -6,7 +6,7 @@ namespace prironor.Enum
     /// </summary>
     public enum UdfReportTypesEnum
     {
-        List = ReportTypeEnum.List,
+        List = ReportTypeEnum.Report,
         Card = ReportTypeEnum.BusinessCard,
         Badge = ReportTypeEnum.PhotoCard,
         Mail = ReportTypeEnum.Label,

@@ -81,7 +81,7 @@ namespace prironor.Client.Activities.UserControls
                 AddSecurityKeyword = SecurityKey.ActivityAttendanceAdd,
                 EditSecurityKeyword = SecurityKey.ActivityAttendanceEdit,
                 DeleteSecurityKeyword = SecurityKey.ActivityAttendanceDelete,
-                ListSettingsSecurityKeyword = SecurityKey.AdminGridSettings
+                ListSettingsSecurityKeyword = SecurityKey.NONE
             };
             // Each button is shown only if it is allowed here and the user holds its security key.
             SetVisibleButtons(gridButtonSettings);
@@ -108,7 +108,7 @@ namespace prironor.Client.Activities.UserControls
         {
             // Both menu items and the opening handler are added only when this permission check
             // passes. Otherwise the grid gets no custom context menu.
-            if (!SecuritySvc.CheckAllowed(SecurityKey.AddressAdd, false))
+            if (!SecuritySvc.CheckAllowed(SecurityKey.WIN_MEM, false))
             {
                 return;
             }

@@ -22,20 +22,20 @@ namespace prironor.Client.Reports.UserControls
             InitializeComponent();
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this, 
-                WorkspaceTypeEnum.ReportListGroupedByCanteen, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.MemberReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                WorkspaceTypeEnum.ReportListGroupedByCanteenPublished, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.GroupReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                WorkspaceTypeEnum.ReportListGroupedByWindow, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.ActivityReports, ProcessWorkspaceListSearchRequestMessage);
 
             Messenger.Default.Register<WorkspaceListSearchRequestMessage>(this,
-                WorkspaceTypeEnum.ReportListGroupedByWindowPublished, ProcessWorkspaceListSearchRequestMessage);
+                WorkspaceTypeEnum.PostingReports, ProcessWorkspaceListSearchRequestMessage);
 
-            Messenger.Default.Register<ActionPrintPreviewMessage>(this, MessageToken.CommandsPreview, ProcessActionPrintPreviewMessage);
+            Messenger.Default.Register<ActionPrintPreviewMessage>(this, MessageToken.ReportViewerMenu, ProcessActionPrintPreviewMessage);
 
-            Messenger.Default.Register<ActionPrintRecordMessage>(this, MessageToken.CommandsPreview, ProcessActionPrintRecordMessage);
+            Messenger.Default.Register<ActionPrintRecordMessage>(this, MessageToken.ReportViewerMenu, ProcessActionPrintRecordMessage);
 
             Messenger.Default.Register<ActionSearchInReportMessage>(this, ProcessActionSearchInReportMessage);
             Messenger.Default.Register<ActionOpenReportMessage>(this, ProcessActionOpenReportMessage);
@@ -49,7 +49,7 @@ namespace prironor.Client.Reports.UserControls
             Messenger.Default.Register<ActionClearFlagMessage>(this, ProcessActionClearFlagMessage);
 
             Messenger.Default.Register<ActionOpenReportMarginSettingsMessage>(this, ProcessActionOpenReportMarginSettingsMessage);
-            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, MessageToken.CommandsPreview, ProcessActionShowDetailBordersMessage);
+            Messenger.Default.Register<ActionShowDetailBordersMessage>(this, MessageToken.ReportViewerMenu, ProcessActionShowDetailBordersMessage);
 
             Messenger.Default.Register<WorkspaceRibbonTabSelectedMessage>(this, WorkspaceTypeEnum.Reports, ProcessWorkspaceRibbonTabSelectedMessage);
 

@@ -19,9 +19,9 @@ namespace prironor.Client.Common.Ribbon.Activities
         SmallImage = Images.MenuCurrentAttendanceInfo20,
         WorkspaceType = WorkspaceTypeEnum.Activity,
         MenuText = MenuTextEnum.ActivityCurrentAttendance, 
-        SecurityKeyword = SecurityKey.LsFrOccurrenceEnterUpdate,
-        DisplayWhen = MenuDisplayEnum.Cond02_WhenNoDialogOpen,
-        MsgToken = MessageToken.ActivityWorkspace,
+        SecurityKeyword = SecurityKey.WIN_ACT_ATTEND,
+        DisplayWhen = MenuDisplayEnum.Always,
+        MsgToken = MessageToken.MainToken,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenCurrentAttendanceMessage(), MsgToken)
       };

@@ -25,8 +25,8 @@ namespace prironor.Client.Common.Ribbon.Activities
         WorkspaceType = WorkspaceTypeEnum.FrontDesk,
         MsgToken = MessageToken.FrontDeskWorkspace,
         MenuText = MenuTextEnum.EmailSend, 
-        SecurityKeyword = SecurityKey.LsFrEsHealthEvent,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        SecurityKeyword = SecurityKey.DO_SEND_EMAIL,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionEmailSendMessage(), MsgToken)
       };

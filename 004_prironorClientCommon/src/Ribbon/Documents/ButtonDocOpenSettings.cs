@@ -23,8 +23,8 @@ namespace prironor.Client.Common.Ribbon.Documents
         SmallImage = Images.MenuOpenDocument20,
         WorkspaceType = WorkspaceTypeEnum.FdOccurrenceDetailForm,
         MenuText = MenuTextEnum.OpenDocument, 
-        SecurityKeyword = SecurityKey.DmDocmntryAttchmnts,
-        DisplayWhen = MenuDisplayEnum.Cond01_WhenRecordIsCurrent,
+        SecurityKeyword = SecurityKey.WIN_DOC_RPT,
+        DisplayWhen = MenuDisplayEnum.Always,
         IsProfessionalOnly = true,
         ClickAction = () => Messenger.Default.Send(new ActionOpenDocumentMessage(false))
       };

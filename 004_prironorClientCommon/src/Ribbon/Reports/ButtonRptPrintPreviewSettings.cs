@@ -26,8 +26,8 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuPrintPreview32,
                 SmallImage = Images.MenuPrintPreview20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                DisplayWhen = MenuDisplayEnum.Always,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = HandleToggleClick
             };

@@ -25,8 +25,8 @@ namespace prironor.Client.Common.Ribbon.Reports
                 ItemImage = Images.MenuPrint32,
                 SmallImage = Images.MenuPrint20,
                 MsgToken = MessageToken.ReportViewerMenu,
-                DisplayWhen = MenuDisplayEnum.StandardOrProfessional,
-                SecurityKeyword = SecurityKey.EmptyKey,
+                DisplayWhen = MenuDisplayEnum.Always,
+                SecurityKeyword = SecurityKey.NONE,
 
                 ClickAction = ()
                     => Messenger.Default.Send(new ActionPrintRecordMessage(), MsgToken)
