@@ -69,8 +69,9 @@ namespace prironor.Client.Groups.UserControls
             // IsCurrentAddressOnly with the value inverted in both directions.
             var allAddressesBinding = new System.Windows.Forms.Binding(nameof(tgAllAddresses.Value),
                 SourceVm.CopySettings, nameof(SourceVm.CopySettings.IsCurrentAddressOnly), true, DataSourceUpdateMode.OnPropertyChanged);
-            allAddressesBinding.Format += (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
-            allAddressesBinding.Parse += (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
+            ConvertEventHandler invertValue = (s, e) => { if (e.Value is bool) e.Value = !(bool)e.Value; };
+            allAddressesBinding.Format += invertValue;
+            allAddressesBinding.Parse += invertValue;
             tgAllAddresses.DataBindings.Add(allAddressesBinding);
 
             BindingService.Set(tgCopyRelationships, nameof(tgCopyRelationships.Value), 

@@ -75,9 +75,6 @@ namespace prironor.Shared.UserControls
                 var server = MefService.GetExportedValue<IServerService>();
                 server.FlushIniSettings();
                 IsServerRunning = server.StartServer();                
-                // The IsServerRunning setter also notifies the derived ShowNoServerWarning; this
-                // line raises the notice again for the panel's Visible binding.
-                RaisePropertyChanged(nameof(ShowNoServerWarning));
 
                 lblNoServerStatus.Visible = false;
             }

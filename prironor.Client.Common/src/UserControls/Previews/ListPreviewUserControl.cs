@@ -137,7 +137,7 @@ namespace prironor.Client.Common.UserControls.Previews
                         if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
                             return;
                         PreviewLeftData = data;
-                        ucPreviewLeft?.SetDataSource(PreviewLeftData ?? _emptyData);
+                        ucPreviewLeft?.SetDataSource(data);
                     });
                 });
             }
@@ -157,7 +157,7 @@ namespace prironor.Client.Common.UserControls.Previews
                         if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
                             return;
                         PreviewCenterData = data;
-                        ucPreviewCenter.SetDataSource(PreviewCenterData ?? _emptyData);
+                        ucPreviewCenter.SetDataSource(data);
                     });
                 });
             }
@@ -177,7 +177,7 @@ namespace prironor.Client.Common.UserControls.Previews
                         if (!ReferenceEquals(_currentSelectedRecord, selectedRecord))
                             return;
                         PreviewRightData = data;
-                        ucPreviewRight.SetDataSource(PreviewRightData ?? _emptyData);
+                        ucPreviewRight.SetDataSource(data);
                     });
                 });
             }

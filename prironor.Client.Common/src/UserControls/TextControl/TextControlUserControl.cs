@@ -219,7 +219,7 @@ namespace prironor.Client.Common.UserControls.TextControl
 
             });
 
-            return await Task.FromResult(embeddedFieldList);
+            return embeddedFieldList;
         }
         public void SetOutputFormat(DocumentFormatEnum outputFormat)
         {
@@ -246,7 +246,7 @@ namespace prironor.Client.Common.UserControls.TextControl
             // in the preview form produces an empty result
             ChangeUiThread(() => LoadMessageByteArray(origMessage));
             // This is one document per row that raised DataRowMerged. An empty table gives 0.
-            return await Task.FromResult(DocumentList.Count);
+            return DocumentList.Count;
         }
 
         public TextControlOutputAction ShowPreview(MergedTextControlDocumentDto document, TextControlMode mode)

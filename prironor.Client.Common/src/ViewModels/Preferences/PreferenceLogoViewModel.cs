@@ -107,7 +107,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
                     // Snapshots of the preference and the logo blob, used by CancelChanges to
                     // roll back both.
                     _originalUserPreference = UserPreference.DeepClone();
-                    _originalLogoBlobDto = LogoBlobDto == null ? null : Mapper.DeepClone(LogoBlobDto);
+                    _originalLogoBlobDto = LogoBlobDto?.DeepClone();
 
                 }
             }
@@ -153,7 +153,7 @@ namespace prironor.Client.Common.ViewModels.Preferences
 
             Messenger.Default.Send(new PreferenceSavedMessage(UserPreference), UserPreference.PreferenceId);
             _originalUserPreference = UserPreference.DeepClone();
-            _originalLogoBlobDto = Mapper.DeepClone(LogoBlobDto);
+            _originalLogoBlobDto = LogoBlobDto?.DeepClone();
             SendDirtyMessage(false);
             return true;
         }
