@@ -334,6 +334,31 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ExportList_AFileThatCannotBeWritten_IsReported()
+        {
+            var tag = Tag();
+            AddMember("Nia", "Full" + tag);
+            var file = Path.Combine(_f.Db.RootDirectory, $"full{tag}.csv");
+
+            using (var form = OpenList("MembershipListView"))
+            {
+                SearchLastName(Grid(form), "Full" + tag);
+                WhileOpen<ViewBase>(export =>
+                {
+                    var format = Find<MtComboBox>(export, "ddFormat");
+                    format.SelectedItem = format.Items.Cast<object>().Single(i => format.GetItemText(i) == "CSV");
+                    var rows = Find<MtComboBox>(export, "ddExportRows");
+                    rows.SelectedItem = rows.Items.Cast<object>().Single(i => rows.GetItemText(i) == "All Records");
+                    // The file chosen lies on a disk that is full by the time it is written.
+                    AnswerSaveFileDialog(file, () => MariaDbFixture.Run("ln", $"-s /dev/full {file}"));
+                    Find<MtButton>(export, "btnSave").PerformClick();
+                }, () => Messenger.Default.Send(new ActionExportListMessage(), MembersTab));
+                ClientFixture.WaitFor(() => !form.UseWaitCursor);
+            }
+            Assert.Contains(_f.Shown, m => m.Contains("Disk full"));
+        }
+
+        [Fact]
         public void ToggleFlag_SetsAndClearsTheFlagOfTheSelectedRecords()
         {
             var tag = Tag();
@@ -460,8 +485,8 @@ namespace prironor.Tests
 
         private static string[] Cells(DataGridViewRow row) => row.Cells.Cast<DataGridViewCell>().Select(c => c.Value?.ToString()).ToArray();
 
-        /// <summary>The next file dialog is given this path and saved.</summary>
-        private static void AnswerSaveFileDialog(string path)
+        /// <summary>The next file dialog is given this path and saved; then saved runs.</summary>
+        private static void AnswerSaveFileDialog(string path, Action saved = null)
         {
             void OnIdle(object sender, EventArgs e)
             {
@@ -470,6 +495,7 @@ namespace prironor.Tests
                 Application.Idle -= OnIdle;
                 All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                saved?.Invoke();
             }
             Application.Idle += OnIdle;
         }

@@ -218,9 +218,14 @@ namespace prironor.Client.Common.Services
 
         private void Exporter_AsyncExportCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // The Cancelled flag goes to the callback's first argument, the same slot used when
-            // the file dialog is cancelled.
-            _exportCompletedAction?.Invoke(e.Cancelled, _exportFilePath);
+            // A failed write is shown here. It goes to the callback's first argument like the
+            // Cancelled flag, the same slot used when the file dialog is cancelled, so the file is
+            // not opened.
+            if (e.Error != null)
+            {
+                Messenger.Default.Send(new NotificationWarningMessage("Unable to export the list.\n\n" + e.Error.Message));
+            }
+            _exportCompletedAction?.Invoke(e.Cancelled || e.Error != null, _exportFilePath);
         }
 
         private static void Exporter_PdfCellFormatting(object sender, PdfExportCellFormattingEventArgs e)
