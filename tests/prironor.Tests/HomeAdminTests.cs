@@ -196,6 +196,32 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ActiveUsers_ADisconnectTheServerRefuses_KeepsTheSessionListed()
+        {
+            var db = MariaDbFixture.DatabaseFolder;
+            var user = new UserSecDto { UserName = Unique("desk").Replace(" ", ""), SecGroupId = 1, IsActive = true, UpdatedDate = DateTime.Now, CreatedDate = DateTime.Now,
+                Userpass = PasswordHashingService.CreateHash(SecureStringService.ConvertToSecureString("desk-pw")) };
+            Assert.True(_f.DataSvc.Update(user).IsOk);
+            _f.Sql($"UPDATE {db}.user_sec SET login_ind = 'Y', login_address = 'desk-2' WHERE id = {user.UserSecId}");
+            var users = _f.Init(new ActiveUsersViewModel(_f.SvcPkg));
+            users.SelectedRecord = users.ActiveUserList.Single(u => u.Id == user.UserSecId);
+            _f.AnswerYes = true;
+            // The server turns the write down, as it does when its disk is full.
+            _f.Sql($"CREATE TRIGGER {db}.refuse_write BEFORE UPDATE ON {db}.user_sec FOR EACH ROW SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'The write was refused.'");
+            try
+            {
+                Assert.False(users.DisconnectUser());
+            }
+            finally
+            {
+                _f.Sql($"DROP TRIGGER {db}.refuse_write");
+                _f.Sql($"UPDATE {db}.user_sec SET login_ind = 'N', login_address = NULL WHERE id = {user.UserSecId}");
+            }
+            Assert.Contains(users.ActiveUserList, u => u.Id == user.UserSecId);
+            Assert.Contains(_f.Shown, m => m.Contains("The write was refused."));
+        }
+
+        [Fact]
         public void Lists_EveryListOfTheTreeOpensItsEditor()
         {
             WhileOpen<ViewBase>(view =>

@@ -88,9 +88,14 @@ namespace prironor.Client.Common.ViewModels.Frame
             {
                 //1) remove the login address in the Security table for that session
                 SelectedRecord.LoginAddress = null;
-                // The row is removed from the grid only after the update returns, so a failed
-                // update leaves the grid unchanged.
-                DataSvc.Update(SelectedRecord);
+                // The row is removed from the grid only after the update succeeds, so a failed
+                // update leaves the row in the grid.
+                var result = DataSvc.Update(SelectedRecord);
+                if (result.IsError)
+                {
+                    ExceptionSvc.HandleErrorResult(result);
+                    return false;
+                }
 
                 //2) Remove the entry from the grid
                 ActiveUserList.Remove(SelectedRecord);
