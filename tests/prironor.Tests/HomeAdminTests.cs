@@ -222,6 +222,21 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void Security_RulesThatFailToLoad_AreNotReportedAsLoaded()
+        {
+            var security = new SecurityService(MefService.GetExportedValue<IExceptionService>(), (IDataService)new UnreachableDataService().GetTransparentProxy());
+            try
+            {
+                Assert.False(security.Initialize().IsOk);
+            }
+            finally
+            {
+                Messenger.Default.Unregister(security);
+            }
+            Assert.Contains(_f.Shown, m => m.Contains("The server has gone away."));
+        }
+
+        [Fact]
         public void Lists_EveryListOfTheTreeOpensItsEditor()
         {
             WhileOpen<ViewBase>(view =>
@@ -896,6 +911,15 @@ namespace prironor.Tests
             preference.PreferenceValue = value;
             Assert.True(_f.DataSvc.SetPreference(preference).IsOk);
             Messenger.Default.Send(new PreferenceSavedMessage(preference), (int)key);
+        }
+
+        /// <summary>A data service whose every call fails, as one whose server has gone away does.</summary>
+        private sealed class UnreachableDataService : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            public UnreachableDataService() : base(typeof(IDataService)) { }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg) =>
+                new System.Runtime.Remoting.Messaging.ReturnMessage(new InvalidOperationException("The server has gone away."), (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg);
         }
 
         private static T Find<T>(Control root) where T : class

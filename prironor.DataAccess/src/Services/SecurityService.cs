@@ -47,10 +47,15 @@ public class SecurityService : MtServiceBase, ISecurityService
     #region Interface Implementations
     public IResult Initialize()
     {
-        // Rules load only on the first call. Later changes need ReloadRules.
+        // Rules load only on the first call. Later changes need ReloadRules. A first load that
+        // fails is reported and leaves the service uninitialized, so the next call loads again.
         if (!_initComplete)
         {
             ReloadRules();
+            if (_userSecurityRules == null)
+            {
+                return new DbError("Unable to load the security rules.");
+            }
         }
 
         _initComplete = true;
