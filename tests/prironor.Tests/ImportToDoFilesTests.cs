@@ -108,6 +108,40 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ImportData_GivesAGroupAnAddressOnlyFromItsAddressColumns()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var file = Path.Combine(_f.Db.RootDirectory, "groups" + tag + ".csv");
+            File.WriteAllText(file, "Group Name,Group City\n" + $"Chess{tag},\n" + $"Choir{tag},Paris{tag}\n");
+            WhileOpen<ViewBase>(view =>
+            {
+                var general = VmOf<ImportGeneralViewModel>(Find<ImportGeneralUserControl>(view));
+                general.SelectedImportFile = file;
+                general.SelectedDelimiter = general.DelimiterList.Single(d => d.DelimiterChar == ',');
+                general.IsGroupImport = true;
+                general.SelectedGroupImport = general.GroupImportTypes.First();
+                Click(view, "btnNext");
+
+                var mapControl = Find<ImportMapUserControl>(view);
+                var map = VmOf<ImportMapViewModel>(mapControl);
+                var targets = new[] { "Group Name", "Group City Code" };
+                foreach (var source in map.SourceFieldList.ToList())
+                {
+                    map.SelectedSourceField = source;
+                    map.SelectedTargetColumn = map.TargetColumnList.Single(t => t.ColumnDisplayName == targets[source.ColumnNumber]);
+                }
+                Click(mapControl, "btnNext");
+                Click(Find<ImportResultsUserControl>(view), "btnImport");
+                ClientFixture.WaitFor(() => _f.Shown.Any(s => s.StartsWith("Import finished")));
+            }, () => ViewSvc.OpenDialog("ImportDataView", null));
+
+            Assert.Contains(_f.Shown, s => s.StartsWith("Import finished with 0 errors and 0 warnings logged."));
+            // A row with no address value gets no address; a row with a city gets its own.
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
+            Assert.Equal($"Paris{tag}", _f.Sql($"SELECT l.city_name FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 JOIN {Db}.lst_city l ON l.id = a.city_id WHERE c.clubname = 'Choir{tag}'"));
+        }
+
+        [Fact]
         public void ToDoList_AddsAnItemToAnEmptyListThenMarksItDone()
         {
             _f.Sql($"DELETE FROM {Db}.todo");

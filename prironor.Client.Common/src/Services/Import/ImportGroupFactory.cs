@@ -96,7 +96,7 @@ namespace prironor.Client.Common.Services.Import
             {
                 case ColumnAreaTable.Group:
                     return GroupData;
-                case ColumnAreaTable.Address:
+                case ColumnAreaTable.GroupAddress:
                     return AddressData;
                 case ColumnAreaTable.CustomField:
                     return CustomData;
@@ -271,6 +271,9 @@ namespace prironor.Client.Common.Services.Import
             // Every imported address is marked as current and tagged with the group workspace.
             AddressData.IsCurrentAddress = true;
             AddressData.WorkspaceTypeId = (int)WorkspaceTypeEnum.Group;
+            // The defaults are the clean baseline, so the address is saved only when imported
+            // columns change it.
+            AddressData.SetClean();
         }
 
         private void SetGroupDefaults()
