@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using prironor.Client.Common.UserControls.Address;
 using prironor.Client.Common.UserControls.Import;
 using prironor.Client.Common.UserControls.Search;
+using prironor.Client.Common.Services.Import;
 using prironor.Client.Common.ViewModels.Address;
 using prironor.Client.Common.ViewModels.Files;
 using prironor.Client.Common.ViewModels.Frame;
@@ -15,6 +16,7 @@ using prironor.Client.Common.ViewModels.Import;
 using prironor.Client.Common.ViewModels.ToDo;
 using prironor.Client.Members.ViewModels;
 using prironor.Enum;
+using prironor.Shared.DTOs.Database;
 using prironor.Shared.DTOs.General;
 using prironor.Shared.DTOs.Members;
 using prironor.Shared.DTOs.Picklists;
@@ -26,6 +28,7 @@ using prironor.Mef;
 using prironor.Shared.Base;
 using prironor.Shared.Interfaces.Services;
 using prironor.Shared.CustomControls;
+using prironor.Shared.Exceptions;
 using prironor.Shared.Services;
 using prironor.Shared.UserControls;
 using Telerik.WinControls.UI;
@@ -139,6 +142,15 @@ namespace prironor.Tests
             // A row with no address value gets no address; a row with a city gets its own.
             Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
             Assert.Equal($"Paris{tag}", _f.Sql($"SELECT l.city_name FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 JOIN {Db}.lst_city l ON l.id = a.city_id WHERE c.clubname = 'Choir{tag}'"));
+        }
+
+        [Fact]
+        public void ImportData_RefusesAValueThatDoesNotFitItsField()
+        {
+            // A capacity past the largest whole number an activity holds.
+            var capacity = new ColumnDetailDto { ColumnName = "act_capacity", ColumnDisplayName = "Capacity", AreaId = (int)ColumnAreaTable.Activity, ColumnTypeName = "integer" };
+            var ex = Assert.Throws<ImportException>(() => new ActivityImport().Write(capacity, "3000000000"));
+            Assert.Contains("3000000000", ex.Message);
         }
 
         [Fact]
@@ -422,6 +434,23 @@ namespace prironor.Tests
         }
 
         #region Helpers
+
+        /// <summary>
+        /// The activity import as it writes one mapped value into the row's activity.
+        /// </summary>
+        private class ActivityImport : ImportActivityFactory
+        {
+            public ActivityImport() : base(MefService.GetExportedValue<IInputService>(), MefService.GetExportedValue<IImportLookupService>(),
+                MefService.GetExportedValue<IImportLogHelper>(), MefService.GetExportedValue<IDataService>())
+            {
+            }
+
+            public void Write(ColumnDetailDto column, string value)
+            {
+                ResetForNewDataRow();
+                WriteValueToImportDto(column, value);
+            }
+        }
 
         private static T VmOf<T>(Control control) =>
             (T)control.GetType().GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);

@@ -535,8 +535,8 @@ namespace prironor.Client.Common.Services.Import
 
 
 		/// <summary>
-		/// Always returns true. A value that fails TryParse leaves the property unchanged instead
-		/// of reporting failure. An unsupported type name throws.
+		/// Returns false when the value does not parse into the data type, so that the caller
+		/// reports it as invalid. An unsupported type name throws.
 		/// </summary>
 		private bool WritePropertyForDataType(IDto targetObject, PropertyInfo propInfo, object objValue, string dataType)
 		{
@@ -563,31 +563,35 @@ namespace prironor.Client.Common.Services.Import
 							if (short.TryParse(objValue.ToString(), out var shortVal))
 							{
 								propInfo.SetValue(targetObject, shortVal);
+								break;
 							}
-							break;
+							return false;
 
 						case "int32":
 						case "int":
 							if (int.TryParse(objValue.ToString(), out var intVal))
 							{
 								propInfo.SetValue(targetObject, intVal);
+								break;
 							}
-							break;
+							return false;
 
 						case "int64":
 						case "long":
 							if (long.TryParse(objValue.ToString(), out var longVal))
 							{
 								propInfo.SetValue(targetObject, longVal);
+								break;
 							}
-							break;
+							return false;
 
 						case "decimal":
 							if (decimal.TryParse(objValue.ToString(), out var decVal))
 							{
 								propInfo.SetValue(targetObject, decVal);
+								break;
 							}
-							break;
+							return false;
 
 						case "bool":
 						case "boolean":
@@ -605,15 +609,17 @@ namespace prironor.Client.Common.Services.Import
 							if (DateTime.TryParse(objValue.ToString(), out var datetimeVal))
 							{
 								propInfo.SetValue(targetObject, datetimeVal);
+								break;
 							}
-							break;
+							return false;
 
 						case "char":
 							if (char.TryParse(objValue.ToString(), out var charVal))
 							{
 								propInfo.SetValue(targetObject, charVal);
+								break;
 							}
-							break;
+							return false;
 
 						default:
 							throw new ApplicationException("WritePropertyForDataType method does not have logic to support the datatype " + dataType + ".");
