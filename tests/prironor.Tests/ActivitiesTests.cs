@@ -528,6 +528,27 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void MemberAttendance_ANewRecordWithItsDatesSet_IsSavedWithThoseDates()
+        {
+            var activity = Activity(Unique("Rowing"));
+            var rae = Member("Rae", Unique("Rower"));
+
+            // Activities tab > Add, the new attendance given its check-in and check-out, then saved
+            // with the date boxes untouched.
+            WhileOpenMember(rae, view =>
+            {
+                var tab = (Control)OpenTab(view, TabSectionEnum.MbrAct);
+                Find<IListMaintParentUserControl>(tab).GetSourceViewModel().AddRecord();
+                var editor = (MemberActivityAttendanceChildViewModel)Find<IListMaintChildUserControl>(tab).GetSourceViewModel();
+                editor.RecordToEdit = new MemberAttendanceDto { AttendanceActivityId = activity.ActivityId, AttendanceStatusId = 1,
+                    AttendanceStartDate = new DateTime(2027, 6, 15, 9, 30, 0), AttendanceEndDate = new DateTime(2027, 6, 15, 11, 0, 0) };
+                Assert.True(editor.SaveChanges(), string.Join("\n", _f.Shown));
+            });
+
+            Assert.Equal("2027-06-15 09:30 2027-06-15 11:00", _f.Sql($"SELECT CONCAT(DATE_FORMAT(attend_start_date, '%Y-%m-%d %H:%i'), ' ', DATE_FORMAT(attend_end_date, '%Y-%m-%d %H:%i')) FROM {Db}.act_attendance WHERE attend_member_id = {rae.MemberId}"));
+        }
+
+        [Fact]
         public void AttendeePostings_PrintOnSavePrintsThePaymentsReceipt_AndATypeWithoutReceiptsSaysSo()
         {
             var activity = Activity(Unique("Yoga"));

@@ -465,12 +465,10 @@ namespace prironor.Client.Members.ViewModels
             if (RecordToEdit == null)
                 return;
             
-            // A new record keeps the dates it has, and its pickers stay cleared by Reset.
-            if (RecordToEdit.IsLinkedToDatabase)
-            {
-                SplitRecordDateToComponents(DateTarget.Start);
-                SplitRecordDateToComponents(DateTarget.End);
-            }
+            // A new record's pickers show the dates it has too, since SaveChanges rebuilds the
+            // dates from them.
+            SplitRecordDateToComponents(DateTarget.Start);
+            SplitRecordDateToComponents(DateTarget.End);
             
             SetListSelections();
             RetrievePostingData();
