@@ -614,6 +614,34 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void AddPostings_TheRecognizedDateFollowsEachPostedDateTypedUntilItIsEdited()
+        {
+            var a = AddMember("Ida", "Dated");
+            using (var tab = OpenTab())
+            {
+                tab.Select(a.MemberId);
+                WhileOpen<MassPostingView>(dialog =>
+                {
+                    var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(Find<MassPostingUserControl>(dialog, null));
+                    var posted = Find<MtDateBox>(dialog, "dtDatePosted");
+                    var recognized = Find<MtDateBox>(dialog, "dtDateRecognized");
+                    ClientFixture.TypeDate(posted, "03012024");
+                    ClientFixture.TypeDate(posted, "03082024");
+                    Assert.Equal("03/08/2024", recognized.Text);
+                    ClientFixture.TypeDate(recognized, "04012024");
+                    ClientFixture.TypeDate(posted, "03152024");
+                    Assert.Equal("04/01/2024", recognized.Text);
+                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeName == "Dues");
+                    vm.SettingsDto.AmountEdit = 25;
+                    Save(dialog);
+                }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
+            }
+
+            Assert.Equal("2024-03-15 2024-04-01", _f.Sql($"SELECT CONCAT(DATE_FORMAT(date_posted, '%Y-%m-%d'), ' ', DATE_FORMAT(date_recognized, '%Y-%m-%d')) FROM {Db}.postings WHERE member_id = {a.MemberId}"));
+        }
+
+        [Fact]
         public void AddPostings_AZeroBalanceEntryHidesTheAmount_AndManualShowsItAgain()
         {
             var a = AddMember("Hal", "Posted");

@@ -151,11 +151,11 @@ namespace prironor.Shared.DTOs.Members
             set
             {
                 SetValue(ref _datePosted, value, nameof(DatePosted));
-                // DateRecognized takes the posted date only while it has not been assigned since
-                // construction.
+                // DateRecognized takes the posted date until it is assigned apart from this copy.
                 if (!_hasDateRecognizedBeenModified)
                 {
                     DateRecognized = value;
+                    _hasDateRecognizedBeenModified = false;
                 }
             }
         }
@@ -167,7 +167,7 @@ namespace prironor.Shared.DTOs.Members
             set
             {
                 SetValue(ref _dateRecognized, value, nameof(DateRecognized));
-                // This is set on every assignment, including the copy made from DatePosted.
+                // This is set on every assignment; the copy made from DatePosted clears it again.
                 _hasDateRecognizedBeenModified = true;
             }
         }
