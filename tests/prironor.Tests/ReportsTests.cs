@@ -334,6 +334,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void UserReportLogo_DeletedWhileTheLogoPreferenceIsNoBlobId_IsCleared()
+        {
+            var heading = _f.DataSvc.GetPreference(Preference.ReportHeading);
+            var before = heading.PreferenceValue;
+            heading.PreferenceValue = "logo.png";
+            Assert.True(_f.DataSvc.SetPreference(heading).IsOk);
+            try
+            {
+                var viewData = new ViewDataUdfLogoDto(new UserReportDto(), null);
+                var logo = _f.Init(new UdfReportLogoViewModel(_f.SvcPkg, viewData, MefService.GetExportedValue<IDirectoryService>(), MefService.GetExportedValue<IBlobService>()));
+                _f.AnswerYes = true;
+                logo.DeleteLogoImage();
+                Assert.True(logo.SaveChanges());
+
+                Assert.Null(viewData.LogoDataDto.BlobData);
+            }
+            finally
+            {
+                heading.PreferenceValue = before;
+                _f.DataSvc.SetPreference(heading);
+            }
+        }
+
+        [Fact]
         public void Margins_SavedForAReport_ApplyToItsNextRunUntilReset()
         {
             var factory = MefService.GetExportedValue<IReportFactory>();

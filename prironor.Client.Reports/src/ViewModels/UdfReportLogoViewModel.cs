@@ -86,20 +86,16 @@ namespace prironor.Client.Reports.ViewModels
                 {
                     //Then see if user has set one
                     var logo = this.DataSvc.GetPreference(Preference.ReportHeading);
-                    // An empty preference gives the default logo. A non-numeric preference leaves
-                    // WorkingLogoBlobDto null.
-                    if (!string.IsNullOrEmpty(logo.PreferenceValue))
+                    // An empty or non-numeric preference gives the default logo.
+                    if (int.TryParse(logo.PreferenceValue, out int blobDataId))
                     {
-                        if (int.TryParse(logo.PreferenceValue, out int blobDataId))
-                        {
-                            // The preference blob is deep-cloned, so later edits do not touch it.
-                            // The copy is then marked as a new, unlinked UdfLogo blob with id 0.
-                            var orig = this.DataSvc.Get<BlobDataDto>(blobDataId);
-                            this.WorkingLogoBlobDto = Mapper.DeepClone(orig);
-                            this.WorkingLogoBlobDto.BlobDataId = 0;
-                            this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
-                            this.WorkingLogoBlobDto.IsLinkedToDatabase = false;
-                        }
+                        // The preference blob is deep-cloned, so later edits do not touch it.
+                        // The copy is then marked as a new, unlinked UdfLogo blob with id 0.
+                        var orig = this.DataSvc.Get<BlobDataDto>(blobDataId);
+                        this.WorkingLogoBlobDto = Mapper.DeepClone(orig);
+                        this.WorkingLogoBlobDto.BlobDataId = 0;
+                        this.WorkingLogoBlobDto.BlobDataTypeId = (sbyte)BlobDataType.UdfLogoCardLogo;
+                        this.WorkingLogoBlobDto.IsLinkedToDatabase = false;
                     }
                     else
                     {
