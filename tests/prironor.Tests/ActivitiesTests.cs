@@ -761,7 +761,7 @@ namespace prironor.Tests
         /// Opens a modal window as the program does and runs check on the window of type TForm it
         /// puts on screen, then closes that window, as its user would.
         /// </summary>
-        private static void WhileOpen<TForm>(Action<TForm> check, Action open) where TForm : Form
+        internal static void WhileOpen<TForm>(Action<TForm> check, Action open) where TForm : Form
         {
             var openBefore = Application.OpenForms.Cast<Form>().ToList();
             var checkedForm = false;
@@ -783,7 +783,7 @@ namespace prironor.Tests
             Assert.True(checkedForm, typeof(TForm).Name + " did not open.");
         }
 
-        private static T Find<T>(Control root) where T : class => FindAll<T>(root).FirstOrDefault();
+        internal static T Find<T>(Control root) where T : class => FindAll<T>(root).FirstOrDefault();
 
         private static System.Collections.Generic.List<T> FindAll<T>(Control root) where T : class
         {

@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using NPOI.XSSF.UserModel;
 using prironor.Client.Members.ViewModels;
 using prironor.Client.Reports.UserControls;
@@ -342,11 +343,14 @@ namespace prironor.Tests
             Assert.True(_f.DataSvc.SetPreference(heading).IsOk);
             try
             {
+                // User Report Logo > Delete > Yes > Save.
                 var viewData = new ViewDataUdfLogoDto(new UserReportDto(), null);
-                var logo = _f.Init(new UdfReportLogoViewModel(_f.SvcPkg, viewData, MefService.GetExportedValue<IDirectoryService>(), MefService.GetExportedValue<IBlobService>()));
                 _f.AnswerYes = true;
-                logo.DeleteLogoImage();
-                Assert.True(logo.SaveChanges());
+                ActivitiesTests.WhileOpen<Form>(view =>
+                {
+                    ActivitiesTests.Find<UdfReportLogoUserControl>(view).Controls.Find("btnDelete", true).OfType<MtImageButtonField>().Single().PerformClick();
+                    ActivitiesTests.Find<SaveCloseUserControl>(view).btnSave.PerformClick();
+                }, () => MefService.GetExportedValue<IViewService>().OpenDialogWithParm(ExportKeys.UserReportLogoView, viewData, null));
 
                 Assert.Null(viewData.LogoDataDto.BlobData);
             }

@@ -62,6 +62,8 @@ namespace prironor.Client.Reports.UserControls
             BindingService.Remove(pbLogoBox);
             BindingService.Set(pbLogoBox, "Image", SourceVm.WorkingLogoBlobDto, () => SourceVm.WorkingLogoBlobDto.BlobData,
                 DataSourceUpdateMode.OnPropertyChanged, true);
+            // Save is offered once the logo is browsed or deleted.
+            BindingService.SetOneWay(_buttonBar.SaveButton, "Enabled", SourceVm.WorkingLogoBlobDto, () => SourceVm.WorkingLogoBlobDto.IsDirty);
 
             return new Ok();
         }
