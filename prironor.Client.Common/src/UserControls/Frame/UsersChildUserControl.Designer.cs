@@ -341,7 +341,7 @@ namespace prironor.Client.Common.UserControls.Frame
             // 
             this.tbEmail.IsReadOnlyMt = false;
             this.tbEmail.Location = new System.Drawing.Point(95, 135);
-            this.tbEmail.MaxLength = 20;
+            this.tbEmail.MaxLength = 255;
             this.tbEmail.Name = "tbEmail";
             this.tbEmail.ShowNullText = true;
             this.tbEmail.Size = new System.Drawing.Size(312, 20);
