@@ -133,6 +133,28 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ToDoList_ANewItemsTypeDecidesWhetherTheAssigneeTextOrTheMemberListShows()
+        {
+            WhileOpen<ViewBase>(view =>
+            {
+                var editor = (GeneralToDoChildViewModel)Find<IListMaintChildUserControl>(view).GetSourceViewModel();
+                var type = Find<MtComboBox>(view, "ddToDoType");
+                var assignee = Find<MtTextBoxControl>(view, "tbAssignedToDisplay");
+                var members = Find<MtComboBox>(view, "ddMemberNameList");
+                Click(view, "pbAdd");
+                Assert.True(assignee.Visible);
+
+                type.SelectedValue = editor.ToDoTypeList.Single(t => t.DisplayValueProperty == "Member Items");
+                Assert.True(members.Visible);
+                Assert.False(assignee.Visible);
+
+                type.SelectedValue = editor.ToDoTypeList.Single(t => t.DisplayValueProperty == "User Items");
+                Assert.True(assignee.Visible);
+                Assert.False(members.Visible);
+            }, () => ViewSvc.OpenDialog(ExportKeys.GeneralToDoList, null));
+        }
+
+        [Fact]
         public void ToDoListSettings_LeaveOutDoneItems_AndAMembersToDoTabListsTheMembersItems()
         {
             var member = AddMember("Ruth", "Baker");

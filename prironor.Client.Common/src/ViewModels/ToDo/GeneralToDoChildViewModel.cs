@@ -56,6 +56,7 @@ namespace prironor.Client.Common.ViewModels.ToDo
                RaisePropertyChanged(nameof(IsToDoTypeSelectionEnabled));
                RaisePropertyChanged(nameof(IsMemberNameListVisible));
                RaisePropertyChanged(nameof(IsGroupNameListVisible));
+               RaisePropertyChanged(nameof(IsAssignedToVisible));
                OnToDoTypeChanged?.Invoke(this, value.DataValueProperty);
             }
          }
