@@ -171,6 +171,30 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void GroupComments_TakeADateStampPastAHundredCharacters()
+        {
+            const string comments = "Meets on Tuesdays in the church hall. Bring music stands, the spring programme and the dues for March.";
+            var group = Save(new GroupDto { GroupName = "Notes " + Guid.NewGuid().ToString("N").Substring(0, 6), Comments = comments });
+            var stamp = DateTime.Today.ToShortDateString() + ": ";
+
+            // The date stamp button is the Professional edition's.
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                WhileOpenGroup(group, view =>
+                {
+                    Find<InsertDateStampButton>(view, "btnDateStamp").PerformClick();
+                    SaveButton(view).PerformClick();
+                });
+            }
+            finally { ApplicationService.ApplicationType = edition; }
+
+            Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+            Assert.Equal(comments + Environment.NewLine + stamp, _f.DataSvc.Get<GroupDto>(group.GroupId).Comments);
+        }
+
+        [Fact]
         public void Membership_MembersJoinAndLeaveWithTheirDates_AndTheMembersGroupsTabShowsTheSame()
         {
             var group = NewGroup("Band");

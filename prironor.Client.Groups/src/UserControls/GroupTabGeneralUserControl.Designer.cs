@@ -101,7 +101,7 @@ namespace prironor.Client.Groups.UserControls
 			this.tbComments.Font = new System.Drawing.Font("Segoe UI", 8.25F);
 			this.tbComments.IsReadOnlyMt = false;
 			this.tbComments.Location = new System.Drawing.Point(651, 179);
-			this.tbComments.MaxLength = 100;
+			this.tbComments.MaxLength = 65535;
 			this.tbComments.Multiline = true;
 			this.tbComments.Name = "tbComments";
 			this.tbComments.ShowNullText = true;
