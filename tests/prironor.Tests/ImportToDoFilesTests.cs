@@ -188,6 +188,7 @@ namespace prironor.Tests
                 var assignee = Find<MtTextBoxControl>(view, "tbAssignedToDisplay");
                 var members = Find<MtComboBox>(view, "ddMemberNameList");
                 Click(view, "pbAdd");
+                Assert.True(type.Enabled);
                 Assert.True(assignee.Visible);
 
                 type.SelectedValue = editor.ToDoTypeList.Single(t => t.DisplayValueProperty == "Member Items");

@@ -115,6 +115,14 @@ namespace prironor.Client.Common.ViewModels.ToDo
 
          // Subscribed once here; every new record goes through Reset and default setup.
          OnRecordToEditChanged += (b, e) => { RecordToEditChanged(); };
+         // The type and name lists follow the edit mode too, so Add enables the type of a new to-do.
+         OnChildRecordEditModeChanged += (b, e) =>
+         {
+            RaisePropertyChanged(nameof(IsToDoTypeSelectionEnabled));
+            RaisePropertyChanged(nameof(IsMemberNameListVisible));
+            RaisePropertyChanged(nameof(IsGroupNameListVisible));
+            RaisePropertyChanged(nameof(IsAssignedToVisible));
+         };
          return new Ok();
       }
 
