@@ -227,6 +227,35 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void MemberComments_TakeADateStampPastAHundredCharacters()
+        {
+            var member = AddMember("Nora", "Notes");
+            const string comments = "Plays the cello in the spring concert. Needs a parking permit and the new score before the rehearsal.";
+            _f.Sql($"UPDATE {Db}.members SET comments = '{comments}' WHERE id = {member.MemberId}");
+            var edition = ApplicationService.ApplicationType;
+            ApplicationService.ApplicationType = ApplicationTypeEnum.Professional;
+            try
+            {
+                using (var tab = OpenTab())
+                {
+                    tab.Select(member.MemberId);
+                    WhileOpen<MemberRecordView>(view =>
+                    {
+                        Find<InsertDateStampButton>(view, "btnDateStamp").PerformClick();
+                        Save(view);
+                    }, tab.Vm.EditSelectedRecord);
+                }
+            }
+            finally
+            {
+                ApplicationService.ApplicationType = edition;
+            }
+
+            Assert.True(!_f.Shown.Any(), string.Join("\n", _f.Shown));
+            Assert.Equal(comments + Environment.NewLine + DateTime.Today.ToShortDateString() + ": ", _f.Sql($"SELECT comments FROM {Db}.members WHERE id = {member.MemberId}"));
+        }
+
+        [Fact]
         public void AddressDateRange_AddedWithTheFromDayLeftAsShown_StartsOnThatDay()
         {
             var member = AddMember("Eve", "Season");

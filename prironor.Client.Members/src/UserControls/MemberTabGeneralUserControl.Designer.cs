@@ -115,7 +115,7 @@ namespace prironor.Client.Members.UserControls {
 			this.tbComments.Font = new System.Drawing.Font("Segoe UI", 8.25F);
 			this.tbComments.IsReadOnlyMt = false;
 			this.tbComments.Location = new System.Drawing.Point(102, 492);
-			this.tbComments.MaxLength = 100;
+			this.tbComments.MaxLength = 65535;
 			this.tbComments.Multiline = true;
 			this.tbComments.Name = "tbComments";
 			this.tbComments.ShowNullText = true;
