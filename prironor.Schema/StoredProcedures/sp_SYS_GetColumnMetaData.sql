@@ -11,8 +11,8 @@ BEGIN
   SET vListWs = CASE WHEN vWs IN (1, 102, 104) THEN 1 WHEN vWs IN (2, 103, 105) THEN 2 WHEN vWs IN (3, 106) THEN 3 ELSE vWs END;
 
   SELECT c.`id`, c.`tname`, c.`cname`, c.`ColumnDisplayName`, c.`column_type_id`,
-         CASE c.`column_type_id` WHEN 1 THEN 'character' WHEN 2 THEN 'date' WHEN 3 THEN 'time' WHEN 4 THEN 'logical'
-              WHEN 5 THEN 'integer' WHEN 6 THEN 'currency' WHEN 7 THEN 'decimal' END AS `column_type_name`,
+         CASE c.`column_type_id` WHEN 1 THEN 'Text' WHEN 2 THEN 'DateTime' WHEN 3 THEN 'Date' WHEN 4 THEN 'Number'
+              WHEN 5 THEN 'Decimal' WHEN 6 THEN 'Time' WHEN 7 THEN 'Currency' END AS `column_type_name`,
          c.`column_display_type_id`, c.`data_length`, c.`width_px`, ROUND(c.`width_px` / 96, 2) AS `width_inch`,
          c.`allow_null_ind`, c.`record_usage_id`,
          CASE WHEN c.`criteria_type_id` IN (5, 10, 13) THEN 'Date' WHEN c.`criteria_type_id` IN (3, 4) THEN 'Yes/No'

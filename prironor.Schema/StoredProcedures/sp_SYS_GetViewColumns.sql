@@ -7,8 +7,8 @@ BEGIN
   SELECT vc.`id`, vc.`view_id`, vc.`column_id`,
          CONCAT('Column', LPAD(ROW_NUMBER() OVER (PARTITION BY vc.`view_id` ORDER BY vc.`column_order`, vc.`id`) - 1, 2, '0')) AS `column_alias`,
          c.`column_type_id`,
-         CASE c.`column_type_id` WHEN 1 THEN 'character' WHEN 2 THEN 'date' WHEN 3 THEN 'time' WHEN 4 THEN 'logical'
-              WHEN 5 THEN 'integer' WHEN 6 THEN 'currency' WHEN 7 THEN 'decimal' END AS `column_type_name`,
+         CASE c.`column_type_id` WHEN 1 THEN 'Text' WHEN 2 THEN 'DateTime' WHEN 3 THEN 'Date' WHEN 4 THEN 'Number'
+              WHEN 5 THEN 'Decimal' WHEN 6 THEN 'Time' WHEN 7 THEN 'Currency' END AS `column_type_name`,
          c.`column_display_type_id`, c.`criteria_type_id`, a.`area_name`, c.`ColumnDisplayName` AS `orig_display_name`,
          IFNULL(NULLIF(vc.`display_name`, ''), c.`ColumnDisplayName`) AS `display_name`,
          vc.`column_order`, vc.`column_width`, vc.`alignment_id`, vc.`case_id`, vc.`sort_level_id`,

@@ -145,10 +145,41 @@ namespace prironor.Tests
         }
 
         [Fact]
+        public void ImportData_TakesAGroupsYearlyDuesAndItsMailingsCheckBox()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var file = Path.Combine(_f.Db.RootDirectory, "dues" + tag + ".csv");
+            File.WriteAllText(file, "Group Name,Yearly Dues,Group Mailings\n" + $"Chess{tag},25.00,N\n");
+            WhileOpen<ViewBase>(view =>
+            {
+                var general = VmOf<ImportGeneralViewModel>(Find<ImportGeneralUserControl>(view));
+                general.SelectedImportFile = file;
+                general.SelectedDelimiter = general.DelimiterList.Single(d => d.DelimiterChar == ',');
+                general.IsGroupImport = true;
+                general.SelectedGroupImport = general.GroupImportTypes.First();
+                Click(view, "btnNext");
+
+                var mapControl = Find<ImportMapUserControl>(view);
+                var map = VmOf<ImportMapViewModel>(mapControl);
+                foreach (var source in map.SourceFieldList.ToList())
+                {
+                    map.SelectedSourceField = source;
+                    map.SelectedTargetColumn = map.TargetColumnList.Single(t => t.ColumnDisplayName == source.ColumnName);
+                }
+                Click(mapControl, "btnNext");
+                Click(Find<ImportResultsUserControl>(view), "btnImport");
+                ClientFixture.WaitFor(() => _f.Shown.Any(s => s.StartsWith("Import finished")));
+            }, () => ViewSvc.OpenDialog("ImportDataView", null));
+
+            Assert.Contains(_f.Shown, s => s.StartsWith("Import finished with 0 errors and 0 warnings logged."));
+            Assert.Equal("25.00|N", _f.Sql($"SELECT CONCAT(ROUND(yearly_dues, 2), '|', mailings_ind) FROM {Db}.clubs WHERE clubname = 'Chess{tag}'"));
+        }
+
+        [Fact]
         public void ImportData_RefusesAValueThatDoesNotFitItsField()
         {
             // A capacity past the largest whole number an activity holds.
-            var capacity = new ColumnDetailDto { ColumnName = "act_capacity", ColumnDisplayName = "Capacity", AreaId = (int)ColumnAreaTable.Activity, ColumnTypeName = "integer" };
+            var capacity = new ColumnDetailDto { ColumnName = "act_capacity", ColumnDisplayName = "Capacity", AreaId = (int)ColumnAreaTable.Activity, ColumnTypeName = "Number" };
             var ex = Assert.Throws<ImportException>(() => new ActivityImport().Write(capacity, "3000000000"));
             Assert.Contains("3000000000", ex.Message);
         }
