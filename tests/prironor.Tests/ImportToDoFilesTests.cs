@@ -145,11 +145,14 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void ImportData_TakesAGroupsYearlyDuesAndItsMailingsCheckBox()
+        public void ImportData_TakesAGroupsYearlyDuesItsMailingsCheckBoxAndADecimalCustomField()
         {
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var rent = new CustomFieldDefinitionDto { CustomFieldName = "Hall Rent " + tag, RecordUsageId = (int)RecordUsageTypeEnum.Groups, ColumnTypeId = (int)ColumnDataType.Decimal,
+                CriteriaTypeId = (int)CustomFieldCriteriaType.Decimal, FieldSizeLimit = 10, IsImportable = true, IsAllowNull = true };
+            Assert.True(_f.DataSvc.Update(rent).IsOk);
             var file = Path.Combine(_f.Db.RootDirectory, "dues" + tag + ".csv");
-            File.WriteAllText(file, "Group Name,Yearly Dues,Group Mailings\n" + $"Chess{tag},25.00,N\n");
+            File.WriteAllText(file, $"Group Name,Yearly Dues,Group Mailings,Hall Rent {tag}\n" + $"Chess{tag},25.00,N,12.5\n");
             WhileOpen<ViewBase>(view =>
             {
                 var general = VmOf<ImportGeneralViewModel>(Find<ImportGeneralUserControl>(view));
@@ -173,6 +176,8 @@ namespace prironor.Tests
 
             Assert.Contains(_f.Shown, s => s.StartsWith("Import finished with 0 errors and 0 warnings logged."));
             Assert.Equal("25.00|N", _f.Sql($"SELECT CONCAT(ROUND(yearly_dues, 2), '|', mailings_ind) FROM {Db}.clubs WHERE clubname = 'Chess{tag}'"));
+            var slot = _f.Sql($"SELECT cname FROM {Db}.vw_column_catalogue WHERE ColumnDisplayName = 'Hall Rent {tag}'");
+            Assert.Equal("12.5", _f.Sql($"SELECT d.{slot} FROM {Db}.clubs c JOIN {Db}.sys_custom_field_data d ON d.record_id = c.id AND d.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
         }
 
         [Fact]

@@ -642,6 +642,7 @@ namespace prironor.Client.Common.Services.Import
 											ConvertStringForCheckbox(text) :
 											CleanStringData(targetColumnDetailDto, text);
 
+				case ColumnDataType.Decimal:
 				case ColumnDataType.Monetary:
 				case ColumnDataType.Currency:
 					return CleanDecimalData(targetColumnDetailDto, text);
