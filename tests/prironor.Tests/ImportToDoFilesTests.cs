@@ -111,48 +111,14 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void ImportData_GivesAGroupAnAddressOnlyFromItsAddressColumns()
-        {
-            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var file = Path.Combine(_f.Db.RootDirectory, "groups" + tag + ".csv");
-            File.WriteAllText(file, "Group Name,Group City\n" + $"Chess{tag},\n" + $"Choir{tag},Paris{tag}\n");
-            WhileOpen<ViewBase>(view =>
-            {
-                var general = VmOf<ImportGeneralViewModel>(Find<ImportGeneralUserControl>(view));
-                general.SelectedImportFile = file;
-                general.SelectedDelimiter = general.DelimiterList.Single(d => d.DelimiterChar == ',');
-                general.IsGroupImport = true;
-                general.SelectedGroupImport = general.GroupImportTypes.First();
-                Click(view, "btnNext");
-
-                var mapControl = Find<ImportMapUserControl>(view);
-                var map = VmOf<ImportMapViewModel>(mapControl);
-                var targets = new[] { "Group Name", "Group City Code" };
-                foreach (var source in map.SourceFieldList.ToList())
-                {
-                    map.SelectedSourceField = source;
-                    map.SelectedTargetColumn = map.TargetColumnList.Single(t => t.ColumnDisplayName == targets[source.ColumnNumber]);
-                }
-                Click(mapControl, "btnNext");
-                Click(Find<ImportResultsUserControl>(view), "btnImport");
-                ClientFixture.WaitFor(() => _f.Shown.Any(s => s.StartsWith("Import finished")));
-            }, () => ViewSvc.OpenDialog("ImportDataView", null));
-
-            Assert.Contains(_f.Shown, s => s.StartsWith("Import finished with 0 errors and 0 warnings logged."));
-            // A row with no address value gets no address; a row with a city gets its own.
-            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
-            Assert.Equal($"Paris{tag}", _f.Sql($"SELECT l.city_name FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 JOIN {Db}.lst_city l ON l.id = a.city_id WHERE c.clubname = 'Choir{tag}'"));
-        }
-
-        [Fact]
-        public void ImportData_TakesAGroupsYearlyDuesItsMailingsCheckBoxAndADecimalCustomField()
+        public void ImportData_TakesAGroupsDuesCheckBoxDecimalFieldAndOnlyTheAddressItsColumnsGive()
         {
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             var rent = new CustomFieldDefinitionDto { CustomFieldName = "Hall Rent " + tag, RecordUsageId = (int)RecordUsageTypeEnum.Groups, ColumnTypeId = (int)ColumnDataType.Decimal,
                 CriteriaTypeId = (int)CustomFieldCriteriaType.Decimal, FieldSizeLimit = 10, IsImportable = true, IsAllowNull = true };
             Assert.True(_f.DataSvc.Update(rent).IsOk);
             var file = Path.Combine(_f.Db.RootDirectory, "dues" + tag + ".csv");
-            File.WriteAllText(file, $"Group Name,Yearly Dues,Group Mailings,Hall Rent {tag}\n" + $"Chess{tag},25.00,N,12.5\n");
+            File.WriteAllText(file, $"Group Name,Yearly Dues,Group Mailings,Hall Rent {tag},Group City Code\n" + $"Chess{tag},25.00,N,12.5,\n" + $"Choir{tag},10,Y,3,Paris{tag}\n");
             WhileOpen<ViewBase>(view =>
             {
                 var general = VmOf<ImportGeneralViewModel>(Find<ImportGeneralUserControl>(view));
@@ -178,6 +144,9 @@ namespace prironor.Tests
             Assert.Equal("25.00|N", _f.Sql($"SELECT CONCAT(ROUND(yearly_dues, 2), '|', mailings_ind) FROM {Db}.clubs WHERE clubname = 'Chess{tag}'"));
             var slot = _f.Sql($"SELECT cname FROM {Db}.vw_column_catalogue WHERE ColumnDisplayName = 'Hall Rent {tag}'");
             Assert.Equal("12.5", _f.Sql($"SELECT d.{slot} FROM {Db}.clubs c JOIN {Db}.sys_custom_field_data d ON d.record_id = c.id AND d.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
+            // A row with no address value gets no address; a row with a city gets its own.
+            Assert.Equal("0", _f.Sql($"SELECT COUNT(*) FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 WHERE c.clubname = 'Chess{tag}'"));
+            Assert.Equal($"Paris{tag}", _f.Sql($"SELECT l.city_name FROM {Db}.clubs c JOIN {Db}.sys_address a ON a.record_id = c.id AND a.workspace_type_id = 2 JOIN {Db}.lst_city l ON l.id = a.city_id WHERE c.clubname = 'Choir{tag}'"));
         }
 
         [Fact]

@@ -618,37 +618,13 @@ namespace prironor.Tests
         }
 
         [Fact]
-        public void AddPostings_PostsTheDuesToEachSelectedMembersRecord()
+        public void AddPostings_PostsTheDuesToEachSelectedMembersRecord_TheRecognizedDateFollowingThePostedDateUntilEdited()
         {
             var a = AddMember("Flo", "Posted");
             var b = AddMember("Gus", "Posted");
             using (var tab = OpenTab())
             {
                 tab.Select(a.MemberId, b.MemberId);
-                WhileOpen<MassPostingView>(dialog =>
-                {
-                    var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .GetValue(Find<MassPostingUserControl>(dialog, null));
-                    vm.SelectedPostingType = vm.PostingTypeList.Single(t => t.PostingTypeName == "Dues");
-                    vm.SettingsDto.AmountEdit = 25;
-                    Save(dialog);
-                }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
-            }
-
-            Assert.Contains("Posted to 2 members.\n\nWould you like to open the log file?", _f.Shown);
-            foreach (var member in new[] { a, b })
-            {
-                Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Dues).Single().Amount);
-            }
-        }
-
-        [Fact]
-        public void AddPostings_TheRecognizedDateFollowsEachPostedDateTypedUntilItIsEdited()
-        {
-            var a = AddMember("Ida", "Dated");
-            using (var tab = OpenTab())
-            {
-                tab.Select(a.MemberId);
                 WhileOpen<MassPostingView>(dialog =>
                 {
                     var vm = (MassPostingViewModel)typeof(MassPostingUserControl).GetProperty("SourceVm", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -667,6 +643,11 @@ namespace prironor.Tests
                 }, () => Messenger.Default.Send(new ActionBulkPostMemberDuesMessage()));
             }
 
+            Assert.Contains("Posted to 2 members.\n\nWould you like to open the log file?", _f.Shown);
+            foreach (var member in new[] { a, b })
+            {
+                Assert.Equal(25m, _f.DataSvc.GetCollection<MemberPostingDto>(member.MemberId, (int)PostingAvailabilityType.Dues).Single().Amount);
+            }
             Assert.Equal("2024-03-15 2024-04-01", _f.Sql($"SELECT CONCAT(DATE_FORMAT(date_posted, '%Y-%m-%d'), ' ', DATE_FORMAT(date_recognized, '%Y-%m-%d')) FROM {Db}.postings WHERE member_id = {a.MemberId}"));
         }
 
