@@ -23,7 +23,7 @@ namespace Prironor.Common.Utilities
         {
             errmsg = string.Empty;
 
-            if (asscess == ExcelOperatorAccess.ReadOnly)
+            if (asscess == ExcelOperatorAccess.Read)
             {
                 try
                 {

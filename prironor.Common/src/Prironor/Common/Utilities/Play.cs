@@ -6,27 +6,6 @@ namespace Prironor.Common.Utilities
 {
     #region 声音播放  ExecutionState
     /// <summary>
-    /// Each member names one sound event. Values follow declaration order, so inserting a member
-    /// shifts every later one.
-    /// </summary>
-    public enum PlayFlag
-    {
-        PlayEntrustSucceed,
-        PlayEntrustFailed,
-        PlayCancelSucceed,
-        PlayBusiness,
-        PlayMdDisconnected,
-        PlayTradeDisconnected,
-        PlayOpenClose,
-        PlayWarnning,
-        PlayAlert,
-        PlayInstructAdd,
-        PlayInstructRejected,
-        PlayInstructTrade,
-        PlayInstructFinished
-    }
-
-    /// <summary>
     /// These bits combine with bitwise OR, for example SystemRequired | Continuous.
     /// </summary>
     [Flags]
